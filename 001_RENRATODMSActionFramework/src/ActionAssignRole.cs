@@ -1,0 +1,69 @@
+using System.Windows.Forms;
+
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.UIFilterFramework;
+using RENRATO.DMS.UtilityDialogs;
+
+namespace RENRATO.DMS.ActionFramework
+{
+    /// <summary>
+    /// Assigns every role picked in the lookup to every selected user. Returns OK if any single
+    /// assignment succeeded.
+    /// </summary>
+    public class ActionAssignRole : IAction
+    {
+        #region Private Members
+        private MetaDataManager moMetaDataMgr;
+        private SDKWrapper moSDKWrapper;
+        private SelectedItems moSelectedItems;
+        #endregion
+
+        #region Constructor(s)
+        public ActionAssignRole(MetaDataManager poMetaDataMgr,
+                                SDKWrapper poSDKWrapper,
+                                SelectedItems poSelectedItems)
+        {
+            moMetaDataMgr = poMetaDataMgr;
+            moSDKWrapper = poSDKWrapper;
+            moSelectedItems = poSelectedItems;
+        }
+        #endregion
+
+        #region Methods
+        public Result Execute()
+        {
+            Result loRetVal = Result.Cancel;
+            try
+            {
+                Lookup loLookup = new Lookup();
+                loLookup.Initialize(moMetaDataMgr, moSDKWrapper, true);
+                // If the lookup is cancelled, nothing is assigned and the result stays Cancel.
+                if (loLookup.Load(LookupLookFor.Role,
+                                   LookupContent.AllObjects,
+                                   null) == DialogResult.OK)
+                {
+                    foreach (UIEntityItem loRoleItem in loLookup.SelectedItems)
+                    {
+                        foreach (UIEntityItem loItem in moSelectedItems)
+                        {
+                            if (moSDKWrapper.AssignRoleToUser(loItem.EntityItemID,
+                                                              loRoleItem.EntityItemID) == true)
+                            {
+                                loRetVal = Result.OK;
+                            }
+                        }
+                    }
+                }
+            }
+            catch (lanromexException loLANROMEXEx)
+            {
+                ErrorDisplay.ShowError(loLANROMEXEx);
+            }
+            return loRetVal;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Windows.Forms;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.Globals;
+using idms20;
+using RENRATO.DMS.InterfaceManager;
+
+namespace RENRATO.DMS.ActionFramework
+{
+    /// <summary>
+    /// Opens the disc-burning dialog for the selected items once export privilege is confirmed.
+    /// </summary>
+    public class ActionExportToCDDVD : IAction
+    {
+        private SDKWrapper moSDKWrapper;
+        private frmBurn mfrmBurn;
+
+        public ActionExportToCDDVD(SDKWrapper poSDKWrapper, SelectedItems moSelItems)
+        {
+            moSDKWrapper = poSDKWrapper;
+
+            mfrmBurn = new frmBurn(poSDKWrapper, moSelItems);
+        }
+
+        #region IAction Members
+
+        public Result Execute()
+        {
+            Result loResult = Result.NoData;
+
+            // Privilege group 4 gates export, the same group the export wizard checks.
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(4).AccessLevel == PrivilegeLevelEnum.NoAccess)
+            {
+                MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "You do not have the privilege to export data.",
+                    Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return Result.NoData;
+            }
+
+            // Only an OK from the dialog counts as success.
+            if (mfrmBurn.ShowDialog() == DialogResult.OK)
+            {
+                loResult = Result.OK;
+            }
+
+            return loResult;
+        }
+
+        #endregion
+    }
+}

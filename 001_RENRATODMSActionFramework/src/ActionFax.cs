@@ -1,0 +1,119 @@
+using System;
+using System.Drawing.Printing;
+
+using RENRATO.DMS.Globals;
+using dmsHelper;
+using idms20;
+using RENRATO.DMS.FileManager;
+
+
+namespace RENRATO.DMS.ActionFramework
+{
+	/// <summary>
+	/// Prints each selected document as an image to a fax printer, which the user confirms in a
+	/// dialog.
+	/// </summary>
+	public class ActionFax : InterfaceManager.IAction
+	{
+		private FileFetcher		moFileFetcher;
+		private SDK.SDKWrapper	moSDKWrapper;
+		private SelectedItems	moSelectedItems;
+
+		private PrinterSettings	msSelectedPrinterSettings; 
+
+		private PrintDocument	moPrintDocument;
+		private string			msFileToPrint;
+
+		public ActionFax(SDK.SDKWrapper poSDKWrapper, SelectedItems poSelectedItems)
+		{
+			moSDKWrapper = poSDKWrapper;
+			moSelectedItems = poSelectedItems;
+			moFileFetcher = new FileFetcher(poSDKWrapper);
+
+			// The default fax printer is cached for each machine; if nothing is cached, the system
+			// default printer stays in place.
+			string lsDefaultPrinter = poSDKWrapper.GetSystemCacheValue("FaxPrinter", "0", System.Environment.MachineName);
+			msSelectedPrinterSettings = new PrinterSettings();
+
+			if (!string.IsNullOrEmpty(lsDefaultPrinter))
+			{
+				msSelectedPrinterSettings.PrinterName = lsDefaultPrinter;
+			}
+
+			moPrintDocument = new PrintDocument();
+			moPrintDocument.PrintPage += new PrintPageEventHandler(moPrintDocument_PrintPage);
+		}
+
+		#region IAction Members	
+		public Result Execute()
+		{
+			Result eResult = Result.Error;
+
+			CUserPrivilege oCheckFaxPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.PrivilegeGroup_Fax);
+			if (oCheckFaxPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
+			{
+				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "You do not have the privilege to fax documents.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+				return eResult;
+			}
+
+			if (moSelectedItems.Count > 0)
+			{
+				frmFax	oFrmFax = new frmFax(msSelectedPrinterSettings.PrinterName);
+                if (oFrmFax.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				{
+					msSelectedPrinterSettings = oFrmFax.SelectedPrinterSettings;
+					// The choice is saved only when the user asks, and it takes effect from the
+					// next fax.
+					if (oFrmFax.SetDefaultPrinter)
+					{
+						moSDKWrapper.SetSystemCacheValue("FaxPrinter", "0", System.Environment.MachineName, msSelectedPrinterSettings.PrinterName);
+					}
+					// Every page prints with these settings, so they must be set before the loop.
+					moPrintDocument.PrinterSettings = msSelectedPrinterSettings;
+
+					try
+					{
+						foreach (UIEntityItem oEntityItem in moSelectedItems)
+						{
+							if (moSelectedItems.ContentEntityTypeCode == (int)EntitySchemaType.DocumentVersion)
+							{
+								msFileToPrint = moFileFetcher.FetchVersionFile(oEntityItem.EntityItemID, true, "FAX", StringRes.FaxDocument);
+							}
+							else
+							{
+								msFileToPrint = moFileFetcher.FetchFile(oEntityItem.EntityItemID, true, "FAX", StringRes.FaxDocument);
+							}
+
+							if (!string.IsNullOrEmpty(msFileToPrint))
+							{
+								// PrintPage reads msFileToPrint, so the field has to hold the
+								// current file before Print is called.
+								moPrintDocument.Print();
+							}
+						}
+					}			
+					catch (lanromexException ex)
+					{
+						ErrorDisplay.ShowError(ex);
+					}
+
+				}
+			}
+
+			// eResult is never set to OK, so this returns Error even after a successful fax.
+			return eResult;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Each file is drawn as one image scaled to the margin bounds, so only the first frame or
+		/// page prints.
+		/// </summary>
+		private void moPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
+		{
+			System.Drawing.Image image = System.Drawing.Image.FromFile(msFileToPrint, true);
+			e.Graphics.DrawImage(image, e.MarginBounds);
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.Globals;
+using idms20;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.ImportFramework;
+
+namespace RENRATO.DMS.ActionFramework
+{
+    /// <summary>
+    /// Starts the import wizard after checking the import privilege.
+    /// </summary>
+    public class ActionImportWizard : IAction
+    {
+        private SDKWrapper moSDKWrapper;
+        private ImportWizard moImportWizard;
+
+        public ActionImportWizard(MetaDataManager poMetaDataMgr, SDKWrapper poSDKWrapper)
+        {
+            moSDKWrapper = poSDKWrapper;
+
+            moImportWizard = new ImportWizard(AddOnInitiator.MAIN_BROWSER, poMetaDataMgr, moSDKWrapper);
+        }
+
+        #region IAction Members
+
+        public Result Execute()
+        {
+            // Privilege group 35 gates import; NoAccess stops the action before the wizard opens.
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(35).AccessLevel == PrivilegeLevelEnum.NoAccess)
+            {
+                MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to import data.",
+                    Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return Result.NoData;
+            }
+
+            // Shown modelessly, so OK means only that the wizard opened.
+            moImportWizard.Show();
+
+            return Result.OK;
+        }
+
+        #endregion
+    }
+}

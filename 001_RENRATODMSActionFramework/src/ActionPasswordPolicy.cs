@@ -1,0 +1,36 @@
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.Globals;
+using System.Windows.Forms;
+
+namespace RENRATO.DMS.ActionFramework
+{
+    /// <summary>
+    /// Shows the password-policy dialog for the given policy type; only OK returns OK.
+    /// </summary>
+    public class ActionPasswordPolicy : IAction
+    {
+        private frmPasswordPolicy mfrmPasswordPolicy;
+        
+        public ActionPasswordPolicy(PasswordPolicyType pePasswordPolicyType)
+        {
+            // The form is created once per action, so repeated Execute calls reuse it.
+            mfrmPasswordPolicy = new frmPasswordPolicy(pePasswordPolicyType);
+        }
+
+        #region IAction Members
+
+        public Result Execute()
+        {
+            Result loResult = Result.NoData;
+
+            if (mfrmPasswordPolicy.ShowDialog() == DialogResult.OK)
+            {
+                loResult = Result.OK;
+            }
+
+            return loResult;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,99 @@
+using System.Drawing;
+using RENRATO.DMS.Globals;
+
+namespace RENRATO.DMS.Annotations
+{
+	public class AnnHilite : AnnBounded
+	{
+		public AnnHilite(Rectangle poInitialRect, AnnotationManager poAnnMgr) : base(poInitialRect, poAnnMgr)
+		{
+			// Alpha 128 makes the default colour half transparent.
+			Color = Color.FromArgb(128, 255, 255, 128);
+		}
+
+		public override UIAnnotationType Type
+		{
+			get { return UIAnnotationType.AnnHilite; }
+		}
+
+		public override void PaintFrame(int piHandleID, Size poChangedSize, bool pbEraseOnly)
+		{
+			//Obtain the DC of the screen Graphics object
+			var liDc = this.AnnotationManager.GraphicSurface.GetHdc();
+
+			//Erase any Annotation being shown with a'old paintframe' by passing the FrameRect
+			if (!FrameRect.IsEmpty)
+			{
+				// The old frame is erased by drawing it again with the same pen, so FrameRect must
+				// match the last frame drawn.
+				AnnotationHelper.DrawRectangle(liDc, FrameRect, this.FramePen);
+			}
+
+			if (pbEraseOnly)
+			{
+				this.AnnotationManager.GraphicSurface.ReleaseHdc(liDc);
+				return;
+			}
+
+			//To draw an annotation frame, we require the scaled rectangle of an Annotation
+			Rectangle loFrameRect = AnnotationHelper.GetScaledRect(AnnRect, AnnotationManager.ZoomFactorX, AnnotationManager.ZoomFactorY);
+			loFrameRect = AnnotationHelper.OffSetRect(loFrameRect, AnnotationManager.OffsetX, AnnotationManager.OffsetY);
+
+			//Resize the rectangle based on the resizing handle ID
+			loFrameRect = AnnotationHelper.ResizeRect(piHandleID, loFrameRect, poChangedSize);
+
+			//Store the annotation rect in a private variable so that we can erase it when we get the next Mouse Move event
+			FrameRect = loFrameRect;
+
+			//Draw the actual annotation frame
+			AnnotationHelper.DrawRectangle(liDc, loFrameRect, this.FramePen);
+
+			this.AnnotationManager.GraphicSurface.ReleaseHdc(liDc);
+		}
+
+		public override void PaintAnn()
+		{
+			//Get the updated scaled rect of the Annotation
+			Rectangle loAnnRect = AnnotationHelper.GetScaledRect(AnnRect, AnnotationManager.ZoomFactorX, AnnotationManager.ZoomFactorY);
+			loAnnRect = AnnotationHelper.OffSetRect(loAnnRect, AnnotationManager.OffsetX, AnnotationManager.OffsetY);
+
+			//Allocate a brush to draw the annotation. Make sure to wrap it inside a using block for proper clean-up
+			using (var oBrush = new SolidBrush(Color.FromArgb(128, Color)))
+			{
+				//Fill the highlight box using the brush
+				AnnotationManager.GraphicSurface.FillRectangle(oBrush, loAnnRect);
+			}
+
+			//If this annotation is selected, we must paint the handles
+			if (Selected)
+			{
+				PaintHandles();
+			}
+
+			if (AnnotationManager.ShowUserInfo)
+			{
+				PaintUserInfo();
+			}
+		}
+
+		private void PaintUserInfo()
+		{
+			Rectangle loRect = AnnRect;
+			Point loPoint = new Point(loRect.Left, (AnnRect.Bottom + 10));
+			loPoint = AnnotationHelper.GetScaledPoint(loPoint, AnnotationManager.ZoomFactorX, AnnotationManager.ZoomFactorY);
+			loPoint = AnnotationHelper.OffSetPoint(loPoint, AnnotationManager.OffsetX, AnnotationManager.OffsetY);
+
+			var oText = new System.Text.StringBuilder();
+			oText.Append("By: ");
+			oText.AppendLine(Creator);
+			oText.Append("On: ");
+			oText.AppendLine(CreatedDate.ToString());
+
+			var liSize = 8f;
+			liSize *= System.Convert.ToSingle(AnnotationManager.ZoomFactorX);
+			var oFont = new Font("Arial", liSize);
+			var oStringFrmt = new StringFormat(StringFormatFlags.NoClip);
+			AnnotationManager.GraphicSurface.DrawString(oText.ToString(), oFont, Brushes.Black, loPoint, oStringFrmt);
+		}
+	}
+}

@@ -1,0 +1,58 @@
+namespace idms20
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using dmsHelper;
+
+    /// <summary>
+    /// COM coclass wrapper: ComImport with this GUID makes "new" create the registered COM object,
+    /// and every extern member forwards to it, so member order and DispIds must match the type
+    /// library.
+    /// </summary>
+    [ComImport, Guid("4246437F-24C4-4EF6-B5BB-A123BFD3C4FA"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    public class CDBConnectorClass : _CDBConnector, CDBConnector, _IEntity, IPersist, _IDBConnector
+    {
+        /// <summary>
+        /// DispId fixes the late-bound dispatch number; changing it breaks callers that bind by
+        /// IDispatch.
+        /// </summary>
+        [DispId(0x60030032), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ResetDBAttributeMask();
+        [DispId(0x60030033), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool GetDBAttribute([In] DBAttributeMaskEnum peDBAttribute);
+        [DispId(0x60030034), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ResetPassword();
+        [DispId(0x60030035), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ResetUserName();
+        /// <summary>
+        /// Validation runs by default; passing false skips it on the COM side.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Insert([In, Optional, DefaultParameterValue(true)] bool pbValidate);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Update([In, Optional, DefaultParameterValue(true)] bool pbValidate);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Delete();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Load([In, Out, MarshalAs(UnmanagedType.Interface)] ref IArguments poArgument);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ResetDirty();
+        /// <summary>
+        /// Setter exposed as a method because the parameter is by ref, which a C# property setter
+        /// cannot express.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void set_PersistContext([In, MarshalAs(UnmanagedType.Interface)] ref IPersistContext Value);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool Validate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern bool TestConnection();
+
+        // Properties
+        public virtual extern int IsDirty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern IPersistContext PersistContext { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern ObjectStatus Status { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    }
+}

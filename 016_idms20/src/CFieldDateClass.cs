@@ -1,0 +1,105 @@
+namespace idms20
+{
+    /// <summary>
+    /// Creatable COM class for date fields. Every member is extern and runs inside the COM object,
+    /// so any behaviour change has to be made there, not in this wrapper.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.GuidAttribute("2B9E4349-8B53-48F6-BAF1-435162268EC3")]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    public class CFieldDateClass : _CFieldDate, CFieldDate, _IField, dmsHelper.IPersist, _IEntity
+    {
+        /// <summary>
+        /// This DispId is 1610809412, while ResetMaxDate on the date-time field uses 1610809413.
+        /// Entries cannot be copied between classes, because each DispId must match this class's
+        /// type library.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(1610809412)]
+        public virtual extern void ResetMaxDate();
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(1610809413)]
+        public virtual extern void ResetMinDate();
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispIdAttribute(1610809414)]
+        public virtual extern void ResetDefaultValue();
+
+        /// <summary>
+        /// The name is marshalled as a BSTR copy of the managed string. The group wrapper that
+        /// comes back keeps the COM object alive until it is released.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+        public virtual extern CFieldGroup AddToFieldGroup([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string psGroupName);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool RemoveFromFieldGroup([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string psGroupName);
+
+        /// <summary>
+        /// The optional pbValidate value is fixed at each call site when that caller is compiled,
+        /// not read from here at run time.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Insert([global::System.Runtime.InteropServices.InAttribute()] bool pbValidate = true);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Update([global::System.Runtime.InteropServices.InAttribute()] bool pbValidate = true);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Delete();
+
+        /// <summary>
+        /// The ref parameter is required because the interface pointer is marshalled in both
+        /// directions. Pass a variable, not a temporary value.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Load([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] ref dmsHelper.IArguments poArgument);
+
+        public virtual extern int IsDirty {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void ResetDirty();
+
+        /// <summary>
+        /// The getter returns a wrapper around the object's current context. The setter hands the
+        /// same interface reference to the COM object.
+        /// </summary>
+        public virtual extern dmsHelper.IPersistContext PersistContext {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: global::System.Runtime.InteropServices.InAttribute()]
+            [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
+            set;
+        }
+
+        /// <summary>
+        /// The returned BSTR is copied into a managed string, so later changes on the COM side are
+        /// not reflected in that string.
+        /// </summary>
+        public virtual extern string ID {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+        }
+
+        public virtual extern dmsHelper.ObjectStatus Status {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Errors from the object arrive as exceptions (COMException or a mapped type). Only a
+        /// successful call returns true or false.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern bool Validate();
+    }
+}

@@ -1,0 +1,26 @@
+namespace idms20
+{
+    using dmsHelper;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// COM class wrapper for an integer field value; the GUID ties it to the registered coclass, so
+    /// it must not change.
+    /// </summary>
+    [Guid("579ACC92-AD04-4A74-881B-A7D79303D2DC"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
+    public class CIntegerValueClass : _CIntegerValue, CIntegerValue, _IFieldValue, dmsHelper.ISerializable, _IObjectContext
+    {
+        /// <summary>
+        /// The arguments object is passed by reference, so the component may replace the caller's
+        /// reference on return.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Deserialize([In, Out, MarshalAs(UnmanagedType.Interface)] ref IArguments poArgument);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Reset();
+        [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string Serialize();
+    }
+}

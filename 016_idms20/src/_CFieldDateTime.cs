@@ -1,0 +1,37 @@
+namespace idms20 {
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// Dual COM interface for a date-time field. Its DispIds are shifted by one from the date
+    /// field's, so the two interfaces must not be swapped.
+    /// </summary>
+    [ComImport]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
+    [GuidAttribute("72222794-5556-4F4B-AE7C-2C8A200B74B1")]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    public interface _CFieldDateTime {
+        
+        /// <summary>
+        /// Clears the latest allowed date and time.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(1610809413)]
+        void ResetMaxDate();
+        
+        /// <summary>
+        /// Clears the earliest allowed date and time.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(1610809414)]
+        void ResetMinDate();
+        
+        /// <summary>
+        /// Clears the default value.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispId(1610809415)]
+        void ResetDefaultValue();
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace idms20
+{
+    /// <summary>
+    /// Wrapper for a query; it also implements dmsHelper.IQuery so it can be handed to list filters
+    /// and the query manager.
+    /// </summary>
+    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("84193D50-7232-4FC4-B95D-A8E4BD54C4B1"), ComImport]
+    public class CQueryClass : _CQuery, CQuery, _IXMLSerializer, dmsHelper.IQuery
+    {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Deserialize([In, MarshalAs(UnmanagedType.BStr)] string psXML);
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern string Serialize();
+        /// <summary>
+        /// MaxRows is an explicit implementation, reachable only through an IQuery reference, not
+        /// through CQueryClass.
+        /// </summary>
+        extern int dmsHelper.IQuery.MaxRows { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace RENRATO.DMS.Globals
+{
+    /// <summary>
+    /// Extra display treatment for text fields as e-mail addresses or links.
+    /// </summary>
+    public enum UIFieldTypeDisplayMask
+    {
+        Email = 1,
+        Url=2,
+        
+    }
+}
