@@ -113,12 +113,12 @@ namespace RENRATO.DMS.ActionFramework
                     }
 
                     // Cancelling still commits, so the files added before the break are kept.
-                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.lanromexCommit);
+                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
                 }
                 catch (lanromexException loEx)
                 {
                     ErrorDisplay.ShowError(loEx);
-                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.lanromexRollback);
+                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
                 }
                 finally
                 {

@@ -126,16 +126,16 @@ namespace RENRATO.DMS.ActionFramework
                     mfrmProgress.Value += 1;
                     Application.DoEvents();
                 }
-                moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.TRANSACTION_COMMIT);
+                moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
             }
             catch (lanromexException loException)
             {
-                moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.TRANSACTION_ROLLBACK);
+                moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
                 ErrorDisplay.ShowError(loException);
             }
             catch (System.Exception loEx)
             {
-                moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.TRANSACTION_ROLLBACK);
+                moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
                 lanromexException loException = new lanromexException(loEx.Message,loEx.Source,loEx,0,false,ErrorLevel.Error);
                 ErrorDisplay.ShowError(loException);
             }

@@ -114,13 +114,13 @@ namespace RENRATO.DMS.ActionFramework
                         if (mbCancelOperation) break;
                     }
 
-                    moSDKWrapper.EndTransaction(TransactionEnum.TXNCOMMIT);
+                    moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
                 }
                 catch (lanromexException e)
                 {
                     ErrorDisplay.ShowError(e);
                     // A lanromexException rolls back every delete made in this run.
-                    moSDKWrapper.EndTransaction(TransactionEnum.TXNROLLBACK);
+                    moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
                 }
                 finally
                 {

@@ -125,12 +125,12 @@ namespace RENRATO.DMS.ActionFramework
 
 						// A cancelled run still commits, keeping every item processed before the
 						// break.
-						moSDKWrapper.EndTransaction(TransactionEnum.TransactionOK);
+						moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 					}
 					catch (lanromexException ex)
 					{
 						ErrorDisplay.ShowError(ex);
-						moSDKWrapper.EndTransaction(TransactionEnum.TransactionError);
+						moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
 					}
 				}
 			}

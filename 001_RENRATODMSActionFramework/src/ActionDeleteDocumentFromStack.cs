@@ -93,12 +93,12 @@ namespace RENRATO.DMS.ActionFramework
 							break;
 					}
 
-					moSDKWrapper.EndTransaction(TransactionEnum.TransactionOK);
+					moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 				}
 				catch (lanromexException ex)
 				{
 					ErrorDisplay.ShowError(ex);
-					moSDKWrapper.EndTransaction(TransactionEnum.TransactionError);
+					moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
 				}
 				finally
 				{

@@ -100,13 +100,13 @@ namespace RENRATO.DMS.ActionFramework
                         if (mbCancelOperation)
                             break;
                     }
-                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.lanromexCommit);
+                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
 
                 }
                 catch (lanromexException loEx)
                 {
                     ErrorDisplay.ShowError(loEx);
-                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.lanromexRollback);
+                    moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
                 }
                 finally
                 {

@@ -68,12 +68,12 @@ namespace RENRATO.DMS.ActionFramework
 
 					// Reached after a cancel as well, so the stacks deleted before it stay
 					// deleted.
-					moSDKWrapper.EndTransaction(TransactionEnum.TransactionOK);
+					moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 				}
 				catch (lanromexException ex)
 				{
 					ErrorDisplay.ShowError(ex);
-					moSDKWrapper.EndTransaction(TransactionEnum.TransactionError);
+					moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
 				}
 				finally
 				{

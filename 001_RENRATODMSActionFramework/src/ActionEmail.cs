@@ -28,7 +28,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			CUserPrivilege oCheckEmailPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.PrivilegeGroup_Email);
+			CUserPrivilege oCheckEmailPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.pEmail);
 			// PrivEnabledEx is the only level that blocks emailing.
 			if (oCheckEmailPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
 			{

@@ -43,7 +43,7 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			Result eResult = Result.Error;
 
-			CUserPrivilege oExportDocumentPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.PrivilegeGroup_Export);
+			CUserPrivilege oExportDocumentPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.pExportData);
 			// Only PrivEnabledEx blocks the export; every other level lets it go ahead.
 			if (oExportDocumentPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
 			{

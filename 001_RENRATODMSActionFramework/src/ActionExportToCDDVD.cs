@@ -29,7 +29,7 @@ namespace RENRATO.DMS.ActionFramework
             Result loResult = Result.NoData;
 
             // Privilege group 4 gates export, the same group the export wizard checks.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(4).AccessLevel == PrivilegeLevelEnum.NoAccess)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(4).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "You do not have the privilege to export data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -49,7 +49,7 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			Result eResult = Result.Error;
 
-			CUserPrivilege oCheckFaxPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.PrivilegeGroup_Fax);
+			CUserPrivilege oCheckFaxPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.pFax);
 			if (oCheckFaxPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
 			{
 				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "You do not have the privilege to fax documents.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

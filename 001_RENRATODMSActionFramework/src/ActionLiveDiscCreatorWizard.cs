@@ -35,7 +35,7 @@ namespace RENRATO.DMS.ActionFramework
                 idms20._CUserPrivilege lobjUserPriviledge = ((idms20._CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges.GetPrivilegeByGroup(idms20.PrivilegeEnum.ExportData);
                 // The export privilege is checked first, so a user without it gets a plain warning
                 // before any license or add-on check.
-                if (lobjUserPriviledge.AccessLevel == idms20.PrivilegeLevelEnum.NoAccess)
+                if (lobjUserPriviledge.AccessLevel == idms20.PrivilegeLevelEnum.plNone)
                 {
                     MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine +
                         "You do not have the privilege to export data.",

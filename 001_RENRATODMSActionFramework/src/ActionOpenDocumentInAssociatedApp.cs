@@ -44,8 +44,8 @@ namespace RENRATO.DMS.ActionFramework
 				oEntity = moSDKWrapper.GetEntityByTypeCode(oEntityItem.EntityTypeCode);
 
 				// Selected items of other entity types are skipped without any message.
-				if (oEntity.EntityType == EntityTypeEnum.enTypeStack ||
-					oEntity.EntityType == EntityTypeEnum.enTypeDocument)
+				if (oEntity.EntityType == EntityTypeEnum.edocStackTypeID ||
+					oEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
 				{	
 					sFileToDisplay = moFileFetcher.FetchFile(oEntityItem.EntityItemID, false, string.Empty, string.Empty);
 

@@ -235,13 +235,13 @@ namespace RENRATO.DMS.ActionFramework
                 //Performing import
 				this.moSDKWrapper.BeginTransaction();
 				this.TraverseNode(mexpFolders.RootFolderNode, miDstVirtualFolderID, isPublicParentFolder);
-				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.STCommit);
+				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
 			}
 			catch (Exception e)
 			{
 				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Severe);
 				ErrorDisplay.ShowError(oError);
-				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.STAbort);
+				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
 			}
             finally
             {
@@ -508,10 +508,10 @@ namespace RENRATO.DMS.ActionFramework
 							// Assign
 							if (this.moFileTargetPanel.AssignTo.EntityItemID > 0)
 							{
-								idms20.SecurityPrincipalTypeEnum oPrincipalType = idms20.SecurityPrincipalTypeEnum.secPrinGroup;
+								idms20.SecurityPrincipalTypeEnum oPrincipalType = idms20.SecurityPrincipalTypeEnum.Group;
 								if (this.moFileTargetPanel.AssignTo.EntityTypeCode == 1)
 								{
-									oPrincipalType = idms20.SecurityPrincipalTypeEnum.secPrinUser;
+									oPrincipalType = idms20.SecurityPrincipalTypeEnum.User;
 
 								}
 								this.moSDKWrapper.Assign((int)dmsHelper.EntityEnum.igEntityDocument, iDocId, this.moFileTargetPanel.AssignTo.EntityItemID, oPrincipalType);

@@ -386,10 +386,10 @@ namespace RENRATO.DMS.ActionFramework
 
                             if (this.moFileTargetPanel.AssignTo.EntityItemID > 0)
                             {
-                                idms20.SecurityPrincipalTypeEnum iPrincipalType = idms20.SecurityPrincipalTypeEnum.spUser;
+                                idms20.SecurityPrincipalTypeEnum iPrincipalType = idms20.SecurityPrincipalTypeEnum.User;
                                 // EntityTypeCode 1 marks the assignee as a group. Any other code
                                 // is treated as a user.
-                                if (this.moFileTargetPanel.AssignTo.EntityTypeCode == 1) { iPrincipalType = idms20.SecurityPrincipalTypeEnum.spGroup; }
+                                if (this.moFileTargetPanel.AssignTo.EntityTypeCode == 1) { iPrincipalType = idms20.SecurityPrincipalTypeEnum.Group; }
 
                                 this.moSDKWrapper.Assign(2, iDocumentOID, this.moFileTargetPanel.AssignTo.EntityItemID, iPrincipalType);
                             }
@@ -420,7 +420,7 @@ namespace RENRATO.DMS.ActionFramework
                 // Reached also after a cancel break, so a partial batch is committed. Per-file
                 // AddDocument failures are logged rather than thrown, so they do not reach the
                 // rollback below.
-                this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.transCommit);
+                this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
                 bRetVal = true;
             }
             catch (Globals.lanromexException Ex1)
@@ -434,7 +434,7 @@ namespace RENRATO.DMS.ActionFramework
                 // Any exception from the linking, sharing or tagging calls lands here and rolls
                 // back the whole batch. The UI list has already had those items removed, although
                 // their adds are undone.
-                this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.transRollback);
+                this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
 
             }
             finally

@@ -88,17 +88,17 @@ namespace RENRATO.DMS.ActionFramework
 			// type the list stays empty and ValidateData stops at the type check.
 			switch (peCurrentDBType)
 			{
-				case DBTypeEnum.DBTypeMSAccess:
-					ucmbDBType.Items.Add(DBTypeEnum.DBTypeMSSQLServer, StringRes.MSSQLServer);
-					ucmbDBType.Items.Add(DBTypeEnum.DBTypeMySQL, StringRes.MySQL);
+				case DBTypeEnum.dqtMSAccessDB:
+					ucmbDBType.Items.Add(DBTypeEnum.dqtMSSQLServerDB, StringRes.MSSQLServer);
+					ucmbDBType.Items.Add(DBTypeEnum.dqtMySQLDB, StringRes.MySQL);
 					break;
-				case DBTypeEnum.DBTypeMSSQLServer:
-					ucmbDBType.Items.Add(DBTypeEnum.DBTypeMSAccess, StringRes.MSAccess);
-					ucmbDBType.Items.Add(DBTypeEnum.DBTypeMySQL, StringRes.MySQL);
+				case DBTypeEnum.dqtMSSQLServerDB:
+					ucmbDBType.Items.Add(DBTypeEnum.dqtMSAccessDB, StringRes.MSAccess);
+					ucmbDBType.Items.Add(DBTypeEnum.dqtMySQLDB, StringRes.MySQL);
 					break;
-				case DBTypeEnum.DBTypeMySQL:
-					ucmbDBType.Items.Add(DBTypeEnum.DBTypeMSAccess, StringRes.MSAccess);
-					ucmbDBType.Items.Add(DBTypeEnum.DBTypeMSSQLServer, StringRes.MSSQLServer);
+				case DBTypeEnum.dqtMySQLDB:
+					ucmbDBType.Items.Add(DBTypeEnum.dqtMSAccessDB, StringRes.MSAccess);
+					ucmbDBType.Items.Add(DBTypeEnum.dqtMSSQLServerDB, StringRes.MSSQLServer);
 					break;
 			}
 		}
@@ -139,15 +139,15 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			bool bRetVal = false;
 
-			if (peDBType == DBTypeEnum.DBTypeMSAccess)
+			if (peDBType == DBTypeEnum.dqtMSAccessDB)
 			{
 				bRetVal = ShowAccessSettings();
 			}
-			else if (peDBType == DBTypeEnum.DBTypeMSSQLServer)
+			else if (peDBType == DBTypeEnum.dqtMSSQLServerDB)
 			{
 				bRetVal = ShowSQLServerSettings();
 			}
-			else if (peDBType == DBTypeEnum.DBTypeMySQL)
+			else if (peDBType == DBTypeEnum.dqtMySQLDB)
 			{
 				bRetVal = ShowMySQLSettings();
 			}
@@ -404,17 +404,17 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			switch (moSrcDBConnector.DBType)
 			{
-				case DBTypeEnum.DBTypeMSAccess:
+				case DBTypeEnum.dqtMSAccessDB:
 					ulblCurrentDBType.Text = StringRes.MSAccess;
 					utxtDBName.Text = Path.GetFileNameWithoutExtension(moSrcDBConnector.DBName);
 					break;
 
-				case DBTypeEnum.DBTypeMSSQLServer:
+				case DBTypeEnum.dqtMSSQLServerDB:
 					ulblCurrentDBType.Text = StringRes.MSSQLServer;
 					utxtDBName.Text = moSrcDBConnector.DBName;
 					break;
 
-				case DBTypeEnum.DBTypeMySQL:
+				case DBTypeEnum.dqtMySQLDB:
 					ulblCurrentDBType.Text = StringRes.MySQL;
 					utxtDBName.Text = moSrcDBConnector.DBName;
 					break;

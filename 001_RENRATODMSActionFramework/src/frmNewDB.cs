@@ -257,7 +257,7 @@ namespace RENRATO.DMS.ActionFramework {
 				sbConnStr.Append("protocol=1;");
 			}
 
-			if(poDBConnector.AuthenticationMode == DBAuthenticationModeEnum.dqtDBAuthenticationModeOS) {
+			if(poDBConnector.AuthenticationMode == DBAuthenticationModeEnum.dbWindowsAuthentication) {
 				// OS authentication sends blank credentials even if some were entered.
 				sbConnStr.Append("auth_mode=os;username=;password=;");
 			}
@@ -399,7 +399,7 @@ namespace RENRATO.DMS.ActionFramework {
 									loFileStore.FileStoreName = StringRes.DefaultFileStore;
 									loFileStore.IsDefaultFileStore = true;
 									loFileStore.AutoCreateSubDirectories = true;
-									loFileStore.AutoCreateDirectoryTypeMask = AutoCreateDirectoryTypeMaskEnum.dqtAutoCreateDirectoryTypeMaskDate;
+									loFileStore.AutoCreateDirectoryTypeMask = AutoCreateDirectoryTypeMaskEnum.stTimeBased;
 									loFileStore.AutoCreateDirectoryThreshold = 60;
 
 									this.moSDKWrapper.SaveFileStore(loFileStore);

@@ -618,7 +618,7 @@ namespace RENRATO.DMS.Annotations
                 {
                     foreach (CEntityAccessAce loAce in loChangePermAces)
                     {
-                        if ((loAce.PrincipalAccess.SecurityPrincipal.PrincipalType == SecurityPrincipalTypeEnum.PrincipalTypeUser) &&
+                        if ((loAce.PrincipalAccess.SecurityPrincipal.PrincipalType == SecurityPrincipalTypeEnum.User) &&
                                 (loAce.PrincipalAccess.SecurityPrincipal.ID == poSDKWrapper.LoggedInUser.UserID))
                         {
                             lbAllowRedactMove = true;
@@ -648,7 +648,7 @@ namespace RENRATO.DMS.Annotations
             }
             else
             {
-                if ((loAnn.Owner.PrincipalType == SecurityPrincipalTypeEnum.PrincipalTypeUser) &&
+                if ((loAnn.Owner.PrincipalType == SecurityPrincipalTypeEnum.User) &&
                         (loAnn.Owner.ID == piUserID))
                 {
                     lbIsOwner = true;

@@ -1404,11 +1404,11 @@ namespace RENRATO.DMS.ControllerFramework
 
         // Everything done so far is committed, even after a cancel. Rollback happens only when a
         // lanromexException escapes the loop.
-        moSDKWrapper.EndTransaction(TransactionEnum.traCommit);
+        moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
       }
       catch (lanromexException)
       {
-        moSDKWrapper.EndTransaction(TransactionEnum.traRollback);
+        moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
       }
       finally
       {
@@ -1635,12 +1635,12 @@ namespace RENRATO.DMS.ControllerFramework
           }
         }
 
-        moSDKWrapper.EndTransaction(TransactionEnum.traCommit);
+        moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
       }
       catch (lanromexException loEx)
       {
         ErrorDisplay.ShowError(loEx);
-        moSDKWrapper.EndTransaction(TransactionEnum.traRollback);
+        moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
       }
       finally
       {
@@ -1680,13 +1680,13 @@ namespace RENRATO.DMS.ControllerFramework
             sDTypeItemID = string.Empty;
             sImageID = string.Empty;
 
-            if (loCEntity.EntityType == EntityTypeEnum.eStackType)
+            if (loCEntity.EntityType == EntityTypeEnum.edocStackTypeID)
             {
               sDTypeID = "itStackType";
               sDTypeItemID = "itStack_" + loCEntity.SchemaName;
               sImageID = "icDataEntity.png";
             }
-            else if (loCEntity.EntityType == EntityTypeEnum.eDocumentType)
+            else if (loCEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
             {
               sDTypeID = "itDocumentType";
               sDTypeItemID = "itDocumentTypeItem_" + loCEntity.SchemaName;
@@ -1750,12 +1750,12 @@ namespace RENRATO.DMS.ControllerFramework
           }
         }
 
-        moSDKWrapper.EndTransaction(TransactionEnum.traCommit);
+        moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
       }
       catch (lanromexException loEx)
       {
         ErrorDisplay.ShowError(loEx);
-        moSDKWrapper.EndTransaction(TransactionEnum.traRollback);
+        moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
       }
       finally
       {
@@ -2095,7 +2095,7 @@ namespace RENRATO.DMS.ControllerFramework
           AddPathsToDB(aPaths, 2);
         }
 
-        moSDKWrapper.EndTransaction(TransactionEnum.traCommit);
+        moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 
         // The flag is cleared before the error log prompt, so the progress form can close while
         // the prompt is shown.
@@ -2275,7 +2275,7 @@ namespace RENRATO.DMS.ControllerFramework
           AddPathsToDB(aPaths, 2);
         }
 
-        moSDKWrapper.EndTransaction(TransactionEnum.traCommit);
+        moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 
         mbActionInProgress = false;
 
@@ -2609,11 +2609,11 @@ namespace RENRATO.DMS.ControllerFramework
                 }
                 else if (loNavigationNode.ChildItemTypeID == "itDocumentType")
                 {
-                  FillEntity(loTreeNode, loNavigationNode, EntityTypeEnum.eDocumentType);
+                  FillEntity(loTreeNode, loNavigationNode, EntityTypeEnum.esdkDocTypeID);
                 }
                 else if (loNavigationNode.ChildItemTypeID == "itStackType")
                 {
-                  FillEntity(loTreeNode, loNavigationNode, EntityTypeEnum.eStackType);
+                  FillEntity(loTreeNode, loNavigationNode, EntityTypeEnum.edocStackTypeID);
                 }
                 else if (loNavigationNode.ChildItemTypeID == "itQuery")
                 {

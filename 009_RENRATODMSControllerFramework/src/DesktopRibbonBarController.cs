@@ -218,15 +218,15 @@ namespace RENRATO.DMS.ControllerFramework
                 loTool.InstanceProps.Caption = liDBIx.ToString() + ". " + loDBConnector.DBName;
                 loTool.InstanceProps.Tag = loDBConnector.OID;
                 // Database types other than these three get no image of their own.
-                if (loDBConnector.DBType == idms20.DBTypeEnum.DBType_MsAccess)
+                if (loDBConnector.DBType == idms20.DBTypeEnum.dqtMSAccessDB)
                 {
                     loTool.InstanceProps.AppearancesSmall.Appearance.Image = "icMsAccess.png";
                 }
-                else if (loDBConnector.DBType == idms20.DBTypeEnum.DBType_SQLServer)
+                else if (loDBConnector.DBType == idms20.DBTypeEnum.dqtMSSQLServerDB)
                 {
                     loTool.InstanceProps.AppearancesSmall.Appearance.Image = "icMsSql.png";
                 }
-                else if (loDBConnector.DBType == idms20.DBTypeEnum.DBType_MySQL)
+                else if (loDBConnector.DBType == idms20.DBTypeEnum.dqtMySQLDB)
                 {
                     loTool.InstanceProps.AppearancesSmall.Appearance.Image = "icMySql.png";
                 }

@@ -110,7 +110,7 @@ namespace RENRATO.DMS.DataFramework
                     if (poUIMainFilter != null)
                     {
                         //build Join for TagName column 
-                        if (loEntity.EntityType == EntityTypeEnum.DocumentEntity || loEntity.EntityType == EntityTypeEnum.StackEntity)
+                        if (loEntity.EntityType == EntityTypeEnum.esdkDocTypeID || loEntity.EntityType == EntityTypeEnum.edocStackTypeID)
                         {
                             CJoinExpression loJoinExp = CreateTagsDocumentJoin(poUIMainFilter.ConditionExpression);
                             if (loJoinExp != null)
@@ -690,11 +690,11 @@ namespace RENRATO.DMS.DataFramework
 
                 if (poUIConditionExpression.LogicalOperator == UILogicalOperator.And)
                 {
-                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.loeAND;
+                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.dloAnd;
                 }
                 else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.Or)
                 {
-                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.loeOR;
+                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.dloOr;
                 }
             }
 
@@ -826,7 +826,7 @@ namespace RENRATO.DMS.DataFramework
 
                 Condition loCondition = new ConditionClass();
                 loCondition.AttributeName = loRelatedAttribute.SchemaName;
-                loCondition.Operator = ConditionOperatorEnum.loeEQ;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = piRelatedItemID;
                 loConditionExpn.Conditions.Add(loCondition);
                 
@@ -858,11 +858,11 @@ namespace RENRATO.DMS.DataFramework
                         //For TagName the query should be  Document __'_'__ <and/or> Tag Name __'_'__ operator
                         if (poUIConditionExpression.LogicalOperator == UILogicalOperator.And)
                         {
-                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.loeAND;
+                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.dloAnd;
                         }
                         else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.Or)
                         {
-                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.loeOR;
+                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.dloOr;
                         }
 
                         Condition loCondition = CreateCondition(loUIFilterCondition);
@@ -887,11 +887,11 @@ namespace RENRATO.DMS.DataFramework
                                     lolowestChildlevelcnd = new ConditionExpressionClass();
                                     if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.And)
                                     {
-                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.loeAND;
+                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.dloAnd;
                                     }
                                     else if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.Or)
                                     {
-                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.loeOR;
+                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.dloOr;
                                     }
                                 }
                                 Condition loCondition = CreateCondition(loUIFilterCondition);
@@ -911,9 +911,9 @@ namespace RENRATO.DMS.DataFramework
                 loTDJoinExp = new CJoinExpressionClass();
                 // The join uses the display names of the document and tag entities, keyed on
                 // DocumentID and TagID.
-                loTDJoinExp.PrimaryEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.DocumentEntity];
+                loTDJoinExp.PrimaryEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY];
                 loTDJoinExp.PrimaryAttributeName = "DocumentID";
-                loTDJoinExp.RelatedEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.TagEntity];
+                loTDJoinExp.RelatedEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.TAGENTITY];
                 loTDJoinExp.RelatedAttributeName = "TagID";
 
                 loTDJoinExp.Criteria = loTagCondExpn;               
@@ -946,15 +946,15 @@ namespace RENRATO.DMS.DataFramework
             switch (poFilterCondition.Operator)
             {
                 case UIConditionOperator.Equal:
-                    loSDKOperator = ConditionOperatorEnum.loeEQ;
+                    loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
                 case UIConditionOperator.GreaterThan:
-                    loSDKOperator = ConditionOperatorEnum.loeGT;
+                    loSDKOperator = ConditionOperatorEnum.coGreaterThan;
                     break;
 
                 case UIConditionOperator.GreaterThanOrEqual:
-                    loSDKOperator = ConditionOperatorEnum.loeGTEQ;
+                    loSDKOperator = ConditionOperatorEnum.coGreaterThanOrEqual;
                     break;
 
                 case UIConditionOperator.IDAfterThis:
@@ -966,31 +966,31 @@ namespace RENRATO.DMS.DataFramework
                     break;
 
                 case UIConditionOperator.InList:
-                    loSDKOperator = ConditionOperatorEnum.loeIN;
+                    loSDKOperator = ConditionOperatorEnum.coInRange;
                     break;
 
                 case UIConditionOperator.LessThan:
-                    loSDKOperator = ConditionOperatorEnum.loeLT;
+                    loSDKOperator = ConditionOperatorEnum.coLessThan;
                     break;
 
                 case UIConditionOperator.Like:
-                    loSDKOperator = ConditionOperatorEnum.loeLike;
+                    loSDKOperator = ConditionOperatorEnum.coLike;
                     break;
 
                 case UIConditionOperator.LessThanOrEqual:
-                    loSDKOperator = ConditionOperatorEnum.loeLTEQ;
+                    loSDKOperator = ConditionOperatorEnum.coLessThanOrEqual;
                     break;
 
                 case UIConditionOperator.NotEqual:
-                    loSDKOperator = ConditionOperatorEnum.loeNEQ;
+                    loSDKOperator = ConditionOperatorEnum.coNotEqual;
                     break;
 
                 case UIConditionOperator.NotInList:
-                    loSDKOperator = ConditionOperatorEnum.loeNOTIN;
+                    loSDKOperator = ConditionOperatorEnum.coNotInRange;
                     break;
 
                 case UIConditionOperator.NotLike:
-                    loSDKOperator = ConditionOperatorEnum.loeNOTLike;
+                    loSDKOperator = ConditionOperatorEnum.coNotLike;
                     break;
 
                 case UIConditionOperator.DateWithinLastDays:
@@ -1138,20 +1138,20 @@ namespace RENRATO.DMS.DataFramework
                     break;
 
                 case UIConditionOperator.ItsMe:
-                    loSDKOperator = ConditionOperatorEnum.loeEQ;
+                    loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
                 case UIConditionOperator.ItsNotMe:
-                    loSDKOperator = ConditionOperatorEnum.loeNEQ;
+                    loSDKOperator = ConditionOperatorEnum.coNotEqual;
                     break;
 
                 // Null checks are sent as IN and NOTIN with no value set.
                 case UIConditionOperator.IsNull:
-                    loSDKOperator = ConditionOperatorEnum.loeIN;
+                    loSDKOperator = ConditionOperatorEnum.coInRange;
                     break;
 
                 case UIConditionOperator.IsNotNull:
-                    loSDKOperator = ConditionOperatorEnum.loeNOTIN;
+                    loSDKOperator = ConditionOperatorEnum.coNotInRange;
                     break;
             }
 
@@ -2856,13 +2856,13 @@ namespace RENRATO.DMS.DataFramework
 
                     switch (poConnectedUser.AppType)
                     {
-                        case AppTypeEnum.DesktopExplorer:
+                        case AppTypeEnum.atDmsMainApp:
                             loFieldValue = StringRes.DesktopClient;
                             break;
-                        case AppTypeEnum.WebClient:
+                        case AppTypeEnum.atDmsWebApp:
                             loFieldValue = StringRes.WebClient;
                             break;
-                        case AppTypeEnum.AddOn:
+                        case AppTypeEnum.atDmsAddOn:
                             loFieldValue = StringRes.AddOn;
                             break;
                         default:
@@ -2876,14 +2876,14 @@ namespace RENRATO.DMS.DataFramework
                     // counterparts.
                     switch(poConnectedUser.AllotedLicenseType)
                     {
-                        case LicenseTypeEnum.FullAccess:
+                        case LicenseTypeEnum.ltFullaccess:
                         case LicenseTypeEnum.FullAccessAnonymous:
                             loFieldValue = StringRes.FullAccess;
                             break;
-                        case LicenseTypeEnum.FullAccessViewOnly:
+                        case LicenseTypeEnum.ltNormalAsViewOnly:
                             loFieldValue = StringRes.FullAccessAsViewOnly;
                             break;
-                        case LicenseTypeEnum.ViewOnly:
+                        case LicenseTypeEnum.ltViewOnly:
                         case LicenseTypeEnum.ViewOnlyAnonymous:
                             loFieldValue = StringRes.ViewOnly;
                             break;
@@ -3375,7 +3375,7 @@ namespace RENRATO.DMS.DataFramework
                 CVirtualFolder loFolder = loFolders.Item(0);
                 loRetItem.EntityItemID = loFolder.OID;
                 loRetItem.EntityItemIDName = loFolder.Name;
-                loRetItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.VirtualFolderEntity);
+                loRetItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.FolderTypeCode);
             }
 
             return loRetItem;

@@ -578,13 +578,13 @@ namespace RENRATO.DMS.DMSCache
             // Any other database type leaves the string empty.
             switch (((_CDBConnector)this.moSDKWrapper.DB.DBConnector).DBType)
             {
-                case DBTypeEnum.MSAccess:
+                case DBTypeEnum.dqtMSAccessDB:
                     lsConnectionString = this.GetMSAccessConnectionString();
                     break;
-                case DBTypeEnum.MSSQL:
+                case DBTypeEnum.dqtMSSQLServerDB:
                     lsConnectionString = this.GetMSSQLConnectionString();
                     break;
-                case DBTypeEnum.MySQL:
+                case DBTypeEnum.dqtMySQLDB:
                     lsConnectionString = this.GetMySQLConnectionString();
                     break;
             }
@@ -649,7 +649,7 @@ namespace RENRATO.DMS.DMSCache
             string lsDBName = ((_CDBConnector)this.moSDKWrapper.DB.DBConnector).DBName + "_cache";
             loSb.Add("Database", lsDBName);
 
-            if (((_CDBConnector)this.moSDKWrapper.DB.DBConnector).AuthenticationMode == DBAuthenticationModeEnum.NTAuthentication)
+            if (((_CDBConnector)this.moSDKWrapper.DB.DBConnector).AuthenticationMode == DBAuthenticationModeEnum.dbWindowsAuthentication)
             {
                 loSb.Add("Trusted_Connection", "yes");
             }
@@ -664,13 +664,13 @@ namespace RENRATO.DMS.DMSCache
             // on Server alone.
             switch (((_CDBConnector)this.moSDKWrapper.DB.DBConnector).NetworkProtocol)
             {
-                case NetworkProtocolEnum.NamedPipesProtocol:
+                case NetworkProtocolEnum.npNamedPipe:
                     loSb.Add("Network", "dbnmpntw");
                     break;
-                case NetworkProtocolEnum.NWLinkIPXSPXProtocol:
+                case NetworkProtocolEnum.npSPXIPX:
                     loSb.Add("Network", "dbmsspxn");
                     break;
-                case NetworkProtocolEnum.TCPIPProtocol:
+                case NetworkProtocolEnum.npTCPIP:
                     loSb.Add("Network", "dbmssocn");
                     loSb.Add("Address", ((_CDBConnector)this.moSDKWrapper.DB.DBConnector).DBLocation + "," +
                             ((_CDBConnector)this.moSDKWrapper.DB.DBConnector).Port);

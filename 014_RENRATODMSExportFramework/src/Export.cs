@@ -254,7 +254,7 @@ namespace RENRATO.DMS.ExportFramework
                             System.IO.Path.GetFileName(sDstFile);
                     }
                 }
-                else if (leEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_DOCUMENT )
+                else if (leEntityType == idms20.EntityTypeEnum.esdkDocTypeID )
                 {
                     idms20.CRelatedDocumentList loRelatedDocuments = 
                         moSDKWrapper.GetDocumentsRelatedToStack(oEntity.EntityTypeCode, liFdmsID);

@@ -69,6 +69,8 @@ namespace idms20 {
         dloOr = 2,
         
         dloNot = 3,
+
+        loXor = 4,
     }
     
     [GuidAttribute("83DC2CBD-9240-4E08-A37D-8F191C32DB3B")]
@@ -97,6 +99,8 @@ namespace idms20 {
         npSPXIPX = 3,
         
         npWinRPC = 4,
+
+        VIAProtocol = 5,
     }
     
     /// <summary>
@@ -149,6 +153,26 @@ namespace idms20 {
         pSetfolder = 8192,
         
         pSetType = 16384,
+
+        ListContentsBit = 32768,
+        
+        ReadPermissionsBit = 65536,
+        
+        WritePermissionsBit = 131072,
+        
+        LaunchBit = 262144,
+        
+        TransferBit = 524288,
+        
+        FullTransferBit = 1048576,
+        
+        ReadHistoryBit = 2097152,
+        
+        ChangeOwnerBit = 4194304,
+        
+        DeleteHistoryBit = 8388608,
+        
+        etPeek = 16777216,
     }
     
     [GuidAttribute("E8E04EE7-8B59-4D78-A03E-C92D5D9A9025")]
@@ -297,6 +321,56 @@ namespace idms20 {
         pSetType = 50,
         
         pSelectiveEncrypt = 51,
+
+        pgRead = 52,
+        
+        pgWrite = 53,
+        
+        pgCreate = 54,
+        
+        pgDelete = 55,
+        
+        pgLink = 56,
+        
+        pgLaunch = 57,
+        
+        pgTransfer = 58,
+        
+        pgFullTransfer = 59,
+        
+        pgChangeOwner = 60,
+        
+        pgReadPermissions = 61,
+        
+        pgWritePermissions = 62,
+        
+        pgReadHistory = 63,
+        
+        pgDeleteHistory = 64,
+        
+        pgApplyAnnotation = 65,
+        
+        pgListContents = 66,
+        
+        pgListCabinet = 67,
+        
+        pgListDrawer = 68,
+        
+        pgListFolder = 69,
+        
+        pgListQuery = 70,
+        
+        pgViewDocument = 71,
+        
+        pgViewFolder = 72,
+        
+        pgModifyDocument = 73,
+        
+        pgModifyFolder = 74,
+        
+        pgAddDocument = 75,
+        
+        pgAddFolder = 76,
     }
     
     /// <summary>
@@ -321,6 +395,10 @@ namespace idms20 {
         plRestrictedOrganization = 60,
         
         plOrganization = 70,
+
+        PrivEnabledEx = 71,
+        
+        PL_UserPermission = 72,
     }
     
     [GuidAttribute("268178DC-3009-45F2-AE36-8A2A7C760AD0")]
@@ -425,6 +503,10 @@ namespace idms20 {
         ltDocument = 0,
         
         ltNonDocument = 1,
+
+        LabelOnAnnotation = 2,
+        
+        LANROMEX_CLASSIFICATION = 3,
     }
     
     /// <summary>
@@ -444,6 +526,10 @@ namespace idms20 {
         ltAddonFullaccess = 5,
         
         ltAddOnViewOnly = 6,
+
+        FullAccessAnonymous = 7,
+        
+        ViewOnlyAnonymous = 8,
     }
     
     [GuidAttribute("75728BB0-7809-4027-B364-2382637C2B31")]

@@ -374,7 +374,7 @@ namespace RENRATO.DMS.FileTarget
             {
                 CSecurityLabel labelObj = poSecurityLabels.Item(i);
                 // Only labels of the normal type are offered.
-                if (labelObj.LabelType == LabelTypeEnum.LABEL_TYPE_NORMAL)
+                if (labelObj.LabelType == LabelTypeEnum.ltDocument)
                     mfrmTargetPanel.ucmbSecurityLabel.Items.Add(labelObj.OID, labelObj.Name);
             }
         }

@@ -1584,9 +1584,9 @@ namespace RENRATO.DMS.FileViewerFramework
 				foreach (KeyValuePair<int, IAnnotation> loAnn in moAnnotationMgr.Annotations) {
 					moSDKWrapper.UpdateAnnotationZOrder(loAnn.Key, loAnn.Value.ZOrder);
 				}
-				moSDKWrapper.EndTransaction(TransactionEnum.Commit);
+				moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 			} catch (lanromexException) {
-				moSDKWrapper.EndTransaction(TransactionEnum.Rollback);
+				moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
 			}
 
 			moCurrAnnotation = moAnnotationMgr.SelectAnnotation(liAnnID);
@@ -1603,9 +1603,9 @@ namespace RENRATO.DMS.FileViewerFramework
 				foreach (KeyValuePair<int, IAnnotation> loAnn in moAnnotationMgr.Annotations) {
 					moSDKWrapper.UpdateAnnotationZOrder(loAnn.Key, loAnn.Value.ZOrder);
 				}
-				moSDKWrapper.EndTransaction(TransactionEnum.Commit);
+				moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
 			} catch (lanromexException) {
-				moSDKWrapper.EndTransaction(TransactionEnum.Rollback);
+				moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
 			}
 			moCurrAnnotation = moAnnotationMgr.SelectAnnotation(liAnnID);
 		}

@@ -157,8 +157,8 @@ namespace RENRATO.DMS.ImportFramework
             for (int liEntityIndex = 0; liEntityIndex < moSDKWrapper.UserDefinedEntities.Count; liEntityIndex++)
             {
                 CEntity loEntity = moSDKWrapper.UserDefinedEntities.Item(liEntityIndex);
-                if ((loEntity.IsCustomEntity && loEntity.EntityType == EntityTypeEnum.enEntDocType)
-                    || loEntity.EntityType == EntityTypeEnum.enEntStack)
+                if ((loEntity.IsCustomEntity && loEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
+                    || loEntity.EntityType == EntityTypeEnum.edocStackTypeID)
                 {
                     // Cache fields with required field values
                     for (int liFieldIndex = 0; liFieldIndex < loEntity.Attributes.Count; liFieldIndex++)
@@ -559,7 +559,7 @@ namespace RENRATO.DMS.ImportFramework
 
             // Every row of the file is saved inside the one transaction begun before the loop. It
             // is committed only here, after the last chunk or after a stop.
-            moSDKWrapper.EndTransaction(TransactionEnum.enCommitTransaction);
+            moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
             // The final progress event is raised even when ShowProgress is false, so listeners
             // always get the end totals.
             UpdateStatistics();

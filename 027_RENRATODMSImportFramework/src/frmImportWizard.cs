@@ -462,11 +462,11 @@ namespace RENRATO.DMS.ImportFramework
             for(int i = 0; i < moSDKWrapper.UserDefinedEntities.Count; i++)
             {
                 CEntity loEntity = moSDKWrapper.UserDefinedEntities[i];
-                if (loEntity.EntityType == EntityTypeEnum.DocType)
+                if (loEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
                 {
                     mucDBContent.ucmbExistingDoctype.Items.Add(loEntity.EntityTypeCode, loEntity.Name);
                 }
-                else if (loEntity.EntityType == EntityTypeEnum.DataList && loEntity.IsCustomEntity)
+                else if (loEntity.EntityType == EntityTypeEnum.edocMetadataTypeID && loEntity.IsCustomEntity)
                 {
                     mucDBContent.ucmbExistingDataList.Items.Add(loEntity.EntityTypeCode, loEntity.Name);
                 }
@@ -479,12 +479,12 @@ namespace RENRATO.DMS.ImportFramework
         /// </summary>
         private void RefreshFieldValueCollection(EntityTypeEnum peEntityType, int piEntityTypeCode)
         {
-            if (peEntityType == EntityTypeEnum.DataList)
+            if (peEntityType == EntityTypeEnum.edocMetadataTypeID)
             {
                 CDataListItem loDataListItem = moSDKWrapper.CreateNewStack(piEntityTypeCode);
                 moDBFieldValueList = loDataListItem.Columns;
             }
-            else if (peEntityType == EntityTypeEnum.DocType)
+            else if (peEntityType == EntityTypeEnum.esdkDocTypeID)
             {
                 CDocType loDocType = moSDKWrapper.CreateNewDocTypeItem(piEntityTypeCode);
                 moDBFieldValueList = loDocType.Columns;
@@ -1234,7 +1234,7 @@ namespace RENRATO.DMS.ImportFramework
                     mucSourceProfile.upbVerifyImportProfile.Value = 60;
                     Application.DoEvents();
                     CFieldValueList loDBFieldValueList = null;
-                    if (loEntity.EntityType == EntityTypeEnum.DataList)
+                    if (loEntity.EntityType == EntityTypeEnum.edocMetadataTypeID)
                     {
                         CDataListItem loDataListItem = moSDKWrapper.CreateNewStack(loProfile.DataSourceEntityTypeCode);
                         loDBFieldValueList = loDataListItem.Columns;
@@ -2567,12 +2567,12 @@ namespace RENRATO.DMS.ImportFramework
             // RefreshEntityFieldList looks up value positions.
             if(moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
             {
-                RefreshFieldValueCollection(EntityTypeEnum.DocType, moImportProfile.DataSourceEntityTypeCode);
+                RefreshFieldValueCollection(EntityTypeEnum.esdkDocTypeID, moImportProfile.DataSourceEntityTypeCode);
             }
             else if(moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo
                 || moImportProfile.DataContent == DataSourceContent.DataListInfo)
             {
-                RefreshFieldValueCollection(EntityTypeEnum.DataList, moImportProfile.DataSourceEntityTypeCode);
+                RefreshFieldValueCollection(EntityTypeEnum.edocMetadataTypeID, moImportProfile.DataSourceEntityTypeCode);
             }
 
             RefreshDestinationFieldCollection(moImportProfile.DataContent);
@@ -2645,7 +2645,7 @@ namespace RENRATO.DMS.ImportFramework
                 moImportProfile.DataSourceEntityTypeCode = liSelectedEntityTypeCode;
 
                 //Refresh field value collection
-                RefreshFieldValueCollection(EntityTypeEnum.DataList, liSelectedEntityTypeCode);
+                RefreshFieldValueCollection(EntityTypeEnum.edocMetadataTypeID, liSelectedEntityTypeCode);
                 //Refresh Field Collection for Destination
                 this.RefreshEntityFieldList(liSelectedEntityTypeCode);
                 //Paint destination fields list
@@ -2665,7 +2665,7 @@ namespace RENRATO.DMS.ImportFramework
                 moImportProfile.DataSourceEntityTypeCode = liSelectedEntityTypeCode;
 
                 //Refresh field value collection
-                RefreshFieldValueCollection(EntityTypeEnum.DocType, liSelectedEntityTypeCode);
+                RefreshFieldValueCollection(EntityTypeEnum.esdkDocTypeID, liSelectedEntityTypeCode);
                 //Refresh Field Collection for Destination
                 RefreshEntityFieldList(liSelectedEntityTypeCode);
                 //Paint destination fields list

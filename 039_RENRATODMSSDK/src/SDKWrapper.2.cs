@@ -26,7 +26,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
                 lbDeactivated = moUserMgr.DeactivateUser((ISecurityPrincipal)loUser, "");
 
                 // The compact and the list refresh run only on success. A failed deactivation
@@ -62,7 +62,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
                 lbPasswordSet = moUserMgr.SetPassword((ISecurityPrincipal)loUser, psNewPassword);
 
                 return lbPasswordSet;
@@ -114,7 +114,7 @@ namespace RENRATO.DMS.SDK
                 {
                     // The group is passed as a lightweight security proxy built from its ID, not
                     // as a loaded group object.
-                    loUser.PrimaryGroup = (ISecurityPrincipal)CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.SPT_Group);
+                    loUser.PrimaryGroup = (ISecurityPrincipal)CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.Group);
                     liOID = moUserMgr.SaveUser(loUser);
 
                     // Compacts only after a save that returned a positive OID, and only when a
@@ -144,8 +144,8 @@ namespace RENRATO.DMS.SDK
             bool lbLinkAdded = false;
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbLinkAdded = moUserMgr.AddUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -167,8 +167,8 @@ namespace RENRATO.DMS.SDK
             bool lbLinkRemoved = false;
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbLinkRemoved = moUserMgr.RemoveUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -193,7 +193,7 @@ namespace RENRATO.DMS.SDK
             try
             {
 
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
 
                 lbIsLocked = moUserMgr.LockUserAccount((ISecurityPrincipal)loUser);
 
@@ -223,7 +223,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
 
                 lbIsLocked = moUserMgr.UnlockUserAccount((ISecurityPrincipal)loUser);
 
@@ -386,7 +386,7 @@ namespace RENRATO.DMS.SDK
             CRolePrivileges loColl = null;
             try
             {
-                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
                 loColl = moSecurityMgr.RolePrivileges((ISecurityPrincipal)loRole);
                 return loColl;
             }
@@ -439,8 +439,8 @@ namespace RENRATO.DMS.SDK
             bool lbRoleAssigned = false;
             try
             {
-                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbRoleAssigned = this.moUserMgr.AddUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -459,8 +459,8 @@ namespace RENRATO.DMS.SDK
             bool lbRoleUnassigned = false;
             try
             {
-                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbRoleUnassigned = this.moUserMgr.RemoveUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -485,7 +485,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
                 lbDeleted = moUserMgr.DeleteRole((ISecurityPrincipal)loRole, psReason);
                 return lbDeleted;
             }
@@ -520,7 +520,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 0; // DB Audit
                 loQuery.Criteria = new ConditionExpression();
                 loQuery.Criteria.Conditions.Add(loCondition);
@@ -582,7 +582,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 1; // System Audit
                 loQuery.Criteria = new ConditionExpression();
                 loQuery.Criteria.Conditions.Add(loCondition);
@@ -635,7 +635,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 1; // System Audit
 
                 // Creates a criteria expression when the caller gave none, so the DBMask condition
@@ -670,7 +670,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 0; // DB Audit
 
                 if (poQuery.Criteria == null)

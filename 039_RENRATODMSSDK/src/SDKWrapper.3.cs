@@ -734,7 +734,7 @@ namespace RENRATO.DMS.SDK
 
                 idms20.CQuery loQuery = new idms20.CQueryClass();
                 // The entity name is looked up in the schema list by the virtual-folder type code.
-                loQuery.EntityName = moEntitySchemaNameList[(int)dmsHelper.EntityTypeCodeEnum.enumVirtualFolder];
+                loQuery.EntityName = moEntitySchemaNameList[(int)dmsHelper.EntityTypeCodeEnum.FolderTypeCode];
                 // Specify to return all the rows
                 loQuery.MaxRows = -1;
 
@@ -746,10 +746,10 @@ namespace RENRATO.DMS.SDK
                 // Top-level folders store no parent, so 0 is matched with IsNull rather than
                 // Equal.
                 if (piParentFolderID == 0)
-                    loCondition.Operator = idms20.ConditionOperatorEnum.enumIsNull;
+                    loCondition.Operator = idms20.ConditionOperatorEnum.coIsNull;
                 else
                 {
-                    loCondition.Operator = idms20.ConditionOperatorEnum.enumEqual;
+                    loCondition.Operator = idms20.ConditionOperatorEnum.ConditionOperatorEqualTo;
                     loCondition.Value = piParentFolderID;
                 }
                 // Add the condition to fetch all records
@@ -757,7 +757,7 @@ namespace RENRATO.DMS.SDK
 
                 idms20.COrderExpression loOrderBy = new idms20.COrderExpressionClass();
                 loOrderBy.AttributeName = "FolderName";
-                loOrderBy.SortOrder = idms20.SortOrderEnum.enumAscending;
+                loOrderBy.SortOrder = idms20.SortOrderEnum.dsAscending;
 
                 loQuery.OrderBy.Add(loOrderBy);
 
@@ -860,7 +860,7 @@ namespace RENRATO.DMS.SDK
                 idms20.CQuery loQuery = new idms20.CQueryClass();
 
                 loQuery.EntityName = GetEntitySchemaName(
-                    dmsHelper.EntityTypeCodeEnum.enumVirtualFolder);
+                    dmsHelper.EntityTypeCodeEnum.FolderTypeCode);
 
                 // Specify to return all the rows
                 loQuery.MaxRows = -1;
@@ -869,7 +869,7 @@ namespace RENRATO.DMS.SDK
                 loCondition = new idms20.ConditionClass();
                 loCondition.AttributeName = "FolderName";
                 // StartsWith means a search for "Inv" matches "Invoices" but not "Old Invoices".
-                loCondition.Operator = idms20.ConditionOperatorEnum.enumStartsWith;
+                loCondition.Operator = idms20.ConditionOperatorEnum.coStartsWith;
                 loCondition.Value = psSearchTerm;
 
                 // Add the condition to the condition expression
@@ -881,7 +881,7 @@ namespace RENRATO.DMS.SDK
                 // Sort by name in ascending order
                 idms20.COrderExpression loOrderExpression = null;
                 loOrderExpression = new idms20.COrderExpressionClass();
-                loOrderExpression.SortOrder = idms20.SortOrderEnum.enumAscending;
+                loOrderExpression.SortOrder = idms20.SortOrderEnum.dsAscending;
                 loOrderExpression.AttributeName = "FolderName";
                 loQuery.OrderBy.Add(loOrderExpression);
 
@@ -946,7 +946,7 @@ namespace RENRATO.DMS.SDK
                 if (piParentFolderID > 0)
                 {
                     idms20.CEntityProxy loParentFolder = FetchEntityDetail(
-                        (int)dmsHelper.EntityTypeCodeEnum.enumVirtualFolder, piParentFolderID);
+                        (int)dmsHelper.EntityTypeCodeEnum.FolderTypeCode, piParentFolderID);
                     loVirtualFolder.ParentFolder((idms20.IEntity)loParentFolder);
                 }
 
@@ -1005,7 +1005,7 @@ namespace RENRATO.DMS.SDK
         {
             try
             {
-                idms20.CEntityProxy loEntity = GetEntityProxy(Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.enumVirtualFolder), piFolderID);
+                idms20.CEntityProxy loEntity = GetEntityProxy(Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.FolderTypeCode), piFolderID);
                 // The second argument is passed as an empty string, as in DeleteField.
                 return moVirtualFolderManager.Delete((idms20.IEntity)loEntity, "");
             }

@@ -48,7 +48,7 @@ namespace RENRATO.DMS.SDK
                 {
                     if (piNewParentFolderID > 0)
                     {
-                        loNewParentFolder = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.VIRTUALFOLDERENTITY), piNewParentFolderID);
+                        loNewParentFolder = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode), piNewParentFolderID);
                     }
                     
                     // With no new parent given (zero or less), the proxy stays null and the folder
@@ -152,7 +152,7 @@ namespace RENRATO.DMS.SDK
 
                 loOrderBy = new COrderExpression();
                 loOrderBy.AttributeName = "TagName";
-                loOrderBy.SortOrder = SortOrderEnum.Ascending;
+                loOrderBy.SortOrder = SortOrderEnum.dsAscending;
                 loQuery.OrderBy.Add(loOrderBy);
 
                 CTags loTags = null;
@@ -565,7 +565,7 @@ namespace RENRATO.DMS.SDK
             try
             {
                 CEntityProxy loDocument = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.DOCUMENTENTITY), piDocumentID);
-                CEntityProxy loFolder = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.VIRTUALFOLDERENTITY), piFolderID);
+                CEntityProxy loFolder = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode), piFolderID);
                 // This adds a folder link without removing existing ones, so the document stays in
                 // its other folders as well. The new link ID is returned, or 0 on error.
                 liLinkID = moVirtualFolderManager.AddFolderDocumentLink((IEntity)loDocument, (IEntity)loFolder);
@@ -584,7 +584,7 @@ namespace RENRATO.DMS.SDK
             try
             {
                 CEntityProxy loDocument = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.DOCUMENTENTITY), miDocumentID);
-                CEntityProxy loFolder = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.VIRTUALFOLDERENTITY), miFolderID);
+                CEntityProxy loFolder = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode), miFolderID);
                 lbReturnValue = moVirtualFolderManager.RemoveFolderDocumentLink((IEntity)loDocument, (IEntity)loFolder);
                 return lbReturnValue;
             }

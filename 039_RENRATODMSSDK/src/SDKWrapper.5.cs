@@ -683,11 +683,11 @@ namespace RENRATO.DMS.SDK
                 // wanted.
                 oQuery.MaxRows = -1;
                 oQuery.Criteria = new idms20.ConditionExpression();
-                oQuery.Criteria.LogicalOperator = idms20.LogicalOperatorEnum.LogicalOperatorAND;
+                oQuery.Criteria.LogicalOperator = idms20.LogicalOperatorEnum.dloAnd;
 
 
                 oParentCondition = new idms20.ConditionExpression();
-                oParentCondition.LogicalOperator = idms20.LogicalOperatorEnum.LogicalOperatorAND;
+                oParentCondition.LogicalOperator = idms20.LogicalOperatorEnum.dloAnd;
 
                 oCondition = new idms20.Condition();
                 oCondition.AttributeName = "DocVersionID";
@@ -713,7 +713,7 @@ namespace RENRATO.DMS.SDK
                 if (poUsers.Count > 0)
                 {
                     oParentCondition = new idms20.ConditionExpression();
-                    oParentCondition.LogicalOperator = idms20.LogicalOperatorEnum.LogicalOperatorOR;
+                    oParentCondition.LogicalOperator = idms20.LogicalOperatorEnum.dloOr;
                     foreach (int oUserInfo in poUsers)
                     {
                         oCondition = new idms20.Condition();
@@ -727,12 +727,12 @@ namespace RENRATO.DMS.SDK
                 //order by
                 idms20.COrderExpression order = null;
                 order = new idms20.COrderExpression();
-                order.SortOrder = idms20.SortOrderEnum.SortOrderAscend;
+                order.SortOrder = idms20.SortOrderEnum.dsAscending;
                 order.AttributeName = "PageNumber";
                 oQuery.OrderBy.Add(order);
 
                 order = new idms20.COrderExpression();
-                order.SortOrder = idms20.SortOrderEnum.SortOrderAscend;
+                order.SortOrder = idms20.SortOrderEnum.dsAscending;
                 order.AttributeName = "Zorder";
                 oQuery.OrderBy.Add(order);
 
@@ -815,7 +815,7 @@ namespace RENRATO.DMS.SDK
                 // Restricts results to bookmark annotations of the version, sorted by page number.
                 oCondition.AttributeName = "AnnotationType";
                 oCondition.Operator = idms20.ConditionOperatorEnum.ConditionOperatorEqualTo;
-                oCondition.Value = Convert.ToInt32(idms20.AnnotationTypeEnum.AnnotationTypeBookMark);
+                oCondition.Value = Convert.ToInt32(idms20.AnnotationTypeEnum.atBookmark);
                 oConditionExp.Conditions.Add(oCondition);
 
                 oQuery.Criteria = oConditionExp;
@@ -823,7 +823,7 @@ namespace RENRATO.DMS.SDK
 
                 //order by
                 idms20.COrderExpression oOrder = new idms20.COrderExpression();
-                oOrder.SortOrder = idms20.SortOrderEnum.SortOrderAscend;
+                oOrder.SortOrder = idms20.SortOrderEnum.dsAscending;
                 oOrder.AttributeName = "PageNumber";
                 oQuery.OrderBy.Add(oOrder);
                 oAnnList = moAnnotationMgr.BulkRetriveAnnotation((dmsHelper.IQuery)oQuery);
@@ -847,7 +847,7 @@ namespace RENRATO.DMS.SDK
             try
             {
                 int liAnnID = 0;
-                idms20.CEntityProxy oEntProxy = GetEntityProxy(dmsHelper.EntityTypeCodeEnum.DocumentVersion, piDocVersionID);
+                idms20.CEntityProxy oEntProxy = GetEntityProxy(dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, piDocVersionID);
 
                 // The annotation is bound to the document version only if it has no image yet. An
                 // annotation that is already bound keeps its existing binding, and piDocVersionID
@@ -862,7 +862,7 @@ namespace RENRATO.DMS.SDK
                 // The security label is applied only after a successful save of a stamp
                 // annotation, because it needs the new annotation ID. Other annotation types, and
                 // saves that return zero, skip it.
-                if (liAnnID > 0 && poAnn.AnnotationType == idms20.AnnotationTypeEnum.AnnotationTypeStamp)
+                if (liAnnID > 0 && poAnn.AnnotationType == idms20.AnnotationTypeEnum.atStamp)
                 {
                     // A COMException thrown here is caught below and returns 0, even though the
                     // annotation has already been saved.
@@ -922,7 +922,7 @@ namespace RENRATO.DMS.SDK
                 idms20.CQuery oStampQuery = GenerateQueryObject(moEntitySchemaNameList[(int)dmsHelper.EntityTypeCodeEnum.StampDefinition]);
 
                 idms20.ConditionExpression oParentCondition = new idms20.ConditionExpression();
-                oParentCondition.LogicalOperator = idms20.LogicalOperatorEnum.LogicalOperatorAND;
+                oParentCondition.LogicalOperator = idms20.LogicalOperatorEnum.dloAnd;
                 idms20.Condition oCondition = null;
 
                 oCondition = new idms20.Condition();
@@ -1013,7 +1013,7 @@ namespace RENRATO.DMS.SDK
                 idms20.ConditionExpression oConditionExp = new idms20.ConditionExpression();
                 idms20.CQuery oQuery = new idms20.CQueryClass();
 
-                oQuery.EntityName = GetEntitySchemaName(dmsHelper.EntityTypeCodeEnum.Comment);
+                oQuery.EntityName = GetEntitySchemaName(dmsHelper.EntityTypeCodeEnum.edocNoteTypeID);
                 oQuery.MaxRows = -1;
 
                 // Comments are tied to any entity through its type code and object ID. Both
@@ -1036,7 +1036,7 @@ namespace RENRATO.DMS.SDK
                 idms20.COrderExpression oOrder = null;
                 // Comments are returned oldest first, by creation date.
                 oOrder = new idms20.COrderExpression();
-                oOrder.SortOrder = idms20.SortOrderEnum.SortOrderAscend;
+                oOrder.SortOrder = idms20.SortOrderEnum.dsAscending;
                 oOrder.AttributeName = "CreatedDate";
                 oQuery.OrderBy.Add(oOrder);
 

@@ -96,11 +96,11 @@ namespace RENRATO.DMS.SDK
 
             // A logical operator other than And, Or or Xor leaves the UI expression's default
             // operator untouched.
-            if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.loAnd)
+            if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.dloAnd)
             {
                 poUIConditionExpression.LogicalOperator = UILogicalOperator.And;
             }
-            else if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.loOr)
+            else if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.dloOr)
             {
                 poUIConditionExpression.LogicalOperator = UILogicalOperator.Or;
             }
@@ -525,7 +525,7 @@ namespace RENRATO.DMS.SDK
                         break;
                     }
 
-                case ConditionOperatorEnum.coEqual:
+                case ConditionOperatorEnum.ConditionOperatorEqualTo:
                     {
                         oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.EqualTo;
                         break;
@@ -1200,7 +1200,7 @@ namespace RENRATO.DMS.SDK
 
             switch (pePrincipalType)
             {
-                case SecurityPrincipalTypeEnum.pcGroup:
+                case SecurityPrincipalTypeEnum.Group:
                     {
                         //Note we always get it from Lookup and do not find a actual SDK
                         //calss or access method for this
@@ -1208,7 +1208,7 @@ namespace RENRATO.DMS.SDK
                         break;
                     }
 
-                case SecurityPrincipalTypeEnum.pcUser:
+                case SecurityPrincipalTypeEnum.User:
                     {
                         liPrincipalName = (string)this.moUserNameList[piPrincipalID];
                         break;
@@ -1258,20 +1258,20 @@ namespace RENRATO.DMS.SDK
             {
                 // Fifteen flags OR'ed into one mask. GetPermissionBitForPrivilegeGroup returns
                 // this mask for privilege groups it does not map.
-                return PermissionEnum.ReadBit |
-                       PermissionEnum.WriteBit |
-                       PermissionEnum.CreateBit |
+                return PermissionEnum.pView |
+                       PermissionEnum.pModify |
+                       PermissionEnum.pAdd |
                        PermissionEnum.ListContentsBit |
-                       PermissionEnum.LinkBit |
+                       PermissionEnum.pLink |
                        PermissionEnum.ReadPermissionsBit |
                        PermissionEnum.WritePermissionsBit |
-                       PermissionEnum.DeleteBit |
+                       PermissionEnum.pDelete |
                        PermissionEnum.LaunchBit |
                        PermissionEnum.TransferBit |
                        PermissionEnum.FullTransferBit |
                        PermissionEnum.ReadHistoryBit |
                        PermissionEnum.ChangeOwnerBit |
-                       PermissionEnum.ApplyAnnotationBit |
+                       PermissionEnum.pAnnotate |
                        PermissionEnum.DeleteHistoryBit;
             }
         }
@@ -1296,7 +1296,7 @@ namespace RENRATO.DMS.SDK
                 case PrivilegeGroupEnum.pgViewFolder:
                 case PrivilegeGroupEnum.pgRead:
                     {
-                        lePermission = PermissionEnum.ReadBit;
+                        lePermission = PermissionEnum.pView;
                         break;
                     }
 
@@ -1337,7 +1337,7 @@ namespace RENRATO.DMS.SDK
 
                 case PrivilegeGroupEnum.pgLink:
                     {
-                        lePermission = PermissionEnum.LinkBit;
+                        lePermission = PermissionEnum.pLink;
                         break;
                     }
 
@@ -1346,7 +1346,7 @@ namespace RENRATO.DMS.SDK
                 case PrivilegeGroupEnum.pgAddFolder:
                 case PrivilegeGroupEnum.pgCreate:
                     {
-                        lePermission = PermissionEnum.CreateBit;
+                        lePermission = PermissionEnum.pAdd;
                         break;
                     }
 
@@ -1370,13 +1370,13 @@ namespace RENRATO.DMS.SDK
 
                 case PrivilegeGroupEnum.pgApplyAnnotation:
                     {
-                        lePermission = PermissionEnum.ApplyAnnotationBit;
+                        lePermission = PermissionEnum.pAnnotate;
                         break;
                     }
 
                 case PrivilegeGroupEnum.pgDelete:
                     {
-                        lePermission = PermissionEnum.DeleteBit;
+                        lePermission = PermissionEnum.pDelete;
                         break;
                     }
 
@@ -1391,7 +1391,7 @@ namespace RENRATO.DMS.SDK
                 case PrivilegeGroupEnum.pgModifyFolder:
                 case PrivilegeGroupEnum.pgWrite:
                     {
-                        lePermission = PermissionEnum.WriteBit;
+                        lePermission = PermissionEnum.pModify;
                         break;
                     }
             }

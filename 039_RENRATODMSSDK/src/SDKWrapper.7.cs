@@ -121,7 +121,7 @@ namespace RENRATO.DMS.SDK
                 CSecurityObjectProxy securityPrincipal = CreateSecurityPrincipal(piPrincipalID, pePrincipalType);
                 // The share ACE joins the entity, the principal and the requested permission, with
                 // its type fixed to a security object share.
-                CEntityAccessAce entityAccessAce = CreateCEntityAccessAce(AceTypeEnum.atSecurityObjectShare, entityProxy, securityPrincipal, pePermissionEnum);
+                CEntityAccessAce entityAccessAce = CreateCEntityAccessAce(AceTypeEnum.atShare, entityProxy, securityPrincipal, pePermissionEnum);
 
                 // Share returns the key of the new ACE. iResult stays 0 when a COM error occurs,
                 // which callers read as failure.
@@ -374,7 +374,7 @@ namespace RENRATO.DMS.SDK
 
                 oCondition = new Condition();
                 oCondition.AttributeName = "ItemType";
-                oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCondition.Value = psItemType;
                 oQuery.Conditions.Add(oCondition);
 
@@ -404,12 +404,12 @@ namespace RENRATO.DMS.SDK
                 Condition oCondition = null;
                 oCondition = new Condition();
                 oCondition.AttributeName = "ItemType";
-                oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCondition.Value = psItemType;
                 oQuery.Conditions.Add(oCondition);
                 oCondition = new Condition();
                 oCondition.AttributeName = "ItemID";
-                oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCondition.Value = psItemID;
                 oQuery.Conditions.Add(oCondition);
 
@@ -445,7 +445,7 @@ namespace RENRATO.DMS.SDK
                 {
                     oCondition = new Condition();
                     oCondition.AttributeName = "ItemType";
-                    oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                    oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     oCondition.Value = psItemType;
                     oQuery.Conditions.Add(oCondition);
                 }
@@ -453,7 +453,7 @@ namespace RENRATO.DMS.SDK
                 {
                     oCondition = new Condition();
                     oCondition.AttributeName = "ItemKey";
-                    oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                    oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     oCondition.Value = psItemKey;
                     oQuery.Conditions.Add(oCondition);
                 }
@@ -512,19 +512,19 @@ namespace RENRATO.DMS.SDK
 
                 oCondition = new Condition();
                 oCondition.AttributeName = "ItemKey";
-                oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCondition.Value = psKey;
                 oQuery.Conditions.Add(oCondition);
 
                 oCondition = new Condition();
                 oCondition.AttributeName = "ItemID";
-                oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCondition.Value = psItemID;
                 oQuery.Conditions.Add(oCondition);
 
                 oCondition = new Condition();
                 oCondition.AttributeName = "ItemType";
-                oCondition.Operator = ConditionOperatorEnum.coEqualTo;
+                oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCondition.Value = psItemType;
                 oQuery.Conditions.Add(oCondition);
 

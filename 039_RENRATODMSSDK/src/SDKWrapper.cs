@@ -89,33 +89,33 @@ namespace RENRATO.DMS.SDK
             // instances. Dictionary.Add throws on a repeated key, so each permission may appear
             // only once per list.
             this.moDocumentPermissionList = new Dictionary<PermissionEnum, string>();
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_View, StringRes.View);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Modify, StringRes.Modify);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Delete, StringRes.Delete);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Link, StringRes.Link);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Assign, StringRes.Assign);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Share, StringRes.Share);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Restrict, StringRes.Restrict);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_SetLabel, StringRes.SetSecurityLabel);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Annotate, StringRes.Annotate);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Distribute, StringRes.Distribute);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_EditMetadata, StringRes.EditMetaData);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_ChangeTypes, StringRes.SetDocumentType);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_ChangeLocation, StringRes.SetFolder);
-            this.moDocumentPermissionList.Add(PermissionEnum.Permission_Tag, StringRes.Tag);
+            this.moDocumentPermissionList.Add(PermissionEnum.pView, StringRes.View);
+            this.moDocumentPermissionList.Add(PermissionEnum.pModify, StringRes.Modify);
+            this.moDocumentPermissionList.Add(PermissionEnum.pDelete, StringRes.Delete);
+            this.moDocumentPermissionList.Add(PermissionEnum.pLink, StringRes.Link);
+            this.moDocumentPermissionList.Add(PermissionEnum.pAssign, StringRes.Assign);
+            this.moDocumentPermissionList.Add(PermissionEnum.pShare, StringRes.Share);
+            this.moDocumentPermissionList.Add(PermissionEnum.pRestrict, StringRes.Restrict);
+            this.moDocumentPermissionList.Add(PermissionEnum.pSetLabel, StringRes.SetSecurityLabel);
+            this.moDocumentPermissionList.Add(PermissionEnum.pAnnotate, StringRes.Annotate);
+            this.moDocumentPermissionList.Add(PermissionEnum.pDistribute, StringRes.Distribute);
+            this.moDocumentPermissionList.Add(PermissionEnum.pEditMetadata, StringRes.EditMetaData);
+            this.moDocumentPermissionList.Add(PermissionEnum.pSetType, StringRes.SetDocumentType);
+            this.moDocumentPermissionList.Add(PermissionEnum.pSetfolder, StringRes.SetFolder);
+            this.moDocumentPermissionList.Add(PermissionEnum.pTag, StringRes.Tag);
 
             // The non-document list holds the same first eight entries as the document list.
             // Annotate, Distribute, EditMetadata, ChangeTypes, ChangeLocation and Tag apply only
             // to documents.
             this.moNonDocumentPermissionList = new Dictionary<PermissionEnum, string>();
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_View, StringRes.View);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_Modify, StringRes.Modify);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_Delete, StringRes.Delete);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_Link, StringRes.Link);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_Assign, StringRes.Assign);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_Share, StringRes.Share);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_Restrict, StringRes.Restrict);
-            this.moNonDocumentPermissionList.Add(PermissionEnum.Permission_SetLabel, StringRes.SetSecurityLabel);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pView, StringRes.View);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pModify, StringRes.Modify);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pDelete, StringRes.Delete);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pLink, StringRes.Link);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pAssign, StringRes.Assign);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pShare, StringRes.Share);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pRestrict, StringRes.Restrict);
+            this.moNonDocumentPermissionList.Add(PermissionEnum.pSetLabel, StringRes.SetSecurityLabel);
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace RENRATO.DMS.SDK
 
             switch(poField.FieldType)
             {
-                case DBFieldTypeEnum.DBField_Date:
+                case DBFieldTypeEnum.igftDate:
                     //Date and Time fields are of type DateTime in both UI and SDK
                     uiFieldType = UIFieldTypes.datetime;
                     break;
@@ -260,33 +260,33 @@ namespace RENRATO.DMS.SDK
                     uiFieldType = UIFieldTypes.email;
                     break;
 
-                case DBFieldTypeEnum.DBField_Money:
+                case DBFieldTypeEnum.igftCurrency:
                     //Money fields are of type money in both UI and SDK
                     uiFieldType = UIFieldTypes.money;
                     break;
 
-                case DBFieldTypeEnum.DBField_Number:
+                case DBFieldTypeEnum.igftDouble:
                     //Number fields are of type Number in both UI and SDK
                     uiFieldType = UIFieldTypes.number;
                     break;
 
-                case DBFieldTypeEnum.DBField_MultiLineText:
+                case DBFieldTypeEnum.igftLargeText:
                 case DBFieldTypeEnum.DBField_Memo:
                     //MultiLine fields are of type MultiLine in the UI
                     uiFieldType = UIFieldTypes.multiline;
                     break;
 
-                case DBFieldTypeEnum.DBField_Text:
+                case DBFieldTypeEnum.igftSmallText:
                     //Text fields are of type String in both UI and SDK
                     uiFieldType = UIFieldTypes.textbox;
                     break;
 
-                case DBFieldTypeEnum.DBField_Bool:
+                case DBFieldTypeEnum.igftYesNo:
                     //Boolean fields are of type Bool in both UI and SDK
                     uiFieldType = UIFieldTypes.checkbox;
                     break;
 
-                case DBFieldTypeEnum.DBField_Picklist:
+                case DBFieldTypeEnum.igftPicklist:
                     //Picklist fields are of type List in both UI and SDK
                     CFieldPicklist oPlistField = (CFieldPicklist)poField;
 
@@ -332,7 +332,7 @@ namespace RENRATO.DMS.SDK
 
                 // These two map to unsupported. Field types not listed in this switch return none,
                 // so callers can tell a known-but-unsupported field from an unmapped one.
-                case DBFieldTypeEnum.DBField_Link:
+                case DBFieldTypeEnum.igftLookup:
                 case DBFieldTypeEnum.DBField_CreateID:
                     //SDK Fields that are not supported in the UI
                     uiFieldType = UIFieldTypes.unsupported;
@@ -349,7 +349,7 @@ namespace RENRATO.DMS.SDK
         /// <returns>SDKAnnotation Type</returns>
         public AnnotationTypeEnum GetSDKAnnotationTypeForUIAnnotationType(UIAnnotationType peUIAnnType)
         {
-            AnnotationTypeEnum annTypeEnum = AnnotationTypeEnum.Annotation_Unknown;
+            AnnotationTypeEnum annTypeEnum = AnnotationTypeEnum.atNotset;
 
             switch(peUIAnnType)
             {
@@ -362,15 +362,15 @@ namespace RENRATO.DMS.SDK
                     break;
 
                 case UIAnnotationType.Annotation_Highlight:
-                    annTypeEnum = AnnotationTypeEnum.Annotation_Highlight;
+                    annTypeEnum = AnnotationTypeEnum.atHighlight;
                     break;
 
                 case UIAnnotationType.Annotation_Redaction:
-                    annTypeEnum = AnnotationTypeEnum.Annotation_Redaction;
+                    annTypeEnum = AnnotationTypeEnum.atRedact;
                     break;
 
                 case UIAnnotationType.Annotation_Stamp:
-                    annTypeEnum = AnnotationTypeEnum.Annotation_Stamp;
+                    annTypeEnum = AnnotationTypeEnum.atStamp;
                     break;
 
                 case UIAnnotationType.Annotation_Shapes:
@@ -407,7 +407,7 @@ namespace RENRATO.DMS.SDK
 
             // A new query is built for each refill, so only one UserType condition is added by
             // GetUsers.
-            oQuery = this.GenerateQueryObject(this.GetEntitySchemaName(EntityTypeCodeEnum.ETC_User));
+            oQuery = this.GenerateQueryObject(this.GetEntitySchemaName(EntityTypeCodeEnum.UserEntityTypeCode));
             oUsers = this.GetUsers(oQuery);
 
             if (oUsers.Count > 0)
@@ -441,7 +441,7 @@ namespace RENRATO.DMS.SDK
 
             // The group schema name is read straight from moEntitySchemaNameList by the group type
             // code.
-            oQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.ETC_Group]);
+            oQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.GroupEntityTypeCode]);
             oGroups = this.GetGroups(oQuery);
 
             if (oGroups.Count > 0)
@@ -496,7 +496,7 @@ namespace RENRATO.DMS.SDK
                     oEntity = this.moDB.Schema.Entities.Item(iIndex);
 
                     //Filtering custom entities is enough after the enity group has been filtered out
-                    if (oEntity.IsCustomEntity && oEntity.EntityType == EntityTypeEnum.DMSDocument)
+                    if (oEntity.IsCustomEntity && oEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
                     {
                         // Keyed by entity type code, with the entity name as the value. Only
                         // custom entities of type DMSDocument are included.
@@ -522,7 +522,7 @@ namespace RENRATO.DMS.SDK
                     oEntity = this.moDB.Schema.Entities.Item(iIndex);
 
                     //Filtering custom entities is enough after the enity group has been filtered out
-                    if (oEntity.IsCustomEntity && oEntity.EntityType == EntityTypeEnum.Stack)
+                    if (oEntity.IsCustomEntity && oEntity.EntityType == EntityTypeEnum.edocStackTypeID)
                     {
                         // Keyed by entity type code. Only custom entities of type Stack are
                         // included.
@@ -553,8 +553,8 @@ namespace RENRATO.DMS.SDK
                         // Only custom Stack and DMSDocument entities are checked. Entities of
                         // other types never appear in this list, even if they have required
                         // fields.
-                        if (oEntity.EntityType == EntityTypeEnum.Stack || 
-                            oEntity.EntityType == EntityTypeEnum.DMSDocument)
+                        if (oEntity.EntityType == EntityTypeEnum.edocStackTypeID || 
+                            oEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
                         {
                             for (int iFieldIndex = 0; iFieldIndex < oEntity.Attributes.Count; iFieldIndex++)
                             {
@@ -772,13 +772,13 @@ namespace RENRATO.DMS.SDK
             //genereate connection string depending on type of database connection
             switch (poDBConnector.DBType)
             {
-                case DBTypeEnum.DB_MSAccess:
+                case DBTypeEnum.dqtMSAccessDB:
                     strConnString = PrepareMSAccessConnectionString(poDBConnector);
                     break;
-                case DBTypeEnum.DB_MSSQLServer:
+                case DBTypeEnum.dqtMSSQLServerDB:
                     strConnString = PrepareMSSQLConnectionString(poDBConnector);
                     break;
-                case DBTypeEnum.DB_MySQL:
+                case DBTypeEnum.dqtMySQLDB:
                     strConnString = PrepareMySQLConnectionString(poDBConnector);
                     break;
                 default:
@@ -858,7 +858,7 @@ namespace RENRATO.DMS.SDK
             }
 
             //set connection parameter - auth_mode, username and password
-            if (poDBConnector.AuthenticationMode == DBAuthenticationModeEnum.DB_WindowsAuthentication)
+            if (poDBConnector.AuthenticationMode == DBAuthenticationModeEnum.dbWindowsAuthentication)
             {
                 // With OS authentication the username and password keys are written empty, and any
                 // credentials on the connector are ignored.
@@ -985,7 +985,7 @@ namespace RENRATO.DMS.SDK
                 // A null query means all groups of the group entity.
                 if (poQuery == null)
                 {
-                    poQuery = this.GenerateQueryObject(this.GetEntitySchemaName(EntityTypeCodeEnum.ETC_Group));
+                    poQuery = this.GenerateQueryObject(this.GetEntitySchemaName(EntityTypeCodeEnum.GroupEntityTypeCode));
                 }
 
                 // Returns null after a handled COM error, so callers must check before using
@@ -1073,7 +1073,7 @@ namespace RENRATO.DMS.SDK
             {
                 // Deletion is done by deactivating the group through a security-principal proxy,
                 // with an empty string as the second argument.
-                CSecurityObjectProxy oSecProxy = this.CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.SP_Group);
+                CSecurityObjectProxy oSecProxy = this.CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.Group);
                 bResult = this.moUserMgr.DeactivateGroup((ISecurityPrincipal)oSecProxy, string.Empty);
 
                 //deactivating the group does not trigger a compact, so run it here
@@ -1105,8 +1105,8 @@ namespace RENRATO.DMS.SDK
             {
                 // Both the user and the group are wrapped as security principals of their own type
                 // before linking.
-                CSecurityObjectProxy oUserSecProxy = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SP_User);
-                CSecurityObjectProxy oGroupSecProxy = this.CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.SP_Group);
+                CSecurityObjectProxy oUserSecProxy = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy oGroupSecProxy = this.CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.Group);
                 
                 bResult = this.moUserMgr.AddUserGroupLink((ISecurityPrincipal)oUserSecProxy, (ISecurityPrincipal)oGroupSecProxy);
 
@@ -1137,8 +1137,8 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy oUserSecProxy = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SP_User);
-                CSecurityObjectProxy oGroupSecProxy = this.CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.SP_Group);
+                CSecurityObjectProxy oUserSecProxy = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy oGroupSecProxy = this.CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.Group);
 
                 bResult = this.moUserMgr.RemoveUserGroupLink((ISecurityPrincipal)oUserSecProxy, (ISecurityPrincipal)oGroupSecProxy);
 
@@ -1175,7 +1175,7 @@ namespace RENRATO.DMS.SDK
                 if (poQuery == null)
                 {
                     // A null query means all special groups.
-                    poQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.ETC_SpecialGroup]);
+                    poQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.SpecialGroupsEntityTypeCode]);
                 }
 
                 oGroups = this.moUserMgr.BulkRetriveSpecialGroups((dmsHelper.IQuery)poQuery);
@@ -1231,7 +1231,7 @@ namespace RENRATO.DMS.SDK
                 {
                     // A null query means all users, still limited to normal users by the condition
                     // added below.
-                    poQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.ETC_User]);
+                    poQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.UserEntityTypeCode]);
                 }
 
                 // The passed query is changed in place. Every call adds one more UserType
@@ -1245,11 +1245,11 @@ namespace RENRATO.DMS.SDK
                 Condition oCond = new Condition();
                 // Only USER_NORMAL users are returned, whatever criteria the caller supplied.
                 oCond.AttributeName = "UserType";
-                oCond.Operator = ConditionOperatorEnum.CO_Equals;
+                oCond.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 oCond.Value = (int)UserTypeEnum.USER_NORMAL;
 
                 ConditionExpression oCondExp = new ConditionExpression();
-                oCondExp.LogicalOperator = LogicalOperatorEnum.LO_NONE;
+                oCondExp.LogicalOperator = LogicalOperatorEnum.dloNotSet;
                 oCondExp.Conditions.Add(oCond);
 
                 poQuery.Criteria.ConditionExpressions.Add(oCondExp);

@@ -172,7 +172,7 @@ namespace RENRATO.DMS.SDK
                 loQuery.MaxRows = -1;
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "EntityID";
-                loCondition.Operator = ConditionOperatorEnum.opEqual;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = piEnityID;
                 loQuery.Criteria = new ConditionExpression();
                 loQuery.Criteria.Conditions.Add(loCondition);
@@ -180,7 +180,7 @@ namespace RENRATO.DMS.SDK
                 // The order is ascending FieldPosition, not field name. The list comes back in the
                 // position order the editor assigns, whatever the summary says.
                 loOrderExpr.AttributeName = "FieldPosition";
-                loOrderExpr.SortOrder = SortOrderEnum.soAscending;
+                loOrderExpr.SortOrder = SortOrderEnum.dsAscending;
                 loQuery.OrderBy.Add(loOrderExpr);
                 // This goes through the query overload of GetFieldList, so a COM failure there is
                 // handled and turned into null before this method's own catch can see it.

@@ -239,8 +239,8 @@ namespace RENRATO.DMS.UtilityDialogs
                 {
                     // The folder code is converted to int here. Users, groups and the other kinds
                     // are stored as enum values, and later comparisons convert both forms alike.
-                    mfrmLookup.ucmbDataEntity.Items.Add(Convert.ToInt32(EntityTypeCodeEnum.FolderEntityTypeCode),
-                                                                        moSDKWrapper.GetEntityName(Convert.ToInt32(EntityTypeCodeEnum.FolderEntityTypeCode)));
+                    mfrmLookup.ucmbDataEntity.Items.Add(Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode),
+                                                                        moSDKWrapper.GetEntityName(Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode)));
                 }
 
                 if ((meLookupLookFor & LookupLookFor.DataCard) > 0)
@@ -293,7 +293,7 @@ namespace RENRATO.DMS.UtilityDialogs
 
                 if ((meLookupLookFor & LookupLookFor.SecurityLabels) > 0)
                 {
-                    mfrmLookup.ucmbDataEntity.Items.Add(EntityTypeCodeEnum.SecurityLabelEntityTypeCode, "Security Labels");
+                    mfrmLookup.ucmbDataEntity.Items.Add(EntityTypeCodeEnum.dmSecurityLabelEntityTypeCode, "Security Labels");
                 }
 
                 //Select the first entity
@@ -430,7 +430,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 msPrimaryItemTypeID = moMetaDataMgr.GetItemTypeIDForEntity(miEntityTypeCode);
             }
             else if ((meLookupLookFor & LookupLookFor.SecurityLabels) > 0
-              && miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.SecurityLabelEntityTypeCode))
+              && miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.dmSecurityLabelEntityTypeCode))
             {
                 msPrimaryItemTypeID = moMetaDataMgr.GetItemTypeIDForEntity(miEntityTypeCode);
             }
@@ -454,7 +454,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 {
                     // The folder code uses the fixed title search. Any other entity uses the
                     // quick-filter columns of its item type.
-                    if (miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.FolderEntityTypeCode))
+                    if (miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode))
                     {
                         FetchDocumentRecords(mfrmLookup.utxtLookFor.Text);
                     }
@@ -492,7 +492,7 @@ namespace RENRATO.DMS.UtilityDialogs
                     FetchRoles(mfrmLookup.utxtLookFor.Text);
                 }
                 else if ((meLookupLookFor & LookupLookFor.SecurityLabels) > 0
-                 && miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.SecurityLabelEntityTypeCode))
+                 && miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.dmSecurityLabelEntityTypeCode))
                 {
                     FetchSecurityLabels(mfrmLookup.utxtLookFor.Text);
                 }

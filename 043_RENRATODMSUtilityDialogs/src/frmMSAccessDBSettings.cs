@@ -77,7 +77,7 @@ namespace RENRATO.DMS.UtilityDialogs
 
             // A location saved for another database type does not apply here, so the data folder
             // is offered instead.
-            if (moDBConnector.DBType == DBTypeEnum.MSAccess)
+            if (moDBConnector.DBType == DBTypeEnum.dqtMSAccessDB)
             {
                 this.utxtDBLocation.Text = moDBConnector.DBLocation;
                 
@@ -97,14 +97,14 @@ namespace RENRATO.DMS.UtilityDialogs
                 moDBConnector = new CDBConnector();
             }
 
-            moDBConnector.DBType = DBTypeEnum.MSAccess;
+            moDBConnector.DBType = DBTypeEnum.dqtMSAccessDB;
             moDBConnector.DBLocation = this.utxtDBLocation.Text;
 
             // Index 0 is the "Yes" item. The designer starts on "No", so Windows authentication is
             // chosen unless the user switches.
             if (uosPasswordProtect.CheckedIndex == 0)
             {
-                moDBConnector.AuthenticationMode = DBAuthenticationModeEnum.DBAuthentication;
+                moDBConnector.AuthenticationMode = DBAuthenticationModeEnum.dbMSSQLServerAuthentication;
                 moDBConnector.Password = this.utxtPassword.Text;
                 // Remembering the password turns interactive login off, and forgetting it turns it
                 // on.
@@ -112,7 +112,7 @@ namespace RENRATO.DMS.UtilityDialogs
             }
             else
             {
-                moDBConnector.AuthenticationMode = DBAuthenticationModeEnum.WindowsAuthentication;
+                moDBConnector.AuthenticationMode = DBAuthenticationModeEnum.dbWindowsAuthentication;
             }
         }
 

@@ -53,11 +53,11 @@ namespace RENRATO.DMS.UtilityDialogs
         private void FillConnectionTypes()
         {
 	        ucmbConnectionType.Items.Clear();
-	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.nwpDefault, "Default");
-	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.nwpTCPIP, "TCP/IP");
-	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.nwpNamedPipes, "Named Pipes");
-	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.nwpSPXIPX, "SPX/IPX");
-	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.nwpMultiprotocol, "Multi-Protocol (Windows RPC)");
+	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.npDefault, "Default");
+	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.npTCPIP, "TCP/IP");
+	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.npNamedPipe, "Named Pipes");
+	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.npSPXIPX, "SPX/IPX");
+	        ucmbConnectionType.Items.Add(NetworkProtocolEnum.npWinRPC, "Multi-Protocol (Windows RPC)");
          }
 
         private bool ValidateData()
@@ -96,7 +96,7 @@ namespace RENRATO.DMS.UtilityDialogs
             if (moDBConnector == null)
                 return;
             // Settings for other database types are ignored, and the form keeps its defaults.
-            if (moDBConnector.DBType != DBTypeEnum.dbMSSQLServer)
+            if (moDBConnector.DBType != DBTypeEnum.dqtMSSQLServerDB)
                 return;
             string lsDBLocation = moDBConnector.DBLocation;
             string lsInstanceName = string.Empty;
@@ -132,7 +132,7 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             if (moDBConnector == null)
                 moDBConnector = new CDBConnector();
-            moDBConnector.DBType = DBTypeEnum.dbMSSQLServer;
+            moDBConnector.DBType = DBTypeEnum.dqtMSSQLServerDB;
             moDBConnector.DBLocation = ucmbMachineName.Text.Trim();
             // Joins the parts as PaintConnectionInfo expects, e.g. "SRV" and "INST" give
             // "SRV\INST". Only the machine name is trimmed.

@@ -76,7 +76,7 @@ namespace RENRATO.DMS.UtilityDialogs
             if (moDBConnector == null) return;
             
             // Only MySQL is supported with this UI
-            if (moDBConnector.DBType != DBTypeEnum.MYSQL ) return;
+            if (moDBConnector.DBType != DBTypeEnum.dqtMySQLDB ) return;
 
             ucmbMachineName.Text = moDBConnector.DBLocation;
             utxtPort.Text = moDBConnector.Port;
@@ -129,7 +129,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 moDBConnector = new CDBConnectorClass();
             }
 
-            moDBConnector.DBType = DBTypeEnum.MYSQL;
+            moDBConnector.DBType = DBTypeEnum.dqtMySQLDB;
 
             // Only the machine name is trimmed; user name, password and port are stored exactly as
             // typed.

@@ -180,7 +180,7 @@ namespace RENRATO.DMS.ActionFramework
             }
             // The commit runs even after an error broke the loop, so documents checked out before
             // the failure stay checked out.
-            this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.COMMIT);
+            this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
         }
     }
 }

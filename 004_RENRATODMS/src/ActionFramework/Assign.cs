@@ -143,7 +143,7 @@ namespace RENRATO.DMS.ActionFramework
                 foreach (UIEntityItem oItem in this.moSelectedItems)
                 {
                     bool bResult = this.moSDKWrapper.Assign(oItem.EntityTypeCode, oItem.EntityItemID, iPrincipalID,
-                        idms20.SecurityPrincipalTypeEnum.PRINCIPAL_TYPE_USER);
+                        idms20.SecurityPrincipalTypeEnum.User);
 
                     if (bResult == true)
                         bAssigned = true;

@@ -172,7 +172,7 @@ namespace RENRATO.DMS.ActionFramework
                 oItem.Tag = poSecurityPrincipal;
                 olsv.Items.Add(oItem);
 
-                if (poSecurityPrincipal.PrincipalType == SecurityPrincipalTypeEnum.PrincipalTypeUser)
+                if (poSecurityPrincipal.PrincipalType == SecurityPrincipalTypeEnum.User)
                     oItem.Group = olsv.Groups["Users"];
                 else
                     oItem.Group = olsv.Groups["Groups"];
@@ -217,7 +217,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             // This value is declared outside the loop, so an item that is neither user nor group
             // takes the type of the item before it, or user if it comes first.
-            SecurityPrincipalTypeEnum eSecurityPrincipalType = SecurityPrincipalTypeEnum.PrincipalTypeUser;
+            SecurityPrincipalTypeEnum eSecurityPrincipalType = SecurityPrincipalTypeEnum.User;
 
             Lookup o_Lookup = new Lookup();
             o_Lookup.Initialize(this.moMetaDataMgr, moSDKWrapper, true);
@@ -228,13 +228,13 @@ namespace RENRATO.DMS.ActionFramework
             {
                 foreach (UIEntityItem o_UIEntityItem in o_Lookup.SelectedItems)
                 {
-                    if (o_UIEntityItem.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.ETCUser))
+                    if (o_UIEntityItem.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode))
                     {
-                        eSecurityPrincipalType = SecurityPrincipalTypeEnum.PrincipalTypeUser;
+                        eSecurityPrincipalType = SecurityPrincipalTypeEnum.User;
                     }
-                    else if (o_UIEntityItem.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.ETCGroup))
+                    else if (o_UIEntityItem.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode))
                     {
-                        eSecurityPrincipalType = SecurityPrincipalTypeEnum.PrincipalTypeGroup;
+                        eSecurityPrincipalType = SecurityPrincipalTypeEnum.Group;
                     }
 
                     AddPrincipal(o_UIEntityItem.EntityItemID, o_UIEntityItem.EntityItemIDName, eSecurityPrincipalType);

@@ -260,7 +260,7 @@ namespace RENRATO.DMS.ActionFramework
 				ulsvItem.Tag = poAce;
 				ulsvUserList.Items.Add(ulsvItem);
 
-				if (poAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.etUser)
+				if (poAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.User)
 					ulsvItem.Group = mfrmShare.ulsvUserList.Groups["Users"];
 				else
 					ulsvItem.Group = mfrmShare.ulsvUserList.Groups["Groups"];
@@ -382,10 +382,10 @@ namespace RENRATO.DMS.ActionFramework
 				idms20.CAce oAce = (idms20.CAce)item.Tag;
 				UIEntityItem oItem = new UIEntityItem();
 
-				if (oAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.etGroup)
-					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.fmGroup);
+				if (oAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.Group)
+					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode);
 				else
-					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.fmPerson);
+					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode);
 
 				oItem.EntityItemID = oAce.SecurityPrincipal.ID;
 
@@ -396,9 +396,9 @@ namespace RENRATO.DMS.ActionFramework
 			{
 				foreach (UIEntityItem item in oLookupDlg.SelectedItems)
 				{
-					idms20.SecurityPrincipalTypeEnum peType = idms20.SecurityPrincipalTypeEnum.etUser;
-					if (item.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.fmGroup))
-						peType = idms20.SecurityPrincipalTypeEnum.etGroup;
+					idms20.SecurityPrincipalTypeEnum peType = idms20.SecurityPrincipalTypeEnum.User;
+					if (item.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode))
+						peType = idms20.SecurityPrincipalTypeEnum.Group;
 
 					AddPrincipal(item.EntityItemID, item.EntityItemIDName, peType);
 				}

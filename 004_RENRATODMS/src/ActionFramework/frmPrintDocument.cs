@@ -127,18 +127,18 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			idms20.CQuery loCQuery = new idms20.CQueryClass();
 
-			loCQuery.EntityName = this.moSDKWrapper.GetEntitySchemaName(dmsHelper.EntityTypeCodeEnum.DocVersion);
+			loCQuery.EntityName = this.moSDKWrapper.GetEntitySchemaName(dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode);
 			loCQuery.MaxRows = -1;
 
 			loCQuery.Criteria = new idms20.ConditionExpressionClass();
-			loCQuery.Criteria.LogicalOperator = idms20.LogicalOperatorEnum.And;
+			loCQuery.Criteria.LogicalOperator = idms20.LogicalOperatorEnum.dloAnd;
 			idms20.Condition loCondition = null;
 
 			foreach (UIEntityItem loUIEntityItem in this.moSelectedItems)
 			{
 				loCondition = new idms20.ConditionClass();
 				loCondition.AttributeName = "DocVersionID";
-				loCondition.Operator = idms20.ConditionOperatorEnum.Equal;
+				loCondition.Operator = idms20.ConditionOperatorEnum.ConditionOperatorEqualTo;
 				loCondition.Value = loUIEntityItem.EntityItemID;
 
 				loCQuery.Criteria.Conditions.Add(loCondition);

@@ -359,7 +359,7 @@ namespace RENRATO.DMS.SingleItemView
         private void DoSetSecurityLabel()
         {
             ActionSetSecurityLabel oAction = new ActionSetSecurityLabel(moMetaDataMgr, moSDKWrapper,
-                moDocListView.GetSelectedItems(), idms20.LabelTypeEnum.doLabelTypeDefault);
+                moDocListView.GetSelectedItems(), idms20.LabelTypeEnum.ltDocument);
             oAction.Execute();
         }
 

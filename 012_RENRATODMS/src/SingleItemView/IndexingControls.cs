@@ -260,7 +260,7 @@ namespace RENRATO.DMS.SingleItemView
         {
             idms20.CFieldValueList loFieldValueList = null;
 
-            if (meEntityType == idms20.EntityTypeEnum.igCabinet)
+            if (meEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_CABINET)
             {
                 idms20.CDataListItem loDataListItem = null;
 
@@ -277,7 +277,7 @@ namespace RENRATO.DMS.SingleItemView
 
                 loFieldValueList = loDataListItem.Columns;
             }
-            else if (meEntityType == idms20.EntityTypeEnum.igDocumentType)
+            else if (meEntityType == idms20.EntityTypeEnum.esdkDocTypeID)
             {
                 idms20.CDocType loDocType = null;
 

@@ -1,4 +1,4 @@
-namespace renvevex
+namespace idms20
 {
     using System;
     using System.Collections;
@@ -287,7 +287,8 @@ namespace renvevex
         /// </summary>
         atNotset = -1,
         atShare = 0,
-        atRestrict = 1
+        atRestrict = 1,
+        acEntityAccessAceType = 2
     }
 
     [Guid("FC9E0CBA-D4D4-4C80-9645-EA41CE56D040")]
@@ -301,7 +302,12 @@ namespace renvevex
         atHighlight,
         atStamp,
         atNotes,
-        atBookmark
+        atBookmark,
+        Annotation_GenericText = 9,
+        Annotation_HardHighlight = 10,
+        Annotation_Shape = 11,
+        Annotation_Signature = 12,
+        Annotation_TextEntry = 13
     }
 
     [Guid("88EA4B99-20E7-4FD1-AB7C-881A58F5C0F0")]
@@ -310,10 +316,12 @@ namespace renvevex
         atNone,
         atDmsMainApp,
         /// <summary>
-        /// Values 2 to 4 are skipped. The add-on member follows implicitly as 6.
+        /// Value 4 is skipped. The add-on member follows implicitly as 6.
         /// </summary>
         atDmsWebApp = 5,
-        atDmsAddOn
+        atDmsAddOn,
+        CONFIGADMIN = 2,
+        dtATREGAPP = 3
     }
 
     [Guid("ADFF40B6-A232-4552-B100-10CD81D54AFB")]

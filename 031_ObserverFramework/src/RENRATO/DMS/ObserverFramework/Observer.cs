@@ -188,7 +188,7 @@ namespace RENRATO.DMS.ObserverFramework
 				this.mbUserLoggedIn = true;
 				// The view-only flag is taken from the session ticket's access type before any UI
 				// is painted, so later painting can use it.
-				Global.LoggedinUserIsViewOnly = (moSDKWrapper.SessionContext.Ticket.AccessType == idms20.AccessTypeEnum.atReadOnly);
+				Global.LoggedinUserIsViewOnly = (moSDKWrapper.SessionContext.Ticket.AccessType == idms20.AccessTypeEnum.atViewOnly);
 
 				Global.AppState = AppState.LoggedIn;
 
@@ -1682,7 +1682,7 @@ namespace RENRATO.DMS.ObserverFramework
 			// Documents and custom document types are labelled as documents.
 			if (loItemTypeMeta.EntityTypeCode != (int)idms20.EntityTypeEnum.etDocument && loItemTypeMeta.EntityTypeCode < (int)idms20.EntityTypeEnum.etCustomDocType)
 			{
-				loLabelType = idms20.LabelTypeEnum.ltFolder;
+				loLabelType = idms20.LabelTypeEnum.ltNonDocument;
 			}
 
 			ActionSetSecurityLabel loAction = new ActionSetSecurityLabel(moMetaDataMgr, moSDKWrapper, moMultiItemViewController.GetSelectedItems(), loLabelType);
@@ -1715,7 +1715,7 @@ namespace RENRATO.DMS.ObserverFramework
 			SelectedItems loSelectedItems = new SelectedItems();
 			loSelectedItems.Add(Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode), Convert.ToInt32(moNavigationController.SelectedNavigationNode.ID));
 
-			ActionSetSecurityLabel loAction = new ActionSetSecurityLabel(moMetaDataMgr, moSDKWrapper, loSelectedItems, idms20.LabelTypeEnum.ltFolder);
+			ActionSetSecurityLabel loAction = new ActionSetSecurityLabel(moMetaDataMgr, moSDKWrapper, loSelectedItems, idms20.LabelTypeEnum.ltNonDocument);
 			loAction.Execute();
 		}
 
