@@ -47,5 +47,9 @@ namespace idms20
         public virtual extern bool Validate();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Update([In] bool pbValidate = true);
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

@@ -54,5 +54,9 @@ namespace idms20
         public virtual extern IPersistContext PersistContext { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         public virtual extern ObjectStatus Status { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

@@ -99,5 +99,23 @@ namespace idms20
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
     }
 }

@@ -83,5 +83,19 @@ namespace idms20
         public virtual extern CFieldGroup AddToFieldGroup([In, MarshalAs(UnmanagedType.BStr)] string psGroupName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool RemoveFromFieldGroup([MarshalAs(UnmanagedType.BStr), In] string psGroupName);
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
     }
 }

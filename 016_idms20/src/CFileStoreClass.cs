@@ -80,5 +80,9 @@ namespace idms20
         public virtual extern dmsHelper.ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

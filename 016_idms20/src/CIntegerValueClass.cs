@@ -22,5 +22,9 @@ namespace idms20
         public virtual extern void Reset();
         [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
 }

@@ -23,4 +23,8 @@ public partial class CPickListValueClass : _CPickListValue, CPickListValue, dmsH
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Reset();
+    extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+    extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+    extern bool _IFieldValue.IsNullValue { get; }
+    extern string _IFieldValue.SchemaName { get; }
 }

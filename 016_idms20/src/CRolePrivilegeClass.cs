@@ -59,5 +59,9 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

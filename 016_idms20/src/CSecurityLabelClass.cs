@@ -54,4 +54,8 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
     public virtual extern ObjectStatus get_Status();
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern bool Validate();
+    extern int _IEntity.EntityID { get; }
+    extern string _IEntity.EntityIDName { get; }
+    extern int _IEntity.EntityTypeCode { get; }
+    extern string _IEntity.EntityTypeName { get; }
 }

@@ -9,33 +9,6 @@ namespace idms20 {
     
     
     /// <summary>
-    /// The component library defines these members, so their order, DispIds and signatures must
-    /// match its type library. A caller bound through the vtable reaches a method by its position.
-    /// Reordering, inserting or removing a member sends calls to the wrong slot. TypeLibType value
-    /// 2 is TypeLibTypeFlags.FCanCreate.
-    /// </summary>
-    [TypeLibType(((short)(2)))]
-    [Guid("85B53A7E-E6EA-4404-AC78-3E6F75D9793B")]
-    public interface _CAuthenticationManager {
-        
-        /// <summary>
-        /// Login hands back a session context that Logout, RevertToself and ImpersonateUser all
-        /// take later. Keep that object for the whole session, not just the call.
-        /// </summary>
-        [DispId(1610809346)]
-        CSessionContext Login([In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials, [In()] AccessTypeEnum peRequestedAccess);
-        
-        [DispId(1610809354)]
-        bool Logout([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSession);
-        
-        [DispId(1610809355)]
-        bool RevertToself([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx);
-        
-        [DispId(1610809356)]
-        bool ImpersonateUser([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx, [In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials);
-    }
-    
-    /// <summary>
     /// Event handlers receive the same session context type that Logout takes. A handler can
     /// therefore tell which session is ending.
     /// </summary>
@@ -75,28 +48,6 @@ namespace idms20 {
         public virtual extern bool ImpersonateUser([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx, [In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials);
     }
     
-    /// <summary>
-    /// Authorization answers come back as PrivilegeLevelEnum, not bool. Callers have to compare
-    /// against the level they need, and Denied is 0.
-    /// </summary>
-    [TypeLibType(((short)2))]
-    [Guid("5809C95A-A554-4F54-A4A0-8F5BEE0202A7")]
-    public interface _CAuthorizationManager {
-        
-        /// <summary>
-        /// AllowAccessEx checks rights against one entity. AllowAccess below takes no entity and
-        /// checks a privilege group only.
-        /// </summary>
-        [DispId(1610809344)]
-        PrivilegeLevelEnum AllowAccessEx([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI, [In()] [MarshalAs(UnmanagedType.Interface)] CEntity poEntity, [In()] PrivilegeGroupEnum pePrivilegeGroup);
-        
-        [DispId(1610809345)]
-        PrivilegeLevelEnum AllowAccess([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI, [In()] PrivilegeGroupEnum pePrivilegeGroup);
-        
-        [DispId(1610809346)]
-        bool ChangePassword([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI);
-    }
-    
     [Guid("E4A689BA-15EF-497D-B007-36FEDA407867")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
@@ -114,92 +65,6 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(1610809346)]
         public virtual extern bool ChangePassword([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI);
-    }
-    
-    /// <summary>
-    /// DefaultMember("Item") together with DispId(0) on Item makes Item the default member.
-    /// VB-style callers and late binding can index the collection directly. Keep both the attribute
-    /// and DispId 0 if Item is renamed or moved.
-    /// </summary>
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("12FCD9A7-36CF-4DB2-8D39-4F4B84FDDAD8")]
-    public interface _CBitMaskOptions {
-        
-        [DispId(1610809346)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetLabel([In()] int plValue);
-        
-        [DispId(1610809347)]
-        int GetValue([In()] [MarshalAs(UnmanagedType.BStr)] string psLabel);
-        
-        [DispId(1610809348)]
-        bool IsBitMasked([In()] int plBit);
-        
-        [DispId(1610809349)]
-        bool IsInList([In()] [MarshalAs(UnmanagedType.BStr)] string psLabel);
-        
-        /// <summary>
-        /// Each Object parameter marshalled as Struct crosses as a VARIANT. The key can therefore
-        /// be a number or a string, and the component decides how it is matched.
-        /// </summary>
-        [DispId(1610809350)]
-        bool Exist([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        [DispId(0)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        COption Item([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        /// <summary>
-        /// DispId -4 is DISPID_NEWENUM, the slot COM uses to hand out an enumerator. The custom
-        /// marshaler wraps the returned IEnumVARIANT as an IEnumerator, which lets foreach work on
-        /// this type. TypeLibFunc value 64 is FHidden, which keeps the member out of
-        /// IntelliSense-style listings.
-        /// </summary>
-        [DispId(-4)]
-        [TypeLibFunc(((short)(64)))]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        IEnumerator GetEnumerator();
-        
-        /// <summary>
-        /// Option changes take a CDB, so the caller picks which database connection the change goes
-        /// through.
-        /// </summary>
-        [DispId(1610809353)]
-        bool RemoveOption([In()] [MarshalAs(UnmanagedType.Interface)] CDB poDB, [In()] int plListValue);
-        
-        [DispId(1610809354)]
-        int SaveOption([In()] [MarshalAs(UnmanagedType.Interface)] CDB poDB, [In()] [MarshalAs(UnmanagedType.Interface)] COption poOption);
-        
-        [DispId(1610809355)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        COption SetOption([In()] [MarshalAs(UnmanagedType.Interface)] CDB poDB, [In()] [MarshalAs(UnmanagedType.BStr)] string psLabel, [In()] int plBit);
-        
-        /// <summary>
-        /// C# compiles optional parameter values into each caller. If the defaults here change,
-        /// callers keep the old values until they are recompiled. plReferenceID defaults to -1 and
-        /// CacheObject to false.
-        /// </summary>
-        void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        /// <summary>
-        /// get_Filter and set_Filter are the accessor pair of a COM property, declared here as
-        /// plain methods. Keep both names, because the runtime binds them by position.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IQuery get_Filter();
-        
-        void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        /// <summary>
-        /// NextItem is passed by reference as a VARIANT, and the component fills it in. The int
-        /// result comes from the component, and nothing here says what it means.
-        /// </summary>
-        int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        int Reset();
-        
-        int Skip([In()] int plSkipItemCount);
     }
     
     /// <summary>
@@ -313,58 +178,10 @@ namespace idms20 {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reset();
-    }
-    
-    /// <summary>
-    /// This cache collection has two ways to walk it. One is Reset, GetNext, IsDone and
-    /// CurrentItem, which moves a cursor. The other is GetNext(ref object) and Skip, which hand
-    /// items out one at a time. Each way keeps its own position inside the component, so do not mix
-    /// them in one loop.
-    /// </summary>
-    [Guid("75DA22A2-4B48-41D6-8374-09AB6ECE36AE")]
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    public interface _CCacheItems {
-        
-        [DispId(1610809347)]
-        bool Exist([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        [DispId(0)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CCacheItem Item([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        [DispId(-4)]
-        [TypeLibFunc(((short)(64)))]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        IEnumerator GetEnumerator();
-        
-        void Reset();
-        
-        /// <summary>
-        /// The void GetNext() only moves the cursor. The GetNext(ref object) overload further down
-        /// returns the item itself. The two differ only by their parameters.
-        /// </summary>
-        void GetNext();
-        
-        /// <summary>
-        /// A typical loop calls Reset, then checks IsDone before each CurrentItem, then calls
-        /// GetNext.
-        /// </summary>
-        bool IsDone();
-        
-        [return: MarshalAs(UnmanagedType.Interface)]
-        _IEntity CurrentItem();
-        
-        void Skip([In()] int plSkipCount);
-        
-        int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IQuery get_Filter();
-        
-        void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
     
     /// <summary>
@@ -501,58 +318,10 @@ namespace idms20 {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Validate();
-    }
-    
-    /// <summary>
-    /// Reminders and reminder-to-entity links are separate objects, each saved and removed on its
-    /// own. Removing a link is a separate call from deleting a reminder.
-    /// </summary>
-    [Guid("8D02BD34-6A3E-4323-8A19-E80E48FE2AC0")]
-    [TypeLibType(((short)2))]
-    public interface _CCalendarManager {
-        
-        /// <summary>
-        /// Acknowledge and Delete take the general _IEntity, but SaveReminder needs the concrete
-        /// CReminder type.
-        /// </summary>
-        [DispId(1610809346)]
-        bool AcknowledgeReminder([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poReminder);
-        
-        /// <summary>
-        /// SaveReminder returns an int from the component. BulkRetriveReminder below takes an
-        /// IQuery that chooses which reminders come back.
-        /// </summary>
-        [DispId(1610809347)]
-        int SaveReminder([In()] [MarshalAs(UnmanagedType.Interface)] CReminder poReminder);
-        
-        [DispId(1610809348)]
-        bool DeleteReminder([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poReminder);
-        
-        /// <summary>
-        /// The misspelled names "Retrive" and "Enity" are the component's own member names.
-        /// Correcting them breaks binding by name.
-        /// </summary>
-        [DispId(1610809349)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminder RetriveReminder([In()] int plReminderID);
-        
-        [DispId(1610809350)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminders BulkRetriveReminder([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        [DispId(1610809351)]
-        bool SaveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] CReminderEntityLink poReminderEntity);
-        
-        [DispId(1610809352)]
-        bool RemoveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poReminderEntity);
-
-        [DispId(1610809353)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminderEntityLink RetriveReminderEnityLink([In()] int plReminderEntityID);
-        
-        [DispId(1610809354)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminderEntityList BulkRetriveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
     
     [ClassInterface(ClassInterfaceType.None)]
@@ -602,29 +371,6 @@ namespace idms20 {
         public virtual extern CReminderEntityList BulkRetriveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
     
-    /// <summary>
-    /// The client cache manager follows the same save, delete, retrieve and bulk-retrieve pattern
-    /// as the calendar manager, applied to CCacheItem.
-    /// </summary>
-    [TypeLibType(((short)2))]
-    [Guid("FC95F950-FA44-4470-8A23-B1BDE23FC9F8")]
-    public interface _CClientCacheManager {
-        
-        [DispId(1610809346)]
-        int Save([In()] [MarshalAs(UnmanagedType.Interface)] CCacheItem poCacheItem);
-        
-        [DispId(1610809347)]
-        bool Delete([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poCacheItem);
-        
-        [DispId(1610809348)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CCacheItem Retrive([In()] int plCacheItemID);
-        
-        [DispId(1610809349)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-    }
-    
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("61D34B09-7798-4411-9048-21A008D73EB0")]
@@ -654,30 +400,6 @@ namespace idms20 {
     /// Many of the following interfaces and classes declare no members in this file. They still
     /// need their Guid, because casts and activation identify the COM type by it.
     /// </summary>
-    [TypeLibType(((short)2))]
-    [Guid("419779C0-3DD3-4978-A462-B0F533D02408")]
-    public interface _CDB {
-    }
-    
-    [Guid("CB6CA271-F59D-4C31-8564-A5A7FBD7E167")]
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport()]
-    public class CDBClass : _CDB, CDB {
-    }
-    
-    [Guid("91BF076E-5E90-4C73-98EE-BD781B6E8B73")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)2))]
-    [ComImport()]
-    public class CEntityClass : _CEntity, CEntity {
-    }
-    
-    [Guid("F8514D52-3E95-4E7B-AEB8-FA622430F500")]
-    [TypeLibType(((short)2))]
-    public interface _CEntity {
-    }
-    
     [TypeLibType(((short)2))]
     [DefaultMember("Item")]
     [Guid("F85C2FE3-F44D-4700-AF62-0A19BD64EDBC")]
@@ -909,13 +631,6 @@ namespace idms20 {
     }
     
     [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("AAC223FC-E94A-499E-BEAD-E099CA36E298")]
-    [ComImport()]
-    public class COptionClass : _COption, COption {
-    }
-    
-    [TypeLibType(((short)2))]
     [Guid("3EC13523-FBF2-4504-AB1F-9AFE0720A3A8")]
     public interface _COption {
     }
@@ -932,13 +647,6 @@ namespace idms20 {
     public interface _CPagedRowset {
     }
     
-    [ComImport()]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)2))]
-    [Guid("A14656CC-E1FA-48EE-8EED-DF7EE04B1CC7")]
-    public class CReminderClass : _CReminder, CReminder {
-    }
-    
     [Guid("CA24D204-9956-4A84-BC4E-5F0DBB35668B")]
     [TypeLibType(((short)2))]
     public interface _CReminder {
@@ -953,11 +661,13 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [Guid("45791A0A-1CEE-41D4-846A-3B41CE29DFB8")]
     public class CReminderEntityClass : _CReminderEntityLink, CReminderEntityLink {
-    }
-    
-    [TypeLibType(((short)2))]
-    [Guid("3AD87DAF-0BCA-4C64-AD5F-E46011EA0A07")]
-    public interface _CReminderEntityLink {
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern _IEntity get_Entity();
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void set_Entity([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref _IEntity poEntity);
     }
     
     /// <summary>
@@ -978,73 +688,6 @@ namespace idms20 {
     public interface _EReminderEntityLink_PostLoadEventEventHandler {
         
         void Invoke([In()] [MarshalAs(UnmanagedType.Interface)] CReminderEntityLink piSender, [In()] [MarshalAs(UnmanagedType.Interface)] dmsHelper.IPostLoadEventInfo pIEventInfo);
-    }
-    
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("9789EEA9-510A-4135-88A9-7F965294EF7C")]
-    public interface _CReminderEntityList {
-    }
-    
-    [ComImport()]
-    [ClassInterface(ClassInterfaceType.None)]
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("9EE79107-F376-4B41-B920-F22940078EBF")]
-    public class CReminderEntityListClass : _CReminderEntityList, CReminderEntityList {
-    }
-    
-    /// <summary>
-    /// Unlike the cache and enum item collections, this collection exposes only the
-    /// IVBEnumerable-style GetNext, Reset and Skip, which return int. It has no cursor-style IsDone
-    /// or CurrentItem.
-    /// </summary>
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("F34DA29A-2119-437D-9938-056E9305B264")]
-    public interface _CReminders {
-        
-        void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IQuery get_Filter();
-        
-        void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        int Reset();
-        
-        int Skip([In()] int plSkipItemCount);
-    }
-    
-    [ComImport()]
-    [Guid("819D44C6-AFA2-4417-8301-E3E3D1835E8F")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)2))]
-    [DefaultMember("Item")]
-    public class CRemindersClass : _CReminders, CReminders, IObjectRepository, IVBEnumerable {
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName]
-        public virtual extern IQuery get_Filter();
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [SpecialName]
-        public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Reset();
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Skip([In()] int plSkipItemCount);
     }
     
     [TypeLibType(((short)2))]
@@ -1088,6 +731,10 @@ namespace idms20 {
     [Guid("0A5F0334-67AF-4CB7-9328-5EBEEED5FF0B")]
     [ComImport()]
     public class CPlugInClass : _CPlugIn, CPlugIn {
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(1610809344)]
+        public virtual extern void DllMain([In()] [MarshalAs(UnmanagedType.Interface)] CPlugInServer poPlugInSvr);
     }
     
     [Guid("1F1733F3-CC5B-4364-9FF8-B8C655AB2046")]
@@ -1105,13 +752,6 @@ namespace idms20 {
     [Guid("693930C0-B44E-4A6E-94F5-8C2AAF9E669E")]
     [TypeLibType(((short)2))]
     public interface _CPrivilege {
-    }
-    
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport()]
-    [Guid("14299158-B985-4671-89BE-501286B1DAE6")]
-    public class CPrivilegeClass : _CPrivilege, CPrivilege {
     }
     
     [TypeLibType(((short)2))]
@@ -1141,13 +781,6 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [Guid("70181F5F-D60B-47CB-A97A-FAA8E4F7AE8C")]
     public interface _CRole {
-    }
-    
-    [Guid("21B1970E-AFCD-4A4F-8C6D-0C16DAC38A3A")]
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport()]
-    public class CRoleClass : _CRole, CRole {
     }
     
     [TypeLibType(((short)2))]

@@ -189,6 +189,7 @@ namespace idms20 {
         [DispId(1610809379)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CImage RetriveDocumentText([In]int poDocVerID);
+        public virtual extern event __CDocumentManager_CompletedEventHandler Completed;
     }
 
     /// <summary>
@@ -213,6 +214,10 @@ namespace idms20 {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
 
     /// <summary>
@@ -275,6 +280,10 @@ namespace idms20 {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>
@@ -321,5 +330,9 @@ namespace idms20 {
 
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

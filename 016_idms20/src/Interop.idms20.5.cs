@@ -161,6 +161,10 @@ namespace idms20
         [SpecialName]
         public virtual extern dmsHelper.ObjectStatus get_Status();
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     [ComImport]
@@ -239,6 +243,10 @@ namespace idms20
         [SpecialName]
         public virtual extern dmsHelper.ObjectStatus get_Status();
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     [ComImport]
@@ -309,5 +317,9 @@ namespace idms20
         [SpecialName]
         public virtual extern dmsHelper.ObjectStatus get_Status();
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

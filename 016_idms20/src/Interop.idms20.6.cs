@@ -161,6 +161,10 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     // Summary:
@@ -539,6 +543,24 @@ namespace idms20
         /// <returns>success or failure if the {string} is not found</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool RemoveFromFieldGroup([MarshalAs(UnmanagedType.BStr)][In] string psGroupName);
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>
@@ -660,5 +682,23 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

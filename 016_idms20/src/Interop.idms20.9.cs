@@ -167,6 +167,10 @@ namespace idms20
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual bool Validate();
+		extern int _IEntity.EntityID { get; }
+		extern string _IEntity.EntityIDName { get; }
+		extern int _IEntity.EntityTypeCode { get; }
+		extern string _IEntity.EntityTypeName { get; }
 	}
 
 	/// <summary>
@@ -267,6 +271,10 @@ namespace idms20
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void Reset();
+		extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+		extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+		extern bool _IFieldValue.IsNullValue { get; }
+		extern string _IFieldValue.SchemaName { get; }
 	}
 
 	/// <summary>
@@ -325,6 +333,10 @@ namespace idms20
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual bool Validate();
+		extern int _IEntity.EntityID { get; }
+		extern string _IEntity.EntityIDName { get; }
+		extern int _IEntity.EntityTypeCode { get; }
+		extern string _IEntity.EntityTypeName { get; }
 	}
 
 	/// <summary>

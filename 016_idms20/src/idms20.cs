@@ -74,6 +74,10 @@ namespace idms20
         public virtual extern dmsHelper.ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>
@@ -190,6 +194,28 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reset();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern DateTime _IDocument.CreatedDate { get; }
+        extern CUser _IDocument.Creator { get; }
+        extern CDocImage _IDocument.CurrentVersion { get; }
+        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEnumValue _IDocument.DocumentState { get; }
+        extern string _IDocument.DocumentTitle { get; }
+        extern CEnumValue _IDocument.DocumentTypeCode { get; }
+        extern bool _IDocument.IsInWorkflow { get; }
+        extern int _IDocument.MajorVersion { get; }
+        extern int _IDocument.MinorVersion { get; }
+        extern CUser _IDocument.ModifiedBy { get; }
+        extern DateTime _IDocument.ModifiedDate { get; }
+        extern int _IDocument.OID { get; }
+        extern CUser _IDocument.Owner { get; }
+        extern int _IDocument.Position { get; }
+        extern CSecurityLabel _IDocument.SecurityLabel { get; }
+        extern CTags _IDocument.Tags { get; }
+        extern _CDocImageList _IDocument.Versions { get; }
     }
 
     /// <summary>
@@ -236,6 +262,28 @@ namespace idms20
         extern void _IDocument.BindToFile([In, MarshalAs(UnmanagedType.Interface)] CFile poFile);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void _IDocument.BindToDataEntity([In, MarshalAs(UnmanagedType.Interface)] _IEntity poDataEntity);
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern DateTime _IDocument.CreatedDate { get; }
+        extern CUser _IDocument.Creator { get; }
+        extern CDocImage _IDocument.CurrentVersion { get; }
+        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEnumValue _IDocument.DocumentState { get; }
+        extern string _IDocument.DocumentTitle { get; }
+        extern CEnumValue _IDocument.DocumentTypeCode { get; }
+        extern bool _IDocument.IsInWorkflow { get; }
+        extern int _IDocument.MajorVersion { get; }
+        extern int _IDocument.MinorVersion { get; }
+        extern CUser _IDocument.ModifiedBy { get; }
+        extern DateTime _IDocument.ModifiedDate { get; }
+        extern int _IDocument.OID { get; }
+        extern CUser _IDocument.Owner { get; }
+        extern int _IDocument.Position { get; }
+        extern CSecurityLabel _IDocument.SecurityLabel { get; }
+        extern CTags _IDocument.Tags { get; }
+        extern _CDocImageList _IDocument.Versions { get; }
     }
 
     /// <summary>

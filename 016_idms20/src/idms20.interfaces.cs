@@ -318,13 +318,10 @@ namespace idms20
     [ComImport, Guid("D08162EA-062E-52E4-9A6E-9A889AA74838"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ConditionClass : _Condition, Condition
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern string AttributeName { get; set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ConditionOperatorEnum Operator { get; set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern object Value { get; set; }
     }
 #endif
@@ -369,13 +366,10 @@ namespace idms20
     [ComImport, Guid("EAA192DE-58AC-526F-98F9-2B12E85F4951"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ConditionExpressionClass : _ConditionExpression, ConditionExpression
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern _Conditions Conditions { get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern CConditionExpressions ConditionExpressions { get; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern LogicalOperatorEnum LogicalOperator { get; set; }
     }
 #endif
@@ -400,10 +394,8 @@ namespace idms20
     [ComImport, Guid("DDB8155A-A94E-59A5-A691-5523B8877A15"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class COrderExpressionClass : _COrderExpression, COrderExpression
     {
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern string AttributeName { get; set; }
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern SortOrderEnum SortOrder { get; set; }
     }
 #endif
@@ -421,7 +413,7 @@ namespace idms20
         event __CDataManager_CompletedEventHandler Completed;
     }
 
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void __CDataManager_CompletedEventHandler(int status, ref bool cancel);
 
     [ComImport, Guid("F107CE8E-C97E-4A70-94F8-E94A13E21759"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -437,7 +429,7 @@ namespace idms20
         event __CDocumentManager_CompletedEventHandler Completed;
     }
 
-    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void __CDocumentManager_CompletedEventHandler(int status, ref bool cancel);
 
 }

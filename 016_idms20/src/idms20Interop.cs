@@ -241,6 +241,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        extern int _ISecurityPrincipal.ID { get; }
+        extern string _ISecurityPrincipal.Name { get; }
+        extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
     }
 
     /// <summary>
@@ -350,5 +353,12 @@ namespace idms20
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _ISecurityPrincipal.ID { get; }
+        extern string _ISecurityPrincipal.Name { get; }
+        extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 }

@@ -166,6 +166,10 @@ namespace idms20
         public virtual extern ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>
@@ -214,6 +218,10 @@ namespace idms20
         public virtual extern ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>
@@ -357,5 +365,12 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern int _ISecurityPrincipal.ID { get; }
+        extern string _ISecurityPrincipal.Name { get; }
+        extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
     }
 }

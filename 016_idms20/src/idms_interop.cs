@@ -66,6 +66,10 @@ namespace idms20
         public virtual extern string Serialize();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
 
     [ComImport, Guid("EE486817-C55A-4357-A030-8C7B906A9B0F"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
@@ -130,6 +134,13 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         public virtual extern int get_IsDirty();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern int _ISecurityPrincipal.ID { get; }
+        extern string _ISecurityPrincipal.Name { get; }
+        extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
     }
 
     [Guid("35CAAAA9-E612-466F-9DC2-7943AC2AFA09"), ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComImport]

@@ -114,6 +114,10 @@ namespace idms20
         public virtual extern ObjectStatus Status { get; }
         public virtual extern bool Validate();
         public virtual extern void Reset();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>
@@ -177,6 +181,7 @@ namespace idms20
         public virtual extern CEntityLinkList LinkedFrom(
             [MarshalAs(UnmanagedType.Interface), In] 
             _IEntity poDataListItem);
+        public virtual extern event __CDataManager_CompletedEventHandler Completed;
     }
 
     [Guid("BF16DDAE-AC72-4A59-97AF-36A2607EFB2D"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
@@ -187,6 +192,10 @@ namespace idms20
             ref IArguments poArgument);
         public virtual extern string Serialize();
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
 
     [Guid("29FC9401-C1AD-4638-9181-B194538792E7"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -197,6 +206,10 @@ namespace idms20
             ref IArguments poArgument);
         public virtual extern string Serialize();
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
 
     /// <summary>
@@ -291,6 +304,10 @@ namespace idms20
         public virtual extern string ID { get; }
         public virtual extern ObjectStatus Status { get; }
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     /// <summary>

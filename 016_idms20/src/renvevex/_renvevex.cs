@@ -546,6 +546,10 @@ namespace idms20
         public extern virtual ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("BE49147B-ACA4-4F08-B1B6-9E89D19A9162"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
