@@ -13,8 +13,6 @@ using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.FileTarget;
 
-using idms20 = Interop.idms20;
-using dmsHelper = Interop.dmsHelper;
 
 namespace RENRATO.DMS.ActionFramework
 {

@@ -94,7 +94,7 @@ namespace RENRATO.DMS.ActionFramework
 			}
 			this.mdtData.Rows.Clear();
 
-			Interop.idms20.CAuditEventList oAuditEventList = null;
+			idms20.CAuditEventList oAuditEventList = null;
 
 			if (this.meEntitySchemaType == EntitySchemaType.SystemEvents)
 			{
@@ -105,7 +105,7 @@ namespace RENRATO.DMS.ActionFramework
 				oAuditEventList = this.moSDKWrapper.GetDBAuditEventList();
 			}
 
-			foreach (Interop.idms20.CAuditEvent oCAuditEvent in oAuditEventList)
+			foreach (idms20.CAuditEvent oCAuditEvent in oAuditEventList)
 			{
 				this.mdtData.Rows.Add(new object[] { oCAuditEvent.OID, oCAuditEvent.EventCode, oCAuditEvent.DisplayName, oCAuditEvent.IsAudited });
 			}

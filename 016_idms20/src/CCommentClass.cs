@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// ClassInterface 0 means no class interface is generated, so callers reach members only
     /// through the listed interfaces. TypeLibType 2 marks the coclass as creatable. ComImport makes
@@ -52,4 +53,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

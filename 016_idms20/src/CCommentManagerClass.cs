@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     [ClassInterface((short) 0), ComImport, TypeLibType((short) 2), Guid("C020D561-6DEA-45AB-B8F6-B4A055A1DECC")]
     public class CCommentManagerClass : _CCommentManager, CCommentManager
     {
@@ -21,4 +22,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
         public virtual extern int Save([In, MarshalAs(UnmanagedType.Interface)] CComment poComment);
     }
+#endif
 }

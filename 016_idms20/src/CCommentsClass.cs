@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember "Item" lets late-bound callers index the collection directly, and it pairs
     /// with Item's DispId(0).
@@ -73,4 +74,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Init([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IPersistContext poPersistContext, [In] dmsHelper.DependencyTypeEnum peDependencyType, [In, Optional, DefaultParameterValue(-1)] int plReferenceID, [In, Optional, DefaultParameterValue(false)] bool CacheObject, [In, MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
     }
+#endif
 }

@@ -6,6 +6,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember "Item" together with Item's DispId(0) gives late-bound callers indexer syntax
     /// over the expressions.
@@ -37,4 +38,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(0x40)]
         public virtual extern IEnumerator GetEnumerator();
     }
+#endif
 }

@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This class is creatable and has no class interface, so serialization goes through
     /// dmsHelper.ISerializable.
@@ -21,4 +22,5 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
     }
+#endif
 }

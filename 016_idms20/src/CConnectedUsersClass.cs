@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember "Item" with DispId(0) makes indexing the default operation for late-bound
     /// callers.
@@ -55,4 +56,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
     }
+#endif
 }

@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     [ClassInterface((short) 0), Guid("44B1BF5C-6EB5-48AB-A392-510F73C3B8D2"), TypeLibType((short) 2), ComImport]
     public class CConnectionManagerClass : _CConnectionManager, CConnectionManager
     {
@@ -14,4 +15,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
         public virtual extern bool DisconnectUser([In, MarshalAs(UnmanagedType.BStr)] string psTicketID, [In, MarshalAs(UnmanagedType.BStr)] string psReason);
     }
+#endif
 }

@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// One COM object exposes the field-value, serialization and object-context roles, so a cast
     /// between these interfaces reaches the same instance.
@@ -26,4 +27,5 @@ namespace idms20
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 }

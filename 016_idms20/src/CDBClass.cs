@@ -6,6 +6,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This one object serves as the database wrapper and also as the IPersistContext handed to
     /// entity Init and Load calls.
@@ -99,4 +100,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RetriveBlob([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
     }
+#endif
 }

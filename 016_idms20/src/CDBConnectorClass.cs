@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using dmsHelper;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper: ComImport with this GUID makes "new" create the registered COM object,
     /// and every extern member forwards to it, so member order and DispIds must match the type
@@ -59,4 +60,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

@@ -9,6 +9,7 @@ namespace idms20
     using dmsHelper;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember("Item") lets late-bound and VB callers index the collection directly, e.g.
     /// connectors(key).
@@ -63,4 +64,5 @@ namespace idms20
         // Properties
         public virtual extern IQuery Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
+#endif
 }

@@ -9,6 +9,7 @@ namespace idms20
     using dmsHelper;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Same collection pattern as the connector list, but items are CEntity; DefaultMember("Item")
     /// makes Item the indexer.
@@ -77,4 +78,5 @@ namespace idms20
         // Properties
         public virtual extern IQuery Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
+#endif
 }

@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a file stream kept in the database; it implements _IdmsFileStream.
     /// </summary>
@@ -25,4 +26,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int WriteBinary([In, Out] ref Array psBytes, [In] int plByteCount);
     }
+#endif
 }

@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using dmsHelper;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Manager for database connectors; ComImport creates the registered COM object by its GUID.
     /// </summary>
@@ -32,4 +33,5 @@ namespace idms20
         [DispId(0x60030006), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CDBConnector Retrive([In] int plDBConnectorID);
     }
+#endif
 }

@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Reads and writes registry-style keys that are stored in the database.
     /// </summary>
@@ -21,4 +22,5 @@ namespace idms20
         [DispId(0x60030004), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SetDBRegistryKey([In] DBRegKeysEnum peRegKey, [In, MarshalAs(UnmanagedType.BStr)] string psKeyValue);
     }
+#endif
 }

@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using dmsHelper;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Schema manager: saves, retrieves and deletes entities, relationships, attributes and enum
     /// elements.
@@ -50,4 +51,5 @@ namespace idms20
         [DispId(0x6003000f), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int SaveEnumElement([In, MarshalAs(UnmanagedType.Interface)] CElement poElement);
     }
+#endif
 }

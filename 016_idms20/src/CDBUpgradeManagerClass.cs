@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Upgrades the data and master databases through the COM object.
     /// </summary>
@@ -22,4 +23,5 @@ namespace idms20
         [DispId(0x60030001), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string UpgradeMasterDB([In, MarshalAs(UnmanagedType.Interface)] CDBConnector poMasterDBConnector);
     }
+#endif
 }

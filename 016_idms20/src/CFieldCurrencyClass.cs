@@ -1,5 +1,6 @@
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM class bound to this CLSID. Constructing it asks COM to create the registered object, and
     /// the constructor throws if that class is not registered. The members have no managed bodies,
@@ -118,4 +119,5 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 }

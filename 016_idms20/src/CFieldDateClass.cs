@@ -1,5 +1,6 @@
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Creatable COM class for date fields. Every member is extern and runs inside the COM object,
     /// so any behaviour change has to be made there, not in this wrapper.
@@ -120,4 +121,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

@@ -1,5 +1,6 @@
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Creatable COM class for date-time fields. Members cannot carry managed bodies, so the class
     /// only redirects calls to the registered object through its listed interfaces.
@@ -119,4 +120,5 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 }

@@ -1,5 +1,6 @@
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Creatable COM class for decimal-number fields. Calls are forwarded to the COM object through
     /// the interfaces listed, and the CLSID must match the registered class.
@@ -115,4 +116,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

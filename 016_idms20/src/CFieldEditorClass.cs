@@ -1,5 +1,6 @@
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Creatable COM class for editor fields. Unlike the currency, date, date-time and decimal
     /// fields, it has no reset members and no explicit DispIds, so dispatch resolves members
@@ -100,4 +101,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

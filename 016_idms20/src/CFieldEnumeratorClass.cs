@@ -1,5 +1,6 @@
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Creatable COM class for option-list fields. Every member forwards to the COM object through
     /// the listed interfaces, and Options is the only member not shared with the other field
@@ -109,4 +110,5 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper: creating it with new activates the registered class by this GUID
     /// through COM, and every extern member forwards to the native object, so no logic here can be
@@ -98,4 +99,5 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for a single file; its serialized form is a BSTR produced and read by the native
     /// object.
@@ -24,4 +25,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
     }
+#endif
 }

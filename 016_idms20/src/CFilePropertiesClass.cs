@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for file properties with native formatting helpers.
     /// </summary>
@@ -29,4 +30,5 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string FormatFileSize([In] int Size);
     }
+#endif
 }

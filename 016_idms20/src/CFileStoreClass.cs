@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for a file store; it also takes part in the persistence interfaces, so Insert,
     /// Update and Delete act on its stored record.
@@ -85,4 +86,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

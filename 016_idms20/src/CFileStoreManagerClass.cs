@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for managing file stores, their directories and their files.
     /// </summary>
@@ -48,4 +49,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610809355)]
         public virtual extern int SaveFileStore([In, MarshalAs(UnmanagedType.Interface)] CFileStore poFilestore);
     }
+#endif
 }

@@ -7,6 +7,7 @@ using VBEnumerable20;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM collection of file stores. DefaultMember Item and DispId 0 make Item the default, so VB
     /// can write coll(key).
@@ -75,4 +76,5 @@ namespace idms20
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
     }
+#endif
 }

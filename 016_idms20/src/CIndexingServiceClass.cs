@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM class wrapper; the GUID must match the registered coclass, and every method is
     /// implemented by the component, so signatures and DispIds must stay as the type library
@@ -21,4 +22,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030007)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CImage ExtractText([In, MarshalAs(UnmanagedType.Interface)] CImage poImage);
     }
+#endif
 }

@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM class wrapper for an integer field value; the GUID ties it to the registered coclass, so
     /// it must not change.
@@ -27,4 +28,5 @@ namespace idms20
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 }

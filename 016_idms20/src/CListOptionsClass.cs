@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Collection wrapper whose default member is Item, so indexers in COM clients resolve to Item
     /// by key.
@@ -65,4 +66,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Skip([In] int plSkipItemCount);
     }
+#endif
 }

@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM wrapper for reading a storage location; the GUID must match the registered coclass.
     /// </summary>
@@ -14,4 +15,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000f)]
         public virtual extern void Read([In, MarshalAs(UnmanagedType.BStr)] string psServiceTicket);
     }
+#endif
 }

@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM wrapper for a lookup field value; the GUID must match the registered coclass.
     /// </summary>
@@ -25,4 +26,5 @@ namespace idms20
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 }

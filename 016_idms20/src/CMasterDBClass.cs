@@ -6,6 +6,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM wrapper for the master database; it implements _IDB both explicitly and publicly,
     /// sharing one component implementation.
@@ -78,4 +79,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
     }
+#endif
 }

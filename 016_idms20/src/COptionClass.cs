@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("C8CD5DA0-5645-47FB-90A9-7BC436B46A98")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -67,3 +68,4 @@ public partial class COptionClass : _COption, COption, dmsHelper.IPersist
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Validate();
 }
+#endif

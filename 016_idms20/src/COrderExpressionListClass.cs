@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Reflection.DefaultMember("Item")]
 [System.Runtime.InteropServices.Guid("3E70C375-5154-4BD8-A0FC-5ABB730D13A4")]
@@ -39,3 +40,4 @@ public partial class COrderExpressionListClass : _COrderExpressionList, COrderEx
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern System.Collections.IEnumerator GetEnumerator();
 }
+#endif

@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Reflection.DefaultMember("Item")]
 [System.Runtime.InteropServices.Guid("BB4ACFEB-2E09-47CC-9521-84BB3F1B57F8")]
@@ -42,3 +43,4 @@ public partial class CParametersClass : _CParameters, CParameters, System.Collec
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern System.Collections.IEnumerator GetEnumerator();
 }
+#endif

@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("8DC39622-625C-45CB-825A-A61E85C6DE58")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -22,3 +23,4 @@ public partial class CPassThroughQueryClass : _CPassThroughQuery, CPassThroughQu
         get;
     }
 }
+#endif

@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("1EB0256A-2A5E-4022-9E15-9F85ECC5ABCE")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -28,3 +29,4 @@ public partial class CPickListValueClass : _CPickListValue, CPickListValue, dmsH
     extern bool _IFieldValue.IsNullValue { get; }
     extern string _IFieldValue.SchemaName { get; }
 }
+#endif

@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Reflection.DefaultMember("Item")]
 [System.Runtime.InteropServices.Guid("B646B3AE-D42F-4C46-9F25-99F93C4C5912")]
@@ -67,3 +68,4 @@ public partial class CPoliciesClass : _CPolicies, CPolicies, dmsHelper.IObjectRe
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern int Skip([System.Runtime.InteropServices.In()] int plSkipItemCount);
 }
+#endif

@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("CBCA9F5F-0D16-4F58-9E0A-9C463A6A25E8")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -58,3 +59,4 @@ public partial class CPolicyManagementServiceClass : _CPolicyManagementService, 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern string PolicyValue([System.Runtime.InteropServices.In()] PolicyEnum peSystemDefinedPolicy);
 }
+#endif

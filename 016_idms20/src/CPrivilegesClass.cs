@@ -1,5 +1,6 @@
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Reflection.DefaultMember("Item")]
 [System.Runtime.InteropServices.Guid("7E12C837-C7F9-4D70-9F6F-987038989EE6")]
@@ -55,3 +56,4 @@ public partial class CPrivilegesClass : _CPrivileges, CPrivileges, dmsHelper.IOb
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern int Skip([System.Runtime.InteropServices.In()] int plSkipItemCount);
 }
+#endif

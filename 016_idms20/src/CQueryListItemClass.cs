@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for one saved query in a list; as an _IEntity it can be passed to DeleteQuery.
     /// </summary>
@@ -44,4 +45,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper exposing registration and subscription details read by the COM component.
     /// </summary>
@@ -37,4 +38,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6009002a)]
         public virtual extern bool IsRegisteredCopy();
     }
+#endif
 }

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a link between a data list item and a related document.
     /// </summary>
@@ -48,4 +49,5 @@ namespace idms20
         public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         public virtual extern ObjectStatus Status { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
+#endif
 }

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper for a role privilege; the runtime creates the underlying COM object, and
     /// every member forwards to it through the interfaces listed, so member order and signatures
@@ -64,4 +65,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

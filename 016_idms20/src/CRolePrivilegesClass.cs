@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper for a role privilege collection; DefaultMember lets VB-style callers
     /// index it directly, which resolves to Item through DISPID 0.
@@ -84,4 +85,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
     }
+#endif
 }

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper for the roles collection; DefaultMember maps indexing onto Item, which
     /// is DISPID 0 for late-bound callers.
@@ -83,4 +84,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
     }
+#endif
 }

@@ -8,6 +8,7 @@ using System.Collections;
 
 namespace idms20;
 
+#if !IDMS20_ENGINE
 /// <summary>
 /// Runtime-callable wrapper for a COM collection of security label access entries; every member is
 /// implemented by the COM object, so the declaration order and signatures must match its vtable.
@@ -82,3 +83,4 @@ public class CSecurityLabelAcesClass : _CSecurityLabelAces, CSecurityLabelAces, 
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void set_Filter([In][MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
 }
+#endif

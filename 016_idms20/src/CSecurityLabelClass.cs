@@ -5,6 +5,7 @@ using dmsHelper;
 
 namespace idms20;
 
+#if !IDMS20_ENGINE
 /// <summary>
 /// Runtime-callable wrapper for one COM security label entity; all behaviour lives in the COM
 /// object.
@@ -59,3 +60,4 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
     extern int _IEntity.EntityTypeCode { get; }
     extern string _IEntity.EntityTypeName { get; }
 }
+#endif

@@ -8,6 +8,7 @@ using System.Collections;
 
 namespace idms20;
 
+#if !IDMS20_ENGINE
 /// <summary>
 /// Runtime-callable wrapper for a COM collection of security labels; member order and signatures
 /// must match the COM vtable.
@@ -80,3 +81,4 @@ public class CSecurityLabelsClass : _CSecurityLabels, CSecurityLabels, IVBEnumer
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void set_Filter([In][MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
 }
+#endif

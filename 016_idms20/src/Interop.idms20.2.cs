@@ -14,6 +14,7 @@ namespace idms20 {
     /// </summary>
     public delegate void _CAuthenticationManager_LogoutEventHandler([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSession);
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// ComImport with a Guid means "new CAuthenticationManagerClass()" calls COM activation on that
     /// class id. It fails at run time unless the component is registered on the machine. Changing
@@ -47,7 +48,9 @@ namespace idms20 {
         [DispId(1610809356)]
         public virtual extern bool ImpersonateUser([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx, [In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials);
     }
+#endif
     
+#if !IDMS20_ENGINE
     [Guid("E4A689BA-15EF-497D-B007-36FEDA407867")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
@@ -66,7 +69,9 @@ namespace idms20 {
         [DispId(1610809346)]
         public virtual extern bool ChangePassword([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI);
     }
+#endif
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// The class lists every COM interface the object answers to. A cast to any of these interfaces
     /// becomes a QueryInterface on the COM object, so a cast to an interface not listed here fails.
@@ -148,12 +153,14 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int Skip([In()] int plSkipItemCount);
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("EE996C27-7BFD-4C95-830D-B5FB84B40512")]
     public interface _CBitMaskValue {
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// This class declares no members of its own. Its members here come from ISerializable and
     /// _IObjectContext. Serialize returns a BSTR string, and Deserialize takes its arguments by
@@ -183,7 +190,9 @@ namespace idms20 {
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// _CCacheItems and IVBEnumerable both declare Reset and Skip with the same parameters but
     /// different return types, void and int. C# cannot overload on return type alone, so the
@@ -252,12 +261,14 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
     [Guid("805EBF08-D0AF-48B4-9C9F-F4074522F2CD")]
     [TypeLibType(((short)2))]
     public interface _CCacheItem {
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// A cache item is a persistable entity. It is written with Insert or Update, and its state is
     /// tracked by IsDirty, ResetDirty and Status.
@@ -323,7 +334,9 @@ namespace idms20 {
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("961CBBC1-1CD9-4772-BB7A-EBEF2E2C838F")]
@@ -370,7 +383,9 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CReminderEntityList BulkRetriveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("61D34B09-7798-4411-9048-21A008D73EB0")]
@@ -395,6 +410,7 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
     /// <summary>
     /// Many of the following interfaces and classes declare no members in this file. They still
@@ -406,6 +422,7 @@ namespace idms20 {
     public interface _CEntityRepositoryObject {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("EE96DFEE-62B5-42AC-BB67-8425BAFCFFE0")]
@@ -413,6 +430,7 @@ namespace idms20 {
     [ClassInterface(ClassInterfaceType.None)]
     public class CEntityRepositoryObjectClass : _CEntityRepositoryObject, CEntityRepositoryObject {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [DefaultMember("Item")]
@@ -420,6 +438,7 @@ namespace idms20 {
     public interface _CEntitySet {
     }
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [DefaultMember("Item")]
     [Guid("16D0B0CD-C734-4299-9198-4F29B7EE07D9")]
@@ -427,13 +446,16 @@ namespace idms20 {
     [ComImport()]
     public class CEntitySetClass : _CEntitySet, CEntitySet {
     }
+#endif
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("BE0BEC71-7917-4BBB-BDE2-7BC09FC7210F")]
     [ComImport()]
     public class CEnumItemClass : _CEnumItem, CEnumItem {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("E561AD21-91FE-4C9A-B4C1-F6E4F7DD3ABE")]
@@ -478,6 +500,7 @@ namespace idms20 {
         void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// CEnumItemsClass lists IVBEnumerable as well, so it has the same void/int clash on Reset and
     /// Skip. The explicit IVBEnumerable implementations below resolve it.
@@ -541,49 +564,58 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("5B27ABFE-8FD8-4241-B812-14B196258437")]
     public interface _CGroup {
     }
     
+#if !IDMS20_ENGINE
     [Guid("92872E7D-F9B1-4B7F-8016-B44199EE9AC1")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [ComImport()]
     public class CGroupClass : _CGroup, CGroup {
     }
+#endif
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("39802F19-039D-44C9-BFD0-A79285F341FC")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CGroupMembershipClass : _CGroupMembership, CGroupMembership {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("89E147D7-EA44-4C5A-A652-8E86EE440069")]
     public interface _CGroupMembership {
     }
     
+#if !IDMS20_ENGINE
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("93BF5226-36B5-49FC-9F53-057625EA78EA")]
     public class CInstalledPlugInClass : _CInstalledPlugIn, CInstalledPlugIn {
     }
+#endif
     
     [Guid("8AB2CFA4-0956-48C5-9452-404937CE8BF5")]
     [TypeLibType(((short)2))]
     public interface _CInstalledPlugIn {
     }
     
+#if !IDMS20_ENGINE
     [ComImport()]
     [Guid("C0B2FE0B-626F-4D07-A623-DC72E65F925E")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     public class CInstanceClass : _CInstance, CInstance {
     }
+#endif
     
     [Guid("BEBFFBE8-927D-41A7-959E-4D1956C1EE4D")]
     [TypeLibType(((short)2))]
@@ -596,6 +628,7 @@ namespace idms20 {
     public interface _CInstances {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("7495C660-8AA6-402C-8BA6-732B24F6E39F")]
@@ -603,18 +636,21 @@ namespace idms20 {
     [DefaultMember("Item")]
     public class CInstancesClass : _CInstances, CInstances {
     }
+#endif
     
     [Guid("57A52112-5488-48FA-A343-0B19953C8099")]
     [TypeLibType(((short)2))]
     public interface _CItemVersion {
     }
     
+#if !IDMS20_ENGINE
     [Guid("B2BE58A5-3952-4292-A53B-0C40A7B3AAB6")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [ComImport()]
     public class CItemVersionClass : _CItemVersion, CItemVersion {
     }
+#endif
     
     [DefaultMember("Item")]
     [TypeLibType(((short)2))]
@@ -622,6 +658,7 @@ namespace idms20 {
     public interface _CObjectLibrary {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("FC00C8CF-88A0-419A-88C7-B810B7C82F09")]
@@ -629,18 +666,21 @@ namespace idms20 {
     [ComImport()]
     public class CObjectLibraryClass : _CObjectLibrary, CObjectLibrary {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("3EC13523-FBF2-4504-AB1F-9AFE0720A3A8")]
     public interface _COption {
     }
     
+#if !IDMS20_ENGINE
     [Guid("F94156F2-7FA2-49EA-B41E-61B8F18BC759")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     [TypeLibType(((short)2))]
     public class CPagedRowsetClass : _CPagedRowset, CPagedRowset {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("89E5EBA0-F9CC-4BD5-BE82-E5BB917F18BD")]
@@ -652,6 +692,7 @@ namespace idms20 {
     public interface _CReminder {
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// The class name CReminderEntityClass differs from its interfaces _CReminderEntityLink and
     /// CReminderEntityLink. Callers create it under this class name.
@@ -669,6 +710,7 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Entity([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref _IEntity poEntity);
     }
+#endif
     
     /// <summary>
     /// Each interface exposes a single Invoke method with the sender and the event-info object.
@@ -695,24 +737,28 @@ namespace idms20 {
     public interface _COLEDBDostuff {
     }
     
+#if !IDMS20_ENGINE
     [Guid("E1C00D6D-1109-42BF-8AF2-F7E7D85BC17E")]
     [TypeLibType(((short)2))]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class COLEDBDostuffClass : _COLEDBDostuff, COLEDBDostuff {
     }
+#endif
     
     [Guid("6018EA31-6828-4BC0-97EF-7B74F7DD0BAF")]
     [TypeLibType(((short)2))]
     public interface _CPersistContext {
     }
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     [Guid("FEE863F2-FA57-4E6F-B764-004AC92D6F34")]
     [TypeLibType(((short)2))]
     public class CPersistContextClass : _CPersistContext, CPersistContext {
     }
+#endif
     
     /// <summary>
     /// The component calls DllMain on a plug-in and passes the plug-in server. The method name is
@@ -726,6 +772,7 @@ namespace idms20 {
         void DllMain([In()] [MarshalAs(UnmanagedType.Interface)] CPlugInServer poPlugInSvr);
     }
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("0A5F0334-67AF-4CB7-9328-5EBEEED5FF0B")]
@@ -736,13 +783,16 @@ namespace idms20 {
         [DispId(1610809344)]
         public virtual extern void DllMain([In()] [MarshalAs(UnmanagedType.Interface)] CPlugInServer poPlugInSvr);
     }
+#endif
     
+#if !IDMS20_ENGINE
     [Guid("1F1733F3-CC5B-4364-9FF8-B8C655AB2046")]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     public class CPlugInServerClass : _CPlugInServer, CPlugInServer {
     }
+#endif
     
     [Guid("694A6A08-07E8-4847-BEF9-03C69AD4B6AD")]
     [TypeLibType(((short)2))]
@@ -759,36 +809,42 @@ namespace idms20 {
     public interface _CPrivilegesClaim {
     }
     
+#if !IDMS20_ENGINE
     [Guid("B5ED4BA1-77CD-4C4A-9929-907851F4754A")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     [TypeLibType(((short)2))]
     public class CPrivilegesClaimClass : _CPrivilegesClaim, CPrivilegesClaim {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("4F9C18E9-9E2C-4203-82AC-86CAEFCF31D5")]
     public interface _CRepositoryLocator {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [Guid("5FC0AC49-B651-4A9F-84F3-F67428258E44")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class CRepositoryLocatorClass : _CRepositoryLocator, CRepositoryLocator {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("70181F5F-D60B-47CB-A97A-FAA8E4F7AE8C")]
     public interface _CRole {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [Guid("058DF09C-D13F-419A-B9A2-B0388DEA9965")]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     public class CSchemaDefLoaderClass : _CSchemaDefLoader, CSchemaDefLoader {
     }
+#endif
     
     [Guid("F14EA48A-8BA5-422C-AA87-F2A3014614AA")]
     [TypeLibType(((short)2))]

@@ -3,6 +3,7 @@ namespace idms20 {
     using System.Runtime.InteropServices;
     
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for a COM coclass. ComImport with ClassInterfaceType.None means
     /// calls reach the COM object only through the listed interfaces; the extern members carry no
@@ -191,7 +192,9 @@ namespace idms20 {
         public virtual extern CImage RetriveDocumentText([In]int poDocVerID);
         public virtual extern event __CDocumentManager_CompletedEventHandler Completed;
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a numeric field value. It carries its own Serialize and Deserialize through the
     /// helper interfaces, and Reset is exposed on the class itself.
@@ -219,7 +222,9 @@ namespace idms20 {
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Persistable element entity. The lifecycle methods Insert, Update, Delete and Load, together
     /// with the dirty tracking and the persist context, come from dmsHelper.IPersist.
@@ -285,7 +290,9 @@ namespace idms20 {
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Encryption settings entity. It has the same persistence surface as CElementClass, but it
     /// lists _IEntity before IPersist in its interfaces. Keep the member shapes in step with that
@@ -335,4 +342,5 @@ namespace idms20 {
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

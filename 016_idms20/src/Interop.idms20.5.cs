@@ -8,6 +8,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper: members are extern and forwarded by the runtime to the COM object, so
     /// signatures, DispIds and marshalling attributes must match the type library exactly or calls
@@ -78,7 +79,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("39707605-74ED-4097-B715-BA22523A9609")]
@@ -110,7 +113,9 @@ namespace idms20
         [DispId(1610809349)]
         public virtual extern CEncryption DefaultEncryption();
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("D70DC0B5-B882-4CC7-A975-BCF38CC707CA")]
@@ -166,7 +171,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("34E3607A-FDF5-486F-82A9-1622D5C13794")]
@@ -199,7 +206,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("51DE2B1D-8D60-4906-9B66-F2A7EA6146E8")]
@@ -248,7 +257,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("51D8D4C9-7CDC-45FF-AAC3-68334AF5048D")]
@@ -285,7 +296,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [Guid("FABDA618-D3DF-4883-97F6-171BB123A4A7")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -322,4 +335,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

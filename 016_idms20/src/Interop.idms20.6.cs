@@ -9,6 +9,7 @@ namespace idms20
     // Summary:
     //     Represents a collection of objects and provides a mechanism for enumerating
     //     through the collection using a foreach statement
+#if !IDMS20_ENGINE
     [Guid("B9D09028-A6EE-4959-8A1D-3DD0CA03E5BE")]
     [TypeLibType(2)]
     [DefaultMember("Item")]
@@ -130,7 +131,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface)][In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("07205A6B-8B09-4CF7-A7D4-619B82DF80EB")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
@@ -166,10 +169,12 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
     // Summary:
     //     Represents a collection of objects and provides a mechanism for enumerating
     //     through the collection using a foreach statement
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("1936E678-937B-4A3F-B6C8-61FEE5CADF05")]
     [TypeLibType(2)]
@@ -274,7 +279,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Skip([In] int plSkipItemCount);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     ///  Implements the Enumeration interface for InfoDiscovery metadata objects.
     /// A non-thread aggregate class.
@@ -419,7 +426,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface)][In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// A class to model the required behavior for a Field object that handles bit masks maps.
     /// </summary>
@@ -562,7 +571,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// A class to model the required behavior to model a Field object
     /// </summary>
@@ -701,4 +712,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

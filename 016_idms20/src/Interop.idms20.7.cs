@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 namespace idms20
 {
 
+#if !IDMS20_ENGINE
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -75,7 +76,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("684CEE51-5B79-4AFC-8EFA-BD7B58312892")]
@@ -121,7 +124,9 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CFieldGroup RetriveByName([MarshalAs(UnmanagedType.BStr), In] string psFieldGroupName, [In] int plEntityID);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport()]
     [Guid("8861414D-B2FD-4B03-A259-099529E676A3")]
     [DefaultMember("Item")]
@@ -223,7 +228,9 @@ namespace idms20
 		[SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport()]
     [Guid("5B2C89CA-1A50-4B1C-9A38-2418A384178C")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -295,7 +302,9 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport()]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
@@ -383,7 +392,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport()]
     [Guid("A2252B46-BB22-4ADE-82DE-0B486DFBE225")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -467,5 +478,6 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 
 }

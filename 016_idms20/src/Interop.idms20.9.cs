@@ -7,6 +7,7 @@ using VBEnumerable20;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported collection of special groups; the runtime forwards every extern member to the
 	/// COM object with the given GUID, so signatures and DispIds must match the type library
@@ -105,7 +106,9 @@ namespace idms20
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported stamp entity with the persist lifecycle Insert, Update, Delete and Load, plus
 	/// dirty tracking.
@@ -172,7 +175,9 @@ namespace idms20
 		extern int _IEntity.EntityTypeCode { get; }
 		extern string _IEntity.EntityTypeName { get; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// Stamp collection with the same members, defaults and iteration rules as the special groups
 	/// collection, typed to CStamp.
@@ -247,7 +252,9 @@ namespace idms20
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported string field value; Serialize returns it as a BSTR and Deserialize reads it
 	/// back from an arguments object.
@@ -276,7 +283,9 @@ namespace idms20
 		extern bool _IFieldValue.IsNullValue { get; }
 		extern string _IFieldValue.SchemaName { get; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported tag entity; on top of the persist lifecycle it can link itself to another
 	/// entity.
@@ -338,7 +347,9 @@ namespace idms20
 		extern int _IEntity.EntityTypeCode { get; }
 		extern string _IEntity.EntityTypeName { get; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported manager for tag operations that work by tag name or ID instead of on a loaded
 	/// collection.
@@ -402,7 +413,9 @@ namespace idms20
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual CTag RetriveByName([MarshalAs(UnmanagedType.BStr)][In] string psTagName);
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// Tag collection with the same members, defaults and iteration rules as the other collections,
 	/// typed to CTag.
@@ -475,4 +488,5 @@ namespace idms20
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
 	}
+#endif
 }

@@ -2,6 +2,7 @@
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification="Required to match COM's notion of IEnumerable")]
     [System.Runtime.InteropServices.GuidAttribute("4D1B5B6B-36FE-4184-AC51-E1509477AFC7")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -109,7 +110,9 @@ namespace idms20
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("4FD8704A-BF4E-4E74-BE6E-B83F39E4903E")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -147,7 +150,9 @@ namespace idms20
         public extern virtual bool SecurityFileExist();
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("8859B99E-0C57-4700-B98C-2A2688ADB36D")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -208,7 +213,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification="Required to match COM's notion of IEnumerable")]
     [System.Runtime.InteropServices.GuidAttribute("138A5EF0-0189-45B4-B8A0-2F035D0085DF")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -297,7 +304,9 @@ namespace idms20
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("53384AEA-006A-4919-A86B-10A5F24601C8")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -360,7 +369,9 @@ namespace idms20
         public virtual extern CAuditRecord RetriveAuditRecord([System.Runtime.InteropServices.InAttribute()] int plAuditRecordID);
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("F1E4A052-50BA-47B3-9B0B-F2E5D49836BD")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -440,7 +451,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification="Required to match COM's notion of IEnumerable")]
     [System.Runtime.InteropServices.GuidAttribute("0CD373AA-4409-4EF7-820E-BA7711FBB87C")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -515,6 +528,7 @@ namespace idms20
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
     }
+#endif
 
 }
 #pragma warning restore 1591

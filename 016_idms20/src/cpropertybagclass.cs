@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for a COM class; the GUID must match the registered class or
     /// activation fails. DefaultMember makes Item the indexer seen by late-bound callers.
@@ -50,4 +51,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
     }
+#endif
 }

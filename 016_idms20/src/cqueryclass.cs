@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a query; it also implements dmsHelper.IQuery so it can be handed to list filters
     /// and the query manager.
@@ -23,4 +24,5 @@ namespace idms20
         extern int dmsHelper.IQuery.MaxRows { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         public virtual extern int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
+#endif
 }

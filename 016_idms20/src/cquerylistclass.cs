@@ -8,6 +8,7 @@ using VBEnumerable20;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a list of saved queries exposing several iteration styles: IEnumerable,
     /// IVBEnumerable and _IEntityIterator.
@@ -71,4 +72,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void _IEntityIterator.Skip([In] int plSkipCount);
     }
+#endif
 }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for the service that saves, retrieves, deletes and runs queries.
     /// </summary>
@@ -43,4 +44,5 @@ namespace idms20
         [DispId(0x60090003), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool DeleteQuery([In, MarshalAs(UnmanagedType.Interface)] _IEntity poQueryList, [In, MarshalAs(UnmanagedType.BStr)] string psReason);
     }
+#endif
 }

@@ -9,6 +9,7 @@ namespace idms20 {
     
     
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// Coclass for the stream object. The interop layer binds the extern methods below to the COM
     /// object, so each DispId must match the type library entry. The ordinal ids run from
@@ -58,6 +59,7 @@ namespace idms20 {
                     [In()]
                     int plByteCount);
     }
+#endif
     
     [GuidAttribute("65B05829-4BEA-4585-A18B-D34174D39A10")]
     public enum LogicalOperatorEnum {

@@ -8,6 +8,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for a document image. ComImport means it has no managed body: every
     /// extern member is dispatched by the runtime to the registered COM class with this GUID.
@@ -79,7 +80,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for the image list. DefaultMember "Item" together with DispId 0 on
     /// Item lets late-bound and VB callers index the list directly. The class carries two walking
@@ -153,7 +156,9 @@ namespace idms20
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a document type. It implements _IDocument as well, so it can be bound to a file
     /// or a data entity like a document.
@@ -217,7 +222,9 @@ namespace idms20
         extern CTags _IDocument.Tags { get; }
         extern _CDocImageList _IDocument.Versions { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a document. Its binding methods appear twice: once as public members for the
     /// class interface and once as explicit _IDocument implementations, so both interfaces reach
@@ -285,7 +292,9 @@ namespace idms20
         extern CTags _IDocument.Tags { get; }
         extern _CDocImageList _IDocument.Versions { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for the document list, laid out like the image list. Its Item
     /// returns _IDocument rather than a concrete class, so a caller has to cast to reach
@@ -347,4 +356,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
     }
+#endif
 }

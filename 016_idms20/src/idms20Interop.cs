@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for the security manager's COM class. Creating it activates the COM
     /// class registered under this GUID; the type flag of 2 marks the class as creatable. Because
@@ -210,7 +211,9 @@ namespace idms20
             [In, MarshalAs(UnmanagedType.Interface)] _IEntity poFolder,
             [In, MarshalAs(UnmanagedType.Interface)] _IEntity poContentSecuritLabel);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Proxy for a security object. It can also be serialized and can stand in for a security
     /// principal. A member without a dispatch id is reached through its interface's slot, so the
@@ -245,7 +248,9 @@ namespace idms20
         extern string _ISecurityPrincipal.Name { get; }
         extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Session context that can also be serialized and that acts as a keyed cache.
     /// </summary>
@@ -288,7 +293,9 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern dmsHelper.ICacheItem GetCacheItem([In, MarshalAs(UnmanagedType.BStr)] string psKey);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Built-in user group. It is both a persistable entity and a security principal, so one
     /// instance can be saved and also granted rights.
@@ -361,4 +368,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

@@ -7,6 +7,7 @@ namespace idms20
     using VBEnumerable20;
     using dmsHelper;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime callable wrapper for a COM coclass: ComImport with extern InternalCall members means
     /// every call goes through COM, and the method order must match the vtable.
@@ -77,7 +78,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern int IVBEnumerable.Skip([In, MarshalAs(UnmanagedType.I4)] int plSkipItemCount);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This coclass has no DefaultMember and no enumerator. It is a single persisted object with
     /// the same Insert, Update, Delete and Load surface as the entity classes below.
@@ -132,7 +135,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// The reminder is both a persisted object (IPersist) and an _IEntity, so it can be returned as
     /// CurrentItem from reminder iterators.
@@ -171,7 +176,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This is a link between a reminder and another record. The linked record is exposed only as
     /// _IEntity, so its concrete type must be found by cast or by query.
@@ -223,7 +230,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This list's iterator surface is declared before Init and the Filter property, unlike
     /// CRelatedDocumentListClass. Keep this order, because the extern order follows the COM vtable
@@ -282,7 +291,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("C02FFF95-0532-442B-9DB1-B832A46A0F6A"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport, DefaultMember("Item")]
     public class CRemindersClass : _CReminders, CReminders, _IEntityIterator, IVBEnumerable, IObjectRepository, IEnumerable
     {
@@ -324,7 +335,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Besides IPersist and _IEntity, a role also implements _ISecurityPrincipal, so it can be
     /// passed wherever a security principal is expected.
@@ -373,4 +386,5 @@ namespace idms20
         extern string _ISecurityPrincipal.Name { get; }
         extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
     }
+#endif
 }

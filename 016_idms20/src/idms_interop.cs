@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// These classes are runtime-callable wrappers. Every member is an extern InternalCall with
     /// MethodCodeType.Runtime, so the CLR forwards each call to the COM object named by the Guid;
@@ -37,7 +38,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030003)]
         public virtual extern bool DeleteFileTemplate([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.Interface), In] _IEntity poFileTemplate);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("0A68014D-4867-462E-8DFE-6A8D4058DD2B"), TypeLibType(2)]
     public class CTicketClass : _CTicket, CTicket, dmsHelper.ISerializable
     {
@@ -56,7 +59,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("92688983-05DE-4A8E-A3CA-59614BA2D026"), TypeLibType(2)]
     public class CTimeValueClass : _CTimeValue, CTimeValue, dmsHelper.ISerializable, _IFieldValue, _IObjectContext
     {
@@ -71,7 +76,9 @@ namespace idms20
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, Guid("EE486817-C55A-4357-A030-8C7B906A9B0F"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
     public class CUserAccountClass : _CUserAccount, CUserAccount, dmsHelper.ISerializable
     {
@@ -92,7 +99,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("0A9CCC28-C449-4388-85BF-82011A9A8C9C"), ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComImport]
     public class CUserClass : _CUser, CUser, _IEntity, dmsHelper.IPersist, _ISecurityPrincipal
     {
@@ -142,7 +151,9 @@ namespace idms20
         extern string _ISecurityPrincipal.Name { get; }
         extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("35CAAAA9-E612-466F-9DC2-7943AC2AFA09"), ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComImport]
     public class CUserGroupClass : _CUserGroup, CUserGroup, dmsHelper.ISerializable
     {
@@ -151,7 +162,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember("Item") together with DispId(0) on Item makes Item the default member, so
     /// late-bound callers can index the collection directly; changing either breaks that indexing.
@@ -202,7 +215,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int Skip([In] int plSkipItemCount);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("3003EC8A-EAA8-430E-B7DD-DDABE39355E1"), TypeLibType(2)]
     public class CUserManagerClass : _CUserManager, CUserManager
     {
@@ -265,7 +280,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030018)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("E23EA8B8-B5B5-49D7-B772-17632F002A10"), TypeLibType(2)]
     public class CUserPrivilegeClass : _CUserPrivilege, CUserPrivilege, dmsHelper.ISerializable
     {
@@ -279,4 +296,5 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
     }
+#endif
 }

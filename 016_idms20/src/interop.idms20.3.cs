@@ -6,6 +6,7 @@ using dmsHelper;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     [ComImport]
     [DefaultMember("Item")]
     [Guid("88A630A9-025D-4B0A-9A0B-BEB81519D9F6")]
@@ -78,7 +79,9 @@ namespace idms20
         /// </summary>
         public virtual extern IQuery Filter { get; set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Default member is Columns, so indexing an item without a member name reaches its columns.
     /// </summary>
@@ -119,7 +122,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Raises events through __CDataManager; the doubled trailing nulls are the terminated list
     /// format ComSourceInterfaces expects.
@@ -183,7 +188,9 @@ namespace idms20
             _IEntity poDataListItem);
         public virtual extern event __CDataManager_CompletedEventHandler Completed;
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("BF16DDAE-AC72-4A59-97AF-36A2607EFB2D"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class CDateTimeValueClass : _CDateTimeValue, CDateTimeValue, ISerializable, _IFieldValue, _IObjectContext
     {
@@ -197,7 +204,9 @@ namespace idms20
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("29FC9401-C1AD-4638-9181-B194538792E7"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class CDateValueClass : _CDateValue, CDateValue, ISerializable, _IFieldValue, _IObjectContext
     {
@@ -211,7 +220,9 @@ namespace idms20
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Same dual-iterator layout as CDataListClass; the two Reset and Skip signatures coexist for
     /// the same reason.
@@ -275,7 +286,9 @@ namespace idms20
             string psObjectSpaceID);
         public virtual extern IQuery Filter { get; set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("921CAC3C-E7A2-48FB-A4F9-DE26A17E6A1B"), ComImport]
     public class CDirectoryClass : _CDirectory, CDirectory, _IEntity, IPersist
     {
@@ -309,7 +322,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Both adaptors share _IAuthenticationAdaptor, so callers can swap one for the other.
     /// </summary>
@@ -328,7 +343,9 @@ namespace idms20
             [MarshalAs(UnmanagedType.Interface), In] 
             CPolicyManagementService poPolicyMgrSrv);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("822C3CE0-2B3F-40EC-9539-6E960762F856"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CDmsProfessionalAuthenticationClass : _CDmsProfessionalAuthentication, CDmsProfessionalAuthentication, _IAuthenticationAdaptor
     {
@@ -341,4 +358,5 @@ namespace idms20
             [In, MarshalAs(UnmanagedType.Interface)] 
             CPolicyManagementService poPolicyMgrSrv);
     }
+#endif
 }

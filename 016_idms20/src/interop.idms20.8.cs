@@ -6,6 +6,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper: every member is an extern InternalCall, so the runtime forwards each
     /// call to the COM object behind this CLSID. Member order and DispIds must match the type
@@ -91,7 +92,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Skip([In] int plSkipItemCount);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// All five field coclasses repeat the same persistence surface: IPersist, _IEntity and the
     /// field-group members. Any signature change must be made consistently in each of them.
@@ -162,7 +165,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, TypeLibType((short)2), Guid("9C954491-26A8-468E-90F8-CA653C8E4891"), ClassInterface((short)0)]
     public class CFieldOwnerClass : _CFieldOwner, CFieldOwner, _IField, dmsHelper.IPersist, _IEntity
     {
@@ -211,7 +216,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, TypeLibType((short)2), ClassInterface((short)0), Guid("E6727D23-2F87-4CA3-ACE4-7479C4DB8DB1")]
     public class CFieldPicklistClass : _CFieldPicklist, CFieldPicklist, _IField, dmsHelper.IPersist, _IEntity
     {
@@ -276,7 +283,9 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface((short)0), Guid("EEEBACD9-A8DC-4696-B973-8187E2C15041"), TypeLibType((short)2)]
     public class CFieldSmallTextClass : _CFieldSmallText, CFieldSmallText, _IField, dmsHelper.IPersist, _IEntity
     {
@@ -335,7 +344,9 @@ namespace idms20
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [TypeLibType((short)2), ClassInterface((short)0), Guid("C9FCF9F4-80C0-493E-8A87-95E7288353BD"), ComImport]
     public class CFieldTimeClass : _CFieldTime, CFieldTime, _IField, dmsHelper.IPersist, _IEntity
     {
@@ -394,4 +405,5 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

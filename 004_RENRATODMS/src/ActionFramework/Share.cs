@@ -9,8 +9,6 @@ using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.UIFilterFramework;
 using RENRATO.DMS.UtilityDialogs;
 
-using idms20 = RENRATO.GD2004.IDMS20;
-using dmsHelper = RENRATO.GD2004.DMSHelper;
 
 namespace RENRATO.DMS.ActionFramework
 {

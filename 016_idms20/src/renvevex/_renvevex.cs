@@ -245,6 +245,7 @@ namespace idms20
         atViewOnly
     }
 
+#if !IDMS20_ENGINE
     [ComImport, Guid("C9142F78-215C-4E51-9120-39584215A2BC")]
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAccountManagementServiceClass : _CAccountManagementService, CAccountManagementService
@@ -278,6 +279,7 @@ namespace idms20
         [DispId(0x60060008)]
         public extern virtual bool ResetLoginAttemps([In, MarshalAs(UnmanagedType.Interface)] CUserAccount poUserAccount);
     }
+#endif
 
     [Guid("86B7DD0A-107B-488D-8F6E-8406A2BD8932")]
     public enum AceTypeEnum
@@ -444,6 +446,7 @@ namespace idms20
         stTimeBased
     }
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("30138E72-D878-4061-98FE-70A6F5D56510")]
     public class CAceClass : _CAce, CAce, ISerializable
     {
@@ -469,7 +472,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual string Serialize();
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("643307D3-A18B-4A9B-A73F-ECDAD2113021"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAddressClass : _CAddress, CAddress, IPersist
     {
@@ -507,7 +512,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual bool Validate();
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, Guid("1418EC94-4D91-41B9-B034-C6599B9395D3"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAnnotationClass : _CAnnotation, CAnnotation, IPersist, _IEntity
     {
@@ -551,7 +558,9 @@ namespace idms20
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("BE49147B-ACA4-4F08-B1B6-9E89D19A9162"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAnnotationManagerClass : _CAnnotationManager, CAnnotationManager
     {
@@ -598,4 +607,5 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         public extern virtual CStamp RetriveStamp([In] int plStampID);
     }
+#endif
 }
