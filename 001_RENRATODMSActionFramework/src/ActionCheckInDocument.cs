@@ -58,7 +58,7 @@ namespace RENRATO.DMS.ActionFramework
                 {
                     return loRetVal;
                 }
-                if (loDoc.DocumentState.Value == (int)CEnumDocState.DOCSTATE_CHECKEDIN)
+                if (loDoc.DocumentState.Value == (int)DocState.DocImageStored)
                 {
                     MessageBox.Show(StringRes.SelectedDocumentAlreadyCheckedIn,
                                     Global.AppNameVersion,

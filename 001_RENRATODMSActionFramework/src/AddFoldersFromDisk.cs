@@ -335,7 +335,7 @@ namespace RENRATO.DMS.ActionFramework
 					// attributes and receive labels.
 					if (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite)
 					{
-						secAttributes = idms20.VirtualFolderAttributeEnum.vrtlFolderAttributeSecurity | idms20.VirtualFolderAttributeEnum.vrtlFolderAttributeCtntSecurity;
+						secAttributes = idms20.VirtualFolderAttributeEnum.vaNewChildFoldersInheritSecurity | idms20.VirtualFolderAttributeEnum.vaOverrideSecurityOfNewLinkedEntity;
 					}
 					iVirtualFolderID = moSDKWrapper.AddVirtualFolder(piParentVirtualFolderID, sFolderName, isPublic, secAttributes);
 					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite))

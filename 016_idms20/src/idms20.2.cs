@@ -457,6 +457,8 @@ namespace idms20 {
         stApproved = 2,
         
         stRejected = 3,
+
+        IMAGE = 4,
     }
     
     [GuidAttribute("75074B0F-42AD-4578-8D32-E0BC0212E124")]
@@ -475,6 +477,8 @@ namespace idms20 {
         vaOverrideSecurityOfNewLinkedEntity = 1,
         
         vaNewChildFoldersInheritSecurity = 2,
+
+        EDMS_PRIVATE_FOLDER = 4,
     }
     
     [GuidAttribute("07952659-6FB4-43F5-AD7C-A2CE63701B41")]

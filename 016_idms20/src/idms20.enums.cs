@@ -380,4 +380,14 @@ namespace idms20 {
 
         Picklist = 10,
     }
+
+    /// <summary>
+    /// State of a document: stored (checked in) or checked out.
+    /// </summary>
+    public enum DocState {
+
+        DocImageStored = 1,
+
+        DocImageCheckedOut = 2,
+    }
 }

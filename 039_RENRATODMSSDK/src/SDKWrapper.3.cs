@@ -923,7 +923,7 @@ namespace RENRATO.DMS.SDK
             // Call overloaded method with 0 for bitmask i.e. no display masks set
 
             return AddVirtualFolder(piParentFolderID, psNewFolderName, 0,
-                idms20.VirtualFolderAttributeEnum.enumMaskNone);
+                idms20.VirtualFolderAttributeEnum.vaNotset);
 
 
         }

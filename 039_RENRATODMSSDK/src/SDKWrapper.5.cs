@@ -930,7 +930,7 @@ namespace RENRATO.DMS.SDK
                 oCondition.Operator = idms20.ConditionOperatorEnum.ConditionOperatorEqualTo;
                 // The enum value is compared for equality against StampTypeMask. A stamp whose
                 // mask combines signature with other bits will not match.
-                oCondition.Value = idms20.StampTypeEnum.StampTypeSignature;
+                oCondition.Value = idms20.StampTypeEnum.stSignature;
                 oParentCondition.Conditions.Add(oCondition);
 
                 oCondition = new idms20.Condition();

@@ -1246,7 +1246,7 @@ namespace RENRATO.DMS.SDK
                 // Only USER_NORMAL users are returned, whatever criteria the caller supplied.
                 oCond.AttributeName = "UserType";
                 oCond.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
-                oCond.Value = (int)UserTypeEnum.USER_NORMAL;
+                oCond.Value = (int)UserTypeEnum.utUser;
 
                 ConditionExpression oCondExp = new ConditionExpression();
                 oCondExp.LogicalOperator = LogicalOperatorEnum.dloNotSet;

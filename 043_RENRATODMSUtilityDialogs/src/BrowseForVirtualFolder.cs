@@ -220,7 +220,7 @@ namespace RENRATO.DMS.UtilityDialogs
       Int32 liNewFolderID = 0;
       try
       {
-        VirtualFolderAttributeEnum AttribEnum = VirtualFolderAttributeEnum.EDMS_NORMAL_FOLDER;
+        VirtualFolderAttributeEnum AttribEnum = VirtualFolderAttributeEnum.vaNotset;
         // Only PROFESSIONAL creates private-attribute folders; PROFESSIONALX and the other
         // editions create normal ones.
         if (Global.AppEdition == Editions.PROFESSIONAL)

@@ -87,7 +87,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             Result oResult = Result.Failed;
-            if (this.moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(PrivilegeGroupEnum.pPrint).AccessLevel == idms20.PrivilegeLevelEnum.plNone)
+            if (this.moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(idms20.PrivilegeGroupEnum.pPrint).AccessLevel == idms20.PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine +
                     "Reason: You do not have the privilege to print documents.",
