@@ -340,7 +340,7 @@ namespace RENRATO.DMS.SDK
         /// </summary>
         private CCacheItems ExecuteCacheQuery(IDB poDB, ConditionExpression poConditionExpression)
         {
-            IQuery oQuery;
+            CQuery oQuery;
             CCacheItems oCacheItems;
 
             oQuery = new CQuery();
@@ -355,7 +355,7 @@ namespace RENRATO.DMS.SDK
             //db context is needed for caching.
             moCacheManager.DB = poDB;
 
-            oCacheItems = moCacheManager.BulkRetrive(oQuery);
+            oCacheItems = moCacheManager.BulkRetrive((IQuery)oQuery);
 
             return oCacheItems;
         }
