@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
-using MapiMailMessage;
+using static MapiMailMessage;
 
 namespace RENRATO.DMS.Globals
 {

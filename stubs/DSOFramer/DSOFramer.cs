@@ -1,0 +1,67 @@
+// Stands in for the DSO Framer ActiveX control (DSOFramer), the Office document host that 024's
+// OfficeFileViewer drives through its form's axFramer. A host: a plain stand-in. FramerControl
+// is a panel that names the opened document in a label, as no Office host is there to show it;
+// the command, bar and policy settings are kept.
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DSOFramer
+{
+    public enum dsoFileCommandType
+    {
+        dsoFileNew = 0,
+        dsoFileOpen = 1,
+        dsoFileClose = 2,
+        dsoFileSave = 3,
+        dsoFileSaveAs = 4,
+        dsoFilePrint = 5,
+        dsoFilePageSetup = 6,
+        dsoFileProperties = 7,
+        dsoFilePrintPreview = 8
+    }
+
+    public enum dsoFrameHookPolicy
+    {
+        dsoFrameHookAll = 1
+    }
+
+    public enum dsoActivationPolicy
+    {
+        dsoActivateAlways = 1
+    }
+
+    public class FramerControl : Panel
+    {
+        private readonly Dictionary<dsoFileCommandType, bool> moCommands = new Dictionary<dsoFileCommandType, bool>();
+        private readonly Label moLabel = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+
+        public FramerControl() { Controls.Add(moLabel); }
+
+        public bool Menubar { get; set; }
+        public bool Titlebar { get; set; }
+        public bool Toolbars { get; set; }
+        public dsoFrameHookPolicy FrameHookPolicy { get; set; }
+        public dsoActivationPolicy ActivationPolicy { get; set; }
+        public string DocumentFullName { get; private set; }
+
+        public void set_EnableFileCommand(dsoFileCommandType Item, bool pbool) { moCommands[Item] = pbool; }
+
+        public bool get_EnableFileCommand(dsoFileCommandType Item) { bool b; return !moCommands.TryGetValue(Item, out b) || b; }
+
+        public void Open(object Document, object ReadOnly, object ProgId, object WebUsername, object WebPassword)
+        {
+            DocumentFullName = System.Convert.ToString(Document);
+            moLabel.Text = Path.GetFileName(DocumentFullName) + "\r\n(no Office host on this machine to show it)";
+        }
+
+        public void Activate() { Focus(); }
+
+        public void Close()
+        {
+            DocumentFullName = null;
+            moLabel.Text = "";
+        }
+    }
+}
