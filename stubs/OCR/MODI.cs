@@ -39,7 +39,7 @@ namespace MODI
         public void Create(string FileOpen)
         {
             Images.Items.Clear();
-            using (System.Drawing.Image oImage = System.Drawing.Image.FromFile(FileOpen))
+            using (System.Drawing.Image oImage = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(FileOpen))))
             {
                 int iPages = Array.IndexOf(oImage.FrameDimensionsList, FrameDimension.Page.Guid) >= 0 ? oImage.GetFrameCount(FrameDimension.Page) : 1;
                 for (int i = 0; i < iPages; i++) Images.Items.Add(new Image());

@@ -5,7 +5,8 @@
 // drawn box, and saving. Page rendering is a renderer: RenderPageToVariant returns a blank white
 // page of the right size as PNG bytes, and RenderPage draws nothing.
 // UnlockKey accepts no key (answers 0); the stand-in has no key check of its own.
-// Sizes are in points (measurement units 0), 1 = millimetres, 2 = inches.
+// Sizes are in points (measurement units 0), 1 = millimetres, 2 = inches. A document protected by
+// a user password shows no pages until SetPassword opens it (PDFsharp reads nothing before).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -69,6 +70,7 @@ namespace iSED
             public PdfDocument Pdf;         // null while a password is still needed
             public bool Encrypted;
             public bool Owner;
+            public string Password;
             public int Page = 1;
             public List<PdfDictionary> Images = new List<PdfDictionary>();
         }
@@ -157,6 +159,7 @@ namespace iSED
             {
                 d.Pdf = Open(d.Bytes, Password, PdfDocumentOpenMode.Modify);
                 d.Owner = true;
+                d.Password = Password;
                 return 2;
             }
             catch (Exception) { }
@@ -199,7 +202,13 @@ namespace iSED
         {
             Doc d = new Doc { Bytes = paBytes };
             try { d.Pdf = Open(paBytes, null, PdfDocumentOpenMode.Modify); }
-            catch (PdfReaderException) { d.Encrypted = true; }
+            catch (PdfReaderException)
+            {
+                // Protected: readable now when only an owner password is set, otherwise after SetPassword.
+                d.Encrypted = true;
+                try { d.Pdf = Open(paBytes, null, PdfDocumentOpenMode.Import); }
+                catch (Exception) { }
+            }
             int id = miNextId++;
             moDocs[id] = d;
             moOrder.Add(id);
@@ -216,6 +225,7 @@ namespace iSED
             if (d == null || d.Pdf == null) return 0;
             d.Pdf.SecurityHandler.SetEncryptionToNoneAndResetPasswords();
             d.Encrypted = false;
+            d.Password = null;
             d.Owner = true;
             return 1;
         }
@@ -313,7 +323,9 @@ namespace iSED
                     Marshal.Copy(aRow, 0, oData.Scan0 + y * oData.Stride, aRow.Length);
                 }
                 oBitmap.UnlockBits(oData);
-                oBitmap.Save(ImageFileName, ImageFormat.Png);
+                MemoryStream oPng = new MemoryStream();
+                oBitmap.Save(oPng, ImageFormat.Png);
+                File.WriteAllBytes(ImageFileName, oPng.ToArray());
             }
             return 1;
         }
@@ -364,7 +376,17 @@ namespace iSED
         {
             Doc d = Current;
             if (d == null || d.Pdf == null) return 0;
-            try { d.Pdf.Save(FileName); return 1; }
+            try
+            {
+                // A PDFsharp document can be written once: it is read back from the bytes written.
+                MemoryStream oStream = new MemoryStream();
+                d.Pdf.Save(oStream, false);
+                File.WriteAllBytes(FileName, oStream.ToArray());
+                d.Bytes = oStream.ToArray();
+                d.Pdf = Open(d.Bytes, d.Password, PdfDocumentOpenMode.Modify);
+                if (d.Images.Count > 0) FindImages();
+                return 1;
+            }
             catch (Exception) { miLastError = 1; return 0; }
         }
 
