@@ -110,32 +110,32 @@ namespace RENRATO.DMS.ConnectionManager
 
             // Each value is read by name with key "0". Metadata comes from the MetaData category,
             // and roles and default filters come from UserUISettings.
-            string sResult = poSDKWrapper.GetSystemCacheValue("NavigationItemMetaData", "0", Constants.MetaData.MetaData);
+            string sResult = poSDKWrapper.GetSystemCacheValue("NavigationItemMetaData", "0", CacheItemTypeConstants.MetaData);
             objNavItemMetaDataCollection.Load(sResult);
             poMetaDataMgr.NavigationItemMetaDataCollection = objNavItemMetaDataCollection;
 
-            sResult = poSDKWrapper.GetSystemCacheValue("ActionMetaData", "0", Constants.MetaData.MetaData);
+            sResult = poSDKWrapper.GetSystemCacheValue("ActionMetaData", "0", CacheItemTypeConstants.MetaData);
             objActionMetaDataCollection.Load(sResult);
             poMetaDataMgr.ActionMetaDataCollection = objActionMetaDataCollection;
 
-            sResult = poSDKWrapper.GetSystemCacheValue("ItemTypes", "0", Constants.MetaData.MetaData);
+            sResult = poSDKWrapper.GetSystemCacheValue("ItemTypes", "0", CacheItemTypeConstants.MetaData);
             objItemMetaDataCollection.Load(sResult);
             poMetaDataMgr.ItemTypeCollection = objItemMetaDataCollection;
 
-            sResult = poSDKWrapper.GetSystemCacheValue("UIRoles", "0", Constants.UI.UserUISettings);
+            sResult = poSDKWrapper.GetSystemCacheValue("UIRoles", "0", CacheItemTypeConstants.UserUISettings);
             objUIRoles.Load(sResult);
             poMetaDataMgr.Roles = objUIRoles;
 
-            sResult = poSDKWrapper.GetSystemCacheValue("UserUIRoles", "0", Constants.UI.UserUISettings);
+            sResult = poSDKWrapper.GetSystemCacheValue("UserUIRoles", "0", CacheItemTypeConstants.UserUISettings);
             objUIRoleUserMap.Load(sResult);
             poMetaDataMgr.RoleUserMap = objUIRoleUserMap;
 
-            sResult = poSDKWrapper.GetSystemCacheValue("DefaultFilters", "0", Constants.UI.UserUISettings);
+            sResult = poSDKWrapper.GetSystemCacheValue("DefaultFilters", "0", CacheItemTypeConstants.UserUISettings);
             objDefFiltersCol.Load(sResult);
 
             poMetaDataMgr.DefaultFilterCollection = objDefFiltersCol;
 
-            sResult = poSDKWrapper.GetSystemCacheValue("ScanFileTypes", "0", Constants.MetaData.MetaData);
+            sResult = poSDKWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData);
             objScanFileTypes.Load(sResult);
             poMetaDataMgr.ScanFileTypes = objScanFileTypes;
 

@@ -135,12 +135,12 @@ namespace RENRATO.DMS.ConnectionManager
                 moMetaDataMgr.LoadUserSystemSettings(moSDKWrapper.LoggedInUser.UserID);
                 Initailize(moMetaDataMgr, moSDKWrapper);
                 moMainToolbarController.Paint(new string[] { 
-                    Constants.ActionLists.alUserConnections,
-                    Constants.ActionLists.alContextUserConnections
+                    ActionListConstants.UserConnections,
+                    ActionListConstants.ContextUserConnections
                 }, String.Empty);
 
                 // Fills the grid with the connected users and selects the first row.
-                moMultiItemView.Load(Constants.ItemTypes.itConnectedUser, String.Empty, null, String.Empty, 0, LoadMode.Append);
+                moMultiItemView.Load(ItemTypeConstants.ConnectedUser, String.Empty, null, String.Empty, 0, LoadMode.Append);
                 moMultiItemView.SelectItem(0);
 
             }
@@ -161,14 +161,14 @@ namespace RENRATO.DMS.ConnectionManager
             // Action IDs other than these two are ignored.
             switch (e.ActionID)
             {
-                case Constants.Actions.acDisconnectUser:
+                case ActionConstants.DisconnectUser:
                     // The grid is requeried only when the disconnect succeeds.
                     if (DoDisconnectUsers())
                     {
                         RefreshGrid();
                     }
                     break;
-                case Constants.Actions.acRefresh:
+                case ActionConstants.Refresh:
                     RefreshGrid();
                     break;
             }

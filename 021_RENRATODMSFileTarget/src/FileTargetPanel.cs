@@ -403,7 +403,7 @@ namespace RENRATO.DMS.FileTarget
             ValueListItem item;
             // If the stored type is no longer in the filtered list, FindByDataValue returns null
             // and the previous selection stays.
-            if (moDestinationProfile.DocumentType != Constants.DTYPE_NONE)
+            if (moDestinationProfile.DocumentType != Global.InvalidObjectID)
             {
                 item = mfrmTargetPanel.ucmbDocumentTypes.Items.ValueList.FindByDataValue(moDestinationProfile.DocumentType);
                 if (item != null)
@@ -739,7 +739,7 @@ namespace RENRATO.DMS.FileTarget
             UltraComboEditor combo = (UltraComboEditor)sender;
             if (combo.SelectedIndex == -1)
             {
-                moDestinationProfile.DocumentType = Constants.DTYPE_NONE;
+                moDestinationProfile.DocumentType = Global.InvalidObjectID;
                 return;
             }
 

@@ -10,17 +10,6 @@ using Application = idms20;
 namespace RENRATO.DMS.Globals
 {
 	/// <summary>
-	/// application type
-	/// </summary>
-	public enum AppState
-	{
-		None				= 0,
-		Client				= 1,
-		DIDaemon			= 2,
-		Installation		= 3,
-	}
-	
-	/// <summary>
 	/// all Global constants and properties
 	/// </summary>
 	public sealed class Global
@@ -232,7 +221,7 @@ namespace RENRATO.DMS.Globals
 		}
 
         /// <summary>
-        /// application state (Client, DIDaemon, Installation)
+        /// application state (logged in, database opened)
         /// </summary>
         public static AppState AppState
         {

@@ -4,16 +4,6 @@ using System.Xml;
 namespace RENRATO.DMS.ThemesFramework
 {
     /// <summary>
-    /// Values are written to the profile by name through ToString and read back with Enum.Parse, so
-    /// renaming a member makes stored profiles fall back to SingleColor.
-    /// </summary>
-    public enum DataRowColorStyle
-    {
-        SingleColor,
-        AlternateColor
-    }
-
-    /// <summary>
     /// Represents a user selected theme/color scheme
     /// </summary>
     public class Theme

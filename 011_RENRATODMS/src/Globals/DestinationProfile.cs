@@ -150,7 +150,7 @@ namespace RENRATO.DMS.Globals
                 }
                 // The document count is read only in this mode, which matches the writer emitting
                 // it only in this mode.
-                if (this.SeparateStacksBy == StackSeparationMode.FixedNumberofPagesPerDocument)
+                if (this.SeparateStacksBy == StackSeparationMode.NumberOfDocuments)
                 {
                     this.NumberofDocumentsPerStack = Convert.ToInt32(loXmlNode.Attributes["NumberofDocumentsPerStack"].Value);
                 }
@@ -350,7 +350,7 @@ namespace RENRATO.DMS.Globals
                 loAtt.Value = this.SeparateStacksBy.ToString();
                 loXMLNode.Attributes.Append(loAtt);
 
-                if (this.SeparateStacksBy == StackSeparationMode.FixedNumberofPagesPerDocument)
+                if (this.SeparateStacksBy == StackSeparationMode.NumberOfDocuments)
                 {
                     loAtt = loXmlDoc.CreateAttribute("NumberofDocumentsPerStack");
                     loAtt.Value = this.NumberofDocumentsPerStack.ToString();
