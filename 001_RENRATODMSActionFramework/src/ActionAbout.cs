@@ -22,7 +22,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result leResult = Result.OK;
+            Result leResult = Result.Success;
             // Shown modally over the main form rather than as a free-floating window.
             mfrmAbout.ShowDialog(Desktop.MainForm);
 

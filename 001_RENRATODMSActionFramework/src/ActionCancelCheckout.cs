@@ -33,7 +33,7 @@ namespace RENRATO.DMS.ActionFramework
         #region IAction Members
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             bool lbShowNotePrompt = true;
             string lsNote = string.Empty;
             frmVersionNote loFrmVersionNote = new frmVersionNote(NoteContext.CancelCheckout);
@@ -66,7 +66,7 @@ namespace RENRATO.DMS.ActionFramework
                     if (moSDKWrapper.CancelCheckout(loItem.EntityItemID, lsNote) == true)
                     {
                         moMetaDataMgr.UserCheckedoutFileList.Remove(loItem.EntityItemID);
-                        loRetVal = Result.OK;
+                        loRetVal = Result.Success;
                     }
                 }
                 catch (lanromexException loLANROMEXEx)

@@ -47,7 +47,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             IDocument loDoc;
 
             //Adding check to see of one Document is selected and it is already Check-ed In
@@ -136,7 +136,7 @@ namespace RENRATO.DMS.ActionFramework
             catch (System.Exception loEx)
             {
                 moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.TRANSACTION_ROLLBACK);
-                lanromexException loException = new lanromexException(loEx.Message,loEx.Source,loEx,0,false,ErrorLevel.Error);
+                lanromexException loException = new lanromexException(loEx.Message,loEx.Source,loEx,0,false,ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loException);
             }
             finally
@@ -145,7 +145,7 @@ namespace RENRATO.DMS.ActionFramework
                 mfrmProgress.Close();
             }
             // OK is returned even after an error and rollback.
-            loRetVal = Result.OK;
+            loRetVal = Result.Success;
             return loRetVal;
         }
         #endregion

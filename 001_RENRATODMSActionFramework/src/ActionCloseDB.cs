@@ -26,7 +26,7 @@ namespace RENRATO.DMS.ActionFramework
                 moSDKWrapper.CloseDB(moSDKWrapper.DB);
             }
 
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -30,7 +30,7 @@ namespace RENRATO.DMS.ActionFramework
 			if (!moSDKWrapper.EventAuditing)
 			{
 				System.Windows.Forms.MessageBox.Show(Desktop.MainForm, StringRes.EventAuditFeatureDisabled, Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-				return Result.Error;
+				return Result.Failure;
 			}
 
 			moAuditEvents = new AuditEvents();
@@ -39,7 +39,7 @@ namespace RENRATO.DMS.ActionFramework
 
 			moAuditEvents.ShowDialog(null);
 
-			return Result.OK;
+			return Result.Success;
 		}
 
 		#endregion

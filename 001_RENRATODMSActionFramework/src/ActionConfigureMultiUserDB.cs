@@ -27,7 +27,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             // Single selection only; an empty selection throws at the index below.
             if (moSelectedItems.Count > 1)
@@ -94,7 +94,7 @@ namespace RENRATO.DMS.ActionFramework
                 loSDKWrapper.SessionContext = moSDKWrapper.SessionContext;
 
                 ActionOpenDB loActionOpenDB = new ActionOpenDB(ref loSDKWrapper, liDBID);
-                if (loActionOpenDB.Execute() == Result.NoData)
+                if (loActionOpenDB.Execute() == Result.Failure)
                 {
                     return loResult;
                 }

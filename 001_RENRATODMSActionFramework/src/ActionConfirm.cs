@@ -29,9 +29,9 @@ namespace RENRATO.DMS.ActionFramework
             DialogResult liResult = MessageBox.Show(msConfirmMsg, Global.AppNameVersion, (MessageBoxButtons)meButtons, MessageBoxIcon.Question);
             if (liResult == DialogResult.Cancel || liResult == DialogResult.No)
             {
-                return Result.NoData;
+                return Result.Failure;
             }
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             // Only a single selection is allowed; with an empty selection the index below throws.
             if (moSelectedItems.Count > 1)
@@ -81,7 +81,7 @@ namespace RENRATO.DMS.ActionFramework
 
             ActionOpenDB loActionOpenDB = new ActionOpenDB(ref loSDKWrapper, liSelectedDBID);
             // If the database cannot be opened on the new wrapper, the action stops with NoData.
-            if (loActionOpenDB.Execute() == Result.NoData)
+            if (loActionOpenDB.Execute() == Result.Failure)
             {
                 return loResult;
             }
@@ -89,7 +89,7 @@ namespace RENRATO.DMS.ActionFramework
             frmConvertDB lofrmConvertDB = new frmConvertDB(loSDKWrapper);
             if (lofrmConvertDB.ShowDialog(Desktop.MainForm) == DialogResult.OK)
             {
-                loResult = Result.OK;
+                loResult = Result.Success;
             }
             lofrmConvertDB.Dispose();;
             lofrmConvertDB = null;

@@ -28,7 +28,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             try
             {
                 foreach (UIEntityItem loItem in moSelectedItems)
@@ -38,7 +38,7 @@ namespace RENRATO.DMS.ActionFramework
 
                 MessageBox.Show(StringRes.SelectedDocumentsDecrypted, Global.AppNameVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                loRetVal = Result.OK;
+                loRetVal = Result.Success;
             }
             catch (lanromexException loLANROMEXEx)
             {

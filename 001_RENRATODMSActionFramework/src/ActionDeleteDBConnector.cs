@@ -52,7 +52,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             DialogResult loDialogResult = MessageBox.Show(StringRes.ConfirmDeleteSelectedItems, Global.AppNameVersion, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (loDialogResult == DialogResult.Yes)
@@ -103,7 +103,7 @@ namespace RENRATO.DMS.ActionFramework
                         // fail.
                         if (moSDKWrapper.DeleteDBConnector(loEntityItem.EntityItemID, String.Empty))
                         {
-                            loResult = Result.OK;
+                            loResult = Result.Success;
                         }
 
                         mfrmProgress.Value++;

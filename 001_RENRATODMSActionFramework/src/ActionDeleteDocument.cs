@@ -47,7 +47,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			try
 			{
@@ -59,7 +59,7 @@ namespace RENRATO.DMS.ActionFramework
 				}
 
 				System.Windows.Forms.DialogResult eConfirmDeleteResult = System.Windows.Forms.DialogResult.No;
-                if (this.meDeleteAction == DeleteDocumentAction.DeleteFromRepository)
+                if (this.meDeleteAction == DeleteDocumentAction.DeletePermanantly)
                 {
                     eConfirmDeleteResult = System.Windows.Forms.MessageBox.Show(StringRes.ConfirmDeleteDocuments, Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                 }
@@ -86,30 +86,30 @@ namespace RENRATO.DMS.ActionFramework
 						{
 							switch (meDeleteAction)
 							{
-								case DeleteDocumentAction.DeleteFromFolder:
+								case DeleteDocumentAction.UnlinkFromFolder:
 									if (moSDKWrapper.RemoveDocumentFromFolder(oEntityItem.EntityItemID, Convert.ToInt32(moExtraInfo)))
 									{
-										eResult = Result.OK;
+										eResult = Result.Success;
 									}
 									break;
 
-								case DeleteDocumentAction.DeleteFromDocType:
+								case DeleteDocumentAction.UnlinkFromDocumentType:
 									// Unlinking from a type relinks the document to the base
 									// Document type, and the result is OK with no return check.
 									moSDKWrapper.LinkDocumentToDocumentType(oEntityItem.EntityItemID, (int)EntitySchemaType.Document);
-									eResult = Result.OK;
+									eResult = Result.Success;
 									break;
-								case DeleteDocumentAction.RemoveTag:
+								case DeleteDocumentAction.UnlinkFromTag:
 									if (moSDKWrapper.RemoveTagFromDocument(oEntityItem.EntityItemID, Convert.ToString(moExtraInfo)))
 									{
-										eResult = Result.OK;
+										eResult = Result.Success;
 									}
 									break;
 
-								case DeleteDocumentAction.DeleteFromRepository:
+								case DeleteDocumentAction.DeletePermanantly:
 									if (moSDKWrapper.DeleteDocument(oEntityItem.EntityItemID, string.Empty))
 									{
-										eResult = Result.OK;
+										eResult = Result.Success;
 									}
 									break;
 							}

@@ -40,11 +40,11 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			// The result becomes OK if any single item succeeds; it stays Error if none do or if
 			// the user answers No.
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			System.Windows.Forms.DialogResult eConfirmDeleteResult = System.Windows.Forms.DialogResult.No;
 			
-            if (this.meDeleteAction == DeleteDocumentAction.DeleteFromRepository)
+            if (this.meDeleteAction == DeleteDocumentAction.DeletePermanantly)
 			{
 				eConfirmDeleteResult = System.Windows.Forms.MessageBox.Show(StringRes.ConfirmDeleteDocuments, Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
 			}
@@ -69,18 +69,18 @@ namespace RENRATO.DMS.ActionFramework
 
 					foreach (UIEntityItem oEntityItem in moSelectedItems)
 					{
-						if (this.meDeleteAction == DeleteDocumentAction.DeleteFromRepository)
+						if (this.meDeleteAction == DeleteDocumentAction.DeletePermanantly)
 						{
 							if (moSDKWrapper.DeleteDocument(oEntityItem.EntityItemID, string.Empty))
 							{
-								eResult = Result.OK;
+								eResult = Result.Success;
 							}
 						}
 						else
 						{
 							if (moSDKWrapper.RemoveDocumentFromStack(oEntityItem.EntityItemID))
 							{
-								eResult = Result.OK;
+								eResult = Result.Success;
 							}
 						}
 

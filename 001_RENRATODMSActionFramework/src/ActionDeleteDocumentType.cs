@@ -134,13 +134,13 @@ namespace RENRATO.DMS.ActionFramework
                 ItemTypeMetadata loItemTypeMetaData = (ItemTypeMetadata)moMetaDataMgr.ItemTypeCollection.ItemTypes[liCount];
                 // Only document-level item types are searched for picker columns that reference
                 // the deleted type.
-                if (loItemTypeMetaData.Level == ItemLevel.Document)
+                if (loItemTypeMetaData.Level == ItemLevel.DB)
                 {
                     loLstColumnsForDeletion.Clear();
                     foreach (KeyValuePair<string, ColumnMetaData> loPair in loItemTypeMetaData.Columns)
                     {
                         ColumnMetaData loColMetaData = loPair.Value;
-                        if (loColMetaData.ColumnType == UIFieldTypes.CatalogPicker &&
+                        if (loColMetaData.ColumnType == UIFieldTypes.PickListSingle &&
                             Convert.ToInt32(loColMetaData.PickListID) == piDeletedEntityTypeCode)
                         {
                             loLstColumnsForDeletion.Add(loPair.Key);

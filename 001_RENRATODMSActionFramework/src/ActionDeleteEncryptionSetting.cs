@@ -49,7 +49,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			DialogResult res = MessageBox.Show(StringRes.ConfirmDeleteSelectedItems, Global.AppNameVersion,
 				MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			
@@ -76,7 +76,7 @@ namespace RENRATO.DMS.ActionFramework
 						&& moSDKWrapper.DeleteEncryptionSetting(Item.EntityItemID))
 					{
 						// Any one successful delete marks the whole action as DataChanged.
-						eActionResult = Result.DataChanged;
+						eActionResult = Result.Success;
 					}
 							
 					// Skipped items still advance progress, so the bar reaches Max when the loop

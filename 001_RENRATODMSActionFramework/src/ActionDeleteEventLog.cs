@@ -82,7 +82,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			DialogResult res = MessageBox.Show(StringRes.ConfirmDeleteEventLog, Global.AppNameVersion,
 				MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			
@@ -104,7 +104,7 @@ namespace RENRATO.DMS.ActionFramework
 					// A single successful delete is enough to report DataChanged, even if other
 					// entries fail.
 					if (moSDKWrapper.DeleteEventLog(Item.EntityItemID, this.meEntitySchemaType))
-						eActionResult = Result.DataChanged;
+						eActionResult = Result.Success;
 					
 					mfrmProgress.Value += 1;
 				}

@@ -48,7 +48,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			DialogResult res = MessageBox.Show(StringRes.ConfirmDeleteSelectedItems, Global.AppNameVersion,
 				MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			
@@ -70,7 +70,7 @@ namespace RENRATO.DMS.ActionFramework
 				{
 					// The empty string is passed straight through to the SDK.
 					if (moSDKWrapper.DeleteFileStore(Item.EntityItemID, string.Empty))
-						eActionResult = Result.DataChanged;
+						eActionResult = Result.Success;
 					
 					mfrmProgress.Value += 1;
 					// Lets a Cancel click set the flag between items.

@@ -38,7 +38,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			
 			// An empty selection returns Failed without asking the user anything.
 			if (moSelectedItems.Count == 0)
@@ -51,8 +51,8 @@ namespace RENRATO.DMS.ActionFramework
 			int iSelectedFolderID = moSelectedItems[0].EntityItemID;
 			// The public-folder wording is checked only in these two editions. A DisplayMask of 1
 			// selects it.
-			if (Global.AppEdition == Editions.AnyFolder ||
-				Global.AppEdition == Editions.DocManager)
+			if (Global.AppEdition == Editions.Professional ||
+				Global.AppEdition == Editions.Professional)
 			{
 				idms20.CVirtualFolder objSelectedFolder = moSDKWrapper.GetFolder(iSelectedFolderID);
 				if (objSelectedFolder.DisplayMask == 1)
@@ -69,7 +69,7 @@ namespace RENRATO.DMS.ActionFramework
 				try
 				{
 					if (moSDKWrapper.DeleteFolder(iSelectedFolderID))
-						eActionResult = Result.DataChanged;
+						eActionResult = Result.Success;
 				}
 				catch (lanromexException Exc)
 				{

@@ -71,7 +71,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			DialogResult res = MessageBox.Show(StringRes.ConfirmDeleteNotes, Global.AppNameVersion,
 					MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			
@@ -90,7 +90,7 @@ namespace RENRATO.DMS.ActionFramework
 						break;
 
 					if (moSDKWrapper.DeleteComment(Item.EntityItemID))
-						eActionResult = Result.DataChanged;
+						eActionResult = Result.Success;
 					
 					mfrmProgress.Value += 1;
 				}

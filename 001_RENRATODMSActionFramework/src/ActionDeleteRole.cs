@@ -32,7 +32,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
 
             // Reset on every run, because the count lives in a field and the same instance may run
             // again.
@@ -49,7 +49,7 @@ namespace RENRATO.DMS.ActionFramework
                     {
                         if (moSDKWrapper.DeleteRole(loItem.EntityItemID, string.Empty) == true)
                         {
-                            loRetVal = Result.OK;
+                            loRetVal = Result.Success;
                         }
                     }
                     catch (lanromexException)

@@ -22,7 +22,7 @@ namespace RENRATO.DMS.ActionFramework
 		#region IAction Members
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			System.Windows.Forms.DialogResult eDialogResult = System.Windows.Forms.MessageBox.Show(StringRes.ConfirmDeleteSavedQuery, Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
 			if (eDialogResult == System.Windows.Forms.DialogResult.Yes)
@@ -33,7 +33,7 @@ namespace RENRATO.DMS.ActionFramework
 					// succeeds.
 					if (moSDKWrapper.DeleteSavedQuery(oEntityItem.EntityItemID))
 					{
-						eResult = Result.OK;
+						eResult = Result.Success;
 					}
 				}
 			}

@@ -36,7 +36,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			System.Windows.Forms.DialogResult eConfirmDeleteResult = System.Windows.Forms.MessageBox.Show(StringRes.ConfirmDeleteSelectedItems, Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
 			if (eConfirmDeleteResult == System.Windows.Forms.DialogResult.Yes)
@@ -57,7 +57,7 @@ namespace RENRATO.DMS.ActionFramework
 						// is given as the second argument.
 						if (moSDKWrapper.DeleteStack(oEntityItem, string.Empty))
 						{
-							eResult = Result.OK;
+							eResult = Result.Success;
 						}
 						mfrmProgress.Value += 1;
 						System.Windows.Forms.Application.DoEvents();

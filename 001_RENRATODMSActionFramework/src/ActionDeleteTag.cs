@@ -39,7 +39,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 
 			// An empty selection returns Failed before the confirmation prompt.
 			if (moSelectedItems.Count == 0)
@@ -57,7 +57,7 @@ namespace RENRATO.DMS.ActionFramework
 				for (int index = 0; index < moSelectedItems.Count; index++)
 				{
 					if (moSDKWrapper.DeleteTag(moSelectedItems[index].EntityItemID))
-						eActionResult = Result.DataChanged;
+						eActionResult = Result.Success;
 				}
 			}
 			catch (lanromexException Exc)

@@ -21,7 +21,7 @@ namespace RENRATO.DMS.ActionFramework
 		#region IAction Members
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			try
 			{
@@ -33,7 +33,7 @@ namespace RENRATO.DMS.ActionFramework
 					{
 						if (moSDKWrapper.DisconnectUser(oEntityItem.EntityItemIDName))
 						{
-							eResult = Result.OK;
+							eResult = Result.Success;
 						}
 					}
 				}

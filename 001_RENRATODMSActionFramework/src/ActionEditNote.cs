@@ -45,7 +45,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			frmEditNote frmNote = null;
 			
 			try
@@ -72,12 +72,12 @@ namespace RENRATO.DMS.ActionFramework
 						// The SDK call counts as successful only when it returns a value greater
 						// than zero.
 						if (moSDKWrapper.AddComment(sNoteText, miEntityTypeCode, miEntityItemID) > 0)
-							eActionResult = Result.DataChanged;
+							eActionResult = Result.Success;
 					}
 					else
 					{
 						if (moSDKWrapper.ModifyComment(miNoteID, sNoteText) > 0)
-							eActionResult = Result.DataChanged;
+							eActionResult = Result.Success;
 					}
 				}
 
@@ -87,7 +87,7 @@ namespace RENRATO.DMS.ActionFramework
 			{
 				ErrorDisplay.ShowError(Exc);
 				// Any lanromexException is reported and mapped to Failed, whatever was saved before it.
-				return Result.Failed;
+				return Result.Failure;
 			}
 			finally
 			{

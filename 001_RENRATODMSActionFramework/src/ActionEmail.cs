@@ -33,7 +33,7 @@ namespace RENRATO.DMS.ActionFramework
 			if (oCheckEmailPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
 			{
 				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "You do not have the privilege to email documents.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-				return Result.Error;
+				return Result.Failure;
 			}
 
 			MapiMailMessage oMessage = new MapiMailMessage();
@@ -64,7 +64,7 @@ namespace RENRATO.DMS.ActionFramework
 
 			oMessage.ShowDialog();
 
-			return Result.OK;
+			return Result.Success;
 		}
 
 		#endregion

@@ -32,7 +32,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             if (moSDKWrapper.DocumentEncryption == false)
             {
                 MessageBox.Show(Desktop.MainForm,
@@ -65,7 +65,7 @@ namespace RENRATO.DMS.ActionFramework
 
                 MessageBox.Show(StringRes.SelectedDocumentsEncrypted, Global.AppNameVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                loRetVal = Result.OK;
+                loRetVal = Result.Success;
             }
             catch (lanromexException loLANROMEXEx)
             {

@@ -41,14 +41,14 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			CUserPrivilege oExportDocumentPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.PrivilegeGroup_Export);
 			// Only PrivEnabledEx blocks the export; every other level lets it go ahead.
 			if (oExportDocumentPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
 			{
 				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "Reason: You do not have the privilege to export documents to a folder.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-				return Result.Error;
+				return Result.Failure;
 			}
 
 			FolderBrowserDialog	oFolderBrowserDialog = new FolderBrowserDialog();
@@ -88,7 +88,7 @@ namespace RENRATO.DMS.ActionFramework
 						// A single successful file makes the whole action OK.
 						if (!string.IsNullOrEmpty(sFileToExport))
 						{
-							eResult = Result.OK;
+							eResult = Result.Success;
 						}
 					
 						mfrmProgress.Value += 1;

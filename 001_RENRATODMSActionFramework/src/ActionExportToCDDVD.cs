@@ -26,20 +26,20 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             // Privilege group 4 gates export, the same group the export wizard checks.
             if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(4).AccessLevel == PrivilegeLevelEnum.NoAccess)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "You do not have the privilege to export data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return Result.NoData;
+                return Result.Failure;
             }
 
             // Only an OK from the dialog counts as success.
             if (mfrmBurn.ShowDialog() == DialogResult.OK)
             {
-                loResult = Result.OK;
+                loResult = Result.Success;
             }
 
             return loResult;

@@ -37,13 +37,13 @@ namespace RENRATO.DMS.ActionFramework
             {
                 MessageBox.Show(Global.R1(StringRes.NoPrivilege1, new object[] { "Export Data" }),
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return Result.NoData;
+                return Result.Failure;
             }            
 
             // Shown modelessly, so the OK result does not mean the export finished.
             moExportWizard.Show();
 
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -46,7 +46,7 @@ namespace RENRATO.DMS.ActionFramework
             mfrmProgress.ProgressClosing += new EventHandler<CancelEventArgs>(mfrmProgress_ProgressClosing);
             // The engine is chosen per logged-in user when the action is constructed, not when it
             // executes.
-            if (moMetaDataMgr.LoggedInUserSystemOptions.OCREngineToUse == OCREngine.Engine1)
+            if (moMetaDataMgr.LoggedInUserSystemOptions.OCREngineToUse == OCREngine.BuiltIn)
             {
                 moOCR = new OCRNet();
 
@@ -64,7 +64,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             // There is no catch here, so exceptions reach the caller. The finally block still
             // closes the window and disposes the OCR engine.
             try
@@ -111,7 +111,7 @@ namespace RENRATO.DMS.ActionFramework
                 moOCR.Dispose();
             }
 
-            loRetVal = Result.OK;
+            loRetVal = Result.Success;
             return loRetVal;
         }
 

@@ -47,7 +47,7 @@ namespace RENRATO.DMS.ActionFramework
 		#region IAction Members	
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			CUserPrivilege oCheckFaxPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.PrivilegeGroup_Fax);
 			if (oCheckFaxPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)

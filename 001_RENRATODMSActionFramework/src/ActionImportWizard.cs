@@ -33,13 +33,13 @@ namespace RENRATO.DMS.ActionFramework
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to import data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return Result.NoData;
+                return Result.Failure;
             }
 
             // Shown modelessly, so OK means only that the wizard opened.
             moImportWizard.Show();
 
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -35,7 +35,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             try
             {
                 Lookup loLookup = new Lookup();
@@ -52,7 +52,7 @@ namespace RENRATO.DMS.ActionFramework
                             if (moSDKWrapper.AddUserToGroup(loItem.EntityItemID,
                                                             loGroupItem.EntityItemID) == true)
                             {
-                                loRetVal = Result.OK;
+                                loRetVal = Result.Success;
                             }
                         }
                     }

@@ -26,7 +26,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             // The silent path always returns NoData, even when Login succeeds, because its outcome
             // is not checked here.
@@ -41,7 +41,7 @@ namespace RENRATO.DMS.ActionFramework
                 {
                     // Only an OK from the login dialog counts as success; any other dialog result
                     // leaves NoData.
-                    loResult = Result.OK;
+                    loResult = Result.Success;
                 }
             }        
 

@@ -22,7 +22,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             moSDKWrapper.Logout();
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

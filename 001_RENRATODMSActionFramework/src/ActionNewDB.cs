@@ -25,7 +25,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             #region PRIVCHK
 
@@ -43,7 +43,7 @@ namespace RENRATO.DMS.ActionFramework
             lfrmNewDB = new frmNewDB(moSDKWrapper);
             if (lfrmNewDB.ShowDialog() == DialogResult.OK)
             {
-                loResult = Result.OK;
+                loResult = Result.Success;
             }
             // The dialog is disposed right after use, so each Execute builds a fresh form.
             lfrmNewDB.Dispose();

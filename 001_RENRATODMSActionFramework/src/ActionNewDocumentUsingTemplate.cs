@@ -41,7 +41,7 @@ namespace RENRATO.DMS.ActionFramework
                 // Admin editions keep the template file in the user's checkout folder because the
                 // new document is checked out from there; other editions fetch it into the local
                 // temp folder.
-                if (Global.AppEdition == Editions.DiskProAdmin || Global.AppEdition == Editions.EnterpriseAdmin)
+                if (Global.AppEdition == Editions.ProfessionalPlus || Global.AppEdition == Editions.EnterpriseSuite)
                 {
                    lsTemplateFile = moMetaDataMgr.LoggedInUserSystemOptions.CheckoutFolder;
                 }
@@ -62,7 +62,7 @@ namespace RENRATO.DMS.ActionFramework
                 // opened.
                 if (liDocID > 0)
                 {
-                    if (Global.AppEdition == Editions.DiskProAdmin || Global.AppEdition == Editions.EnterpriseAdmin)
+                    if (Global.AppEdition == Editions.ProfessionalPlus || Global.AppEdition == Editions.EnterpriseSuite)
                     {
                         if (moSDKWrapper.CheckoutDocument( liDocID))
                         {

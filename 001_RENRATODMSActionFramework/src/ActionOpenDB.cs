@@ -26,7 +26,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             try
             {
@@ -57,7 +57,7 @@ namespace RENRATO.DMS.ActionFramework
                     // The wrapper's current DB is replaced only on a non-null result, so a failed
                     // open keeps the previous one.
                     moSDKWrapper.DB = loDB;
-                    loResult = Result.OK;
+                    loResult = Result.Success;
                 }
             }
             catch (lanromexException loEx)

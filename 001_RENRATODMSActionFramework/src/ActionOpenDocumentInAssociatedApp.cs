@@ -34,7 +34,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			CEntity oEntity;
 			string	sFileToDisplay;
@@ -61,7 +61,7 @@ namespace RENRATO.DMS.ActionFramework
 			}
 
 			// The result is always OK, even when nothing was opened.
-			eResult = Result.OK;
+			eResult = Result.Success;
 
 			return eResult;
 		}

@@ -22,10 +22,10 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
             // The dialog result is ignored.
             mfrmOptions.ShowDialog();
-            loResult = Result.OK;
+            loResult = Result.Success;
 
             return loResult;
         }

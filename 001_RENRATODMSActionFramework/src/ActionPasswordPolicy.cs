@@ -21,11 +21,11 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             if (mfrmPasswordPolicy.ShowDialog() == DialogResult.OK)
             {
-                loResult = Result.OK;
+                loResult = Result.Success;
             }
 
             return loResult;

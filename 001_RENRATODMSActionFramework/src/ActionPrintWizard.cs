@@ -38,14 +38,14 @@ namespace RENRATO.DMS.ActionFramework
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to print data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return Result.NoData;
+                return Result.Failure;
             }
 
             // The wizard is shown modelessly, so OK means only that it opened, not that anything
             // printed.
             moPrintWizard.Show();
 
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace RENRATO.DMS.ActionFramework
         /// </summary>
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             string lsNote = string.Empty;
             frmVersionNote loFrmVersionNote = new frmVersionNote(NoteContext.PromoteVersion);
             if (loFrmVersionNote.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -40,7 +40,7 @@ namespace RENRATO.DMS.ActionFramework
                     int liDocumentVersionId = moSelectedItems[liCnt].EntityItemID;
                     if (moSDKWrapper.PromoteVersion(miDocumentID, liDocumentVersionId, lsNote) == true)
                     {
-                        loRetVal = Result.OK;
+                        loRetVal = Result.Success;
                     }
                 }
             }

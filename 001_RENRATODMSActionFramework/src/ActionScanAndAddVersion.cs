@@ -48,7 +48,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 
 			// When versioning is off, the user is told and the scanner is never opened.
 			if (moSDKWrapper.DocumentVersioning == false)
@@ -58,7 +58,7 @@ namespace RENRATO.DMS.ActionFramework
 				return eActionResult;
 			}
 
-			moScanWindow.Load(new DestinationProfile(moSDKWrapper, string.Empty), true, ScanMode.ScanAndAddVersion);
+			moScanWindow.Load(new DestinationProfile(moSDKWrapper, string.Empty), true, ScanMode.Version);
 			
 			// Nothing happens unless the scan produced at least one file. Only the first file
 			// becomes the new version.
@@ -75,7 +75,7 @@ namespace RENRATO.DMS.ActionFramework
 
 				// DataChanged depends only on AddNewVersion's result.
 				if (moSDKWrapper.AddNewVersion(miParentDocumentID, moScanWindow.RecentlyScannedFiles[0], sVersionNote))
-					eActionResult = Result.DataChanged;
+					eActionResult = Result.Success;
 			}
 				
 			return eActionResult;

@@ -38,12 +38,12 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             moScanWindow.Load(moDestProfile, mbShowDestinationPanel, meScanMode);
 
             //If scan item mode, add the file to DMS
-            if (meScanMode == ScanMode.SCANITEM)
+            if (meScanMode == ScanMode.Normal)
             {
                 // Only the first recently scanned file is added; any others are ignored here.
                 if (moScanWindow.RecentlyScannedFiles.Count > 0)
@@ -57,14 +57,14 @@ namespace RENRATO.DMS.ActionFramework
                     if (liDocID > 0)
                     {
                         Desktop.RecentlyAddedDocuments.Add(liDocID);
-                        loResult = Result.OK;
+                        loResult = Result.Success;
                     }
                 }
             }
             else
             {
                 // The other scan modes count as OK as soon as the window returns.
-                loResult = Result.OK;
+                loResult = Result.Success;
             }
 
             return loResult;

@@ -39,7 +39,7 @@ namespace RENRATO.DMS.ActionFramework
 		/// <returns>Action Result</returns>
 		public Result Execute()
 		{
-			Result eActionResult = Result.Failed;
+			Result eActionResult = Result.Failure;
 			
 			// More than one selection is refused, so only item 0 is ever made default.
 			if (moSelectedItems.Count > 1)
@@ -60,14 +60,14 @@ namespace RENRATO.DMS.ActionFramework
 				{
 					MessageBox.Show(Global.R1(StringRes.EncryptionSettingsSetasDefault1, objEncryption.Name),
 						Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
-					eActionResult = Result.DataChanged;
+					eActionResult = Result.Success;
 				}
 			}
 			catch (lanromexException Exc)
 			{
 				ErrorDisplay.ShowError(Exc);
 				// Errors from the fetch or the save are reported and map to Failed.
-				return Result.Failed;
+				return Result.Failure;
 			}
 
 			return eActionResult;

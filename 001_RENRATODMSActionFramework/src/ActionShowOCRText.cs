@@ -26,10 +26,10 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             if (mfrmOCRText.ShowDialog(Desktop.MainForm) == DialogResult.OK)
             {
-                loRetVal = Result.OK;
+                loRetVal = Result.Success;
             };
 
             return loRetVal;

@@ -30,7 +30,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             moTemplateManager.Load();
-            return Result.OK;
+            return Result.Success;
         }
         #endregion
     }

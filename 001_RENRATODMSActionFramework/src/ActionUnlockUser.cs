@@ -31,7 +31,7 @@ namespace RENRATO.DMS.ActionFramework
         #region Methods
         public Result Execute()
         {
-            Result loRetVal = Result.Cancel;
+            Result loRetVal = Result.Failure;
             CUser loUser;
             try
             {
@@ -59,7 +59,7 @@ namespace RENRATO.DMS.ActionFramework
 
                     if (moSDKWrapper.UnlockUser(loItem.EntityItemID) == true)
                     {
-                        loRetVal = Result.OK;
+                        loRetVal = Result.Success;
                     }
                 }
             }

@@ -239,7 +239,7 @@ namespace RENRATO.DMS.ActionFramework
 			}
 			catch (Exception e)
 			{
-				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Severe);
+				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(oError);
 				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.STAbort);
 			}
@@ -335,12 +335,12 @@ namespace RENRATO.DMS.ActionFramework
 					idms20.VirtualFolderAttributeEnum secAttributes = 0;
 					// Only IC and Suite editions create folders with security and content-security
 					// attributes and receive labels.
-					if (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite)
+					if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 					{
 						secAttributes = idms20.VirtualFolderAttributeEnum.vrtlFolderAttributeSecurity | idms20.VirtualFolderAttributeEnum.vrtlFolderAttributeCtntSecurity;
 					}
 					iVirtualFolderID = moSDKWrapper.AddVirtualFolder(piParentVirtualFolderID, sFolderName, isPublic, secAttributes);
-					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite))
+					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite))
 					{
 						if(pbParentIsPublicFolder)
                         {

@@ -76,7 +76,7 @@ namespace RENRATO.DMS.ActionFramework
             {
                 // Any failure while loading or showing the dialog is reported as a critical error
                 // rather than rethrown.
-                lanromexException lvNewExp = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.CRITICAL);
+                lanromexException lvNewExp = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(lvNewExp);
             }
         }

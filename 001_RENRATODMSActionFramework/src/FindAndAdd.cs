@@ -429,7 +429,7 @@ namespace RENRATO.DMS.ActionFramework
             }
             catch (Exception Ex)
             {
-                Globals.lanromexException Ex1 = new Globals.lanromexException(Ex.Message, Ex.Source, Ex, 0, false, Globals.ErrorLevel.Severe);
+                Globals.lanromexException Ex1 = new Globals.lanromexException(Ex.Message, Ex.Source, Ex, 0, false, Globals.ErrorLevel.Critical);
                 Globals.ErrorDisplay.ShowError(Ex1);
                 // Any exception from the linking, sharing or tagging calls lands here and rolls
                 // back the whole batch. The UI list has already had those items removed, although

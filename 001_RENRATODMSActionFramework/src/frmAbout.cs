@@ -59,14 +59,14 @@ namespace RENRATO.DMS.ActionFramework
 			System.DateTime ldtEndDate = poSDKWrapper.RegInfo.SubscriptionEndDate;
 
             // OnDemand editions show no edition title.
-            if (Global.AppEdition == Editions.OnDemand)
+            if (Global.AppEdition == Editions.ProfessionalPlus)
                 this.ulblEdition.Text = string.Empty;
             else
                 this.ulblEdition.Text = poSDKWrapper.RegInfo.EditionTitle;
 				
 			// This checks InstallType, not AppEdition. OnDemand installs cannot change the key
 			// from here.
-			if (Global.InstallType == InstallType.OnDemand)
+			if (Global.InstallType == InstallType.RemovableMedia)
 				this.ubtnUpdateKey.Visible = false;
 
 			if (this.mbIsRegistered)
@@ -99,7 +99,7 @@ namespace RENRATO.DMS.ActionFramework
                 {
                     this.ulblViewOnly.Text = "0";
 
-                    if (Global.AppEdition == Editions.FreeOnline || Global.AppEdition == Editions.OnDemand)
+                    if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
                     {
                         this.ultraLabel3.Visible = false;
                         this.ulblViewOnly.Visible = false;

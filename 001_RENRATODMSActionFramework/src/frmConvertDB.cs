@@ -266,7 +266,7 @@ namespace RENRATO.DMS.ActionFramework
 			{
 				// Non-SDK exceptions are wrapped so ErrorDisplay shows every failure the same way.
 				lanromexException errMigrate = new lanromexException(
-					err.Message, err.Source, err, 0, false, ErrorLevel.Error);
+					err.Message, err.Source, err, 0, false, ErrorLevel.Critical);
 				
 				ErrorDisplay.ShowError(errMigrate);
 			}

@@ -67,7 +67,7 @@ namespace RENRATO.DMS.ActionFramework
                 }
 
                 // if Pocket PC just enforce it as View Only user
-                if (Global.InstallType == global::RENRATO.DMS.Globals.InstallType.PocketPC)
+                if (Global.InstallType == global::RENRATO.DMS.Globals.InstallType.RemovableMedia)
                 {
                     // This runs after the -1 check, so on Pocket PC the box ends checked even when
                     // that check hid it.

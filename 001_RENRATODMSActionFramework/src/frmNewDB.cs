@@ -312,7 +312,7 @@ namespace RENRATO.DMS.ActionFramework {
 				}
 			}
 			catch(Exception loEx) {
-				lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Exceptional);
+				lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loLanromexEx);
 			}
 
@@ -421,7 +421,7 @@ namespace RENRATO.DMS.ActionFramework {
 					ErrorDisplay.ShowError(loLanromexEx);
 				}
 				catch(Exception loEx) {
-					lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, true, ErrorLevel.Exceptional);
+					lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, true, ErrorLevel.Critical);
 					ErrorDisplay.ShowError(loLanromexEx);
 				}
 				finally {

@@ -132,7 +132,7 @@ namespace RENRATO.DMS.ActionMetaFramework
                 RangeToCopy = 1;
                 // The first pass checks the drop-down button itself. The block must close with a
                 // DropDownEnd entry, or the scan runs past the last index and the indexer throws.
-                while (aoMovingItem.Type != ActionListItemType.DropDownEnd)
+                while (aoMovingItem.Type != ActionListItemType.EndDropDown)
                 {
                     RangeToCopy++;
                     i++;
@@ -199,7 +199,7 @@ namespace RENRATO.DMS.ActionMetaFramework
 
             moToolbarAlignment = new Dictionary<string, ToolbarAlignment>();
             moToolbarAlignment.Add("Left", ToolbarAlignment.Left);
-            moToolbarAlignment.Add("Center", ToolbarAlignment.Centered);
+            moToolbarAlignment.Add("Center", ToolbarAlignment.Center);
             moToolbarAlignment.Add("Right", ToolbarAlignment.Right);
 
             moToolbarDockPosition = new Dictionary<string, ToolbarDockPosition>();
@@ -236,16 +236,16 @@ namespace RENRATO.DMS.ActionMetaFramework
             moActionListItemType.Add("DropDownButton", ActionListItemType.DropDownButton);
             // The XML names BeginDropDown and EndDropDown map to DropDownStart and DropDownEnd.
             // Move relies on DropDownEnd to find the end of a drop-down block.
-            moActionListItemType.Add("BeginDropDown", ActionListItemType.DropDownStart);
+            moActionListItemType.Add("BeginDropDown", ActionListItemType.BeginDropDown);
             moActionListItemType.Add("DropDownItem", ActionListItemType.DropDownItem);
-            moActionListItemType.Add("EndDropDown", ActionListItemType.DropDownEnd);
+            moActionListItemType.Add("EndDropDown", ActionListItemType.EndDropDown);
             moActionListItemType.Add("StateButtonBegin", ActionListItemType.StateButtonBegin);
             moActionListItemType.Add("StateButton", ActionListItemType.StateButton);
             moActionListItemType.Add("StateButtonEnd", ActionListItemType.StateButtonEnd);
             moActionListItemType.Add("TextBox", ActionListItemType.TextBox);
             moActionListItemType.Add("ComboBox", ActionListItemType.ComboBox);
             moActionListItemType.Add("Separator", ActionListItemType.Separator);
-            moActionListItemType.Add("Container", ActionListItemType.ContainerControl);
+            moActionListItemType.Add("Container", ActionListItemType.Container);
             moActionListItemType.Add("Label", ActionListItemType.Label);
             moActionListItemType.Add("None",ActionListItemType.None);
             moActionListItemType.Add("ColorPicker",ActionListItemType.ColorPicker );

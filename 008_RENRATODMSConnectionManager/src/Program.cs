@@ -70,7 +70,7 @@ namespace RENRATO.DMS.ConnectionManager
             {
                 // Other exceptions are wrapped in a lanromexException at ErrorLevel.High, so
                 // ErrorDisplay always receives that one type.
-                lanromexException objdoqException = new lanromexException(objException.Message, objException.Source, objException, 0, false, ErrorLevel.High);
+                lanromexException objdoqException = new lanromexException(objException.Message, objException.Source, objException, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(objdoqException);
             }
             finally

@@ -113,7 +113,7 @@ namespace RENRATO.DMS.ConnectionManager
         {
             // Requery reloads from the server rather than appending, and the first row is selected
             // again afterwards.
-            moMultiItemView.LoadData(LoadMode.Requery);
+            moMultiItemView.LoadData(LoadMode.DataOnly);
 
             moMultiItemView.SelectItem(0);
         }
@@ -140,7 +140,7 @@ namespace RENRATO.DMS.ConnectionManager
                 }, String.Empty);
 
                 // Fills the grid with the connected users and selects the first row.
-                moMultiItemView.Load(ItemTypeConstants.ConnectedUser, String.Empty, null, String.Empty, 0, LoadMode.Append);
+                moMultiItemView.Load(ItemTypeConstants.ConnectedUser, String.Empty, null, String.Empty, 0, LoadMode.ColumnAndData);
                 moMultiItemView.SelectItem(0);
 
             }

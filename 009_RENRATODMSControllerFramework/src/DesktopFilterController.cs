@@ -958,8 +958,7 @@ namespace RENRATO.DMS.ControllerFramework
       switch (columnType)
       {
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListText:
-        case UIFieldTypes.ReadOnly:
+        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moTextOperators));
           // For text-like fields, Contains at index 4 of the text operators is selected by
@@ -967,13 +966,12 @@ namespace RENRATO.DMS.ControllerFramework
           // their first operator.
           selectedIndex = 4;
           break;
-        case UIFieldTypes.BuiltInUser:
+        case UIFieldTypes.User:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moUserOperators));
           break;
-        case UIFieldTypes.AmountOfTime:
+        case UIFieldTypes.Integer:
         case UIFieldTypes.Currency:
         case UIFieldTypes.Decimal:
-        case UIFieldTypes.Number:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moNumericOperators));
           break;
         // BuiltInDate gets no operators, so the combo stays empty and SelectedIndex is set on an
@@ -992,14 +990,14 @@ namespace RENRATO.DMS.ControllerFramework
         case UIFieldTypes.DateTime:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moDateTimeOperators));
           break;
-        case UIFieldTypes.Boolean:
+        case UIFieldTypes.YesNo:
         case UIFieldTypes.PickList:
         case UIFieldTypes.Lookup:
         case UIFieldTypes.Enum:
           // Boolean, PickList, Lookup and Enum share only Equal and Not Equal.
           pucmbOperator.Items.AddRange(GetOperatorsArray(moBooleanOperators));
           break;
-        case UIFieldTypes.MultiSelectList:
+        case UIFieldTypes.PickListMultiple:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moPickListOperators));
           break;
       }
@@ -1082,7 +1080,7 @@ namespace RENRATO.DMS.ControllerFramework
 
       switch (columnType)
       {
-        case UIFieldTypes.Boolean:
+        case UIFieldTypes.YesNo:
           ucmbLogical = new UltraComboEditor();
           // The items hold the booleans true and false as data values. ProcessConditionRow reads
           // them back with Convert.ToBoolean.
@@ -1100,8 +1098,7 @@ namespace RENRATO.DMS.ControllerFramework
           break;
 
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListText:
-        case UIFieldTypes.ReadOnly:
+        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           lutxbSmallTextValues = new UltraTextEditor();
           // Text editors are tagged with the column ID rather than the field type, because the
@@ -1132,8 +1129,7 @@ namespace RENRATO.DMS.ControllerFramework
           tblpnlConditions.SetCellPosition(lutxbLargeTextValues, loCellPos);
           break;
 
-        case UIFieldTypes.AmountOfTime:
-        case UIFieldTypes.Number:
+        case UIFieldTypes.Integer:
           lunedNumeric = new UltraNumericEditor();
           lunedNumeric.DisplayStyle = EmbeddableElementDisplayStyle.Office2007;
           lunedNumeric.NumericType = NumericType.Integer;
@@ -1286,7 +1282,7 @@ namespace RENRATO.DMS.ControllerFramework
           tblpnlConditions.SetCellPosition(lucmbPickListValues, loCellPos);
           break;
 
-        case UIFieldTypes.MultiSelectList:
+        case UIFieldTypes.PickListMultiple:
           lucmbMultiSelect = new ucMultiSelectCombo();
           PopulatePickListFieldValues(lucmbMultiSelect, poColumn.ID);
           lucmbMultiSelect.Tag = columnType;
@@ -1323,7 +1319,7 @@ namespace RENRATO.DMS.ControllerFramework
           tblpnlConditions.SetCellPosition(lucmbValues, loCellPos);
           break;
 
-        case UIFieldTypes.BuiltInUser:
+        case UIFieldTypes.User:
           if (peOperator != UIConditionOperator.CreatedByMe && 
               peOperator != UIConditionOperator.NotCreatedByMe)
           {
@@ -1474,22 +1470,19 @@ namespace RENRATO.DMS.ControllerFramework
       switch (peColumnType)
       {
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListText:
-        case UIFieldTypes.ReadOnly:
-        case UIFieldTypes.RTF:
+        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           operatorType = UIConditionOperator.Contains;
           break;
-        case UIFieldTypes.BuiltInUser:
-        case UIFieldTypes.Boolean:
+        case UIFieldTypes.User:
+        case UIFieldTypes.YesNo:
         case UIFieldTypes.PickList:
         case UIFieldTypes.Lookup:
           operatorType = UIConditionOperator.Equal;
           break;
-        case UIFieldTypes.AmountOfTime:
+        case UIFieldTypes.Integer:
         case UIFieldTypes.Currency:
         case UIFieldTypes.Decimal:
-        case UIFieldTypes.Number:
           operatorType = UIConditionOperator.Equal;
           break;
         case UIFieldTypes.Date:
@@ -1510,9 +1503,7 @@ namespace RENRATO.DMS.ControllerFramework
       switch (peColumnType)
       {
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListText:
-        case UIFieldTypes.RTF:
-        case UIFieldTypes.ReadOnly:
+        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           // Quick search sends the raw text box text to every included column. A non-text column
           // can therefore throw on conversion when the typed text is not a number or date.
@@ -1521,7 +1512,7 @@ namespace RENRATO.DMS.ControllerFramework
 
         // Only column types with a case here receive a value. Any other type, such as Lookup or
         // Enum, ends up as a condition with no value added.
-        case UIFieldTypes.Number:
+        case UIFieldTypes.Integer:
           poFilterCondition.AddNumericValue(Convert.ToInt32(poValue));
           break;
         case UIFieldTypes.Decimal:
@@ -1537,7 +1528,7 @@ namespace RENRATO.DMS.ControllerFramework
         case UIFieldTypes.DateTime:
           poFilterCondition.AddDateValue(Convert.ToDateTime(poValue));
           break;
-        case UIFieldTypes.Boolean:
+        case UIFieldTypes.YesNo:
           // The value is converted to Int32 first, so 1 and 0 (the yes/no data values) become true
           // and false. Text such as "1" also converts this way, through the integer step.
           bool lbValue = Convert.ToBoolean(Convert.ToInt32(poValue)); // must do this else unboxing issues
@@ -1635,11 +1626,10 @@ namespace RENRATO.DMS.ControllerFramework
         switch (poColumn.ColumnType)
         {
           case UIFieldTypes.Text:
-          case UIFieldTypes.PickListText:
+          case UIFieldTypes.PickListSingle:
           case UIFieldTypes.Memo:
-          case UIFieldTypes.RTF:
             break;
-          case UIFieldTypes.BuiltInUser:
+          case UIFieldTypes.User:
           case UIFieldTypes.Lookup:
           case UIFieldTypes.Enum:
             // Skip the Created By Me/Not Created By Me rows
@@ -1662,7 +1652,7 @@ namespace RENRATO.DMS.ControllerFramework
               return false;
             }
             break;
-          case UIFieldTypes.Number:
+          case UIFieldTypes.Integer:
             break;
           case UIFieldTypes.Decimal:
             break;
@@ -1730,7 +1720,7 @@ namespace RENRATO.DMS.ControllerFramework
                 break;
             }
             break;
-          case UIFieldTypes.Boolean:
+          case UIFieldTypes.YesNo:
             lucmbEditor = (UltraComboEditor)tblpnlConditions.GetControlFromPosition(2, i);
             if (lucmbEditor.SelectedIndex == -1)
             {
@@ -1754,7 +1744,7 @@ namespace RENRATO.DMS.ControllerFramework
               return false;
             }
             break;
-          case UIFieldTypes.MultiSelectList:
+          case UIFieldTypes.PickListMultiple:
             lucmbMultiSelect = (ucMultiSelectCombo)tblpnlConditions.GetControlFromPosition(2, i);
             // The multi-select control has no selected index, so an empty text box is taken to
             // mean nothing was chosen.
@@ -1806,8 +1796,7 @@ namespace RENRATO.DMS.ControllerFramework
         switch (loColumn.ColumnType)
         {
           case UIFieldTypes.Text:
-          case UIFieldTypes.PickListText:
-          case UIFieldTypes.ReadOnly:
+          case UIFieldTypes.PickListSingle:
           case UIFieldTypes.Memo:
             lutxbSmallTextValues = (UltraTextEditor)tblpnlConditions.GetControlFromPosition(2, piRow);
             if (lutxbSmallTextValues.Text.Length > 0)
@@ -1819,8 +1808,7 @@ namespace RENRATO.DMS.ControllerFramework
               condition.AddTextValue(lutxbLargeTextValues.Text);
             break;
 
-          case UIFieldTypes.AmountOfTime:
-          case UIFieldTypes.Number:
+          case UIFieldTypes.Integer:
             lunedNumeric = (UltraNumericEditor)tblpnlConditions.GetControlFromPosition(2, piRow);
             if (lunedNumeric.Value != null)
               condition.AddNumericValue((Int32)lunedNumeric.Value);
@@ -1862,7 +1850,7 @@ namespace RENRATO.DMS.ControllerFramework
                 break;
             }
             break;
-          case UIFieldTypes.Boolean:
+          case UIFieldTypes.YesNo:
             lucmbValue = (UltraComboEditor)tblpnlConditions.GetControlFromPosition(2, piRow);
             if (lucmbValue.SelectedIndex >= 0)
               condition.AddBooleanValue(Convert.ToBoolean(lucmbValue.SelectedItem.DataValue));
@@ -1874,7 +1862,7 @@ namespace RENRATO.DMS.ControllerFramework
             if (lucmbValue.SelectedIndex >= 0)
               condition.AddTextValue(lucmbValue.SelectedItem.DisplayText);
             break;
-          case UIFieldTypes.MultiSelectList:
+          case UIFieldTypes.PickListMultiple:
             lucmbMultiSelectValues = (ucMultiSelectCombo)tblpnlConditions.GetControlFromPosition(2, piRow);
             string multiText = lucmbMultiSelectValues.TextBox.Text;
             if (!String.IsNullOrEmpty(multiText))
@@ -1887,7 +1875,7 @@ namespace RENRATO.DMS.ControllerFramework
             if (lucmbValue.SelectedIndex >= 0)
               condition.AddNumericValue(Convert.ToInt32(lucmbValue.SelectedItem.DataValue));
             break;
-          case UIFieldTypes.BuiltInUser:
+          case UIFieldTypes.User:
             if (poOperator != UIConditionOperator.CreatedByMe && 
                 poOperator != UIConditionOperator.NotCreatedByMe)
             {

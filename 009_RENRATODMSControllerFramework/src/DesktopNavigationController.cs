@@ -439,7 +439,7 @@ namespace RENRATO.DMS.ControllerFramework
         loSelectNode = loTreeNode.Parent;
       }
 
-      if (((NavigationNode)loSelectNode.Tag).NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+      if (((NavigationNode)loSelectNode.Tag).NodeType == NavigationItemNodeType.Single)
       {
         loSelectNode = null;
       }
@@ -542,7 +542,7 @@ namespace RENRATO.DMS.ControllerFramework
             loTreeNode.Override.NodeAppearance.Image = Desktop.Images18.Images[loItemMetadata.IconID + ".png"];
             loTreeNode.Override.SelectedNodeAppearance.Image = Desktop.Images18.Images[loItemMetadata.IconID + ".png"];
 
-            if (loNavigationNode.NodeType == NavigationItemNodeType.SpecialNodeWithChildren)
+            if (loNavigationNode.NodeType == NavigationItemNodeType.SmartDynamic)
             {
               loTreeNode.Override.ShowExpansionIndicator = ShowExpansionIndicator.Always;
             }
@@ -570,7 +570,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
         return "";
       }
@@ -620,14 +620,14 @@ namespace RENRATO.DMS.ControllerFramework
         loTreeNode.Override.NodeAppearance.Image = Desktop.Images18.Images[loItemMetaData.IconID + ".png"];
         loTreeNode.Override.SelectedNodeAppearance.Image = Desktop.Images18.Images[loItemMetaData.IconID + ".png"];
 
-        if (loNavigationNode.NodeType == NavigationItemNodeType.SpecialNodeWithChildren)
+        if (loNavigationNode.NodeType == NavigationItemNodeType.SmartDynamic)
         {
           loTreeNode.Override.ShowExpansionIndicator = ShowExpansionIndicator.Always;
         }
 
         loTreeNode.Expanded = loNavItem.Expanded;
 
-        if (loNavigationNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (loNavigationNode.NodeType == NavigationItemNodeType.Single)
         {
           loTreeNode.Override.HotTrackingNodeAppearance.Cursor = Cursors.Hand;
           loTreeNode.Override.HotTrackingNodeAppearance.ForeColor = SystemColors.HotTrack;
@@ -657,11 +657,11 @@ namespace RENRATO.DMS.ControllerFramework
     private bool RequiresFill(UltraTreeNode poNode)
     {
       NavigationNode loNavigationNode = (NavigationNode)poNode.Tag;
-      if (loNavigationNode.NodeType == NavigationItemNodeType.SpecialNodeWithNoChildren)
+      if (loNavigationNode.NodeType == NavigationItemNodeType.SmartStatic)
       {
         return false;
       }
-      else if (loNavigationNode.NodeType == NavigationItemNodeType.NormalNodeWithChildren)
+      else if (loNavigationNode.NodeType == NavigationItemNodeType.Dumb)
       {
         return false;
       }     
@@ -714,8 +714,8 @@ namespace RENRATO.DMS.ControllerFramework
         loNewNavigationNode.GroupingType = "";
         loNewNavigationNode.IsDefault = false;
         loNewNavigationNode.ItemTypeID = "itQuery";
-        loNewNavigationNode.NodeType = NavigationItemNodeType.SpecialNodeWithChildren;
-        loNewNavigationNode.RequiredAppState = AppState.loginSuccessful;
+        loNewNavigationNode.NodeType = NavigationItemNodeType.SmartDynamic;
+        loNewNavigationNode.RequiredAppState = AppState.LoggedIn;
         loNewNavigationNode.SupportsDockedSIV = true;
         loNewNavigationNode.SupportsUnDockedSIV = true;
         loNewNavigationNode.DefaultFilterID = poNavigationNode.DefaultFilterID;
@@ -792,7 +792,7 @@ namespace RENRATO.DMS.ControllerFramework
       // A NormalNodeWithNoChildren node at index 0 is the "Create New" placeholder. With
       // pbRespectCreateNew set, every node after it is removed and the placeholder stays. For
       // example, 5 children leave only index 0.
-      if (((NavigationNode)poNode.Nodes[0].Tag).NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+      if (((NavigationNode)poNode.Nodes[0].Tag).NodeType == NavigationItemNodeType.Single)
       {
         if (pbRespectCreateNew)
         {
@@ -821,7 +821,7 @@ namespace RENRATO.DMS.ControllerFramework
       if (poParentNode.Nodes.Count > 0)
       {
         NavigationNode loTempNavigationNode = (NavigationNode)poParentNode.Nodes[0].Tag;
-        if (loTempNavigationNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (loTempNavigationNode.NodeType == NavigationItemNodeType.Single)
         {
           return;
         }
@@ -837,7 +837,7 @@ namespace RENRATO.DMS.ControllerFramework
       loNavigationNode.RequiredAppState = loMetaData.RequiredStatus;
       loNavigationNode.GroupingType = "";
       loNavigationNode.IsDefault = false;
-      loNavigationNode.NodeType = NavigationItemNodeType.NormalNodeWithNoChildren;
+      loNavigationNode.NodeType = NavigationItemNodeType.Single;
 
       UltraTreeNode loNewTreeNode = new UltraTreeNode("", loMetaData.Caption);
       loNewTreeNode.Override.ShowExpansionIndicator = ShowExpansionIndicator.Never;
@@ -913,7 +913,7 @@ namespace RENRATO.DMS.ControllerFramework
       int iCount = 1;
 
       string sNewName = StringRes.NewFolder;
-      if (Global.AppEdition == Editions.Personal || Global.AppEdition == Editions.Collaborative)
+      if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseCore)
       {
         sNewName = moSDKWrapper.LoggedInUser.UserName + "'s Folder";
       }
@@ -951,7 +951,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         UltraTreeNode loNode = poParentNode.Nodes[i];
 
-        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.Single)
         {
           continue;
         }
@@ -974,7 +974,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         UltraTreeNode loNode = poParentNode.Nodes[i];
 
-        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.Single)
         {
           continue;
         }
@@ -1071,7 +1071,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (System.Runtime.InteropServices.COMException loComEx)
       {
-        lanromexException loDmsEx = new lanromexException(loComEx.Message, loComEx.Source, loComEx, 0, false, ErrorLevel.High);
+        lanromexException loDmsEx = new lanromexException(loComEx.Message, loComEx.Source, loComEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loDmsEx);
       }
     }
@@ -1094,7 +1094,7 @@ namespace RENRATO.DMS.ControllerFramework
         // it is created it gets the security and content labels passed to SetSecurityLabel and
         // SetContentSecurityabel.
         VirtualFolderAttributeEnum eDisplayMask = 0;
-        if (Global.AppEdition == Editions.Personal || Global.AppEdition == Editions.Collaborative)
+        if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseCore)
         {
           eDisplayMask = (VirtualFolderAttributeEnum)3;
         }
@@ -1110,7 +1110,7 @@ namespace RENRATO.DMS.ControllerFramework
 
         if (iFolderID > 0)
         {
-          if (Global.AppEdition == Editions.Personal || Global.AppEdition == Editions.Collaborative)
+          if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseCore)
           {
             if (blIsPublicFolder)
             {
@@ -1140,14 +1140,14 @@ namespace RENRATO.DMS.ControllerFramework
       loNavigationNode.GroupingType = "";
       loNavigationNode.IsDefault = false;
       loNavigationNode.ItemTypeID = "itFolder";
-      loNavigationNode.NodeType = NavigationItemNodeType.SpecialNodeWithChildren;
-      loNavigationNode.RequiredAppState = AppState.loginSuccessful;
+      loNavigationNode.NodeType = NavigationItemNodeType.SmartDynamic;
+      loNavigationNode.RequiredAppState = AppState.LoggedIn;
       loNavigationNode.SupportsDockedSIV = true;
       loNavigationNode.SupportsUnDockedSIV = true;
 
       UltraTreeNode loNewTreeNode = new UltraTreeNode("", psFolderName);
       Image loNewNodeImage = Desktop.Images18.Images["icFolder.png"];
-      if (Global.AppEdition == Editions.Personal || Global.AppEdition == Editions.Collaborative)
+      if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseCore)
       {
         if (pbIsPrivate)
         {
@@ -1187,7 +1187,7 @@ namespace RENRATO.DMS.ControllerFramework
       if (mutreeNavigation.SelectedNodes.Count > 0)
       {
         NavigationNode loNavNode = (NavigationNode)mutreeNavigation.SelectedNodes[0].Tag;
-        if (loNavNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (loNavNode.NodeType == NavigationItemNodeType.Single)
         {
           if (((NavigationNode)mutreeNavigation.SelectedNodes[0].Parent.Tag).ItemTypeID == "itFolder")
           {
@@ -1320,7 +1320,7 @@ namespace RENRATO.DMS.ControllerFramework
             // SharedContent and Enterprise editions move the document directly. A failure is shown
             // only when a single document is being moved, so a batch is not stopped by a popup for
             // each item.
-            if (Global.AppEdition == Editions.SharedContent || Global.AppEdition == Editions.Enterprise)
+            if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
             {
               try
               {
@@ -1484,8 +1484,8 @@ namespace RENRATO.DMS.ControllerFramework
             loNavigationNode.GroupingType = "";
             loNavigationNode.IsDefault = false;
             loNavigationNode.ItemTypeID = "itTag";
-            loNavigationNode.NodeType = NavigationItemNodeType.SpecialNodeWithChildren;
-            loNavigationNode.RequiredAppState = AppState.loginSuccessful;
+            loNavigationNode.NodeType = NavigationItemNodeType.SmartDynamic;
+            loNavigationNode.RequiredAppState = AppState.LoggedIn;
             loNavigationNode.SupportsDockedSIV = true;
             loNavigationNode.SupportsUnDockedSIV = true;
             loNavigationNode.DefaultFilterID = poNavigationNode.DefaultFilterID;
@@ -1502,7 +1502,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (System.Runtime.InteropServices.COMException loComEx)
       {
-        lanromexException loDmsEx = new lanromexException(loComEx.Message, loComEx.Source, loComEx, 0, false, ErrorLevel.High);
+        lanromexException loDmsEx = new lanromexException(loComEx.Message, loComEx.Source, loComEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loDmsEx);
       }
     }
@@ -1533,8 +1533,8 @@ namespace RENRATO.DMS.ControllerFramework
       loNavigationNode.GroupingType = "";
       loNavigationNode.IsDefault = false;
       loNavigationNode.ItemTypeID = "itTag";
-      loNavigationNode.NodeType = NavigationItemNodeType.SpecialNodeWithChildren;
-      loNavigationNode.RequiredAppState = AppState.loginSuccessful;
+      loNavigationNode.NodeType = NavigationItemNodeType.SmartDynamic;
+      loNavigationNode.RequiredAppState = AppState.LoggedIn;
       loNavigationNode.SupportsDockedSIV = true;
       loNavigationNode.SupportsUnDockedSIV = true;
       loNavigationNode.DefaultFilterID = poNavigationNode.DefaultFilterID;
@@ -1702,8 +1702,8 @@ namespace RENRATO.DMS.ControllerFramework
             loNavigationNode.GroupingType = "";
             loNavigationNode.IsDefault = false;
             loNavigationNode.ItemTypeID = sDTypeID;
-            loNavigationNode.NodeType = NavigationItemNodeType.SpecialNodeWithChildren;
-            loNavigationNode.RequiredAppState = AppState.loginSuccessful;
+            loNavigationNode.NodeType = NavigationItemNodeType.SmartDynamic;
+            loNavigationNode.RequiredAppState = AppState.LoggedIn;
             loNavigationNode.SupportsDockedSIV = true;
             loNavigationNode.SupportsUnDockedSIV = true;
 
@@ -1817,7 +1817,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
 
       NavigationNode loDropNavigationNode = (NavigationNode)moDropHighlightNode.Tag;
-      if (loDropNavigationNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+      if (loDropNavigationNode.NodeType == NavigationItemNodeType.Single)
       {
         return DragDropEffects.None;
       }
@@ -1849,7 +1849,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       // In Personal and Collaborative editions a folder may not cross between the public and
       // private roots by dragging.
-      if (Global.AppEdition == Editions.Personal || Global.AppEdition == Editions.Collaborative)
+      if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseCore)
       {
         bool blIsDragParentPublic = false;
         bool blIsDropParentPublic = false;
@@ -1874,7 +1874,7 @@ namespace RENRATO.DMS.ControllerFramework
 
       NavigationNode loNavNode = (NavigationNode)moDropHighlightNode.Tag;
 
-      if (loNavNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+      if (loNavNode.NodeType == NavigationItemNodeType.Single)
       {
         return DragDropEffects.None;
       }
@@ -1959,7 +1959,7 @@ namespace RENRATO.DMS.ControllerFramework
       try
       {
         blIsSuccess = moSDKWrapper.MoveFolder(Convert.ToInt32(loDragNavigationNode.ID), Convert.ToInt32(loNavNode.ID));
-        if (Global.AppEdition == Editions.Personal || Global.AppEdition == Editions.Collaborative)
+        if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseCore)
         {
           if (!IsRootFolderPublic(loDraggedTreeNode) && IsRootFolderPublic(moDropHighlightNode))
           {
@@ -2535,7 +2535,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
       }
     }
@@ -2568,7 +2568,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
       }
     }
@@ -2588,7 +2588,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         switch (loNavigationNode.NodeType)
         {
-          case NavigationItemNodeType.SpecialNodeWithChildren :
+          case NavigationItemNodeType.SmartDynamic :
             e.Cancel = false;
             // The fill runs only when a subscriber exists for ItemExpanding and does not cancel
             // it. If nobody subscribes, special nodes expand with no children loaded.
@@ -2671,7 +2671,7 @@ namespace RENRATO.DMS.ControllerFramework
         {
           // View-only users may not select the "Create New" placeholder, because selecting it
           // starts an edit.
-          if (loNavodNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+          if (loNavodNode.NodeType == NavigationItemNodeType.Single)
           {
             if (Global.LoggedinUserIsViewOnly)
             {
@@ -2683,7 +2683,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
       }
     }
@@ -2701,7 +2701,7 @@ namespace RENRATO.DMS.ControllerFramework
         NavigationNode loSelNavigationNode = (NavigationNode)e.NewSelections[0].Tag;
         // Selecting the placeholder starts an inline create and does not change the current item,
         // so moSelectedNavNode and the related item fields keep their previous values.
-        if (loSelNavigationNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (loSelNavigationNode.NodeType == NavigationItemNodeType.Single)
         {
           InitializeCreateNew(e.NewSelections[0]);
         }
@@ -2747,7 +2747,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
       }
       finally
@@ -2779,7 +2779,7 @@ namespace RENRATO.DMS.ControllerFramework
       // A placeholder node that is edited creates a new folder or tag as a sibling. The
       // placeholder itself keeps its caption, which AfterLabelEdit puts back. If the create fails,
       // the editor stays open so the user can correct the name.
-      if (loNavigationNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+      if (loNavigationNode.NodeType == NavigationItemNodeType.Single)
       {
         UltraTreeNode loNewNode = PerformCreateNew(e.Node.Parent, e.LabelEditText);
         if (loNewNode != null)
@@ -2863,7 +2863,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         UltraTree loTreeCol = (UltraTree)sender;
         NavigationNode oNavNode = (NavigationNode)e.TreeNode.Tag;
-        if (oNavNode.NodeType == NavigationItemNodeType.NormalNodeWithNoChildren)
+        if (oNavNode.NodeType == NavigationItemNodeType.Single)
         {
           e.TreeNode.Text = moMetaDataMgr.NavigationItemMetaDataCollection["niCreateNew"].Caption;
 
@@ -2888,7 +2888,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx.InnerException, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx.InnerException, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
       }
     }
@@ -2991,7 +2991,7 @@ namespace RENRATO.DMS.ControllerFramework
         // follows loads them again.
         if (!loTreeNode.Expanded)
         {
-          if (loSelectedNavigationNode.NodeType == NavigationItemNodeType.SpecialNodeWithChildren && loSelectedNavigationNode.ItemTypeID == "itNone")
+          if (loSelectedNavigationNode.NodeType == NavigationItemNodeType.SmartDynamic && loSelectedNavigationNode.ItemTypeID == "itNone")
           {
             RemoveChildNodes(loTreeNode, true);              
           }
@@ -3060,7 +3060,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
       catch (Exception loEx)
       {
-        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.High);
+        lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
         ErrorDisplay.ShowError(loLanromexEx);
       }
       finally

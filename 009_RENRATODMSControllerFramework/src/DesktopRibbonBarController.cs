@@ -174,7 +174,7 @@ namespace RENRATO.DMS.ControllerFramework
             catch (Exception loException)
             {
                 RENRATO.DMS.Globals.lanromexException lanromexException = new RENRATO.DMS.Globals.lanromexException(loException.Message,
-                                      loException.Source, loException, 0, false, ErrorLevel.ELMedium);
+                                      loException.Source, loException, 0, false, ErrorLevel.PermissionDenied);
                 ErrorDisplay.ShowError(lanromexException);
             }
         }
@@ -233,7 +233,7 @@ namespace RENRATO.DMS.ControllerFramework
                 liDBIx++;
             }
 
-            if (Global.AppEdition == Editions.ETTextbase)
+            if (Global.AppEdition == Editions.Professional)
             {
                 // A width of 0 hides the database list in this edition.
                 loAppMenu.ToolAreaRight.MaxWidth = 0;
@@ -425,7 +425,7 @@ namespace RENRATO.DMS.ControllerFramework
                         XmlAttributeCollection loAttributes = loNode.Attributes;
                         lsActionListItemID = loAttributes["id"].Value;
                         // The Textbase edition skips the new-database action.
-                        if (Global.AppEdition == Editions.ETTextbase && lsActionListItemID == "amiNewDB")
+                        if (Global.AppEdition == Editions.Professional && lsActionListItemID == "amiNewDB")
                         {
                             continue;
                         }
@@ -1062,7 +1062,7 @@ namespace RENRATO.DMS.ControllerFramework
             catch (Exception loException)
             {
                 RENRATO.DMS.Globals.lanromexException lanromexException = new RENRATO.DMS.Globals.lanromexException(loException.Message,
-                                      loException.Source, loException, 0, false, ErrorLevel.ELMedium);
+                                      loException.Source, loException, 0, false, ErrorLevel.PermissionDenied);
                 ErrorDisplay.ShowError(lanromexException);
             }
         }

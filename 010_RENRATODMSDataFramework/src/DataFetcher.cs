@@ -284,7 +284,7 @@ namespace RENRATO.DMS.DataFramework
             moPrimaryEntityGridColumns = moMetaDataMgr.GridColumnsManager.GridColumnsCollection[psGridColumnsID];
 
             //fill columns if load mode is designed or execute and design
-            if (peLoadMode == LoadMode.Design || peLoadMode == LoadMode.ExecuteAndDesign)
+            if (peLoadMode == LoadMode.ColumnsOnly || peLoadMode == LoadMode.ColumnAndData)
             {
                 ClearData(ClearMode.ClearColumns);
                 FillColumnsInDataTable(moItemTypeMetadata);
@@ -298,7 +298,7 @@ namespace RENRATO.DMS.DataFramework
             }
 
             //fill rows if load mode is execute or execute and design
-            if (peLoadMode == LoadMode.Execute || peLoadMode == LoadMode.ExecuteAndDesign)
+            if (peLoadMode == LoadMode.DataOnly || peLoadMode == LoadMode.ColumnAndData)
             {
                 // Only rows are cleared here, so the columns from an earlier Design call are kept.
                 ClearData(ClearMode.ClearRows);                
@@ -1170,10 +1170,10 @@ namespace RENRATO.DMS.DataFramework
 
             switch (lenFieldType)
             {
-                case UIFieldTypes.Unknown:
+                case UIFieldTypes.None:
                     loDataType = typeof(string);
                     break;
-                case UIFieldTypes.Boolean:
+                case UIFieldTypes.YesNo:
                     loDataType = typeof(bool);
                     break;
                 case UIFieldTypes.Numeric:
@@ -1187,15 +1187,14 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.Time:
                     loDataType = typeof(DateTime);
                     break;
-                case UIFieldTypes.EmailString:
+                case UIFieldTypes.Email:
 		        case UIFieldTypes.Lookup:
-                case UIFieldTypes.Picklist:
+                case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
                     break;
                 case UIFieldTypes.Float:
                     loDataType = typeof(double);
                     break;
-                case UIFieldTypes.BigInteger:
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
                     if (poColumn.DisplayStyle == ColumnDisplayStyle.LargeIcon)
@@ -1207,10 +1206,10 @@ namespace RENRATO.DMS.DataFramework
                         loDataType = typeof(int);
                     }
                     break;
-                case UIFieldTypes.String:
+                case UIFieldTypes.Text:
                     loDataType = typeof(string);
                     break;
-                case UIFieldTypes.UserID:
+                case UIFieldTypes.User:
                     loDataType = typeof(string);
                     break;
                 default:
@@ -1370,7 +1369,7 @@ namespace RENRATO.DMS.DataFramework
                 // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
                 // look rows up with Rows.Find, which needs this key. If several columns are
                 // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+                if (loColumn.ColumnType == UIFieldTypes.Integer)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
@@ -1810,7 +1809,7 @@ namespace RENRATO.DMS.DataFramework
             // The BigInteger column always holds the OID, whatever its name, because it is the
             // table key.
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poDocument.OID;
                 return (loFieldValue);
@@ -1936,7 +1935,7 @@ namespace RENRATO.DMS.DataFramework
                                 CStringValue loStringVal = (CStringValue)loFieldVal;
                                 // Valid e-mail addresses become mailto links; invalid ones are
                                 // shown as plain text.
-                                if (loColumn.ColumnType == UIFieldTypes.EmailString)
+                                if (loColumn.ColumnType == UIFieldTypes.Email)
                                 {
                                     if (Global.IsEmailIDValid(loStringVal.Value))
                                     {
@@ -2117,7 +2116,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poStack.OID;
                 return (loFieldValue);
@@ -2219,7 +2218,7 @@ namespace RENRATO.DMS.DataFramework
                             break;
                         case FieldValueTypeEnum.String:
                             CStringValue loStringVal = (CStringValue)loFieldVal;
-                            if (loColumn.ColumnType == UIFieldTypes.EmailString)
+                            if (loColumn.ColumnType == UIFieldTypes.Email)
                             {
                                 if (Global.IsEmailIDValid(loStringVal.Value))
                                 {
@@ -2377,7 +2376,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poQueryItem.OID;
                 return (loFieldValue);
@@ -3583,7 +3582,7 @@ namespace RENRATO.DMS.DataFramework
 			object loFieldValue = null;
 
 			ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-			if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+			if (loColumn.ColumnType == UIFieldTypes.Integer)
 			{
 				loFieldValue = poComment.OID;
 				return (loFieldValue);
@@ -3673,7 +3672,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poDocImage.OID;
                 return (loFieldValue);

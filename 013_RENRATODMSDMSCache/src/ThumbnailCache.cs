@@ -208,7 +208,7 @@ namespace RENRATO.DMS.DMSCache
             {
                 lanromexException loLanromexEx = new lanromexException(lsConnectionString + 
                     Environment.NewLine + loEx.Message,
-                    loEx.Source, loEx as Exception, 0, false, ErrorLevel.Fatal);
+                    loEx.Source, loEx as Exception, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loLanromexEx);
             }
         }

@@ -508,13 +508,13 @@ namespace RENRATO.DMS.ExportFramework
                 oColumn.Hidden = !moSelectedColumns.Contains(oColumn.Key);
                 oBand.Columns[i].Width = oGridColumnMetaData.Width;
 
-                if (oColumnMetaData.ColumnType == UIFieldTypes.TimeSpanifiedTimeStamp)
+                if (oColumnMetaData.ColumnType == UIFieldTypes.DateTime)
                 {
                     // Standard .NET format strings: "t" is short time, "g" is short date plus
                     // short time.
                     oColumn.Format = "t";
                 }
-                else if (oColumnMetaData.ColumnType == UIFieldTypes.UnspanifiedTimeStamp)
+                else if (oColumnMetaData.ColumnType == UIFieldTypes.DateTime)
                 {
                     oColumn.Format = "g";
                 }
@@ -1031,7 +1031,7 @@ namespace RENRATO.DMS.ExportFramework
                             mucExportOptions.ulsvColumns.SelectedItems.Add(mucExportOptions.ulsvColumns.Items[0]);
                         }
                         SetColumnMoveButtons();
-                        FetchPageData(miDataPageNumber, LoadMode.Designer);
+                        FetchPageData(miDataPageNumber, LoadMode.ColumnAndData);
                         SetDataPageNavigationButtons();
                         UpdateSelectionStatus();
 
@@ -1420,7 +1420,7 @@ namespace RENRATO.DMS.ExportFramework
             // Keys not matched above leave -1, so no fetch happens.
             if (liNewPageNumber >= 0)
             {
-                FetchPageData(liNewPageNumber, LoadMode.PageNavigation);
+                FetchPageData(liNewPageNumber, LoadMode.DataOnly);
             }
         }
 
@@ -1434,7 +1434,7 @@ namespace RENRATO.DMS.ExportFramework
                 // ignored.
                 if (liNewPageNumber > 0 && liNewPageNumber != miDataPageNumber)
                 {
-                    FetchPageData(liNewPageNumber, LoadMode.PageNavigation);
+                    FetchPageData(liNewPageNumber, LoadMode.DataOnly);
                 }
             }
         }
@@ -1684,7 +1684,7 @@ namespace RENRATO.DMS.ExportFramework
                 string lsTypeIDColumn = string.Empty;
                 foreach (ColumnMetaData columnMetaData in moItemTypeMetaData.Columns.Values)
                 {
-                    if (columnMetaData.ColumnType == UIFieldTypes.TypeID)
+                    if (columnMetaData.ColumnType == UIFieldTypes.Enum)
                     {
                         lsTypeIDColumn = columnMetaData.ID;
                         break;

@@ -308,7 +308,7 @@ namespace RENRATO.DMS.ExportGlobals
             }
             catch (Exception ex)
             {
-                lanromexException oEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Severe);
+                lanromexException oEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(oEx);
             }
         }

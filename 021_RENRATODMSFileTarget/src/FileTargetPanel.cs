@@ -282,7 +282,7 @@ namespace RENRATO.DMS.FileTarget
 
             // In these editions the group title reads "Assign", to match what is left visible in
             // those editions.
-            if ((Global.AppEdition == Editions.CabinetBrowser) || (Global.AppEdition == Editions.UniversalLookup))
+            if ((Global.AppEdition == Editions.Professional) || (Global.AppEdition == Editions.Professional))
             {
                 mfrmTargetPanel.uebSecurity.Groups["ShareAssignRestrict"].Text = "Assign";
             }

@@ -273,7 +273,7 @@ namespace RENRATO.DMS.FileTypeFramework
             // and 32. A combined flag value or None matches no case and returns an empty list.
             switch (peScanColor)
             {
-                case ScanColor.Bitonal:
+                case ScanColor.BlackandWhite:
                     {
                         if (moBits.Contains(1))
                         {
@@ -282,7 +282,7 @@ namespace RENRATO.DMS.FileTypeFramework
                         
                         break;
                     }
-                case ScanColor.GrayScale:
+                case ScanColor.Grayscale:
                     {
                         if (moBits.Contains(8))
                         {
@@ -330,7 +330,7 @@ namespace RENRATO.DMS.FileTypeFramework
             // SupportedBits would return a non-empty list.
             switch (peScanColor)
             {
-                case ScanColor.Bitonal:
+                case ScanColor.BlackandWhite:
                     {
                         if (moBits.Contains(1))
                         {
@@ -339,7 +339,7 @@ namespace RENRATO.DMS.FileTypeFramework
 
                         break;
                     }
-                case ScanColor.GrayScale:
+                case ScanColor.Grayscale:
                     {
                         if (moBits.Contains(8))
                         {

@@ -228,12 +228,12 @@ namespace RENRATO.DMS.FileViewControllerFramework
                 if (String.Compare(lsFileExt, "pdf", true) == 0)
                 {
                     if (moMetaDataMgr.LoggedInUserSystemOptions.PDFViewingOption 
-                        == PDFViewingOptions.UsePDFToolkitViewer)
+                        == PDFViewingOptions.ShowAllPDFInViewer)
                     {
                         lsFileViewerID = "fvImageViewer";
                     }
                     else if (moMetaDataMgr.LoggedInUserSystemOptions.PDFViewingOption 
-                        == PDFViewingOptions.DoNotUsePDFToolkitViewer)
+                        == PDFViewingOptions.ShowOnlyAppCreatedPDFInViewer)
                     {
                         // In this case, we need to determine whether the PDF is created
                         // by the GloboDox software or not. If it has been created by

@@ -332,7 +332,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 				return moSDKWrapper.CheckInDocument(moDocument, msImageFileName);
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 				return lbResult;
 			}
@@ -383,7 +383,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				moAnnotationMgr.UpdateAnnotation(loAnn);
 				miivImage.Invalidate();
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -704,7 +704,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				Stream loStream = moQuickPDFWrapper.GetPageStream();
 				return loStream;
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 				return null;
 			}
@@ -1141,7 +1141,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				ErrorDisplay.ShowError(ex);
 				return 0;
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 				return 0;
 			}
@@ -1166,7 +1166,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				ErrorDisplay.ShowError(ex);
 				return liNewID;
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 				return liNewID;
 			}
@@ -1197,7 +1197,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				ErrorDisplay.ShowError(ex);
 				return false;
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 				return false;
 			}
@@ -1451,7 +1451,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				}
 				miivImage.Invalidate();
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -1478,7 +1478,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				}
 				miivImage.Invalidate();
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -1562,7 +1562,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				ErrorDisplay.ShowError(ex);
 				return lbResult;
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 				return lbResult;
 			}
@@ -1753,7 +1753,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 			lsFileLocation = String.Empty;
 
-			if (Global.AppEdition == Editions.Express || Global.AppEdition == Editions.Small) {
+			if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus) {
 				if (moDocument.DocumentState.Value == (int) ItemState.isCheckedIn) {
 					SelectedItems loSelItems = new SelectedItems();
 					loSelItems.ContentEntityTypeCode = moDocument.DocumentTypeCode.Value;
@@ -2003,7 +2003,7 @@ namespace RENRATO.DMS.FileViewerFramework
 						break;
 				}
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -2065,7 +2065,7 @@ namespace RENRATO.DMS.FileViewerFramework
 			try {
 				moThumbGraphics.DrawThumbnail(sender, e, ThumbnailSizeEum.Small, false, false, false);
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -2101,7 +2101,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 				Application.DoEvents();
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -2128,7 +2128,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				moPanViewer.Size = new Size(loThumbInfo.PaintedImageRect.Width + 1, loThumbInfo.PaintedImageRect.Height + 1);
 				moPanViewer.BringToFront();
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}
@@ -2155,7 +2155,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				moPanViewer.Size = new Size(loThumbInfo.PaintedImageRect.Width + 1, loThumbInfo.PaintedImageRect.Height + 1);
 				moPanViewer.BringToFront();
 			} catch (Exception ex) {
-				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
 			}
 		}

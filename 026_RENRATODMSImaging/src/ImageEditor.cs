@@ -386,7 +386,7 @@ namespace RENRATO.DMS.Imaging
 
 			if (meFileSource == FileSource.DMSDocument)
 			{
-				if (Global.AppEdition == Editions.ECM || Global.AppEdition == Editions.eDiscovery)
+				if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 					loToolbars.Add("alImageEditorDocument");
 				else
 					loToolbars.Add("alImageEditorFile");
@@ -1006,7 +1006,7 @@ namespace RENRATO.DMS.Imaging
 			
 			// Annotations are saved, and FileSaved is raised, only in the Professional and
 			// Enterprise editions.
-			if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.Enterprise)
+			if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseSuite)
 			{
 				SaveAnnotations(miDocumentID);
 				
@@ -1144,7 +1144,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException oLANROMEXException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException oLANROMEXException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(oLANROMEXException);
 				return lbRetVar;
 			}
@@ -1473,7 +1473,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(lvDMSException);
 				return 0;
 			}
@@ -1490,7 +1490,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(lvDMSException);
 				return 0;
 			}
@@ -1574,7 +1574,7 @@ namespace RENRATO.DMS.Imaging
             }
 			catch (Exception ex)
 			{
-				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(lvDMSException);
 				return false;
 			}
@@ -1667,7 +1667,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loException);
 			}
 		}
@@ -1700,7 +1700,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loException);
 			}
 		}
@@ -1800,7 +1800,7 @@ namespace RENRATO.DMS.Imaging
             }
 			catch (Exception ex)
 			{
-				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lvDMSException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(lvDMSException);
 				return lbRetVal;
 			}
@@ -2404,7 +2404,7 @@ namespace RENRATO.DMS.Imaging
 			}
             catch (Exception ex)
             {
-                lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+                lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loDMSEx);
             }
 		}
@@ -2468,7 +2468,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loDMSEx);
 			}
 		}
@@ -2508,7 +2508,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loDMSEx);
 			}
 		}
@@ -2542,7 +2542,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loDMSEx);
 			}
 		}
@@ -2574,7 +2574,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			catch (Exception ex)
 			{
-				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+				lanromexException loDMSEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loDMSEx);
 			}
 		}

@@ -25,8 +25,8 @@ namespace RENRATO.DMS.Imaging
         private void ubtnOK_Click(object sender, EventArgs e)
         {
             // 7.3.0.0 新增判斷修改: R1A、C1A =Yes、OK、No，R1D、C1D = Yes、No
-            if (Globals.Global.AppEdition == Globals.Editions.DesktopReadAnnoBatch ||
-                Globals.Global.AppEdition == Globals.Editions.OnlineReadAnnoBatch)
+            if (Globals.Global.AppEdition == Globals.Editions.Professional ||
+                Globals.Global.AppEdition == Globals.Editions.Professional)
             {
                 if (uosSaveOptions.CheckedIndex == 0)
                 {
@@ -56,7 +56,7 @@ namespace RENRATO.DMS.Imaging
 
         private void frmSavePrompt_Load(object sender, EventArgs e)
         {
-            if (Globals.Global.AppEdition == Globals.Editions.DesktopReadAnno || Globals.Global.AppEdition == Globals.Editions.OnlineReadAnno)
+            if (Globals.Global.AppEdition == Globals.Editions.Professional || Globals.Global.AppEdition == Globals.Editions.Professional)
             {
                 // Drops the middle option, so the last one moves to index 1, which the click
                 // handler reads as No.

@@ -866,11 +866,9 @@ namespace RENRATO.DMS.ImportFramework
 
             switch (poDestFieldInfo.DBFieldType)
             {
-                case UIFieldTypes.enSmallText:
-                case UIFieldTypes.enLargeText:
-                case UIFieldTypes.enLargeTextExt:
-                case UIFieldTypes.enHyperlink:
-                case UIFieldTypes.enHyperlink2:
+                case UIFieldTypes.Text:
+                case UIFieldTypes.Memo:
+                case UIFieldTypes.Url:
                     // Out value in case the text needs to be truncated
                     CStringValue loStringValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CStringValue;
                     if (String.IsNullOrEmpty(lsValue))
@@ -896,7 +894,7 @@ namespace RENRATO.DMS.ImportFramework
                     {
                         // Only enLargeText skips the length checks. The extended large text and
                         // hyperlink types go through the small text rules.
-                        if (poDestFieldInfo.DBFieldType != UIFieldTypes.enLargeText)
+                        if (poDestFieldInfo.DBFieldType != UIFieldTypes.Memo)
                         {
                             // For small text types
                             if (ValidateSmallText(lsValue, loField, poColumnOptions, poInvalidErrorHandlingInfo, out lsValue))
@@ -927,7 +925,7 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enInteger:
+                case UIFieldTypes.Integer:
                     CIntegerValue loWholeNumberValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CIntegerValue;
                     if (String.IsNullOrEmpty(lsValue))
                     {
@@ -976,7 +974,7 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enReal:
+                case UIFieldTypes.Decimal:
                     CDoubleValue loRealNumberValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CDoubleValue;
                     if (String.IsNullOrEmpty(lsValue))
                     {
@@ -1022,7 +1020,7 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enCurrency:
+                case UIFieldTypes.Currency:
                     CCurrencyValue loCurrencyValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CCurrencyValue;
                     if (String.IsNullOrEmpty(lsValue))
                     {
@@ -1068,7 +1066,7 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enDate:
+                case UIFieldTypes.Date:
                     CDateValue loDateValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CDateValue;
                     if (String.IsNullOrEmpty(lsValue))
                     {
@@ -1114,7 +1112,7 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enTime:
+                case UIFieldTypes.Time:
                     CTimeValue loTimeValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CTimeValue;
                     if (String.IsNullOrEmpty(lsValue))
                     {
@@ -1160,12 +1158,12 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enDateTime:
+                case UIFieldTypes.DateTime:
                     CDateTimeValue loDateTimeValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CDateTimeValue;
                     loDateTimeValue.Value = DateTime.Parse(lsValue);
                     break;
 
-                case UIFieldTypes.enYesNo:
+                case UIFieldTypes.YesNo:
                     CYesNoValue loYesNoValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CYesNoValue;
                     if (String.IsNullOrEmpty(lsValue))
                     {
@@ -1210,8 +1208,8 @@ namespace RENRATO.DMS.ImportFramework
                     }
                     break;
 
-                case UIFieldTypes.enPickList:
-                case UIFieldTypes.enPickList2:
+                case UIFieldTypes.PickListSingle:
+                case UIFieldTypes.PickListMultiple:
                     CPickListValue loPickListValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CPickListValue;
                     loPickListValue.Value = lsValue;
                     break;

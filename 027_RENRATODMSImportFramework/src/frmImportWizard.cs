@@ -1056,7 +1056,7 @@ namespace RENRATO.DMS.ImportFramework
                                         // Numeric targets need both a thousand separator and a
                                         // decimal separator.
                                         case UIFieldTypes.Integer:
-                                        case UIFieldTypes.Decimal2Places:
+                                        case UIFieldTypes.Decimal:
                                         case UIFieldTypes.Currency:
                                             if (string.IsNullOrEmpty(loColumnOptions.ThousandSeparator))
                                             {
@@ -1650,7 +1650,7 @@ namespace RENRATO.DMS.ImportFramework
                     switch (lidftiDBFieldTypeActual)
                     {
                         case UIFieldTypes.Integer:
-                        case UIFieldTypes.Decimal2Places:
+                        case UIFieldTypes.Decimal:
                         case UIFieldTypes.Currency:
                             mucColumnMapping.utcOptions.Tabs["Numeric"].Visible = true;
                             break;
@@ -1806,7 +1806,7 @@ namespace RENRATO.DMS.ImportFramework
                     switch (poColumnMappingInfo.DestinationFieldInfo.DBFieldType)
                     {
                         case UIFieldTypes.Integer:
-                        case UIFieldTypes.Decimal2Places:
+                        case UIFieldTypes.Decimal:
                         case UIFieldTypes.Currency:
                             mucColumnMapping.ucmbThousandSeparator.Text = loColumnOptions.ThousandSeparator;
                             mucColumnMapping.ucmbDecimalSeparator.Text = loColumnOptions.DecimalSeparator;
@@ -1875,17 +1875,16 @@ namespace RENRATO.DMS.ImportFramework
                         switch (loColumnMappingInfo.DestinationFieldInfo.DBFieldType)
                         {
                             // These four types share the small text field class.
-                            case UIFieldTypes.Address:
+                            case UIFieldTypes.Text:
                             case UIFieldTypes.Email:
-                            case UIFieldTypes.ShortText:
-                            case UIFieldTypes.URL:
+                            case UIFieldTypes.Url:
                                 CFieldSmallText loFieldSmallText = (CFieldSmallText)moSDKWrapper.GetField(moImportProfile.DataSourceEntityTypeCode, loColumnMappingInfo.DestinationFieldInfo.DBFieldDefinitionIndex);
                                 if (loFieldSmallText.IsDefaultValueSet)
                                 {
                                     loInfo.DefaultValue = loFieldSmallText.DefaultValue;
                                 }
                                 break;
-                            case UIFieldTypes.LongText:
+                            case UIFieldTypes.Memo:
                                 CFieldLargeText loFieldLargeText = (CFieldLargeText)moSDKWrapper.GetField(moImportProfile.DataSourceEntityTypeCode, loColumnMappingInfo.DestinationFieldInfo.DBFieldDefinitionIndex);
                                 if (loFieldLargeText.IsDefaultValueSet)
                                 {
@@ -1901,7 +1900,7 @@ namespace RENRATO.DMS.ImportFramework
                                     loInfo.DefaultValue = Convert.ToInt32(loFieldInteger.DefaultValue);
                                 }
                                 break;
-                            case UIFieldTypes.Decimal2Places:
+                            case UIFieldTypes.Decimal:
                                 CFieldDouble loFieldDouble = (CFieldDouble)moSDKWrapper.GetField(moImportProfile.DataSourceEntityTypeCode, loColumnMappingInfo.DestinationFieldInfo.DBFieldDefinitionIndex);
                                 if (loFieldDouble.IsDefaultValueSet)
                                 {
@@ -1981,10 +1980,9 @@ namespace RENRATO.DMS.ImportFramework
                     {
                         switch (loColumnMappingInfo.DestinationFieldInfo.DBFieldType)
                         {
-                            case UIFieldTypes.Address:
+                            case UIFieldTypes.Text:
                             case UIFieldTypes.Email:
-                            case UIFieldTypes.ShortText:
-                            case UIFieldTypes.URL:
+                            case UIFieldTypes.Url:
                                 CFieldSmallText loFieldSmallText = (CFieldSmallText)moSDKWrapper.GetField(
                                     moImportProfile.DataSourceEntityTypeCode,
                                     loColumnMappingInfo.DestinationFieldInfo.DBFieldDefinitionIndex);
@@ -1993,7 +1991,7 @@ namespace RENRATO.DMS.ImportFramework
                                     loInfo.DefaultValue = loFieldSmallText.DefaultValue;
                                 }
                                 break;
-                            case UIFieldTypes.LongText:
+                            case UIFieldTypes.Memo:
                                 CFieldLargeText loFieldLargeText = (CFieldLargeText)moSDKWrapper.GetField(moImportProfile.DataSourceEntityTypeCode,
                                     loColumnMappingInfo.DestinationFieldInfo.DBFieldDefinitionIndex);
                                 if (loFieldLargeText.IsDefaultValueSet)
@@ -2009,7 +2007,7 @@ namespace RENRATO.DMS.ImportFramework
                                     loInfo.DefaultValue = Convert.ToInt32(loFieldInteger.DefaultValue);
                                 }
                                 break;
-                            case UIFieldTypes.Decimal2Places:
+                            case UIFieldTypes.Decimal:
                                 CFieldDouble loFieldDouble = (CFieldDouble)moSDKWrapper.GetField(moImportProfile.DataSourceEntityTypeCode,
                                     loColumnMappingInfo.DestinationFieldInfo.DBFieldDefinitionIndex);
                                 if (loFieldDouble.IsDefaultValueSet)
@@ -2149,11 +2147,10 @@ namespace RENRATO.DMS.ImportFramework
                     UIFieldTypes liDftiDBFieldType = poDstFieldInfo.DBFieldType;
                     switch (liDftiDBFieldType)
                     {
-                        case UIFieldTypes.Address:
+                        case UIFieldTypes.Text:
                         case UIFieldTypes.Email:
-                        case UIFieldTypes.ShortText:
-                        case UIFieldTypes.URL:
-                        case UIFieldTypes.LongText:
+                        case UIFieldTypes.Url:
+                        case UIFieldTypes.Memo:
                             mucErrorCorrection.utxtEmptyDefaultValue.Visible = true;
                             mucErrorCorrection.utxtInvalidDefaultValue.Visible = true;
                             break;
@@ -2170,7 +2167,7 @@ namespace RENRATO.DMS.ImportFramework
                             mucErrorCorrection.uneEmptyDefaultValue.Visible = true;
                             mucErrorCorrection.uneInvalidDefaultValue.Visible = true;
                             break;
-                        case UIFieldTypes.Decimal2Places:
+                        case UIFieldTypes.Decimal:
                             mucErrorCorrection.uneEmptyDefaultValue.MaskInput = string.Empty;
                             mucErrorCorrection.uneEmptyDefaultValue.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Double;
                             // "{double:-9.2}" allows a sign, up to nine integer digits and two
@@ -2245,17 +2242,16 @@ namespace RENRATO.DMS.ImportFramework
                     case ImportColumnType.DBField:
                         switch (loDstFieldInfo.DBFieldType)
                         {
-                            case UIFieldTypes.Address:
+                            case UIFieldTypes.Text:
                             case UIFieldTypes.Email:
-                            case UIFieldTypes.ShortText:
-                            case UIFieldTypes.URL:
-                            case UIFieldTypes.LongText:
+                            case UIFieldTypes.Url:
+                            case UIFieldTypes.Memo:
                                 mucErrorCorrection.utxtEmptyDefaultValue.Text = Convert.ToString(loDefaultValue);
                                 break;
                             case UIFieldTypes.Integer:
                                 mucErrorCorrection.uneEmptyDefaultValue.Value = Convert.ToInt32(loDefaultValue);
                                 break;
-                            case UIFieldTypes.Decimal2Places:
+                            case UIFieldTypes.Decimal:
                                 mucErrorCorrection.uneEmptyDefaultValue.Value = Convert.ToDouble(loDefaultValue);
                                 break;
                             case UIFieldTypes.Currency:
@@ -2306,17 +2302,16 @@ namespace RENRATO.DMS.ImportFramework
                     case ImportColumnType.DBField:
                         switch (loDstFieldInfo.DBFieldType)
                         {
-                            case UIFieldTypes.Address:
+                            case UIFieldTypes.Text:
                             case UIFieldTypes.Email:
-                            case UIFieldTypes.ShortText:
-                            case UIFieldTypes.URL:
-                            case UIFieldTypes.LongText:
+                            case UIFieldTypes.Url:
+                            case UIFieldTypes.Memo:
                                 mucErrorCorrection.utxtInvalidDefaultValue.Text = Convert.ToString(loDefaultValue);
                                 break;
                             case UIFieldTypes.Integer:
                                 mucErrorCorrection.uneInvalidDefaultValue.Value = Convert.ToInt32(loDefaultValue);
                                 break;
-                            case UIFieldTypes.Decimal2Places:
+                            case UIFieldTypes.Decimal:
                                 mucErrorCorrection.uneInvalidDefaultValue.Value = Convert.ToDouble(loDefaultValue);
                                 break;
                             case UIFieldTypes.Currency:
@@ -3642,7 +3637,7 @@ namespace RENRATO.DMS.ImportFramework
             }
             catch (Exception ex)
             {
-                lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Major);
+                lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loEx);
             }
             finally

@@ -291,7 +291,7 @@ namespace RENRATO.DMS.MetaDataFramework
                 {
                     //We will set this cache value only if the DB is uptodate or the install type is not SaaS, since
                     //only then it will have write permissions
-                    if(!moSDKWrapper.SessionContext.MasterDB.IsReadonly || Globals.Global.InstallType != Globals.InstallType.SAAS)
+                    if(!moSDKWrapper.SessionContext.MasterDB.IsReadonly || Globals.Global.InstallType != Globals.InstallType.RemovableMedia)
                         miUserSystemSettingsCacheID = moSDKWrapper.SetSystemCacheValue(sKey, piUserID.ToString(), "UserUISettings", strXMLData);
                 }
                 else
@@ -303,7 +303,7 @@ namespace RENRATO.DMS.MetaDataFramework
             }
 
             //Load Recently Typed Picklist
-            moPickListCollection.LoadRecentlyTypedPickList(strXMLData, ItemLevel.SYSTEM);
+            moPickListCollection.LoadRecentlyTypedPickList(strXMLData, ItemLevel.System);
 
             
             //Load Menu Items Only... this is because the quick launch buttons 
@@ -319,8 +319,8 @@ namespace RENRATO.DMS.MetaDataFramework
             
             
             //Grid Columns
-            moGridColumnsManager.Load(strXMLData, ItemLevel.SYSTEM);
-            moQuickFilterColumnCollection.Load(strXMLData, ItemLevel.SYSTEM);
+            moGridColumnsManager.Load(strXMLData, ItemLevel.System);
+            moQuickFilterColumnCollection.Load(strXMLData, ItemLevel.System);
             // The viewer collection is created lazily here. UnloadUserSystemSettings clears its
             // lists, so it expects this load to have run first.
             if (moFileViewers == null) moFileViewers = new FileViewerCollection();
@@ -447,7 +447,7 @@ namespace RENRATO.DMS.MetaDataFramework
         {
            
             //Remove Recently Typed Picklist
-            moPickListCollection.UnloadRecentlyTypedPickList(ItemLevel.SYSTEM);
+            moPickListCollection.UnloadRecentlyTypedPickList(ItemLevel.System);
 
             //Menus
             moNavigationManager.UnloadNavigationItems();
@@ -456,9 +456,9 @@ namespace RENRATO.DMS.MetaDataFramework
             moActionListManager.UnloadUserActionListCollection();
 
             //Grid Columns
-            moGridColumnsManager.UnloadGridColumnsCollection(ItemLevel.SYSTEM);           
+            moGridColumnsManager.UnloadGridColumnsCollection(ItemLevel.System);           
 
-            moQuickFilterColumnCollection.UnloadQuickFilterColumnCollection(ItemLevel.SYSTEM);
+            moQuickFilterColumnCollection.UnloadQuickFilterColumnCollection(ItemLevel.System);
 
             moFileViewers.FileTypeList.Clear();
             moFileViewers.ImageFileTypes.Clear();
@@ -537,10 +537,10 @@ namespace RENRATO.DMS.MetaDataFramework
             switch (lsValue)
             {
                 case "1":
-                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.TESSERACT;
+                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.BuiltIn;
                     break;
                 default:
-                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.RICOH;
+                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
                     break;
             }
 
@@ -851,7 +851,7 @@ namespace RENRATO.DMS.MetaDataFramework
             if (ClientUpgradeDataDBVersion < Convert.ToInt32("1300"))
             {
                 //Readonly DB Mode for Anywhere and Datacenter
-                if (poSDKWrapper.DB.IsReadonly || Global.InstallType == InstallType.SAAS)
+                if (poSDKWrapper.DB.IsReadonly || Global.InstallType == InstallType.RemovableMedia)
                 {
                     return false;
                 }

@@ -38,8 +38,8 @@ namespace RENRATO.DMS.MetaDataFramework
             mbAutoPreviewDocuments = true;
             // An empty string here means no default scanner has been chosen yet.
             msDefaultScanDevice = string.Empty;
-            meOCREngine = OCREngine.TextContent;
-            mePDFViewingOption = PDFViewingOptions.Native;
+            meOCREngine = OCREngine.BuiltIn;
+            mePDFViewingOption = PDFViewingOptions.ShowOnlyAppCreatedPDFInViewer;
         }
          
         public bool UseLastSelectedNode

@@ -153,7 +153,7 @@ namespace RENRATO.DMS.NavigationFramework
             {
                 // Every failure is wrapped in a lanromexException that keeps the original exception as
                 // its inner exception.
-                lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Error);
+                lanromexException loLanromexEx = new lanromexException(loEx.Message, loEx.Source, loEx, 0, false, ErrorLevel.Critical);
                 throw loLanromexEx;
             }
         

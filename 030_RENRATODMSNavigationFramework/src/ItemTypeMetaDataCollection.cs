@@ -201,19 +201,19 @@ namespace RENRATO.DMS.NavigationFramework {
 		private Globals.ColumnTypes GetColumnTypeFromText(string psColumnType) {
 			switch(psColumnType) {
 				case "dtST":
-					return RENRATO.DMS.Globals.ColumnTypes.dtST;
+					return RENRATO.DMS.Globals.ColumnTypes.SmallText;
 				case "dtNM":
-					return RENRATO.DMS.Globals.ColumnTypes.dtNM;
+					return RENRATO.DMS.Globals.ColumnTypes.Numeric;
 				case "dtYN":
-					return RENRATO.DMS.Globals.ColumnTypes.dtYN;
+					return RENRATO.DMS.Globals.ColumnTypes.Boolean;
 				case "dtLT":
-					return RENRATO.DMS.Globals.ColumnTypes.dtLT;
+					return RENRATO.DMS.Globals.ColumnTypes.LargeText;
 				case "dtDT":
-					return RENRATO.DMS.Globals.ColumnTypes.dtDT;
+					return RENRATO.DMS.Globals.ColumnTypes.Date;
 				case "dtTM":
-					return RENRATO.DMS.Globals.ColumnTypes.dtTM;
+					return RENRATO.DMS.Globals.ColumnTypes.Time;
 				default:
-					return RENRATO.DMS.Globals.ColumnTypes.dtST;
+					return RENRATO.DMS.Globals.ColumnTypes.SmallText;
 			}
 		}
 
@@ -224,22 +224,22 @@ namespace RENRATO.DMS.NavigationFramework {
 			string sColumnType = "dtST";
 
 			switch(peColumnType) {
-				case (RENRATO.DMS.Globals.ColumnTypes.dtST):
+				case (RENRATO.DMS.Globals.ColumnTypes.SmallText):
 					sColumnType = "dtST";
 					break;
-				case (RENRATO.DMS.Globals.ColumnTypes.dtNM):
+				case (RENRATO.DMS.Globals.ColumnTypes.Numeric):
 					sColumnType = "dtNM";
 					break;
-				case (RENRATO.DMS.Globals.ColumnTypes.dtYN):
+				case (RENRATO.DMS.Globals.ColumnTypes.Boolean):
 					sColumnType = "dtYN";
 					break;
-				case (RENRATO.DMS.Globals.ColumnTypes.dtLT):
+				case (RENRATO.DMS.Globals.ColumnTypes.LargeText):
 					sColumnType = "dtLT";
 					break;
-				case (RENRATO.DMS.Globals.ColumnTypes.dtDT):
+				case (RENRATO.DMS.Globals.ColumnTypes.Date):
 					sColumnType = "dtDT";
 					break;
-				case (RENRATO.DMS.Globals.ColumnTypes.dtTM):
+				case (RENRATO.DMS.Globals.ColumnTypes.Time):
 					sColumnType = "dtTM";
 					break;
 			}
@@ -252,17 +252,17 @@ namespace RENRATO.DMS.NavigationFramework {
 		private Globals.PickListTypes GetPickListTypeFromText(string psPickListType) {
 			switch(psPickListType) {
 				case "pltNone":
-					return RENRATO.DMS.Globals.PickListTypes.pltNone;
+					return RENRATO.DMS.Globals.PickListTypes.None;
 				case "pltRT":
-					return RENRATO.DMS.Globals.PickListTypes.pltRT;
+					return RENRATO.DMS.Globals.PickListTypes.RecentlyTyped;
 				case "pltSS":
-					return RENRATO.DMS.Globals.PickListTypes.pltSS;
+					return RENRATO.DMS.Globals.PickListTypes.SystemStatic;
 				case "pltSD":
-					return RENRATO.DMS.Globals.PickListTypes.pltSD;
+					return RENRATO.DMS.Globals.PickListTypes.SystemDynamic;
 				case "pltCSS":
-					return RENRATO.DMS.Globals.PickListTypes.pltCSS;
+					return RENRATO.DMS.Globals.PickListTypes.SystemStaticCombo;
 				default:
-					return RENRATO.DMS.Globals.PickListTypes.pltNone;
+					return RENRATO.DMS.Globals.PickListTypes.None;
 			}
 		}
 

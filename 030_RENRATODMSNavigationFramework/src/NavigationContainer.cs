@@ -56,14 +56,14 @@ namespace RENRATO.DMS.NavigationFramework {
 		/// </summary>
 		private AppState GetRequiredStatusEnum(string psRequiredStatus)
 		{
-			AppState eRequiredStatus = AppState.NoDB;
+			AppState eRequiredStatus = AppState.None;
             switch (psRequiredStatus)
 			{
                 case "Login":
-                    eRequiredStatus = AppState.Login;
+                    eRequiredStatus = AppState.LoggedIn;
                     break;
                 case "DB":
-                    eRequiredStatus = AppState.DB;
+                    eRequiredStatus = AppState.DBOpened;
                     break;
 			}
 			return eRequiredStatus;

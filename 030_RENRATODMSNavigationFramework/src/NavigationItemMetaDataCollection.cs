@@ -59,7 +59,7 @@ namespace RENRATO.DMS.NavigationFramework {
 
             // Declared outside the loop, so an item with an unknown RequiredStatus inherits the
             // status of the previous item, and the first such item gets Login.
-            Globals.AppState oReqdStatus = Globals.AppState.Login;
+            Globals.AppState oReqdStatus = Globals.AppState.LoggedIn;
 
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;

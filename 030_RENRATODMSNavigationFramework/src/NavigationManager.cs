@@ -75,7 +75,7 @@ namespace RENRATO.DMS.NavigationFramework {
 
                         // In the basic edition these three items are always hidden, whatever the
                         // XML says.
-                        if (Global.AppEdition == Editions.BasicLCM)
+                        if (Global.AppEdition == Editions.Professional)
                         {
                             switch (sID)
                             {
@@ -96,8 +96,8 @@ namespace RENRATO.DMS.NavigationFramework {
 
 						// Only Category and Type nodes read Expanded; for other node types the
 						// attribute is ignored and the item starts collapsed.
-						if (eNodeType == NavigationItemNodeType.Category	|| 
-							eNodeType == NavigationItemNodeType.Type ) {
+						if (eNodeType == NavigationItemNodeType.Dumb	|| 
+							eNodeType == NavigationItemNodeType.SmartDynamic ) {
 							if(oNavItemNode.Attributes["Expanded"].Value == "1") {
 							oExpanded				= true;				
 							}
@@ -161,7 +161,7 @@ namespace RENRATO.DMS.NavigationFramework {
 				string sID					= oNavItemNode.Attributes["ID"].Value;
 				bool   oVisible             = Convert.ToBoolean(Convert.ToInt32(oNavItemNode.Attributes["Visible"].Value));
 
-                if (Global.AppEdition == Editions.BasicLCM)
+                if (Global.AppEdition == Editions.Professional)
                 {
                     switch (sID)
                     {
@@ -181,8 +181,8 @@ namespace RENRATO.DMS.NavigationFramework {
 				}
 				string sGroupingType		= oNavItemNode.Attributes["GroupingType"].Value;
 				
-				if (eNodeType == NavigationItemNodeType.Category	|| 
-					eNodeType == NavigationItemNodeType.Type ) {
+				if (eNodeType == NavigationItemNodeType.Dumb	|| 
+					eNodeType == NavigationItemNodeType.SmartDynamic ) {
 					if(oNavItemNode.Attributes["Expanded"].Value == "1") {
 						oExpanded				= true;
 					}

@@ -564,11 +564,11 @@ namespace RENRATO.DMS.PrintFramework
                 loColumn.Hidden = !this.moSelectedColumns.Contains(loColumn.Key);
                 loBand.Columns[i].Width = loGridColumnMetaData.Width;
 
-                if (loColumnMetaData.ColumnType == UIFieldTypes.FIELD_TYPE_DATE)
+                if (loColumnMetaData.ColumnType == UIFieldTypes.Date)
                 {
                     loColumn.Format = "t";
                 }
-                else if (loColumnMetaData.ColumnType == UIFieldTypes.FIELD_TYPE_DATE_TIME)
+                else if (loColumnMetaData.ColumnType == UIFieldTypes.DateTime)
                 {
                     loColumn.Format = "g";
                 }
@@ -1021,7 +1021,7 @@ namespace RENRATO.DMS.PrintFramework
                                 this.mucColumnOptions.ulsvColumns.SelectedItems.Add(this.mucColumnOptions.ulsvColumns.Items[0]);
                             }
                             this.SetColumnMoveButtons();
-                            this.FetchPageData(this.miDataPageNumber, LoadMode.Refresh);
+                            this.FetchPageData(this.miDataPageNumber, LoadMode.ColumnAndData);
                             this.SetDataPageNavigationButtons();
                             this.UpdateSelectionStatus();
 
@@ -1498,7 +1498,7 @@ namespace RENRATO.DMS.PrintFramework
 
             if (liDataPageNumber >= 0)
             {
-                this.FetchPageData(liDataPageNumber, LoadMode.GotoPage);
+                this.FetchPageData(liDataPageNumber, LoadMode.DataOnly);
             }
         }
 
@@ -1513,7 +1513,7 @@ namespace RENRATO.DMS.PrintFramework
                 // Return on the current page does nothing.
                 if (liDataPageNumber > 0 && liDataPageNumber != this.miDataPageNumber)
                 {
-                    this.FetchPageData(liDataPageNumber, LoadMode.GotoPage);
+                    this.FetchPageData(liDataPageNumber, LoadMode.DataOnly);
                 }
             }
         }
@@ -1814,7 +1814,7 @@ namespace RENRATO.DMS.PrintFramework
                 // has none, SelectedRows stays empty.
                 foreach (ColumnMetaData loColumn in this.moItemTypeMetaData.Columns.Values)
                 {
-                    if (loColumn.ColumnType == UIFieldTypes.FIELD_TYPE_PK)
+                    if (loColumn.ColumnType == UIFieldTypes.Identity)
                     {
                         lsIdColumnName = loColumn.ID;
                         break;

@@ -700,7 +700,7 @@ namespace RENRATO.DMS.SDK
             bool lbIsDeleted = false;
             try
             {
-                if (peEntitySchemaType == EntitySchemaType.MasterDB)
+                if (peEntitySchemaType == EntitySchemaType.System)
                 {
                     this.moAuditManager.DB = (IDB)this.moSessionContext.MasterDB;
                 }
@@ -733,11 +733,11 @@ namespace RENRATO.DMS.SDK
         {
             CDBSchemaManager loMngr = null;
 
-            if (peEntitySchemaType == EntitySchemaType.MasterDB)
+            if (peEntitySchemaType == EntitySchemaType.System)
             {
                 loMngr = this.moSessionContext.MasterDB.Schema;
             }
-            else if (peEntitySchemaType == EntitySchemaType.UserDB)
+            else if (peEntitySchemaType == EntitySchemaType.UserDefined)
             {
                 if (this.moDB != null)
                 {
@@ -909,10 +909,10 @@ namespace RENRATO.DMS.SDK
         public CEntity GetEntityByID(int piEntityID)
         {
             CEntity loEntity = null;
-            loEntity = GetEntityByID(EntitySchemaType.MasterDB, piEntityID);
+            loEntity = GetEntityByID(EntitySchemaType.System, piEntityID);
             if (loEntity == null)
             {
-                loEntity = GetEntityByID(EntitySchemaType.UserDB, piEntityID);
+                loEntity = GetEntityByID(EntitySchemaType.UserDefined, piEntityID);
             }
 
             return loEntity;
@@ -937,10 +937,10 @@ namespace RENRATO.DMS.SDK
         public CEntity GetEntityBySchemaName(string psEntitySchemaName)
         {
             CEntity loEntity = null;
-            loEntity = GetEntityBySchemaName(EntitySchemaType.MasterDB, psEntitySchemaName);
+            loEntity = GetEntityBySchemaName(EntitySchemaType.System, psEntitySchemaName);
             if (loEntity == null)
             {
-                loEntity = GetEntityBySchemaName(EntitySchemaType.UserDB, psEntitySchemaName);
+                loEntity = GetEntityBySchemaName(EntitySchemaType.UserDefined, psEntitySchemaName);
             }
 
             return loEntity;
@@ -967,10 +967,10 @@ namespace RENRATO.DMS.SDK
         {
             CEntity loEntity = null;
 
-            loEntity = GetEntityByDislpayName(EntitySchemaType.MasterDB, psEntityDisplayName);
+            loEntity = GetEntityByDislpayName(EntitySchemaType.System, psEntityDisplayName);
             if (loEntity == null)
             {
-                loEntity = GetEntityByDislpayName(EntitySchemaType.UserDB, psEntityDisplayName);
+                loEntity = GetEntityByDislpayName(EntitySchemaType.UserDefined, psEntityDisplayName);
             }
 
             return loEntity;
@@ -987,11 +987,11 @@ namespace RENRATO.DMS.SDK
                 CEntity loEntity = null;
                 CDBSchemaManager loMngr = null;
 
-                if (peEntitySchemaType == EntitySchemaType.MasterDB)
+                if (peEntitySchemaType == EntitySchemaType.System)
                 {
                     loMngr = this.moSessionContext.MasterDB.Schema;
                 }
-                else if (peEntitySchemaType == EntitySchemaType.UserDB)
+                else if (peEntitySchemaType == EntitySchemaType.UserDefined)
                 {
                     loMngr = this.moDB.Schema;
                 }
@@ -1126,10 +1126,10 @@ namespace RENRATO.DMS.SDK
         {
             bool lbExists = false;
 
-            lbExists = EntityNameExists(EntitySchemaType.UserDB, piEntityID, psEntityName);
+            lbExists = EntityNameExists(EntitySchemaType.UserDefined, piEntityID, psEntityName);
             if (!lbExists)
             {
-                lbExists = EntityNameExists(EntitySchemaType.MasterDB, piEntityID, psEntityName);
+                lbExists = EntityNameExists(EntitySchemaType.System, piEntityID, psEntityName);
             }
 
             return lbExists;
@@ -1146,11 +1146,11 @@ namespace RENRATO.DMS.SDK
             CDBSchemaManager loMngr = null;
             CEntity loEntity = null;
 
-            if (peEntitySchemaType == EntitySchemaType.MasterDB)
+            if (peEntitySchemaType == EntitySchemaType.System)
             {
                 loMngr = this.moSessionContext.MasterDB.Schema;
             }
-            else if (peEntitySchemaType == EntitySchemaType.UserDB)
+            else if (peEntitySchemaType == EntitySchemaType.UserDefined)
             {
                 loMngr = this.moDB.Schema;
             }

@@ -47,7 +47,7 @@ namespace RENRATO.DMS.SDK
                 // conversions reaches the caller.
                 switch (poUIFieldInfo.FieldType)
                 {
-                    case Globals.UIFieldTypes.SmallText:
+                    case Globals.UIFieldTypes.Text:
                         loSDKSmallTextField = (idms20.CFieldSmallText)loFieldAttr;
                         loSDKSmallTextField.FieldName = poUIFieldInfo.FieldName;
                         loSDKSmallTextField.Description = poUIFieldInfo.FieldDescription;
@@ -114,7 +114,7 @@ namespace RENRATO.DMS.SDK
 
                         break;
 
-                    case Globals.UIFieldTypes.LargeText:
+                    case Globals.UIFieldTypes.Memo:
                         loSDKLargeTextField = (idms20.CFieldLargeText)loFieldAttr;
                         loSDKLargeTextField.FieldName = poUIFieldInfo.FieldName;
                         loSDKLargeTextField.Description = poUIFieldInfo.FieldDescription;
@@ -490,7 +490,7 @@ namespace RENRATO.DMS.SDK
 
                         break;
 
-                    case Globals.UIFieldTypes.DateAndTime:
+                    case Globals.UIFieldTypes.DateTime:
                         loSDKDateTimeField = (idms20.CFieldDateTime)loFieldAttr;
 
                         loSDKDateTimeField.FieldName = poUIFieldInfo.FieldName;
@@ -562,8 +562,7 @@ namespace RENRATO.DMS.SDK
 
                         break;
 
-                    case Globals.UIFieldTypes.DropDownList:
-                    case Globals.UIFieldTypes.RadioButtonList:
+                    case Globals.UIFieldTypes.PickListSingle:
 
                         loSDKPicklistField = (idms20.CFieldPicklist)loFieldAttr;
                         loSDKPicklistField.FieldName = poUIFieldInfo.FieldName;

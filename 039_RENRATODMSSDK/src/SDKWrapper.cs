@@ -246,44 +246,44 @@ namespace RENRATO.DMS.SDK
         /// <returns>Processed UIFieldTypes enum value</returns>
         public UIFieldTypes GetUIFieldTypeForSDKFieldType(IField poField)
         {
-            UIFieldTypes uiFieldType = UIFieldTypes.none;
+            UIFieldTypes uiFieldType = UIFieldTypes.None;
 
             switch(poField.FieldType)
             {
                 case DBFieldTypeEnum.DBField_Date:
                     //Date and Time fields are of type DateTime in both UI and SDK
-                    uiFieldType = UIFieldTypes.datetime;
+                    uiFieldType = UIFieldTypes.DateTime;
                     break;
 
                 case DBFieldTypeEnum.DBField_Email:
                     //Email fields are of type Email in both UI and SDK
-                    uiFieldType = UIFieldTypes.email;
+                    uiFieldType = UIFieldTypes.Email;
                     break;
 
                 case DBFieldTypeEnum.DBField_Money:
                     //Money fields are of type money in both UI and SDK
-                    uiFieldType = UIFieldTypes.money;
+                    uiFieldType = UIFieldTypes.Currency;
                     break;
 
                 case DBFieldTypeEnum.DBField_Number:
                     //Number fields are of type Number in both UI and SDK
-                    uiFieldType = UIFieldTypes.number;
+                    uiFieldType = UIFieldTypes.Integer;
                     break;
 
                 case DBFieldTypeEnum.DBField_MultiLineText:
                 case DBFieldTypeEnum.DBField_Memo:
                     //MultiLine fields are of type MultiLine in the UI
-                    uiFieldType = UIFieldTypes.multiline;
+                    uiFieldType = UIFieldTypes.Memo;
                     break;
 
                 case DBFieldTypeEnum.DBField_Text:
                     //Text fields are of type String in both UI and SDK
-                    uiFieldType = UIFieldTypes.textbox;
+                    uiFieldType = UIFieldTypes.Text;
                     break;
 
                 case DBFieldTypeEnum.DBField_Bool:
                     //Boolean fields are of type Bool in both UI and SDK
-                    uiFieldType = UIFieldTypes.checkbox;
+                    uiFieldType = UIFieldTypes.YesNo;
                     break;
 
                 case DBFieldTypeEnum.DBField_Picklist:
@@ -293,12 +293,12 @@ namespace RENRATO.DMS.SDK
                     if (oPlistField.AllowMultiSelect)
                     {
                         //Multi Select fields are of type MultiList in the UI
-                        uiFieldType = UIFieldTypes.multilist;
+                        uiFieldType = UIFieldTypes.PickListMultiple;
                     }
                     else
                     {
                         //Single Select fields are of type List in the UI
-                        uiFieldType = UIFieldTypes.list;
+                        uiFieldType = UIFieldTypes.PickListSingle;
                     }
                     break;
 
@@ -306,15 +306,15 @@ namespace RENRATO.DMS.SDK
                     //String fields can be UI Text or UI String Picker or Carry Forward
                     if (poField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Text))
                     {
-                        uiFieldType = UIFieldTypes.text;
+                        uiFieldType = UIFieldTypes.Text;
                     }
                     else if (poField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.CarryForward))
                     {
-                        uiFieldType = UIFieldTypes.carryforward;
+                        uiFieldType = UIFieldTypes.Text;
                     }
                     else
                     {
-                        uiFieldType = UIFieldTypes.string_val;
+                        uiFieldType = UIFieldTypes.Text;
                     }
                     break;
 
@@ -322,12 +322,12 @@ namespace RENRATO.DMS.SDK
                 // produced by a string field with the CarryForward display mask.
                 case DBFieldTypeEnum.DBField_CarryForward:
                     //Carry forward fields of the SDK
-                    uiFieldType = UIFieldTypes.carryforwardfield;
+                    uiFieldType = UIFieldTypes.Text;
                     break;
 
                 case DBFieldTypeEnum.DBField_DocID:
                     //DocID fields are of type DocID in both UI and SDK
-                    uiFieldType = UIFieldTypes.docid;
+                    uiFieldType = UIFieldTypes.Identity;
                     break;
 
                 // These two map to unsupported. Field types not listed in this switch return none,
@@ -335,7 +335,7 @@ namespace RENRATO.DMS.SDK
                 case DBFieldTypeEnum.DBField_Link:
                 case DBFieldTypeEnum.DBField_CreateID:
                     //SDK Fields that are not supported in the UI
-                    uiFieldType = UIFieldTypes.unsupported;
+                    uiFieldType = UIFieldTypes.None;
                     break;
             }
 

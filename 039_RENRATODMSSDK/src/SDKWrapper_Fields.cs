@@ -287,7 +287,7 @@ namespace RENRATO.DMS.SDK
                 switch (poUIFieldInfo.FieldType)
                 {
                         #region AZ-761: Developer creation of an Entity - using the Editor
-                    case UIFieldTypes.uiFieldTypeText:
+                    case UIFieldTypes.Text:
                         loFieldTypeSmallText = new CFieldSmallText();
                         loFieldTypeSmallText.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeSmallText.Description = poUIFieldInfo.FieldDescription;
@@ -350,7 +350,7 @@ namespace RENRATO.DMS.SDK
                         loRetVal = loFieldTypeSmallText;
                         break;
 
-                    case UIFieldTypes.uiFieldTypeParagraphText:
+                    case UIFieldTypes.Memo:
                         loFieldTypeLargeText = new CFieldLargeText();
                         loFieldTypeLargeText.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeLargeText.Description = poUIFieldInfo.FieldDescription;
@@ -413,7 +413,7 @@ namespace RENRATO.DMS.SDK
                         loRetVal = loFieldTypeSmallText;
                         break;
 
-                    case UIFieldTypes.uiFieldTypeWebSite:
+                    case UIFieldTypes.Url:
                         loFieldTypeSmallText = new CFieldSmallText();
                         loFieldTypeSmallText.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeSmallText.DisplayMask = (int)DataMask.dmUrl;
@@ -433,7 +433,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeSmallText.IsSearchable = true;
                         loRetVal = loFieldTypeSmallText;
                         break;
-                    case UIFieldTypes.uiFieldTypeWholeNumber:
+                    case UIFieldTypes.Integer:
                         loFieldTypeInteger = new CFieldInteger();
                         loFieldTypeInteger.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeInteger.Description = poUIFieldInfo.FieldDescription;
@@ -485,7 +485,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeInteger.IsSearchable = true;
                         loRetVal = loFieldTypeInteger;
                         break;
-                    case UIFieldTypes.uiFieldTypeDecimalNumber:
+                    case UIFieldTypes.Decimal:
                         loFieldTypeDouble = new CFieldDouble();
                         loFieldTypeDouble.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeDouble.Description = poUIFieldInfo.FieldDescription;
@@ -523,7 +523,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeDouble.IsSearchable = true;
                         loRetVal = loFieldTypeDouble;
                         break;
-                    case UIFieldTypes.uiFieldTypeCurrency:
+                    case UIFieldTypes.Currency:
                         loFieldTypeCurrency = new CFieldCurrency();
                         loFieldTypeCurrency.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeCurrency.Description = poUIFieldInfo.FieldDescription;
@@ -561,7 +561,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeCurrency.IsSearchable = true;
                         loRetVal = loFieldTypeCurrency;
                         break;
-                    case UIFieldTypes.uiFieldTypeDate:
+                    case UIFieldTypes.Date:
                         loFieldTypeDate = new CFieldDate();
                         loFieldTypeDate.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeDate.Description = poUIFieldInfo.FieldDescription;
@@ -606,7 +606,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeDate.IsSearchable = true;
                         loRetVal = loFieldTypeDate;
                         break;
-                    case UIFieldTypes.uiFieldTypeTimeOnly:
+                    case UIFieldTypes.Time:
                         loFieldTypeTime = new CFieldTime();
                         loFieldTypeTime.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeTime.Description = poUIFieldInfo.FieldDescription;
@@ -655,7 +655,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeTime.IsSearchable = true;
                         loRetVal = loFieldTypeTime;
                         break;
-                    case UIFieldTypes.uiFieldTypeDateAndTime:
+                    case UIFieldTypes.DateTime:
                         loFieldTypeDateTime = new CFieldDateTime();
                         loFieldTypeDateTime.FieldName = poUIFieldInfo.FieldName;
                         loFieldTypeDateTime.Description = poUIFieldInfo.FieldDescription;
@@ -700,7 +700,7 @@ namespace RENRATO.DMS.SDK
                         break;
                     // The yes/no field sets no IsRequired, IsUnique, Min or Max. Only the default
                     // and the recommended flag come from the UI.
-                    case UIFieldTypes.uiFieldTypeViewOnlyYesNo:
+                    case UIFieldTypes.YesNo:
                         loFieldYesNo = new CFieldYesNo();
                         loFieldYesNo.FieldName = poUIFieldInfo.FieldName;
                         loFieldYesNo.Description = poUIFieldInfo.FieldDescription;
@@ -723,21 +723,21 @@ namespace RENRATO.DMS.SDK
                     // Single and multi select share one build path and differ only in
                     // AllowMultiSelect. Neither the default value nor the options are set here;
                     // AddPickListField sets them around the save.
-                    case UIFieldTypes.uiFieldTypeSingleSelect:
-                    case UIFieldTypes.uiFieldTypeMultiSelect:
+                    case UIFieldTypes.PickListSingle:
+                    case UIFieldTypes.PickListMultiple:
                         loFieldPickList = new CFieldPicklist();
                         loFieldPickList.FieldName = poUIFieldInfo.FieldName;
                         loFieldPickList.Description = poUIFieldInfo.FieldDescription;
                         loFieldPickList.FieldPosition = poUIFieldInfo.Position;
                         //Set AllowMultiSelect with "True" if its a MultiSelect type else False for SingleSelect type.
-                        loFieldPickList.AllowMultiSelect = poUIFieldInfo.FieldType == UIFieldTypes.uiFieldTypeMultiSelect;
+                        loFieldPickList.AllowMultiSelect = poUIFieldInfo.FieldType == UIFieldTypes.PickListMultiple;
                         // Picklists take required and recommended flags but no uniqueness setting.
                         loFieldPickList.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldPickList.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldPickList.IsSearchable = true;
                         loRetVal = loFieldPickList;
                         break;
-                    case UIFieldTypes.uiFieldTypeEntityLookup:
+                    case UIFieldTypes.Lookup:
                         loFieldLookup = new CFieldLookup();
                         loFieldLookup.FieldName = poUIFieldInfo.FieldName;
                         loFieldLookup.Description = poUIFieldInfo.FieldDescription;

@@ -103,7 +103,7 @@ namespace RENRATO.DMS.SDK
 			{
 				
 				lanromexException oErrSDK;
-				oErrSDK = new lanromexException(loErr.Message,loErr.Source,loErr,0,false,ErrorLevel.FATAL);
+				oErrSDK = new lanromexException(loErr.Message,loErr.Source,loErr,0,false,ErrorLevel.Critical);
 				throw oErrSDK;
 				
 			}
@@ -150,7 +150,7 @@ namespace RENRATO.DMS.SDK
             catch (Exception loErr)
             {
                 lanromexException oErrSDK;
-                oErrSDK = new lanromexException(loErr.Message, loErr.Source, loErr, 0, false, ErrorLevel.FATAL);
+                oErrSDK = new lanromexException(loErr.Message, loErr.Source, loErr, 0, false, ErrorLevel.Critical);
                 throw oErrSDK;
 
             }

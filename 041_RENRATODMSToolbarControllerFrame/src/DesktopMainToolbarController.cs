@@ -306,7 +306,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             // With Left or Both alignment the title spring is placed first, pushing the following
             // tools to the right. Both also adds a trailing spring after the loop.
             if ((poActionList.Alignment == ToolbarAlignment.Left) ||
-                (poActionList.Alignment == ToolbarAlignment.Both))
+                (poActionList.Alignment == ToolbarAlignment.Center))
             {
                 if (!moToolbar.Tools.Exists(C_TITLE_KEY))
                 {
@@ -337,7 +337,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             foreach (ActionListItem loActionListItem in loActionListItemList)
             {
                 //Look for the breakline.
-                if (loActionListItem.Type == ActionListItemType.BreakLine)
+                if (loActionListItem.Type == ActionListItemType.Separator)
                 {
                     // Break lines set a flag that is consumed by the next real tool; a break line
                     // at the end of the list has no effect.
@@ -362,7 +362,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
 
                 
                 #region "Navigation Label"
-                if (loActionListItem.Type == ActionListItemType.NavPane_Label)
+                if (loActionListItem.Type == ActionListItemType.Label)
                 {
                     CreateLabelTool(loActionMetaData);
 
@@ -371,11 +371,11 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 #endregion
 
                 #region "Normal ToolbarButton, PopupButton or DropButton"
-                else if (loActionListItem.Type == ActionListItemType.Normal ||
-                         loActionListItem.Type == ActionListItemType.PopUpMenu ||
-                         loActionListItem.Type == ActionListItemType.DropDownMenu)
+                else if (loActionListItem.Type == ActionListItemType.Button ||
+                         loActionListItem.Type == ActionListItemType.SplitDropDownButton ||
+                         loActionListItem.Type == ActionListItemType.DropDownButton)
                 {
-                    if (loActionListItem.Type == ActionListItemType.Normal)
+                    if (loActionListItem.Type == ActionListItemType.Button)
                     {
                         CreateButtonTool(loActionListItem, loActionMetaData);
 
@@ -389,8 +389,8 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                             loTool.SharedProps.Enabled = true;
                         }
                     }
-                    else if (loActionListItem.Type == ActionListItemType.PopUpMenu ||
-                             loActionListItem.Type == ActionListItemType.DropDownMenu)
+                    else if (loActionListItem.Type == ActionListItemType.SplitDropDownButton ||
+                             loActionListItem.Type == ActionListItemType.DropDownButton)
                     {
                         loPopupMenu = CreatePopupMenuTool(loActionListItem, loActionMetaData);
 
@@ -404,9 +404,9 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 #endregion
 
                 #region "ToolbarButton of a selected Popup/Dropdown Button"
-                else if (loActionListItem.Type == ActionListItemType.PopUpMenuItem ||
-                         loActionListItem.Type == ActionListItemType.DropDownMenuItem ||
-                         loActionListItem.Type == ActionListItemType.ContextMenuItem)
+                else if (loActionListItem.Type == ActionListItemType.DropDownItem ||
+                         loActionListItem.Type == ActionListItemType.DropDownItem ||
+                         loActionListItem.Type == ActionListItemType.DropDownItem)
                 {
                     // Menu items attach to the popup created by the most recent PopUpMenu or
                     // DropDownMenu item in this list, so the parent has to come first.
@@ -424,7 +424,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
 
                 #region "StateButton"
                 else if (loActionListItem.Type == ActionListItemType.StateButton ||
-                         loActionListItem.Type == ActionListItemType.StateButtonWithButtonOptionSet)
+                         loActionListItem.Type == ActionListItemType.StateButton)
                 {
                     if (loActionListItem.Type == ActionListItemType.StateButton)
                     {
@@ -477,7 +477,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                         loTool.SharedProps.Enabled = true;
                     }
                 }
-                else if (loActionListItem.Type == ActionListItemType.StateButtonAlone)
+                else if (loActionListItem.Type == ActionListItemType.StateButtonEnd)
                 {
                     //Action State Button Code
                     CreateStateButtonTool(loActionListItem, loActionMetaData);
@@ -556,7 +556,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 #endregion
 
                 #region "Container Button"
-                else if (loActionListItem.Type == ActionListItemType.ContainerButton)
+                else if (loActionListItem.Type == ActionListItemType.Container)
                 {
                     CreateContainerTool(loActionListItem, loActionMetaData);
 
@@ -609,7 +609,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             #region "Logo Adjust"
             // The trailing spring centres the tools between the leading and trailing title
             // instances.
-            if (poActionList.Alignment == ToolbarAlignment.Both)
+            if (poActionList.Alignment == ToolbarAlignment.Center)
             {
                 loTool = moToolbar.Tools.AddTool(C_TITLE_KEY);
                 loTool.InstanceProps.Spring = DefaultableBoolean.True;
@@ -648,7 +648,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             foreach (ActionListItem loActionListItem in loActionListItemList)
             {
                 //Look for the breakline.
-                if (loActionListItem.Type == ActionListItemType.BreakLine)
+                if (loActionListItem.Type == ActionListItemType.Separator)
                 {
                     bFirstInGroup = true;
                     continue;
@@ -657,7 +657,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 loActionMetaData = moActionMetaDataCollection[loActionListItem.ID];
 
                 #region "Navigation Label"
-                if (loActionListItem.Type == ActionListItemType.NavPane_Label)
+                if (loActionListItem.Type == ActionListItemType.Label)
                 {
                     CreateLabelTool(loActionMetaData);
 
@@ -666,11 +666,11 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 #endregion
 
                 #region "Normal ToolbarButton, PopupButton or DropButton"
-                else if (loActionListItem.Type == ActionListItemType.Normal ||
-                         loActionListItem.Type == ActionListItemType.PopUpMenu ||
-                         loActionListItem.Type == ActionListItemType.DropDownMenu)
+                else if (loActionListItem.Type == ActionListItemType.Button ||
+                         loActionListItem.Type == ActionListItemType.SplitDropDownButton ||
+                         loActionListItem.Type == ActionListItemType.DropDownButton)
                 {
-                    if (loActionListItem.Type == ActionListItemType.Normal)
+                    if (loActionListItem.Type == ActionListItemType.Button)
                     {
                         CreateButtonTool(loActionListItem, loActionMetaData);
 
@@ -684,8 +684,8 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                             loTool.SharedProps.Enabled = true;
                         }
                     }
-                    else if (loActionListItem.Type == ActionListItemType.PopUpMenu ||
-                             loActionListItem.Type == ActionListItemType.DropDownMenu)
+                    else if (loActionListItem.Type == ActionListItemType.SplitDropDownButton ||
+                             loActionListItem.Type == ActionListItemType.DropDownButton)
                     {
                         loPopupMenu = CreatePopupMenuTool(loActionListItem, loActionMetaData);
 
@@ -703,9 +703,9 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 #endregion
 
                 #region "ToolbarButton of a selected Popup/Dropdown Button"
-                else if (loActionListItem.Type == ActionListItemType.PopUpMenuItem ||
-                         loActionListItem.Type == ActionListItemType.DropDownMenuItem ||
-                         loActionListItem.Type == ActionListItemType.ContextMenuItem)
+                else if (loActionListItem.Type == ActionListItemType.DropDownItem ||
+                         loActionListItem.Type == ActionListItemType.DropDownItem ||
+                         loActionListItem.Type == ActionListItemType.DropDownItem)
                 {
                     CreateButtonTool(loActionListItem, loActionMetaData);
 
@@ -725,7 +725,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
 
                 #region "StateButton"
                 else if (loActionListItem.Type == ActionListItemType.StateButton ||
-                         loActionListItem.Type == ActionListItemType.StateButtonWithButtonOptionSet)
+                         loActionListItem.Type == ActionListItemType.StateButton)
                 {
                     if (loActionListItem.Type == ActionListItemType.StateButton)
                     {
@@ -774,7 +774,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                     }
                 }
                 //Action State Button Code
-                else if (loActionListItem.Type == ActionListItemType.StateButtonAlone)
+                else if (loActionListItem.Type == ActionListItemType.StateButtonEnd)
                 {                    
                     CreateStateButtonTool(loActionListItem, loActionMetaData);
 
@@ -852,7 +852,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 #endregion
 
                 #region "Container Button"
-                else if (loActionListItem.Type == ActionListItemType.ContainerButton)
+                else if (loActionListItem.Type == ActionListItemType.Container)
                 {
                     CreateContainerTool(loActionListItem, loActionMetaData);
 
@@ -948,7 +948,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                         foreach (ActionListItem loActionListItem in loActionItemList)
                         {
                             //Look for the breakline.
-                            if (loActionListItem.Type == ActionListItemType.BreakLine)
+                            if (loActionListItem.Type == ActionListItemType.Separator)
                             {
                                 // A break line is not a tool. It marks the next real item as the
                                 // first of a new group, which draws a separator before it.
@@ -959,7 +959,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                             loActionMetaData = moActionMetaDataCollection[loActionListItem.ID];
 
                             #region "Normal ToolbarButton, PopupButton or DropButton"
-                            if (loActionListItem.Type == ActionListItemType.Normal)
+                            if (loActionListItem.Type == ActionListItemType.Button)
                             {
                                 CreateButtonTool(loActionListItem, loActionMetaData);
 
@@ -977,7 +977,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                             #endregion
 
                             #region "StateButton"
-                            else if (loActionListItem.Type == ActionListItemType.StateButtonWithButtonOptionSet)
+                            else if (loActionListItem.Type == ActionListItemType.StateButton)
                             {
                                 CreateStateButtonTool(loActionListItem, loActionMetaData);
 
@@ -1001,8 +1001,8 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                             #endregion
 
                             #region "ToolbarButton of a selected Popup/Dropdown Button"
-                            else if (loActionListItem.Type == ActionListItemType.PopUpMenu ||
-                                     loActionListItem.Type == ActionListItemType.DropDownMenu)
+                            else if (loActionListItem.Type == ActionListItemType.SplitDropDownButton ||
+                                     loActionListItem.Type == ActionListItemType.DropDownButton)
                             {
                                 // Child items that follow are added to the most recent popup or
                                 // dropdown, so an item list has to put each parent before its
@@ -1020,9 +1020,9 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                                     loTool.SharedProps.Enabled = true;
                                 }
                             }
-                            else if (loActionListItem.Type == ActionListItemType.PopUpMenuItem ||
-                                     loActionListItem.Type == ActionListItemType.DropDownMenuItem ||
-                                     loActionListItem.Type == ActionListItemType.ContextMenuItem)
+                            else if (loActionListItem.Type == ActionListItemType.DropDownItem ||
+                                     loActionListItem.Type == ActionListItemType.DropDownItem ||
+                                     loActionListItem.Type == ActionListItemType.DropDownItem)
                             {
                                 CreateButtonTool(loActionListItem, loActionMetaData);
 
@@ -1220,7 +1220,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 loPopupMenu.SharedProps.Caption = poActionMetaData.Caption;
                 SetDisplayStyle(loPopupMenu, poActionListItem.DefaultDisplayStyle);
 
-                if (poActionListItem.Type == ActionListItemType.DropDownMenu)
+                if (poActionListItem.Type == ActionListItemType.DropDownButton)
                 {
                     // Dropdown menus hide the arrow; popup menus keep the default arrow style.
                     loPopupMenu.DropDownArrowStyle = DropDownArrowStyle.None;
@@ -1522,7 +1522,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             {
                 // Unexpected exceptions are wrapped as fatal errors and shown to the user instead
                 // of escaping the event handler.
-                lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+                lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loEx);
             }
         }
@@ -1572,7 +1572,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             }
             catch (Exception ex)
             {
-                lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Fatal);
+                lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loEx);
             }
         }

@@ -144,7 +144,7 @@ namespace RENRATO.DMS.UIFilterFramework
             // type or operator, it inherits the value parsed for the previous condition, not
             // ftText or EqualTo.
             UIConditionOperator miUIConditionOperator = UIConditionOperator.EqualTo;
-            UIFieldTypes miUIFieldType = UIFieldTypes.ftText;
+            UIFieldTypes miUIFieldType = UIFieldTypes.Text;
 
             foreach (XmlNode poXmlNode in poXmlNodeConditions.ChildNodes)
             {

@@ -42,7 +42,7 @@ namespace RENRATO.DMS.UIFilterFramework
             CreateCollections();
             msColumnID = string.Empty;
             meConditionOperator = UIConditionOperator.EqualTo;
-            meColumnType = UIFieldTypes.ftText;
+            meColumnType = UIFieldTypes.Text;
         }
         
         public UIFilterCondition(string psColumnID, UIFieldTypes peColumnType, UIConditionOperator peConditionOperator)
@@ -90,64 +90,64 @@ namespace RENRATO.DMS.UIFilterFramework
         {
             switch (meColumnType)
             {
-                case UIFieldTypes.ftText:
+                case UIFieldTypes.Text:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
-                case UIFieldTypes.ftSpecialText:
+                case UIFieldTypes.Url:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
-                case UIFieldTypes.ftLargeText:
+                case UIFieldTypes.Memo:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
-                case UIFieldTypes.ftXMLText:
+                case UIFieldTypes.PickListMultiple:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
-                case UIFieldTypes.ftEmail:
+                case UIFieldTypes.Email:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
                 // The Me and NotMe operators need no stored value, so the value is dropped for
                 // them.
-                case UIFieldTypes.ftUser:
+                case UIFieldTypes.User:
                     if (poValue != null && meConditionOperator != UIConditionOperator.Me &&  meConditionOperator != UIConditionOperator.NotMe)
                         AddNumericValue(Convert.ToInt32(poValue));
                     break;
-                case UIFieldTypes.ftMoney:
+                case UIFieldTypes.Currency:
                     if (poValue != null)
                         AddNumericValue(Convert.ToDouble(poValue));
                     break;
-                case UIFieldTypes.ftDecimal:
+                case UIFieldTypes.Decimal:
                     if (poValue != null)
                         AddNumericValue(Convert.ToDouble(poValue));
                     break;
-                case UIFieldTypes.ftInteger:
+                case UIFieldTypes.Integer:
                     if (poValue != null)
                         AddNumericValue(Convert.ToInt32(poValue));
                     break;
-                case UIFieldTypes.ftPrimaryKey:
+                case UIFieldTypes.Identity:
                     if (poValue != null)
                         AddNumericValue(Convert.ToInt32(poValue));
                     break;
                 // Lookup values are never stored here, so a lookup condition keeps an empty
                 // integer list unless AddNumericValue is called directly.
-                case UIFieldTypes.ftLookupValue:
+                case UIFieldTypes.Lookup:
                     break;
-                case UIFieldTypes.ftYesNo:
+                case UIFieldTypes.YesNo:
                     // The text is first converted to an integer, so "1" becomes true and "0"
                     // becomes false. The text "true" throws a FormatException before the boolean
                     // conversion is reached.
                     if (poValue != null)
                         AddBooleanValue(Convert.ToBoolean(Convert.ToInt32(poValue)));
                     break;
-                case UIFieldTypes.ftDate:
+                case UIFieldTypes.Date:
                 // ftTime values also go to the date list. The time list is filled only through
                 // AddTimeValue.
-                case UIFieldTypes.ftTime:
-                case UIFieldTypes.ftDateTime:
+                case UIFieldTypes.Time:
+                case UIFieldTypes.DateTime:
                     // For date columns the operator decides how the value is stored. On, OnorAfter
                     // and OnorBefore store a date. The relative periods store nothing. The "X"
                     // operators store the count, so 3 with LastXDays is added as the integer 3.
@@ -191,19 +191,19 @@ namespace RENRATO.DMS.UIFilterFramework
                     }
                     break;
 
-                case UIFieldTypes.ftObjectName:
+                case UIFieldTypes.PrimaryNameKey:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
-                case UIFieldTypes.ftObjectType:
+                case UIFieldTypes.PickListSingle:
                     if (poValue != null)
                         AddTextValue(Convert.ToString(poValue));
                     break;
-                case UIFieldTypes.ftDefaultColumnWidth:
+                case UIFieldTypes.Enum:
                     if (poValue != null)
                         AddNumericValue(Convert.ToInt32(poValue));
                     break;
-                case UIFieldTypes.ftColumnWidth:
+                case UIFieldTypes.BitMask:
                    if (poValue != null)
                         AddNumericValue(Convert.ToInt32(poValue));
                     break;
@@ -266,48 +266,48 @@ namespace RENRATO.DMS.UIFilterFramework
         {
             switch (meColumnType)
             {
-                case UIFieldTypes.ftText:
+                case UIFieldTypes.Text:
                     return moTextCollection;
-                case UIFieldTypes.ftSpecialText:
+                case UIFieldTypes.Url:
                     return moTextCollection;
-                case UIFieldTypes.ftLargeText:
+                case UIFieldTypes.Memo:
                     return moTextCollection;
-                case UIFieldTypes.ftXMLText:
+                case UIFieldTypes.PickListMultiple:
                     return moTextCollection;
-                case UIFieldTypes.ftEmail:
+                case UIFieldTypes.Email:
                     return moTextCollection;
-                case UIFieldTypes.ftUser:
+                case UIFieldTypes.User:
                     // Both branches return the integer list. For Me and NotMe it is empty, because
                     // AddValue does not store a value for those operators.
                     if (meConditionOperator == UIConditionOperator.Me || meConditionOperator == UIConditionOperator.NotMe)
                         return moIntegerCollection;
                     return moIntegerCollection;
-                case UIFieldTypes.ftMoney:
+                case UIFieldTypes.Currency:
                     return moDoubleCollection;
-                case UIFieldTypes.ftDecimal:
+                case UIFieldTypes.Decimal:
                     return moDoubleCollection;
-                case UIFieldTypes.ftInteger:
+                case UIFieldTypes.Integer:
                     return moIntegerCollection;
-                case UIFieldTypes.ftPrimaryKey:
+                case UIFieldTypes.Identity:
                     return moIntegerCollection;
-                case UIFieldTypes.ftLookupValue:
+                case UIFieldTypes.Lookup:
                     return moIntegerCollection;
-                case UIFieldTypes.ftYesNo:
+                case UIFieldTypes.YesNo:
                     return moYesNoCollection;
-                case UIFieldTypes.ftDate:
+                case UIFieldTypes.Date:
                     return GetDateTimeFilterValueList();
-                case UIFieldTypes.ftTime:
+                case UIFieldTypes.Time:
                     return GetDateTimeFilterValueList();
-                case UIFieldTypes.ftDateTime:
+                case UIFieldTypes.DateTime:
                     return GetDateTimeFilterValueList();
 
-                case UIFieldTypes.ftObjectName:
+                case UIFieldTypes.PrimaryNameKey:
                     return moTextCollection;
-                case UIFieldTypes.ftObjectType:
+                case UIFieldTypes.PickListSingle:
                     return moTextCollection;
-                case UIFieldTypes.ftDefaultColumnWidth:
+                case UIFieldTypes.Enum:
                     return moIntegerCollection;
-                case UIFieldTypes.ftColumnWidth:
+                case UIFieldTypes.BitMask:
                     return moIntegerCollection;
                 default:
                     return null;

@@ -13,7 +13,7 @@ namespace RENRATO.DMS.UIFilterFramework
         public UISortColumn()
         {
             msColumnName = string.Empty;
-            meSortOrder = UIColumnSortOrder.ftNoSortOrder;
+            meSortOrder = UIColumnSortOrder.Ascending;
         }
 
         public string ColumnName

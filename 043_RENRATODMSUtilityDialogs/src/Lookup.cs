@@ -310,7 +310,7 @@ namespace RENRATO.DMS.UtilityDialogs
             {
                 // Errors are shown, not rethrown, so Load still opens the dialog with whatever
                 // entries were added before the failure.
-                myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+                myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(myException);
             }
         }
@@ -437,7 +437,7 @@ namespace RENRATO.DMS.UtilityDialogs
 
             // Paints with no filter in Load mode, which lays out the list for the chosen item type
             // before any search.
-            moMIVIewController.Paint(msPrimaryItemTypeID, null, string.Empty, 0, LoadMode.Load);
+            moMIVIewController.Paint(msPrimaryItemTypeID, null, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
 
@@ -502,7 +502,7 @@ namespace RENRATO.DMS.UtilityDialogs
             }
             catch (Exception ex)
             {
-                lanromexException myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+                lanromexException myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(myException);
             }
         }
@@ -518,13 +518,13 @@ namespace RENRATO.DMS.UtilityDialogs
             UIFilterCondition oUIFilterCondition = null;
 
             //Custom entity
-            oUIFilterCondition = new UIFilterCondition("IsCustomEntity", UIFieldTypes.BooleanField, UIConditionOperator.EqualTo);
+            oUIFilterCondition = new UIFilterCondition("IsCustomEntity", UIFieldTypes.YesNo, UIConditionOperator.EqualTo);
             oUIFilterCondition.AddBooleanValue(true);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
             //Entity type code
             int liEntityTypeCode = (int)mfrmLookup.ucmbDataEntity.SelectedItem.DataValue;
-            oUIFilterCondition = new UIFilterCondition("EntityType", UIFieldTypes.DropDownField, UIConditionOperator.EqualTo);
+            oUIFilterCondition = new UIFilterCondition("EntityType", UIFieldTypes.PickListSingle, UIConditionOperator.EqualTo);
             oUIFilterCondition.AddNumericValue(liEntityTypeCode);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
@@ -532,12 +532,12 @@ namespace RENRATO.DMS.UtilityDialogs
             // listed.
             if (!string.IsNullOrEmpty(psSearchTerm))
             {
-                oUIFilterCondition = new UIFilterCondition("EntityName", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("EntityName", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oUIFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oUIFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchUsers(string psSearchTerm)
@@ -554,24 +554,24 @@ namespace RENRATO.DMS.UtilityDialogs
                 oUIConditionExpression.LogicalOperator = UILogicalOperator.Or;
                 
                 //User Name
-                oUIFilterCondition = new UIFilterCondition("UserName", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("UserName", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 //Full Name
-                oUIFilterCondition = new UIFilterCondition("UserFullName", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("UserFullName", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 //Email ID
-                oUIFilterCondition = new UIFilterCondition("UserEmailID", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("UserEmailID", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchGroups(string psSearchTerm)
@@ -586,24 +586,24 @@ namespace RENRATO.DMS.UtilityDialogs
                 oUIConditionExpression.LogicalOperator = UILogicalOperator.Or;
 
                 //Group Name
-                oUIFilterCondition = new UIFilterCondition("GroupName", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("GroupName", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 //Group Descriptio
-                oUIFilterCondition = new UIFilterCondition("GroupDescription", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("GroupDescription", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchSpecialGroups(string psSearchTerm)
         {
-            moMIVIewController.Paint(msPrimaryItemTypeID, null, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, null, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchRoles(string psSearchTerm)
@@ -618,14 +618,14 @@ namespace RENRATO.DMS.UtilityDialogs
                 oUIConditionExpression = new UIConditionExpression();
 
                 //Role Name
-                oUIFilterCondition = new UIFilterCondition("RoleName", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("RoleName", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
 
@@ -641,14 +641,14 @@ namespace RENRATO.DMS.UtilityDialogs
                 oUIConditionExpression = new UIConditionExpression();
 
             
-                oUIFilterCondition = new UIFilterCondition("DocumentTitle", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("DocumentTitle", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchDocumentTypeItemRecords(int piEntityTypeCode, string psSearchTerm)
@@ -680,7 +680,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 {
                     QuickFilterColumnItem oQuickFilterColumnItem = (QuickFilterColumnItem)oQuickFilterColumns.Columns[liIndex];
 
-                    oUIFilterCondition = new UIFilterCondition(oQuickFilterColumnItem.ID, UIFieldTypes.TextField, UIConditionOperator.Like);
+                    oUIFilterCondition = new UIFilterCondition(oQuickFilterColumnItem.ID, UIFieldTypes.Text, UIConditionOperator.Like);
                     oUIFilterCondition.AddTextValue(psSearchTerm);
                     oUIConditionExpression.Conditions.Add(oUIFilterCondition);
                 }
@@ -688,7 +688,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchStackRecords(int piEntityTypeCode, string psSearchTerm)
@@ -714,7 +714,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 {
                     QuickFilterColumnItem oQuickFilterColumnItem = (QuickFilterColumnItem)oQuickFilterColumns.Columns[liIndex];
 
-                    oUIFilterCondition = new UIFilterCondition(oQuickFilterColumnItem.ID, UIFieldTypes.TextField, UIConditionOperator.Like);
+                    oUIFilterCondition = new UIFilterCondition(oQuickFilterColumnItem.ID, UIFieldTypes.Text, UIConditionOperator.Like);
                     oUIFilterCondition.AddTextValue(psSearchTerm);
                     oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
@@ -722,7 +722,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         private void FetchSecurityLabels(string psSearchTerm)
@@ -742,14 +742,14 @@ namespace RENRATO.DMS.UtilityDialogs
             {
                 oUIConditionExpression = new UIConditionExpression();
 
-                oUIFilterCondition = new UIFilterCondition("Name", UIFieldTypes.TextField, UIConditionOperator.Like);
+                oUIFilterCondition = new UIFilterCondition("Name", UIFieldTypes.Text, UIConditionOperator.Like);
                 oUIFilterCondition.AddTextValue(psSearchTerm);
                 oUIConditionExpression.Conditions.Add(oUIFilterCondition);
 
                 oFilter.ConditionExpression.ConditionExpressions.Add(oUIConditionExpression);
             }
 
-            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.Search);
+            moMIVIewController.Paint(msPrimaryItemTypeID, oFilter, string.Empty, 0, LoadMode.ColumnAndData);
         }
 
         /// <summary>
@@ -887,7 +887,7 @@ namespace RENRATO.DMS.UtilityDialogs
             }
             catch (Exception ex)
             {
-                lanromexException myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+                lanromexException myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(myException);
             }
         }
@@ -900,7 +900,7 @@ namespace RENRATO.DMS.UtilityDialogs
             }
             catch (Exception ex)
             {
-                lanromexException myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.High);
+                lanromexException myException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(myException);
             }
         }

@@ -284,7 +284,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 // Prepare the Exception object
                 //
                 lanromexException dbException = new lanromexException(ex.Message, ex.Source, ex,
-                    0, true, ErrorLevel.WARNING);
+                    0, true, ErrorLevel.PermissionDenied);
 
                 //
                 // Now show the error

@@ -33,13 +33,13 @@ namespace RENRATO.DMS.ActionFramework
         //-----------------------------------------------
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
 
             // With nothing selected the dialog is never shown and the result is Failed.
             if (this.moSelectedItems.Count > 0 &&
                 moAssign.ShowDialog(null) == DialogResult.OK)
             {
-                oResult = Result.OK;
+                oResult = Result.Success;
             }
 
             return oResult;

@@ -37,7 +37,7 @@ namespace RENRATO.DMS.ActionFramework
         //-----------------------------------------------
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
 
             //Get folder where user wants to checkout the doc.
             string sCheckoutFolder = moMetaDataMgr.LoggedInUserSystemOptions.CheckoutFolder;
@@ -55,7 +55,7 @@ namespace RENRATO.DMS.ActionFramework
                 if (dlgResult == DialogResult.OK)
                     sCheckoutFolder = dlg.SelectedPath;
                 else
-                    return Result.Failed;
+                    return Result.Failure;
                 dlg = null;
             }
             else
@@ -66,7 +66,7 @@ namespace RENRATO.DMS.ActionFramework
                 {
                     frmCheckoutPrompt dlgChkoutPrompr = new frmCheckoutPrompt(sCheckoutFolder);
                     if (dlgChkoutPrompr.ShowDialog() == DialogResult.Cancel)
-                    { return Result.Failed; }
+                    { return Result.Failure; }
                     sCheckoutFolder = dlgChkoutPrompr.SelectedFolderPath;
                     dlgChkoutPrompr.Dispose();
                     dlgChkoutPrompr = null;
@@ -89,11 +89,11 @@ namespace RENRATO.DMS.ActionFramework
             try
             {
                 StartCheckout(sCheckoutFolder);
-                oResult = Result.OK;
+                oResult = Result.Success;
             }
             catch (Exception oExcep)
             {
-                lanromexException oDMSExcep = new lanromexException(oExcep.Message, oExcep.Source, oExcep, 0, false, ErrorLevel.Error);
+                lanromexException oDMSExcep = new lanromexException(oExcep.Message, oExcep.Source, oExcep, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(oDMSExcep);
             }
 
@@ -165,7 +165,7 @@ namespace RENRATO.DMS.ActionFramework
                         // Warning-level errors mean the user lacks rights on this one document, so
                         // it is marked and the loop continues; any other error stops the loop for
                         // the remaining rows.
-                        if (oLanromexExcep.ErrLevel != ErrorLevel.Warning)
+                        if (oLanromexExcep.ErrLevel != ErrorLevel.PermissionDenied)
                         {
                             ErrorDisplay.ShowError(oLanromexExcep);
                             break;

@@ -86,7 +86,7 @@ namespace RENRATO.DMS.ActionFramework
         //---------------------------------------
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
             if (this.moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(PrivilegeGroupEnum.PRIVILEGE_GROUP_PRINT).AccessLevel == idms20.PrivilegeLevelEnum.PRIVILEGE_LEVEL_NONE)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine +

@@ -35,7 +35,7 @@ namespace RENRATO.DMS.ActionFramework
         //-----------------------------------------------
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
 
             DialogResult oDlgResult = this.moRestrict.ShowDialog(null);
             if (oDlgResult == DialogResult.OK)
@@ -52,7 +52,7 @@ namespace RENRATO.DMS.ActionFramework
                         {
                             bool bResult = this.moSDKWrapper.Restrict(oItem.EntityTypeCode, oItem.EntityItemID, oAce);
                             if (bResult == true)
-                                oResult = Result.OK;
+                                oResult = Result.Success;
                         }
                     }
                 }

@@ -27,7 +27,7 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
 
             //Prompt user for security label
             frmSetSecurityLabel oSetSecurityLabelDlg = new frmSetSecurityLabel(moMetaDataMgr, moSDKWrapper, meLabelType);
@@ -49,7 +49,7 @@ namespace RENRATO.DMS.ActionFramework
                             bool bResult = this.moSDKWrapper.UnSetSecurityLabel(oItem.EntityTypeCode, oItem.EntityItemID);
                             if (bResult == true)
                             {
-                                oResult = Result.OK;
+                                oResult = Result.Success;
                             }
                         }
                         else
@@ -57,7 +57,7 @@ namespace RENRATO.DMS.ActionFramework
                             bool bResult = this.moSDKWrapper.SetSecurityLabel(iLabelID, oItem.EntityTypeCode, oItem.EntityItemID);
                             if (bResult == true)
                             {
-                                oResult = Result.OK;
+                                oResult = Result.Success;
                             }
                         }
                     }

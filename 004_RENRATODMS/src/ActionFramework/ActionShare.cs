@@ -35,7 +35,7 @@ namespace RENRATO.DMS.ActionFramework
         //-----------------------------------------------
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
             // The dialog is filled from the selection in the constructor, so it reflects the items
             // as they were when the action was built.
             DialogResult oDlgResult = this.moShare.ShowDialog(null);
@@ -50,7 +50,7 @@ namespace RENRATO.DMS.ActionFramework
                         this.moSDKWrapper.RemoveAllShare(oItem.EntityTypeCode, oItem.EntityItemID);
                         // Set after the removal so that clearing all shares with no new ACEs still
                         // counts as success.
-                        oResult = Result.OK;
+                        oResult = Result.Success;
                         List<idms20.CAce> oAces = this.moShare.SelectedShareAces;
                         foreach (idms20.CAce oAce in oAces)
                         {
@@ -58,7 +58,7 @@ namespace RENRATO.DMS.ActionFramework
                                 oAce.SecurityPrincipal.PrincipalType, (idms20.PermissionEnum)oAce.PermissionBitMask);
                             if (iResult > 0)
                             {
-                                oResult = Result.OK;
+                                oResult = Result.Success;
                             }
                         }
                     }

@@ -153,7 +153,7 @@ namespace RENRATO.DMS.ActionFramework
             {
                 // Error code 4185 gets its own ownership message only outside the Web and WinXP
                 // editions.
-                if (Global.AppEdition == Editions.WebEdition || Global.AppEdition == Editions.WinXPEdition)
+                if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.Professional)
                 {
                     ErrorDisplay.ShowError(oExcep);
                 }

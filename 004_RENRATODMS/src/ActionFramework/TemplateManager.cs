@@ -235,7 +235,7 @@ namespace RENRATO.DMS.ActionFramework
 				// The single item view follows the item type of the current tab, so New and Edit
 				// open the editor that matches the tab.
 				msCurrentSIViewID = moMetaDataMgr.ItemTypeCollection[msCurrentItemTypeID].DefaultSIView;
-				moGridView.Load(msCurrentItemTypeID, string.Empty, oUIFilter, string.Empty, 0, LoadMode.Refresh);
+				moGridView.Load(msCurrentItemTypeID, string.Empty, oUIFilter, string.Empty, 0, LoadMode.ColumnAndData);
 				moGridView.SelectItem(0);
 			}
 		}
@@ -250,7 +250,7 @@ namespace RENRATO.DMS.ActionFramework
 			oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.Or;
 
 			// OR System templates
-			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.UINumberFieldType, UIConditionOperator.Equals);
+			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.Integer, UIConditionOperator.Equals);
 			oCondition.AddValue(0);
 			oUIFilter.ConditionExpression.Conditions.Add(oCondition);
 
@@ -258,12 +258,12 @@ namespace RENRATO.DMS.ActionFramework
 			oAndConditionExpression.LogicalOperator = UILogicalOperator.And;
 
 			// AND image templates
-			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.UINumberFieldType, UIConditionOperator.Equals);
+			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.Integer, UIConditionOperator.Equals);
 			oCondition.AddValue(idms20.StampTypeEnum.IMAGE);
 			oAndConditionExpression.Conditions.Add(oCondition);
 
 			// AND creator
-			oCondition = new UIFilterCondition("CreatorID", UIFieldTypes.UIReferenceFieldType, UIConditionOperator.T_SQL);
+			oCondition = new UIFilterCondition("CreatorID", UIFieldTypes.Lookup, UIConditionOperator.T_SQL);
 			// This condition is added without a value, so its T_SQL operator is the whole test.
 			oAndConditionExpression.Conditions.Add(oCondition);
 

@@ -68,7 +68,7 @@ namespace RENRATO.DMS.ActionFramework
             }
             catch (Exception ex)
             {
-                lanromexException ndocex = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.high);
+                lanromexException ndocex = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(ndocex);
             }
         }

@@ -22,17 +22,17 @@ namespace RENRATO.DMS.Globals
             // If ErrLevel matches none of the three levels, an empty message with the Information
             // icon is shown.
             string messageForMessageBox = "";
-            if (lanromexEx.ErrLevel == ErrorLevel.LOW)
+            if (lanromexEx.ErrLevel == ErrorLevel.Information)
             {
                 messageForMessageBox = lanromexEx.Message;
                 errorIcon = System.Windows.Forms.MessageBoxIcon.Information;
             }
-            else if (lanromexEx.ErrLevel == ErrorLevel.HIGH)
+            else if (lanromexEx.ErrLevel == ErrorLevel.Critical)
             {
                 messageForMessageBox = lanromexEx.Message;
                 errorIcon = System.Windows.Forms.MessageBoxIcon.Hand;
             }
-            else if (lanromexEx.ErrLevel == ErrorLevel.MEDIUM)
+            else if (lanromexEx.ErrLevel == ErrorLevel.PermissionDenied)
             {
                 // Only MEDIUM wraps the message in a standard lead-in and reason prefix; LOW and
                 // HIGH show it as is.
@@ -61,7 +61,7 @@ namespace RENRATO.DMS.Globals
                 detailsData.AppendLine(Global.APIVersion);
                 // The Browse edition shows no Edition line, but every edition shows the Registered
                 // to line.
-                if (Global.AppEdition != Editions.Browse)
+                if (Global.AppEdition != Editions.Professional)
                 {
                     detailsData.Append("Edition: ");
                     if (Global.RegInfo == null)

@@ -172,7 +172,7 @@ namespace RENRATO.DMS.SingleItemView
 
             // The sort key is "gRelatedDocList" in document mode and empty in version mode. The
             // filter must already have been built by Paint.
-            moDocListView.Load(moPrimaryItemTypeMetaData.ID, sSortFIeld, moUIFilter, String.Empty, 0, LoadMode.DisplayStyleChange);
+            moDocListView.Load(moPrimaryItemTypeMetaData.ID, sSortFIeld, moUIFilter, String.Empty, 0, LoadMode.ColumnAndData);
             // Selection goes back to the first row on every reload, including after each action
             // that refreshes.
             moDocListView.SelectItem(0);
@@ -202,12 +202,12 @@ namespace RENRATO.DMS.SingleItemView
             UIFilterCondition oUIFilterCondition = null;
 
             oUIFilterCondition = new UIFilterCondition("ParentDataEntityTypeCode",
-                UIFieldTypes.Number, UIConditionOperator.Equal);
+                UIFieldTypes.Integer, UIConditionOperator.Equal);
             oUIFilterCondition.AddNumericValue(piParentEntityTypeCode);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
             oUIFilterCondition = new UIFilterCondition("ParentDataEntityObjectID",
-                UIFieldTypes.Number, UIConditionOperator.Equal);
+                UIFieldTypes.Integer, UIConditionOperator.Equal);
             oUIFilterCondition.AddNumericValue(piParentEntityItemID);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
@@ -264,7 +264,7 @@ namespace RENRATO.DMS.SingleItemView
             }
             catch (Exception ex)
             {
-                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Error);
+                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(oErr);
             }
         }
@@ -406,7 +406,7 @@ namespace RENRATO.DMS.SingleItemView
             oNewDocProfile.Stack.EntityTypeCode = miParentEntityTypeCode;
             oNewDocProfile.Stack.EntityItemID = miParentEntityItemID;
 
-            ActionScanWindow oAction = new ActionScanWindow(moMetaDataMgr, moSDKWrapper, oNewDocProfile, true, ScanMode.NewDoc);
+            ActionScanWindow oAction = new ActionScanWindow(moMetaDataMgr, moSDKWrapper, oNewDocProfile, true, ScanMode.Normal);
             oAction.Execute();
 
             // The refresh depends on Desktop.RecentlyAddedDocuments, not on the result of the scan
@@ -456,17 +456,17 @@ namespace RENRATO.DMS.SingleItemView
 
         private void RemoveDocumentsFromStack(Boolean pbShiftPressed)
         {
-            DeleteDocumentAction eDeleteAction = DeleteDocumentAction.RemoveFromStack;
+            DeleteDocumentAction eDeleteAction = DeleteDocumentAction.UnlinkFromStack;
             // Holding Shift switches from RemoveFromStack to Remove. The key state is read by the
             // toolbar handler at click time.
             if (pbShiftPressed)
             {
-                eDeleteAction = DeleteDocumentAction.Remove;
+                eDeleteAction = DeleteDocumentAction.DeletePermanantly;
             }
 
             SelectedItems oSelected = moDocListView.GetSelectedItems();
             ActionDeleteDocumentFromStack oAction = new ActionDeleteDocumentFromStack(moSDKWrapper, oSelected, eDeleteAction);
-            if (oAction.Execute() == Result.OK)
+            if (oAction.Execute() == Result.Success)
                 Refresh();
 
         }
@@ -582,7 +582,7 @@ namespace RENRATO.DMS.SingleItemView
                 new RENRATO.DMS.ActionFramework.ActionScanAndAddVersion(moMetaDataMgr,
                 moSDKWrapper, miParentEntityItemID);
             RENRATO.DMS.Globals.Result eResult = oAction.Execute();
-            if (eResult == Result.OK)
+            if (eResult == Result.Success)
             {
                 Refresh();
 
@@ -612,7 +612,7 @@ namespace RENRATO.DMS.SingleItemView
             if (eResult == DialogResult.Yes)
             {
                 ActionDeleteVersion oAction = new ActionDeleteVersion(moSDKWrapper, oSelected);
-                if (oAction.Execute() == Result.OK)
+                if (oAction.Execute() == Result.Success)
                 {
                     Refresh();
                 }
@@ -624,7 +624,7 @@ namespace RENRATO.DMS.SingleItemView
             SelectedItems oSelected = moDocListView.GetSelectedItems();
             // Promotion needs the parent document ID as well as the selected versions.
             ActionPromoteVersion oAction = new ActionPromoteVersion(moSDKWrapper, miParentEntityItemID, oSelected);
-            if (oAction.Execute() == Result.OK)
+            if (oAction.Execute() == Result.Success)
             {
                 Refresh();
             }
@@ -642,7 +642,7 @@ namespace RENRATO.DMS.SingleItemView
             }
             catch (Exception ex)
             {
-                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Error);
+                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(oErr);
             }
         }
@@ -657,7 +657,7 @@ namespace RENRATO.DMS.SingleItemView
             }
             catch (Exception ex)
             {
-                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Error);
+                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(oErr);
             }
         }
@@ -679,7 +679,7 @@ namespace RENRATO.DMS.SingleItemView
             }
             catch (Exception ex)
             {
-                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Error);
+                lanromexException oErr = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(oErr);
             }
         }
@@ -740,12 +740,12 @@ namespace RENRATO.DMS.SingleItemView
             UIFilterCondition oUIFilterCondition = null;
 
             oUIFilterCondition = new UIFilterCondition("DocumentID",
-                UIFieldTypes.Number, UIConditionOperator.Equal);
+                UIFieldTypes.Integer, UIConditionOperator.Equal);
             oUIFilterCondition.AddNumericValue(piParentEntityItemID);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
             oUIFilterCondition = new UIFilterCondition("FileMajorVersion",
-                UIFieldTypes.Number, UIConditionOperator.Greater);
+                UIFieldTypes.Integer, UIConditionOperator.Greater);
             oUIFilterCondition.AddNumericValue(0);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 

@@ -183,7 +183,7 @@ namespace RENRATO.DMS.SingleItemView
 			//Add entity type condition
 			condition = new UIFilterCondition(
 					"EntityTypeCode",
-					UIFieldTypes.Number,
+					UIFieldTypes.Integer,
 					UIConditionOperator.Equal);
 			// Entity type and item ID always restrict the log to the one record passed to Paint.
 			condition.AddNumericValue(miEntityTypeCode);
@@ -193,7 +193,7 @@ namespace RENRATO.DMS.SingleItemView
 			//Add entity item identifier condition
 			condition = new UIFilterCondition(
 					"EntityObjectID",
-					UIFieldTypes.Number,
+					UIFieldTypes.Integer,
 					UIConditionOperator.Equal);
 			condition.AddNumericValue(miItemID);
 			moCurrentFilter.ConditionExpression.Conditions.Add(condition);
@@ -213,7 +213,7 @@ namespace RENRATO.DMS.SingleItemView
 			}
 
 			//Reload grid
-			moGridView.Load("itDBEventLog", "", moCurrentFilter, "", 0, LoadMode.Both);
+			moGridView.Load("itDBEventLog", "", moCurrentFilter, "", 0, LoadMode.ColumnAndData);
 		}
 
 		private void ExportEventLog()

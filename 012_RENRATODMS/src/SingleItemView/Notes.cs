@@ -95,11 +95,11 @@ namespace RENRATO.DMS.SingleItemView
             loFilter.EnityTypeCode = Convert.ToInt32(EntityTypeCodeEnum.edocNoteTypeID);;
             UIFilterCondition loCondition = null;
 
-            loCondition = new UIFilterCondition("EntityTypeCode", UIFieldTypes.IntegerType, UIFilterFramework.UIConditionOperator.EqualTo);
+            loCondition = new UIFilterCondition("EntityTypeCode", UIFieldTypes.Integer, UIFilterFramework.UIConditionOperator.EqualTo);
             loCondition.AddNumericValue(miEntityTypeCode);
             loFilter.ConditionExpression.Conditions.Add(loCondition);
 
-            loCondition = new UIFilterCondition("EntityObjectID", UIFieldTypes.IntegerType, UIFilterFramework.UIConditionOperator.EqualTo);
+            loCondition = new UIFilterCondition("EntityObjectID", UIFieldTypes.Integer, UIFilterFramework.UIConditionOperator.EqualTo);
             loCondition.AddNumericValue(piEntityItemID);
             loFilter.ConditionExpression.Conditions.Add(loCondition);
 
@@ -110,7 +110,7 @@ namespace RENRATO.DMS.SingleItemView
         {
             // The filter is built from the stored miEntityItemID, not the piEntityItemID argument.
             // Paint keeps both equal.
-            loGridView.Load("itNotes", string.Empty, GetUIFilterForEntity(miEntityTypeCode, miEntityItemID), string.Empty, 0, LoadMode.ByPage);
+            loGridView.Load("itNotes", string.Empty, GetUIFilterForEntity(miEntityTypeCode, miEntityItemID), string.Empty, 0, LoadMode.ColumnAndData);
             // Selects the first note after each load, so edit and delete act on it by default.
             loGridView.SelectItem(0);
         }

@@ -42,7 +42,7 @@ namespace RENRATO.DMS.ObserverFramework
 
 		public Observer(MetaDataManager poMetaDataMgr, SDKWrapper poSDKWrapper)
 		{
-			Global.AppState = AppState.NotLoggedIn;
+			Global.AppState = AppState.None;
 			mbUserLoggedIn = false;
 			mbDBOpened = false;
 
@@ -289,7 +289,7 @@ namespace RENRATO.DMS.ObserverFramework
 			// flag is cleared earlier so that a second call returns at the guard above.
 			moMetaDataMgr.UnloadUserSystemSettings();
 
-			Global.AppState = AppState.NotLoggedIn;
+			Global.AppState = AppState.None;
 
 			moSingleItemViewController.Unload();
 			moMultiItemViewController.Clear();
@@ -308,7 +308,7 @@ namespace RENRATO.DMS.ObserverFramework
 			{
 				ActionConfirm loConfirmAction = new ActionConfirm(StringRes.ConfirmCloseDB, ActionConfirmButtons.YesNo);
 
-				if (loConfirmAction.Execute() == Result.Failed)
+				if (loConfirmAction.Execute() == Result.Failure)
 				{
 					return false;
 				}
@@ -326,7 +326,7 @@ namespace RENRATO.DMS.ObserverFramework
 
 				// Adds the DatabaseOpened flag on top of LoggedIn. DoCloseDB resets the state to
 				// LoggedIn only, which clears this flag.
-				Global.AppState = Global.AppState | AppState.DatabaseOpened;
+				Global.AppState = Global.AppState | AppState.DBOpened;
 
 				Desktop.MainForm.Text = Global.AppName + " - " + moSDKWrapper.DB.DBConnector.DBName;
 
@@ -430,7 +430,7 @@ namespace RENRATO.DMS.ObserverFramework
 		{
 			SelectedItems loSelectedItems = null;
 
-			if (Global.AppEdition == Editions.ERM || Global.AppEdition == Editions.Extended)
+			if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 			{
 				loSelectedItems = moMultiItemViewController.GetSelectedItems();
 			}
@@ -576,7 +576,7 @@ namespace RENRATO.DMS.ObserverFramework
 				loDestProfile.Tags = moNavigationController.SelectedNavigationNode.NodeCaption;
 			}
 
-			ActionScanWindow loAction = new ActionScanWindow(moMetaDataMgr, moSDKWrapper, loDestProfile, true, ScanMode.SingleScan);
+			ActionScanWindow loAction = new ActionScanWindow(moMetaDataMgr, moSDKWrapper, loDestProfile, true, ScanMode.Single);
 			loAction.Execute();
 		}
 
@@ -584,7 +584,7 @@ namespace RENRATO.DMS.ObserverFramework
 		{
 			DestinationProfile loDestProfile = new DestinationProfile(moSDKWrapper, string.Empty);
 
-			ActionScanWindow loAction = new ActionScanWindow(moMetaDataMgr, moSDKWrapper, loDestProfile, true, ScanMode.BatchScan);
+			ActionScanWindow loAction = new ActionScanWindow(moMetaDataMgr, moSDKWrapper, loDestProfile, true, ScanMode.Batch);
 			loAction.Execute();
 		}
 
@@ -626,10 +626,10 @@ namespace RENRATO.DMS.ObserverFramework
 			//Handling of default action for Event Log icon
 			if (lsContentItemType == "itSystemEventLog" || lsContentItemType == "itDBEventLog")
 			{
-				EntitySchemaType loEntitySchemaType = EntitySchemaType.etstSystem;
+				EntitySchemaType loEntitySchemaType = EntitySchemaType.System;
 				if (lsContentItemType == "itDBEventLog")
 				{
-					loEntitySchemaType = EntitySchemaType.etstDatabase;
+					loEntitySchemaType = EntitySchemaType.UserDefined;
 				}
 
 				ActionConfigureAuditEvents loAction = new ActionConfigureAuditEvents(moSDKWrapper, loEntitySchemaType);
@@ -770,7 +770,7 @@ namespace RENRATO.DMS.ObserverFramework
 
 		private bool DoPasswordPolicy()
 		{
-			ActionPasswordPolicy loAction = new ActionPasswordPolicy(PasswordPolicyType.SystemLevel);
+			ActionPasswordPolicy loAction = new ActionPasswordPolicy(PasswordPolicyType.PasswordAge);
 
 			if (loAction.Execute() == Result.Success)
 			{
@@ -840,7 +840,7 @@ namespace RENRATO.DMS.ObserverFramework
 			lsRelatedEntityTypeID = moNavigationController.SelectedRelatedItemTypeID;
 			liRelatedEntityItemID = moNavigationController.SelectedRelatedItemID;
 
-			moMultiItemViewController.Paint(lsContentItemTypeID, poUIFilter, lsRelatedEntityTypeID, liRelatedEntityItemID, LoadMode.QuickViewDefault);
+			moMultiItemViewController.Paint(lsContentItemTypeID, poUIFilter, lsRelatedEntityTypeID, liRelatedEntityItemID, LoadMode.ColumnAndData);
 
 			moMultiItemViewController.Show();
 
@@ -1109,7 +1109,7 @@ namespace RENRATO.DMS.ObserverFramework
 			}
 			catch (System.Exception ex)
 			{
-				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.UserInformation);
+				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Information);
 				ErrorDisplay.ShowError(loException);
 			}
 		}
@@ -1182,9 +1182,9 @@ namespace RENRATO.DMS.ObserverFramework
 		private void DoEditItem(bool pbUseSelectDialog)
 		{
 			SelectedItems loSelectedItems = moMultiItemViewController.GetSelectedItems();
-			Result loOpResult = Result.Failed;
+			Result loOpResult = Result.Failure;
 
-			if (Global.AppEdition == Editions.ERM || Global.AppEdition == Editions.Extended)
+			if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 			{
 				ActionCheckoutDocument loOpAction = new ActionCheckoutDocument(moMetaDataMgr, moSDKWrapper, loSelectedItems, false, false);
 				loOpResult = loOpAction.Execute();
@@ -1200,7 +1200,7 @@ namespace RENRATO.DMS.ObserverFramework
 				{
 					string lsCheckoutFilePath = string.Empty;
 
-					if (Global.AppEdition == Editions.ERM || Global.AppEdition == Editions.Extended)
+					if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 					{
 						if (moMetaDataMgr.UserCheckedoutFileList.ContainsKey(loEntityItem.EntityItemID))
 						{
@@ -1296,26 +1296,26 @@ namespace RENRATO.DMS.ObserverFramework
 					// "niAllDocuments" node gives search results, a folder gives that folder, a
 					// tag gives that tag, and anything else gives the current filter results. The
 					// order matters because Shift overrides the node.
-					DeleteDocumentAction loDocumentAction = DeleteDocumentAction.FilterResult;
+					DeleteDocumentAction loDocumentAction = DeleteDocumentAction.DeletePermanantly;
 					object loFilter = null;
 
 					if (pbShiftPressed)
 					{
-						loDocumentAction = DeleteDocumentAction.SearchResult;
+						loDocumentAction = DeleteDocumentAction.DeletePermanantly;
 					}
 					else if (this.moNavigationController.SelectedNavigationNode.ID == "niAllDocuments")
 					{
-						loDocumentAction = DeleteDocumentAction.SearchResult;
+						loDocumentAction = DeleteDocumentAction.DeletePermanantly;
 					}
 					else if (this.moNavigationController.SelectedNavigationNode.ItemTypeID == "itFolder")
 					{
 						loFilter = System.Convert.ToInt32(this.moNavigationController.SelectedNavigationNode.ID);
-						loDocumentAction = DeleteDocumentAction.FolderResult;
+						loDocumentAction = DeleteDocumentAction.UnlinkFromFolder;
 					}
 					else if (this.moNavigationController.SelectedNavigationNode.ItemTypeID == "itTag")
 					{
 						loFilter = System.Convert.ToString(this.moNavigationController.SelectedNavigationNode.NodeCaption);
-						loDocumentAction = DeleteDocumentAction.TagResult;
+						loDocumentAction = DeleteDocumentAction.UnlinkFromTag;
 					}
 
 					ActionDeleteDocument loDocumentDelAction = new ActionDeleteDocument(moSDKWrapper, loSelectedItems, loDocumentAction, loFilter);
@@ -1333,11 +1333,11 @@ namespace RENRATO.DMS.ObserverFramework
 
 					if (pbShiftPressed)
 					{
-						loSimilarDocAction = DeleteDocumentAction.SearchResult;
+						loSimilarDocAction = DeleteDocumentAction.DeletePermanantly;
 					}
 					else
 					{
-						loSimilarDocAction = DeleteDocumentAction.SimilarDocs;
+						loSimilarDocAction = DeleteDocumentAction.UnlinkFromDocumentType;
 					}
 
 					ActionDeleteDocument loSimilarDocsAction = new ActionDeleteDocument(moSDKWrapper, loSelectedItems, loSimilarDocAction, null);
@@ -1371,10 +1371,10 @@ namespace RENRATO.DMS.ObserverFramework
 					break;
 				case "itSystemEventLog":
 				case "itDBEventLog":
-					EntitySchemaType loEntitySchemaType = EntitySchemaType.etstSystem;
+					EntitySchemaType loEntitySchemaType = EntitySchemaType.System;
 					if (lsContentItemTypeID == "itDBEventLog")
 					{
-						loEntitySchemaType = EntitySchemaType.etstDatabase;
+						loEntitySchemaType = EntitySchemaType.UserDefined;
 					}
 
 					loSelectedItems = moMultiItemViewController.GetSelectedItems();
@@ -1461,7 +1461,7 @@ namespace RENRATO.DMS.ObserverFramework
 				}
 				catch (System.Exception ex)
 				{
-					lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.UserInformation);
+					lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Information);
 					ErrorDisplay.ShowError(loException);
 				}
 			}
@@ -1667,7 +1667,7 @@ namespace RENRATO.DMS.ObserverFramework
 			}
 			catch (System.Exception ex)
 			{
-				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.UserInformation);
+				lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Information);
 				ErrorDisplay.ShowError(loException);
 			}
 		}
@@ -2187,7 +2187,7 @@ namespace RENRATO.DMS.ObserverFramework
 					return;
 				}
 			}
-			else if (loAppState == AppState.DatabaseOpened)
+			else if (loAppState == AppState.DBOpened)
 			{
 				if (this.mbDBOpened == false)
 				{
@@ -2203,7 +2203,7 @@ namespace RENRATO.DMS.ObserverFramework
 
 			NavigationNode loNavNode = e.SelectedNavigationNode;
 
-			if (loNavNode.NodeType != NavigationItemNodeType.Category)
+			if (loNavNode.NodeType != NavigationItemNodeType.Dumb)
 			{
 				if (loNavNode.ContentItemTypeID == "itNone")
 				{
@@ -2221,7 +2221,7 @@ namespace RENRATO.DMS.ObserverFramework
 		{
 			NavigationNode loNavNode = e.SelectedNavigationNode;
 
-			if (loNavNode.NodeType == NavigationItemNodeType.Category)
+			if (loNavNode.NodeType == NavigationItemNodeType.Dumb)
 			{
 				return;
 			}
