@@ -270,6 +270,68 @@ namespace Infragistics.Win
         }
     }
 
+    /// <summary>
+    /// Keeps a control showing an appearance: colours, font (over the control's own font, which may be set
+    /// before or after) and whatever else the owner applies in its callback (alignment, image).
+    /// </summary>
+    public sealed class AppearanceBinding
+    {
+        private readonly Control moControl;
+        private readonly Action<Appearance> moApplyMore;
+        private Appearance moAppearance;
+        private Font moBaseFont;
+        private bool mbApplying;
+
+        public AppearanceBinding(Control poControl, Action<Appearance> poApplyMore)
+        {
+            moControl = poControl;
+            moApplyMore = poApplyMore;
+            moControl.FontChanged += Control_FontChanged;
+        }
+
+        public Appearance Appearance
+        {
+            get
+            {
+                if (moAppearance == null) Appearance = new Appearance();
+                return moAppearance;
+            }
+            set
+            {
+                if (moAppearance != null) moAppearance.Changed -= Appearance_Changed;
+                moAppearance = value;
+                if (moAppearance != null) moAppearance.Changed += Appearance_Changed;
+                Apply();
+            }
+        }
+
+        private void Appearance_Changed(object sender, EventArgs e) { Apply(); }
+
+        private void Control_FontChanged(object sender, EventArgs e)
+        {
+            if (mbApplying) return;
+            moBaseFont = moControl.Font;
+            if (moAppearance != null && !moAppearance.FontData.IsEmpty) Apply();
+        }
+
+        public void Apply()
+        {
+            if (moAppearance == null || mbApplying) return;
+            mbApplying = true;
+            try
+            {
+                if (!moAppearance.BackColor.IsEmpty) moControl.BackColor = moAppearance.BackColor;
+                if (!moAppearance.ForeColor.IsEmpty) moControl.ForeColor = moAppearance.ForeColor;
+                if (!moAppearance.FontData.IsEmpty) moControl.Font = moAppearance.FontData.ToFont(moBaseFont ?? moControl.Font);
+                if (moApplyMore != null) moApplyMore(moAppearance);
+            }
+            finally
+            {
+                mbApplying = false;
+            }
+        }
+    }
+
     #endregion
 
     #region Value lists
