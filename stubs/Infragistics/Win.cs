@@ -414,19 +414,22 @@ namespace Infragistics.Win
             if (poItem != null && poItem.ValueList == moOwner) poItem.ValueList = null;
         }
 
-        public ValueListItem Add(ValueListItem poItem)
+        /// <summary>Adds the item and gives its index.</summary>
+        public int Add(ValueListItem poItem)
         {
             moItems.Add(Attach(poItem));
             Raise();
-            return poItem;
+            return moItems.Count - 1;
         }
 
         public ValueListItem Add(object poDataValue, string psDisplayText)
         {
-            return Add(new ValueListItem(poDataValue, psDisplayText));
+            ValueListItem loItem = new ValueListItem(poDataValue, psDisplayText);
+            Add(loItem);
+            return loItem;
         }
 
-        public ValueListItem Add(object poDataValue)
+        public int Add(object poDataValue)
         {
             ValueListItem loItem = poDataValue as ValueListItem;
             return Add(loItem ?? new ValueListItem(poDataValue));
@@ -486,7 +489,7 @@ namespace Infragistics.Win
         object IList.this[int piIndex] { get { return moItems[piIndex]; } set { this[piIndex] = (ValueListItem)value; } }
         bool IList.IsReadOnly { get { return false; } }
         bool IList.IsFixedSize { get { return false; } }
-        int IList.Add(object po) { Add(po); return moItems.Count - 1; }
+        int IList.Add(object po) { return Add(po); }
         bool IList.Contains(object po) { return moItems.Contains(po as ValueListItem); }
         int IList.IndexOf(object po) { return moItems.IndexOf(po as ValueListItem); }
         void IList.Insert(int piIndex, object po) { Insert(piIndex, po as ValueListItem ?? new ValueListItem(po)); }
