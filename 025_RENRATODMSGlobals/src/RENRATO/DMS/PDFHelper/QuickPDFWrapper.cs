@@ -34,6 +34,12 @@ namespace RENRATO.DMS.PDFHelper
             : base(info, context) { }
     }
 
+    [Serializable]
+    public class PageOutOfRangeException : Exception
+    {
+        public PageOutOfRangeException(string message) : base(message) { }
+    }
+
     /// <summary>
     /// Holds one loaded document at a time; a page count of -1 and an empty file name mean nothing
     /// is loaded. Call LoadFile before the page, render and image members.
