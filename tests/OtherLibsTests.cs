@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Text;
+using ICSharpCode.SharpZipLib.Zip;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SDK;
+using WODCRYPTCOMLib;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    public class OtherLibsTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "otherlibs-" + Guid.NewGuid().ToString("N"));
+
+        public OtherLibsTests() { Directory.CreateDirectory(msFolder); }
+
+        public void Dispose() { Directory.Delete(msFolder, true); }
+
+        private static byte[] Decrypt(byte[] paCipher, CryptoTypes peType, string psKey)
+        {
+            wodCryptCom loCrypt = new wodCryptCom { Mode = CryptoModes.modeCBC, InitVector = "ivseed01", Type = peType, SecretKey = psKey };
+            MemBlob loIn = new MemBlob();
+            MemBlob loOut = new MemBlob();
+            loIn.Write(paCipher);
+            loCrypt.Decrypt(loIn, loOut);
+            return (byte[])loOut.ToArray();
+        }
+
+        private static byte[] Body(byte[] paFile, string psSignature, int piVersion)
+        {
+            Assert.Equal(psSignature, Encoding.ASCII.GetString(paFile, 0, 4));
+            Assert.Equal(piVersion, BitConverter.ToInt32(paFile, 4));
+            byte[] laBody = new byte[paFile.Length - 8];
+            Array.Copy(paFile, 8, laBody, 0, laBody.Length);
+            return laBody;
+        }
+
+        [Fact]
+        public void MultiUserConfigFileDecryptsBackToTheSameBytes()
+        {
+            string lsFile = Path.Combine(msFolder, "multi-user.gdx");
+            string lsData = "dbtype=1\r\ndblocation=" + msFolder + "\r\ndbname=data.db\r\n";
+
+            new WodcryptWrapper().EncryptMultiUserConfig(lsFile, lsData);
+
+            byte[] laBody = Body(File.ReadAllBytes(lsFile), "SL%%", 101);
+            Assert.NotEqual(Encoding.UTF8.GetBytes(lsData), laBody);
+            Assert.Equal(Encoding.UTF8.GetBytes(lsData), Decrypt(laBody, CryptoTypes.symetricBlowfish, "DEFAULT_KEY_PHRASE_PLACEHOLDER_0000000000".Substring(0, 16)));
+        }
+
+        [Fact]
+        public void EvalKeyFileIsCast256UnderItsOwnHeader()
+        {
+            string lsFile = Path.Combine(msFolder, "eval.key");
+
+            new WodcryptWrapper().SaveKeyTextToEvalFile(lsFile, "key text");
+
+            byte[] laBody = Body(File.ReadAllBytes(lsFile), "TV%%", 101);
+            Assert.Equal(16, laBody.Length);
+            Assert.Equal("key text", Encoding.UTF8.GetString(Decrypt(laBody, CryptoTypes.symetricCast256, "EVAL_KEY_PHRASE_PLACEHOLDER_000000000000".Substring(0, 32))));
+        }
+
+        [Fact]
+        public void EncryptIntoAMissingFolderThrowsTheSdkException()
+        {
+            string lsFile = Path.Combine(msFolder, "no-such-folder", "multi-user.gdx");
+
+            lanromexException loErr = Assert.Throws<lanromexException>(() => new WodcryptWrapper().EncryptMultiUserConfig(lsFile, "x"));
+            Assert.IsType<DirectoryNotFoundException>(loErr.InnerException);
+        }
+
+        [Fact]
+        public void UnzipExtractsOnlyTheEntriesMatchingTheFilter()
+        {
+            string lsZip = Path.Combine(msFolder, "in.zip");
+            using (ZipOutputStream loZip = new ZipOutputStream(File.Create(lsZip)))
+            {
+                foreach (string lsName in new[] { "a.txt", "b.xml" })
+                {
+                    loZip.PutNextEntry(new ZipEntry(lsName));
+                    byte[] laData = Encoding.ASCII.GetBytes("content of " + lsName);
+                    loZip.Write(laData, 0, laData.Length);
+                }
+            }
+            string lsOut = Path.Combine(msFolder, "out");
+
+            Assert.True(new ZipUnzipWrapper().UnzipFile(lsZip, "b.xml", lsOut));
+
+            Assert.Equal("content of b.xml", File.ReadAllText(Path.Combine(lsOut, "b.xml")));
+            Assert.False(File.Exists(Path.Combine(lsOut, "a.txt")));
+        }
+
+        [Fact]
+        public void UnzipOfABrokenArchiveThrowsAPlainExceptionAroundTheZipError()
+        {
+            string lsZip = Path.Combine(msFolder, "broken.zip");
+            File.WriteAllBytes(lsZip, Encoding.ASCII.GetBytes("PK\u0003\u0004 not really a zip"));
+
+            Exception loErr = Assert.ThrowsAny<Exception>(() => new ZipUnzipWrapper().UnzipFile(lsZip, "", Path.Combine(msFolder, "out")));
+            Assert.Equal(typeof(Exception), loErr.GetType());
+            Assert.IsAssignableFrom<ZipException>(loErr.InnerException);
+        }
+    }
+}
