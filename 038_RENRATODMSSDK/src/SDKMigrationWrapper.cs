@@ -1094,7 +1094,7 @@ namespace RENRATO.DMS.SDK
             // Every converted condition uses the variant data type, whatever the source attribute
             // type is.
             loDbCondition.AttributeDataType = DataTypeGroupEnum.DB_DATA_TYPE_GROUP_VARIANT;
-            loDbCondition.Operator = poCondition.Operator;
+            loDbCondition.Operator = (DbConditionOperatorEnum)poCondition.Operator;
             loDbCondition.Value = poCondition.Value;
 
             return loDbCondition;

@@ -25,12 +25,13 @@ namespace mrg
         DB_DATA_TYPE_GROUP_VARIANT = 3
     }
 
+    /// <summary>Numbered as the engine's ConditionOperatorEnum (idms20), which SDKMigrationWrapper casts to this.</summary>
     public enum DbConditionOperatorEnum
     {
         DB_COND_OPERATOR_EQUAL_TO = 1,
         DB_COND_OPERATOR_NOT_EQUAL_TO = 2,
-        DB_COND_OPERATOR_GREATER_THAN_OR_EQUAL_TO = 3,
-        DB_COND_OPERATOR_IN = 4
+        DB_COND_OPERATOR_GREATER_THAN_OR_EQUAL_TO = 6,
+        DB_COND_OPERATOR_IN = 22
     }
 
     public enum DbLogicalOperatorEnum
