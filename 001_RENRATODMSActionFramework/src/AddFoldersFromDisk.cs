@@ -237,7 +237,7 @@ namespace RENRATO.DMS.ActionFramework
 			}
 			catch (Exception e)
 			{
-				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Severe);
+				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(oError);
 				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
 			}
@@ -333,12 +333,12 @@ namespace RENRATO.DMS.ActionFramework
 					idms20.VirtualFolderAttributeEnum secAttributes = 0;
 					// Only IC and Suite editions create folders with security and content-security
 					// attributes and receive labels.
-					if (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite)
+					if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 					{
 						secAttributes = idms20.VirtualFolderAttributeEnum.vaNewChildFoldersInheritSecurity | idms20.VirtualFolderAttributeEnum.vaOverrideSecurityOfNewLinkedEntity;
 					}
 					iVirtualFolderID = moSDKWrapper.AddVirtualFolder(piParentVirtualFolderID, sFolderName, isPublic, secAttributes);
-					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite))
+					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite))
 					{
 						if(pbParentIsPublicFolder)
                         {

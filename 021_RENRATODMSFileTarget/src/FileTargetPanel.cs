@@ -282,7 +282,7 @@ namespace RENRATO.DMS.FileTarget
 
             // In these editions the group title reads "Assign", to match what is left visible in
             // those editions.
-            if ((Global.AppEdition == Editions.CabinetBrowser) || (Global.AppEdition == Editions.UniversalLookup))
+            if ((Global.AppEdition == Editions.Professional) || (Global.AppEdition == Editions.Professional))
             {
                 mfrmTargetPanel.uebSecurity.Groups["ShareAssignRestrict"].Text = "Assign";
             }
@@ -403,7 +403,7 @@ namespace RENRATO.DMS.FileTarget
             ValueListItem item;
             // If the stored type is no longer in the filtered list, FindByDataValue returns null
             // and the previous selection stays.
-            if (moDestinationProfile.DocumentType != Constants.DTYPE_NONE)
+            if (moDestinationProfile.DocumentType != Global.InvalidObjectID)
             {
                 item = mfrmTargetPanel.ucmbDocumentTypes.Items.ValueList.FindByDataValue(moDestinationProfile.DocumentType);
                 if (item != null)
@@ -739,7 +739,7 @@ namespace RENRATO.DMS.FileTarget
             UltraComboEditor combo = (UltraComboEditor)sender;
             if (combo.SelectedIndex == -1)
             {
-                moDestinationProfile.DocumentType = Constants.DTYPE_NONE;
+                moDestinationProfile.DocumentType = Global.InvalidObjectID;
                 return;
             }
 

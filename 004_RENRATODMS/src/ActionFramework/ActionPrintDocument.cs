@@ -86,7 +86,7 @@ namespace RENRATO.DMS.ActionFramework
         //---------------------------------------
         public Result Execute()
         {
-            Result oResult = Result.Failed;
+            Result oResult = Result.Failure;
             if (this.moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(idms20.PrivilegeGroupEnum.pPrint).AccessLevel == idms20.PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine +
