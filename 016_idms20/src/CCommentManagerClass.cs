@@ -21,6 +21,8 @@ namespace idms20
         public virtual extern CComment Retrive([In] int plCommentID);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
         public virtual extern int Save([In, MarshalAs(UnmanagedType.Interface)] CComment poComment);
+        [DispId(1610809600)]
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

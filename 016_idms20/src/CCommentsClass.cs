@@ -73,6 +73,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Init([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IPersistContext poPersistContext, [In] dmsHelper.DependencyTypeEnum peDependencyType, [In, Optional, DefaultParameterValue(-1)] int plReferenceID, [In, Optional, DefaultParameterValue(false)] bool CacheObject, [In, MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

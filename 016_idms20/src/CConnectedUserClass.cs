@@ -21,6 +21,18 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern LicenseTypeEnum AllotedLicenseType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern AppTypeEnum AppType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern object LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern string MachineName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern string OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern DateTime SessionStartedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

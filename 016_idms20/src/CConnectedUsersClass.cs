@@ -55,6 +55,8 @@ namespace idms20
         public virtual extern int Skip([In] int plSkipItemCount);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -26,6 +26,10 @@ namespace idms20
         extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern decimal Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

@@ -99,6 +99,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RetriveBlob([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+        [DispId(1610809600)]
+        public virtual extern object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -50,6 +50,8 @@ namespace idms20
         public virtual extern CElement RetriveEnumElement([In] int plElementID);
         [DispId(0x6003000f), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int SaveEnumElement([In, MarshalAs(UnmanagedType.Interface)] CElement poElement);
+        [DispId(1610809600)]
+        public virtual extern CDBEntityList Entities { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

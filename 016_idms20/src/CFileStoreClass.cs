@@ -85,6 +85,22 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern int AutoCreateDirectoryThreshold { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern AutoCreateDirectoryTypeMaskEnum AutoCreateDirectoryTypeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern bool AutoCreateSubDirectories { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern object[] FileStoreName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern bool IsDefaultFileStore { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809605)]
+        public virtual extern bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern string StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -48,6 +48,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610809355)]
         public virtual extern int SaveFileStore([In, MarshalAs(UnmanagedType.Interface)] CFileStore poFilestore);
+        [DispId(1610809600)]
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

@@ -75,6 +75,8 @@ namespace idms20
         public virtual extern dmsHelper.IQuery get_Filter();
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

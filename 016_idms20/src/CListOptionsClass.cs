@@ -65,6 +65,8 @@ namespace idms20
         public virtual extern int Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Skip([In] int plSkipItemCount);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

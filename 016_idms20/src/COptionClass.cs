@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace idms20;
 
 #if !IDMS20_ENGINE
@@ -67,5 +69,9 @@ public partial class COptionClass : _COption, COption, dmsHelper.IPersist
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Validate();
+    [DispId(1610809600)]
+    public virtual extern string ListLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    [DispId(1610809601)]
+    public virtual extern int ListValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
 #endif

@@ -37,6 +37,16 @@ namespace idms20
         public virtual extern bool SubscriptionExpired();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6009002a)]
         public virtual extern bool IsRegisteredCopy();
+        [DispId(1610809600)]
+        public virtual extern string EditionTitle { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern int FullAccessUserCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string LicenceTo { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern DateTime SubscriptionEndDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern int ViewOnlyUserCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

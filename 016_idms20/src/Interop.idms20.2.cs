@@ -260,12 +260,24 @@ namespace idms20 {
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
     
     [Guid("805EBF08-D0AF-48B4-9C9F-F4074522F2CD")]
     [TypeLibType(((short)2))]
     public interface _CCacheItem {
+        [DispId(1610809600)]
+        string ItemID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        string ItemKey { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        string ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        string ItemValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
 #if !IDMS20_ENGINE
@@ -333,6 +345,16 @@ namespace idms20 {
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string ItemID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern string ItemKey { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern string ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern string ItemValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
     
@@ -569,6 +591,14 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [Guid("5B27ABFE-8FD8-4241-B812-14B196258437")]
     public interface _CGroup {
+        [DispId(1610809600)]
+        object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
 #if !IDMS20_ENGINE
@@ -577,6 +607,14 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [ComImport()]
     public class CGroupClass : _CGroup, CGroup {
+        [DispId(1610809600)]
+        public virtual extern object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
     
@@ -671,6 +709,10 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [Guid("3EC13523-FBF2-4504-AB1F-9AFE0720A3A8")]
     public interface _COption {
+        [DispId(1610809600)]
+        string ListLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        int ListValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
 #if !IDMS20_ENGINE
@@ -802,6 +844,8 @@ namespace idms20 {
     [Guid("693930C0-B44E-4A6E-94F5-8C2AAF9E669E")]
     [TypeLibType(((short)2))]
     public interface _CPrivilege {
+        [DispId(1610809600)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     [TypeLibType(((short)2))]
@@ -835,6 +879,16 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [Guid("70181F5F-D60B-47CB-A97A-FAA8E4F7AE8C")]
     public interface _CRole {
+        [DispId(1610809600)]
+        DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
 #if !IDMS20_ENGINE

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -105,6 +106,8 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+     [DispId(1610809600)]
+     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 #endif
 
@@ -174,6 +177,24 @@ namespace idms20
 		extern string _IEntity.EntityIDName { get; }
 		extern int _IEntity.EntityTypeCode { get; }
 		extern string _IEntity.EntityTypeName { get; }
+     [DispId(1610809600)]
+     public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809601)]
+     public virtual extern object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809602)]
+     public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809603)]
+     public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809604)]
+     public virtual extern object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809605)]
+     public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809606)]
+     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809607)]
+     public virtual extern string StampLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809608)]
+     public virtual extern StampTypeEnum StampType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -251,6 +272,8 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+     [DispId(1610809600)]
+     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 #endif
 
@@ -282,6 +305,10 @@ namespace idms20
 		extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
 		extern bool _IFieldValue.IsNullValue { get; }
 		extern string _IFieldValue.SchemaName { get; }
+     [DispId(1610809600)]
+     public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809601)]
+     public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -346,6 +373,10 @@ namespace idms20
 		extern string _IEntity.EntityIDName { get; }
 		extern int _IEntity.EntityTypeCode { get; }
 		extern string _IEntity.EntityTypeName { get; }
+     [DispId(1610809600)]
+     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809601)]
+     public virtual extern string TagName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -487,6 +518,8 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+     [DispId(1610809600)]
+     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 #endif
 }

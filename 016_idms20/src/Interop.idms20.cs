@@ -1,3 +1,6 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 #pragma warning disable 1591
 
 namespace idms20
@@ -109,6 +112,8 @@ namespace idms20
         // Properties
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -212,6 +217,14 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern bool IsAudited { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -450,6 +463,18 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -527,6 +552,8 @@ namespace idms20
         // Properties
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 namespace idms20
 {
     using System;
@@ -73,6 +74,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [DispId(-4), TypeLibFunc(0x40)]
         new IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport()]
@@ -125,6 +128,8 @@ namespace idms20
         CElement RetriveEnumElement([In] int plElementID);
         [DispId(0x6003000F)]
         int SaveEnumElement([In, MarshalAs(UnmanagedType.Interface)] CElement poElement);
+        [DispId(1610809600)]
+        CDBEntityList Entities { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport()]
@@ -182,6 +187,22 @@ namespace idms20
         bool Index([In, MarshalAs(UnmanagedType.Interface)] CDB poDB);
         [DispId(0x60030021)]
         bool Encrypt([In, MarshalAs(UnmanagedType.Interface)] CDB poDB, [In, MarshalAs(UnmanagedType.Interface)] CEncryption poEncryptionCertificate);
+        [DispId(1610809600)]
+        string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        DateTime CreatedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        CFile File { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        int MajorVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        int MinorVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>
@@ -192,7 +213,7 @@ namespace idms20
     [TypeLibType((short)4304)]
     [DefaultMember("Item")]
     [Guid("BE320E9C-2820-415D-A778-07762CCF1F32")]
-    public interface IDbEntityList : IEnumerable
+    public interface _CDBEntityList : IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60030005)]
@@ -215,6 +236,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [DispId(-4)]
         new IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport()]
@@ -257,7 +280,7 @@ namespace idms20
     /// </summary>
     [ComImport()]
     [TypeLibType((short)4304), DefaultMember("Item"), Guid("A0DB577C-B457-491C-8D3A-E87F6A8751AC")]
-    public interface IDbConnectorCollection : IEnumerable
+    public interface _CDBConnectors : IEnumerable
     {
         [DispId(0x60030003)]
         bool Exist([In, MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
@@ -267,6 +290,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [TypeLibFunc(0x40), DispId(-4)]
         new IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport()]

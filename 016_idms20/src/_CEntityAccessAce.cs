@@ -18,5 +18,11 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809360)]
         void BindToTarget([MarshalAs(UnmanagedType.Interface)][In] _IEntity poTarget);
+        [DispId(1610809600)]
+        AceTypeEnum AceTypeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        CAce PrincipalAccess { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

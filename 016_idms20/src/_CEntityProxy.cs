@@ -20,5 +20,13 @@ namespace idms20 {
         [DispId(1610809356)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _IEntity GetEntity([In] [MarshalAs(UnmanagedType.Interface)] _IDB poDB);
+        [DispId(1610809600)]
+        int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        string EntityIDName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        string EntityTypeCodeName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -19,5 +19,11 @@ namespace idms20 {
         [DispId(1610809357)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _ISecurityPrincipal GetPrincipal([In()] [MarshalAs(UnmanagedType.Interface)] CMasterDB poMasterDB);
+        [DispId(1610809600)]
+        int ID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        SecurityPrincipalTypeEnum PrincipalType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -17,5 +17,9 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809359)]
         bool LinkEntity([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poEntity);
+        [DispId(1610809600)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string TagName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -71,6 +71,8 @@ namespace idms20
         extern void _IEntityIterator.Reset();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void _IEntityIterator.Skip([In] int plSkipCount);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -43,6 +43,8 @@ namespace idms20
         /// </summary>
         [DispId(0x60090003), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool DeleteQuery([In, MarshalAs(UnmanagedType.Interface)] _IEntity poQueryList, [In, MarshalAs(UnmanagedType.BStr)] string psReason);
+        [DispId(1610809600)]
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

@@ -558,6 +558,14 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809350)]
         bool HasPermission([In()] PermissionEnum pePermission);
+        [DispId(1610809600)]
+        int PermissionBitMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        PermissionEnum ResetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        _ISecurityPrincipal SecurityPrincipal { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        PermissionEnum SetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("67E4A0E5-6B65-4D07-AEE7-167E7FB40CA4")]
@@ -571,6 +579,28 @@ namespace idms20 {
                     [In()]
                     [MarshalAs(UnmanagedType.Interface)]
                     _IEntity poDocImage);
+        [DispId(1610809600)]
+        AnnotationTypeEnum AnnotationType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809608)]
+        CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809609)]
+        string Text { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809610)]
+        int Zorder { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("94DB5587-7A26-4315-9EA2-0C0500A0CFE5")]
@@ -691,6 +721,8 @@ namespace idms20 {
             "ustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a" +
             "3a")]
         new System.Collections.IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     [GuidAttribute("D2B76565-B396-47FA-8FA6-ABF871F9B46B")]
@@ -909,6 +941,18 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809369)]
         void SetEventResult([In] EventResultEnum peEventResult);
+        [DispId(1610809600)]
+        object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     [TypeLibType((short)4304)]
     [ComImport]
@@ -940,5 +984,7 @@ namespace idms20 {
             "shalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d" +
             "50a3a")]
         new IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

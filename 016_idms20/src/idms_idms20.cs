@@ -1,3 +1,4 @@
+using System;
 namespace idms20
 {
     using System.Collections;
@@ -77,6 +78,8 @@ namespace idms20
         extern int IVBEnumerable.Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern int IVBEnumerable.Skip([In, MarshalAs(UnmanagedType.I4)] int plSkipItemCount);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -134,6 +137,12 @@ namespace idms20
         public virtual extern ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        [DispId(1610809600)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string PrimaryEntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string RelatedEntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -385,6 +394,16 @@ namespace idms20
         extern int _ISecurityPrincipal.ID { get; }
         extern string _ISecurityPrincipal.Name { get; }
         extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
+        [DispId(1610809600)]
+        public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -58,6 +58,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern string TicketID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -75,6 +77,10 @@ namespace idms20
         extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 
@@ -98,6 +104,10 @@ namespace idms20
         public virtual extern void Deserialize([MarshalAs(UnmanagedType.Interface), Out, In] ref dmsHelper.IArguments poArgument);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -150,6 +160,24 @@ namespace idms20
         extern int _ISecurityPrincipal.ID { get; }
         extern string _ISecurityPrincipal.Name { get; }
         extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
+        [DispId(1610809600)]
+        public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern int EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern object Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern ISecurityPrincipal PrimaryGroup { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809608)]
+        public virtual extern CRoles Roles { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -295,6 +323,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern PrivilegeLevelEnum AccessLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -213,6 +213,8 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F4080AA0-3BAA-4BF1-A03F-01DB483454C1")]
@@ -291,6 +293,14 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809360)]
         void BindToEntity([In, MarshalAs(UnmanagedType.Interface)] _IEntity poEntity);
+        [DispId(1610809600)]
+        string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        object CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("B643FEC6-E485-4F8D-AF12-D4FE6E30410C")]
@@ -309,6 +319,8 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CComment Retrive([In] int plCommentID);
+        [DispId(1610809600)]
+        object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, DefaultMember("Item"), Guid("CFEF5880-26D9-4FD3-BE14-DEC0C18B190E"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
@@ -324,6 +336,8 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, DefaultMember("Item"), Guid("B6B2CD2C-6D4B-4260-8988-09138918605D"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
@@ -353,6 +367,8 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9F58EF95-0FCA-4A56-98A1-38DF9F522E90"), DefaultMember("Item")]
@@ -368,6 +384,8 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F4A39ACF-C74F-4E22-AF8F-70DFAE18FB0C")]
@@ -413,6 +431,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809377)]
         int IsEventAudited([In, MarshalAs(UnmanagedType.BStr)] string psEventCode);
+        [DispId(1610809600)]
+        object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("2B871221-816D-4466-A5D9-9FB65284106C"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]
@@ -437,5 +457,41 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809397)]
         void ResetUserName();
+        [DispId(1610809600)]
+        DBAuthenticationModeEnum AuthenticationMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        int DBAttributeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        string DBLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        string DBName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809605)]
+        DBTypeEnum DBType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809606)]
+        string DBVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809608)]
+        string DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809609)]
+        bool InteractiveLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809610)]
+        bool IsAssociated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809611)]
+        bool IsPasswordSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809612)]
+        NetworkProtocolEnum NetworkProtocol { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809613)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809614)]
+        string Password { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809615)]
+        string Port { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809616)]
+        DBAttributeMaskEnum SetDBAttributeBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809617)]
+        string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }
