@@ -24,6 +24,12 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern string AbsoluteFilePath { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string FileName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern long FileSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -203,6 +203,8 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809600)]
+        int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>

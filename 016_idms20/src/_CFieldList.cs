@@ -70,5 +70,7 @@ namespace idms20 {
         _IField GetAttributeByKey([In] [MarshalAs(UnmanagedType.BStr)] string psKey, [In] [MarshalAs(UnmanagedType.BStr)] string psValue);
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        IField PrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

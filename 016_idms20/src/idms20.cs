@@ -95,6 +95,8 @@ namespace idms20
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         public virtual extern string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809600)]
+        public virtual extern int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 

@@ -381,6 +381,12 @@ namespace idms20
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4C84F872-E5E4-42C6-8849-25F96E021A0E")]
     public interface _CFile
     {
+        [DispId(1610809600)]
+        string AbsoluteFilePath { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string FileName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        long FileSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4228C6A3-CC8C-49A5-9729-C4923E8F988D")]

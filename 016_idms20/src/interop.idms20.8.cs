@@ -93,6 +93,8 @@ namespace idms20
         public virtual extern int Skip([In] int plSkipItemCount);
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        public virtual extern IField PrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
