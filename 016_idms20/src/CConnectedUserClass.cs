@@ -26,7 +26,7 @@ namespace idms20
         [DispId(1610809601)]
         public virtual extern AppTypeEnum AppType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        public virtual extern object LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CUser LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
         public virtual extern string MachineName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]

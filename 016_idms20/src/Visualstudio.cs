@@ -192,7 +192,7 @@ namespace idms20
         [DispId(1610809601)]
         DateTime CreatedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
         CFile File { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809604)]

@@ -30,7 +30,7 @@ namespace idms20
         [DispId(1610809602)]
         public virtual extern string EntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809603)]
-        public virtual extern object Join { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CJoinExpressions Join { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
         public virtual extern int MaxRows { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809605)]

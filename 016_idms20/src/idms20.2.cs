@@ -588,11 +588,11 @@ namespace idms20 {
         [DispId(1610809603)]
         CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
-        object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809605)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809606)]
-        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809608)]

@@ -33,7 +33,7 @@ namespace idms20
         public virtual extern string FileType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        public virtual extern object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
         public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -182,7 +182,7 @@ namespace idms20
         public virtual extern CDocumentList LinkedDocuments { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        public virtual extern object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
         public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }

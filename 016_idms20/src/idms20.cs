@@ -84,7 +84,7 @@ namespace idms20
         [DispId(1610809601)]
         public virtual extern DateTime CreatedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        public virtual extern object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
         public virtual extern CFile File { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809604)]

@@ -41,7 +41,7 @@ namespace idms20
         AppTypeEnum AppType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        object LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CUser LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
         string MachineName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -95,10 +95,10 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -107,7 +107,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809351)]
-        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("60CAE191-DEBC-4F08-ABE4-761DAC9B2036")]
@@ -544,7 +544,7 @@ namespace idms20
         string FileType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1062,7 +1062,7 @@ namespace idms20
         string EntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809348)]
-        object Join { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CJoinExpressions Join { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         int MaxRows { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1078,13 +1078,13 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809345)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
         int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1093,7 +1093,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809350)]
-        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809351)]
         CQuery Query { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1212,7 +1212,7 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809345)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
         CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1221,7 +1221,7 @@ namespace idms20
         bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809348)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1497,7 +1497,7 @@ namespace idms20
         CDocumentList LinkedDocuments { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }

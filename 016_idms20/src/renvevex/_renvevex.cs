@@ -574,11 +574,11 @@ namespace idms20
         [DispId(1610809603)]
         public virtual extern CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
-        public virtual extern object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809605)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809606)]
-        public virtual extern object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         public virtual extern int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809608)]
