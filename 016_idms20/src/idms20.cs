@@ -226,7 +226,7 @@ namespace idms20
         extern DateTime _IDocument.CreatedDate { get; }
         extern CUser _IDocument.Creator { get; }
         extern CDocImage _IDocument.CurrentVersion { get; }
-        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEntityProxy _IDocument.DataEntity { get; }
         extern CEnumValue _IDocument.DocumentState { get; }
         extern string _IDocument.DocumentTitle { get; }
         extern CEnumValue _IDocument.DocumentTypeCode { get; }
@@ -298,7 +298,7 @@ namespace idms20
         extern DateTime _IDocument.CreatedDate { get; }
         extern CUser _IDocument.Creator { get; }
         extern CDocImage _IDocument.CurrentVersion { get; }
-        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEntityProxy _IDocument.DataEntity { get; }
         extern CEnumValue _IDocument.DocumentState { get; }
         extern string _IDocument.DocumentTitle { get; }
         extern CEnumValue _IDocument.DocumentTypeCode { get; }

@@ -172,7 +172,7 @@ namespace idms20
 
         CTags Tags { get; }
 
-        _IEntity DataEntity { get; }
+        CEntityProxy DataEntity { get; }
 
         int Position { get; }
 

@@ -110,7 +110,7 @@ namespace RENRATO.DMS.SDK
                         loSDKSmallTextField.IsPrimaryNameKey = poUIFieldInfo.IsPrimaryField;
 
                         // Set the loSDKField value to the object of loSDKSmallTextField
-                        loFieldAttr = loSDKSmallTextField;
+                        loFieldAttr = (idms20.IField)loSDKSmallTextField;
 
                         break;
 
@@ -142,7 +142,7 @@ namespace RENRATO.DMS.SDK
                         loSDKLargeTextField.IsRecommended = poUIFieldInfo.ValueRecommended;
 
                         // Set the loSDKField value to the object of loSDKLargeTextField for Largetext
-                        loFieldAttr = loSDKLargeTextField;
+                        loFieldAttr = (idms20.IField)loSDKLargeTextField;
                         break;
 
                     // Email, Phone and FixedText are stored as small text fields. They only get a
@@ -170,7 +170,7 @@ namespace RENRATO.DMS.SDK
                         loSDKSmallTextField.IsUnique = !poUIFieldInfo.AllowDuplicates;
 
                         // Set the loSDKField value to the object of loSDKSmallTextField
-                        loFieldAttr = loSDKSmallTextField;
+                        loFieldAttr = (idms20.IField)loSDKSmallTextField;
 
                         break;
 
@@ -197,7 +197,7 @@ namespace RENRATO.DMS.SDK
                         loSDKSmallTextField.IsUnique = !poUIFieldInfo.AllowDuplicates;
 
                         // Set the loSDKField value to the object of loSDKSmallTextField
-                        loFieldAttr = loSDKSmallTextField;
+                        loFieldAttr = (idms20.IField)loSDKSmallTextField;
 
                         break;
 
@@ -224,7 +224,7 @@ namespace RENRATO.DMS.SDK
                         loSDKSmallTextField.IsUnique = !poUIFieldInfo.AllowDuplicates;
 
                         // Set the loSDKField value to the object of loSDKSmallTextField
-                        loFieldAttr = loSDKSmallTextField;
+                        loFieldAttr = (idms20.IField)loSDKSmallTextField;
 
                         break;
 
@@ -302,7 +302,7 @@ namespace RENRATO.DMS.SDK
                         loSDKIntegerField.IsUnique = !poUIFieldInfo.AllowDuplicates;
 
                         // Set the loSDKField value to the object of loSDKIntegerField for Integer field
-                        loFieldAttr = loSDKIntegerField;
+                        loFieldAttr = (idms20.IField)loSDKIntegerField;
 
                         break;
 
@@ -342,7 +342,7 @@ namespace RENRATO.DMS.SDK
                         // every save.
                         loSDKDoubleField.PrecisionValue = poUIFieldInfo.DecimalPlaces;
                         // Set the loSDKField value to the object of loSDKDoubleField for Decimal field
-                        loFieldAttr = loSDKDoubleField;
+                        loFieldAttr = (idms20.IField)loSDKDoubleField;
 
                         break;
 
@@ -381,7 +381,7 @@ namespace RENRATO.DMS.SDK
                         loSDKCurrencyField.IsUnique = !poUIFieldInfo.AllowDuplicates;
                         
                         // Set the loSDKField value to the object of loSDKCurrencyField for Currency field
-                        loFieldAttr = loSDKCurrencyField;
+                        loFieldAttr = (idms20.IField)loSDKCurrencyField;
 
                         break;
 
@@ -434,7 +434,7 @@ namespace RENRATO.DMS.SDK
                         loSDKDateField.IsRecommended = poUIFieldInfo.ValueRecommended;
                        
                         // Set the loSDKField value to the object of loSDKDateField for Date field
-                        loFieldAttr = loSDKDateField;
+                        loFieldAttr = (idms20.IField)loSDKDateField;
 
                         break;
 
@@ -486,7 +486,7 @@ namespace RENRATO.DMS.SDK
                         loSDKTimeField.IsRequired = poUIFieldInfo.ValueRequired;
                         loSDKTimeField.IsRecommended = poUIFieldInfo.ValueRecommended;
                         // Set the loSDKField value to the object of loSDKTimeField for Time field
-                        loFieldAttr = loSDKTimeField;
+                        loFieldAttr = (idms20.IField)loSDKTimeField;
 
                         break;
 
@@ -538,7 +538,7 @@ namespace RENRATO.DMS.SDK
                         loSDKDateTimeField.IsRecommended = poUIFieldInfo.ValueRecommended;
 
                         // Set the loSDKField value to the object of loSDKDateTimeField for DateTime field
-                        loFieldAttr = loSDKDateTimeField;
+                        loFieldAttr = (idms20.IField)loSDKDateTimeField;
 
                         break;
 
@@ -558,7 +558,7 @@ namespace RENRATO.DMS.SDK
                             loSDKYesNoField.ResetDefaultValue();
 
                         // Set the loSDKField lo YesNo field
-                        loFieldAttr = loSDKYesNoField;
+                        loFieldAttr = (idms20.IField)loSDKYesNoField;
 
                         break;
 

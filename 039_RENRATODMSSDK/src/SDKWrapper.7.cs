@@ -121,7 +121,7 @@ namespace RENRATO.DMS.SDK
                 CSecurityObjectProxy securityPrincipal = CreateSecurityPrincipal(piPrincipalID, pePrincipalType);
                 // The share ACE joins the entity, the principal and the requested permission, with
                 // its type fixed to a security object share.
-                CEntityAccessAce entityAccessAce = CreateCEntityAccessAce(AceTypeEnum.atShare, entityProxy, securityPrincipal, pePermissionEnum);
+                CEntityAccessAce entityAccessAce = CreateCEntityAccessAce(AceTypeEnum.atShare, (IEntity)entityProxy, (ISecurityPrincipal)securityPrincipal, pePermissionEnum);
 
                 // Share returns the key of the new ACE. iResult stays 0 when a COM error occurs,
                 // which callers read as failure.
@@ -935,7 +935,7 @@ namespace RENRATO.DMS.SDK
 
                 CEncryptionList oCEncryptionList = null;
 
-                oCEncryptionList = oCEncMgr.BulkRetriveEncryptionDetails(poQuery);
+                oCEncryptionList = oCEncMgr.BulkRetriveEncryptionDetails((IQuery)poQuery);
 
                 return oCEncryptionList;
             }
@@ -1054,7 +1054,7 @@ namespace RENRATO.DMS.SDK
 
                 oEncMgr = new CEncryptionManager();
                 oEncMgr.DB = moDB;
-                bRet = oEncMgr.DeleteEncryption(oEntityProxy);
+                bRet = oEncMgr.DeleteEncryption((IEntity)oEntityProxy);
 
                 return bRet;
             }

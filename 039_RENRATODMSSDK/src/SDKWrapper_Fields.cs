@@ -347,7 +347,7 @@ namespace RENRATO.DMS.SDK
                         // Every field type built here is made searchable, whatever the UI settings
                         // say.
                         loFieldTypeSmallText.IsSearchable = true;
-                        loRetVal = loFieldTypeSmallText;
+                        loRetVal = (IField)loFieldTypeSmallText;
                         break;
 
                     case UIFieldTypes.Memo:
@@ -386,7 +386,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeLargeText.IsSearchable = true;
                         loFieldTypeLargeText.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldTypeLargeText.IsRecommended = poUIFieldInfo.ValueRecommended;
-                        loRetVal = loFieldTypeLargeText;
+                        loRetVal = (IField)loFieldTypeLargeText;
                         break;
                     #endregion
                     case UIFieldTypes.uiFieldTypePhoneNumber:
@@ -410,7 +410,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeSmallText.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeSmallText.IsUnique = !poUIFieldInfo.AllowDuplicates;
                         loFieldTypeSmallText.IsSearchable = true;
-                        loRetVal = loFieldTypeSmallText;
+                        loRetVal = (IField)loFieldTypeSmallText;
                         break;
 
                     case UIFieldTypes.Url:
@@ -431,7 +431,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeSmallText.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeSmallText.IsUnique = !poUIFieldInfo.AllowDuplicates;
                         loFieldTypeSmallText.IsSearchable = true;
-                        loRetVal = loFieldTypeSmallText;
+                        loRetVal = (IField)loFieldTypeSmallText;
                         break;
                     case UIFieldTypes.Integer:
                         loFieldTypeInteger = new CFieldInteger();
@@ -483,7 +483,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeInteger.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeInteger.IsUnique = !poUIFieldInfo.AllowDuplicates;
                         loFieldTypeInteger.IsSearchable = true;
-                        loRetVal = loFieldTypeInteger;
+                        loRetVal = (IField)loFieldTypeInteger;
                         break;
                     case UIFieldTypes.Decimal:
                         loFieldTypeDouble = new CFieldDouble();
@@ -521,7 +521,7 @@ namespace RENRATO.DMS.SDK
                         // precision.
                         loFieldTypeDouble.PrecisionValue = poUIFieldInfo.DecimalPlaces;
                         loFieldTypeDouble.IsSearchable = true;
-                        loRetVal = loFieldTypeDouble;
+                        loRetVal = (IField)loFieldTypeDouble;
                         break;
                     case UIFieldTypes.Currency:
                         loFieldTypeCurrency = new CFieldCurrency();
@@ -559,7 +559,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeCurrency.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeCurrency.IsUnique = !poUIFieldInfo.AllowDuplicates;
                         loFieldTypeCurrency.IsSearchable = true;
-                        loRetVal = loFieldTypeCurrency;
+                        loRetVal = (IField)loFieldTypeCurrency;
                         break;
                     case UIFieldTypes.Date:
                         loFieldTypeDate = new CFieldDate();
@@ -604,7 +604,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeDate.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldTypeDate.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeDate.IsSearchable = true;
-                        loRetVal = loFieldTypeDate;
+                        loRetVal = (IField)loFieldTypeDate;
                         break;
                     case UIFieldTypes.Time:
                         loFieldTypeTime = new CFieldTime();
@@ -653,7 +653,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeTime.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldTypeTime.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeTime.IsSearchable = true;
-                        loRetVal = loFieldTypeTime;
+                        loRetVal = (IField)loFieldTypeTime;
                         break;
                     case UIFieldTypes.DateTime:
                         loFieldTypeDateTime = new CFieldDateTime();
@@ -696,7 +696,7 @@ namespace RENRATO.DMS.SDK
                         loFieldTypeDateTime.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldTypeDateTime.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldTypeDateTime.IsSearchable = true;
-                        loRetVal = loFieldTypeDateTime;
+                        loRetVal = (IField)loFieldTypeDateTime;
                         break;
                     // The yes/no field sets no IsRequired, IsUnique, Min or Max. Only the default
                     // and the recommended flag come from the UI.
@@ -718,7 +718,7 @@ namespace RENRATO.DMS.SDK
                         }
                         loFieldYesNo.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldYesNo.IsSearchable = true;
-                        loRetVal = loFieldYesNo;
+                        loRetVal = (IField)loFieldYesNo;
                         break;
                     // Single and multi select share one build path and differ only in
                     // AllowMultiSelect. Neither the default value nor the options are set here;
@@ -735,7 +735,7 @@ namespace RENRATO.DMS.SDK
                         loFieldPickList.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldPickList.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldPickList.IsSearchable = true;
-                        loRetVal = loFieldPickList;
+                        loRetVal = (IField)loFieldPickList;
                         break;
                     case UIFieldTypes.Lookup:
                         loFieldLookup = new CFieldLookup();
@@ -749,7 +749,7 @@ namespace RENRATO.DMS.SDK
                         loFieldLookup.IsRequired = poUIFieldInfo.ValueRequired;
                         loFieldLookup.IsRecommended = poUIFieldInfo.ValueRecommended;
                         loFieldLookup.IsSearchable = true;
-                        loRetVal = loFieldLookup;
+                        loRetVal = (IField)loFieldLookup;
                         break;
                 }
                 return loRetVal;
