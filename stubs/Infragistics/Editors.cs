@@ -236,6 +236,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected EditorControlBase(Control poInner, bool pbAddInner)
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moInner = poInner;
             moInner.Dock = DockStyle.Fill;
             moButtonsLeft = new EditorButtonsCollection(this, DockStyle.Left);
@@ -619,6 +620,11 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>A check box.</summary>
     public class UltraCheckEditor : CheckBox
     {
+        public UltraCheckEditor()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         private Appearance moAppearance;
         private GlyphStyle moGlyphStyle;
         private DefaultableBoolean moUseFlatMode;
@@ -660,13 +666,14 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly ValueList moValueList = new ValueList();
         private readonly List<RadioButton> moButtons = new List<RadioButton>();
         private Appearance moAppearance;
-        private int miCheckedIndex = -1;
+        private int miCheckedIndex = -1, miPendingIndex = -1;
         private int miItemSpacingVertical, miItemSpacingHorizontal, miTextIndentation;
         private Point moItemOrigin = Point.Empty;
         private bool mbSyncing;
 
         public UltraOptionSet()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moValueList.ValueListItems.ListChanged += delegate { RebuildButtons(); };
         }
 
@@ -710,7 +717,10 @@ namespace Infragistics.Win.UltraWinEditors
             get { return miCheckedIndex; }
             set
             {
-                if (value < -1 || value >= moButtons.Count) throw new ArgumentOutOfRangeException("value");
+                if (value < -1) throw new ArgumentOutOfRangeException("value");
+                // Designer code sets the index before it adds the items: it is applied when they come.
+                if (value >= moButtons.Count) { miPendingIndex = value; return; }
+                miPendingIndex = -1;
                 SetChecked(value);
             }
         }
@@ -770,9 +780,13 @@ namespace Infragistics.Win.UltraWinEditors
             ResumeLayout(false);
             LayoutButtons();
             int liIndex = loChecked == null ? -1 : Items.IndexOf(loChecked);
+            if (miPendingIndex >= 0 && miPendingIndex < moButtons.Count)
+            {
+                liIndex = miPendingIndex;
+                miPendingIndex = -1;
+            }
             if (liIndex != miCheckedIndex)
             {
-                miCheckedIndex = -2;
                 SetChecked(liIndex);
             }
             else

@@ -50,6 +50,7 @@ namespace Infragistics.Win.FormattedLinkLabel
 
         public UltraFormattedLinkLabel()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moBinding = new AppearanceBinding(this, ApplyMore);
             base.LinkClicked += Base_LinkClicked;
         }

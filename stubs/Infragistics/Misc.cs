@@ -34,6 +34,7 @@ namespace Infragistics.Win.Misc
 
         public UltraLabel()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moBinding = new AppearanceBinding(this, ApplyMore);
         }
 
@@ -92,6 +93,7 @@ namespace Infragistics.Win.Misc
 
         public UltraButton()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moBinding = new AppearanceBinding(this, ApplyMore);
         }
 
@@ -143,6 +145,7 @@ namespace Infragistics.Win.Misc
 
         public UltraGroupBox()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moBinding = new AppearanceBinding(this, null);
         }
 

@@ -260,11 +260,14 @@ namespace Infragistics.Win
             return 2;
         }
 
-        /// <summary>Puts the colours and font of this appearance on a control (unset ones are left alone).</summary>
+        /// <summary>
+        /// Puts the colours and font of this appearance on a control (unset ones are left alone). A see-through
+        /// back colour is left to the owner, since most WinForms controls refuse one.
+        /// </summary>
         public void ApplyTo(Control poControl)
         {
             if (poControl == null) return;
-            if (!moBackColor.IsEmpty) poControl.BackColor = moBackColor;
+            if (!moBackColor.IsEmpty && moBackColor.A == 255) poControl.BackColor = moBackColor;
             if (!moForeColor.IsEmpty) poControl.ForeColor = moForeColor;
             if (!moFontData.IsEmpty) poControl.Font = moFontData.ToFont(poControl.Parent != null ? poControl.Parent.Font : poControl.Font);
         }
