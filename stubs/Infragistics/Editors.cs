@@ -88,9 +88,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void Appearance_Changed(object sender, EventArgs e) { Refresh(); }
 
-        /// <summary>The editor this button is on.</summary>
-        public EditorControlBase Editor { get { return moOwner; } }
-
         internal virtual string ButtonText { get { return "..."; } }
 
         /// <summary>Brings the WinForms button in line with the settings.</summary>
@@ -131,7 +128,6 @@ namespace Infragistics.Win.UltraWinEditors
         private ToolStripDropDown moDropDown;
 
         public DropDownEditorButton() { }
-        public DropDownEditorButton(string psKey) : base(psKey) { }
 
         /// <summary>The control shown in the drop-down.</summary>
         public Control Control { get; set; }
@@ -201,18 +197,6 @@ namespace Infragistics.Win.UltraWinEditors
             moList.Add(poButton);
             moOwner.AttachButton(poButton, moSide);
             return moList.Count - 1;
-        }
-
-        public EditorButton Add(string psKey)
-        {
-            EditorButton loButton = new EditorButton(psKey);
-            Add(loButton);
-            return loButton;
-        }
-
-        public bool Exists(string psKey)
-        {
-            return moList.Exists(b => string.Equals(b.Key, psKey, StringComparison.OrdinalIgnoreCase));
         }
 
         public IEnumerator<EditorButtonBase> GetEnumerator() { return moList.GetEnumerator(); }
@@ -442,7 +426,8 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 CancelEventArgs loArgs = new CancelEventArgs();
                 BeforeDropDown?.Invoke(this, loArgs);
-                if (loArgs.Cancel || ReadOnly) moCombo.DroppedDown = false;
+                if (loArgs.Cancel || ReadOnly) { moCombo.DroppedDown = false; return; }
+                if (miDropDownListWidth < 0) moCombo.DropDownWidth = Math.Max(Width, WidestItem() + SystemInformation.VerticalScrollBarWidth + 4);
             };
             moCombo.DropDownClosed += delegate(object s, EventArgs e) { AfterCloseUp?.Invoke(this, e); };
             moCombo.KeyPress += delegate(object s, KeyPressEventArgs e) { if (ReadOnly) e.Handled = true; };
@@ -455,8 +440,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         /// <summary>The items (a view of the editor's value list).</summary>
         public ItemsCollection Items { get { return moValueList.ValueListItems; } }
-
-        public ValueList ValueList { get { return moValueList; } }
 
         /// <summary>Puts the value list's items into the combo box, keeping the selected item where it remains.</summary>
         private void Items_ListChanged(object sender, EventArgs e)
@@ -497,27 +480,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { moCombo.SelectedIndex = value == null ? -1 : moCombo.Items.IndexOf(value); }
         }
 
-        /// <summary>The selected item's data value, or the typed text when no item is selected.</summary>
-        public object Value
-        {
-            get
-            {
-                ValueListItem loItem = SelectedItem;
-                if (loItem != null) return loItem.DataValue;
-                return moCombo.Text.Length == 0 ? null : moCombo.Text;
-            }
-            set
-            {
-                ValueListItem loItem = moValueList.FindByDataValue(value);
-                if (loItem != null) SelectedItem = loItem;
-                else
-                {
-                    moCombo.SelectedIndex = -1;
-                    if (moCombo.DropDownStyle != ComboBoxStyle.DropDownList) moCombo.Text = value == null ? string.Empty : value.ToString();
-                }
-            }
-        }
-
         public override string Text
         {
             get { return moCombo.Text; }
@@ -540,7 +502,17 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>Width of the list; 0 or less keeps the editor's width.</summary>
+        private int WidestItem()
+        {
+            int liWidest = 0;
+            foreach (ValueListItem loItem in moValueList.ValueListItems)
+            {
+                liWidest = Math.Max(liWidest, TextRenderer.MeasureText(loItem.DisplayText, moCombo.Font).Width);
+            }
+            return liWidest;
+        }
+
+        /// <summary>Width of the list: 0 keeps the editor's width, -1 fits the widest item.</summary>
         public int DropDownListWidth
         {
             get { return miDropDownListWidth; }
@@ -729,13 +701,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get { return miCheckedIndex < 0 ? null : Items[miCheckedIndex]; }
             set { SetChecked(value == null ? -1 : Items.IndexOf(value)); }
-        }
-
-        /// <summary>The checked item's data value, or null.</summary>
-        public object Value
-        {
-            get { ValueListItem loItem = CheckedItem; return loItem == null ? null : loItem.DataValue; }
-            set { ValueListItem loItem = moValueList.FindByDataValue(value); SetChecked(loItem == null ? -1 : Items.IndexOf(loItem)); }
         }
 
         private void SetChecked(int piIndex)

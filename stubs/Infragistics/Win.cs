@@ -89,7 +89,6 @@ namespace Infragistics.Win
 
         public int Value { get { return miValue; } }
         public bool IsDefault { get { return !mbIsSet; } }
-        public static DefaultableInteger Default { get { return new DefaultableInteger(); } }
     }
 
     #endregion
@@ -99,7 +98,7 @@ namespace Infragistics.Win
     /// <summary>Font settings of an appearance; unset members keep the owner's font.</summary>
     public class FontData
     {
-        private DefaultableBoolean moBold, moItalic, moUnderline, moStrikeout;
+        private DefaultableBoolean moBold, moItalic, moUnderline;
         private string msName;
         private float mfSizeInPoints;
 
@@ -110,12 +109,10 @@ namespace Infragistics.Win
         public DefaultableBoolean Bold { get { return moBold; } set { moBold = value; Raise(); } }
         public DefaultableBoolean Italic { get { return moItalic; } set { moItalic = value; Raise(); } }
         public DefaultableBoolean Underline { get { return moUnderline; } set { moUnderline = value; Raise(); } }
-        public DefaultableBoolean Strikeout { get { return moStrikeout; } set { moStrikeout = value; Raise(); } }
         public string Name { get { return msName; } set { msName = value; Raise(); } }
         public float SizeInPoints { get { return mfSizeInPoints; } set { mfSizeInPoints = value; Raise(); } }
 
         public string BoldAsString { get { return moBold.ToString(); } set { Bold = ParseDefaultable(value); } }
-        public string ItalicAsString { get { return moItalic.ToString(); } set { Italic = ParseDefaultable(value); } }
         public string UnderlineAsString { get { return moUnderline.ToString(); } set { Underline = ParseDefaultable(value); } }
 
         internal static DefaultableBoolean ParseDefaultable(string ps)
@@ -130,7 +127,7 @@ namespace Infragistics.Win
             get
             {
                 return moBold == DefaultableBoolean.Default && moItalic == DefaultableBoolean.Default
-                    && moUnderline == DefaultableBoolean.Default && moStrikeout == DefaultableBoolean.Default
+                    && moUnderline == DefaultableBoolean.Default
                     && string.IsNullOrEmpty(msName) && mfSizeInPoints <= 0f;
             }
         }
@@ -144,7 +141,6 @@ namespace Infragistics.Win
             loStyle = Apply(loStyle, FontStyle.Bold, moBold);
             loStyle = Apply(loStyle, FontStyle.Italic, moItalic);
             loStyle = Apply(loStyle, FontStyle.Underline, moUnderline);
-            loStyle = Apply(loStyle, FontStyle.Strikeout, moStrikeout);
             string lsName = string.IsNullOrEmpty(msName) ? poBase.FontFamily.Name : msName;
             float lfSize = mfSizeInPoints > 0f ? mfSizeInPoints : poBase.SizeInPoints;
             return new Font(lsName, lfSize, loStyle, GraphicsUnit.Point);
@@ -165,7 +161,7 @@ namespace Infragistics.Win
     public class Appearance
     {
         private Color moBackColor = Color.Empty, moBackColor2 = Color.Empty, moBackColorDisabled = Color.Empty;
-        private Color moForeColor = Color.Empty, moForeColorDisabled = Color.Empty, moBorderColor = Color.Empty;
+        private Color moForeColor = Color.Empty, moBorderColor = Color.Empty;
         private object moImage;
         private HAlign moTextHAlign, moImageHAlign;
         private VAlign moTextVAlign, moImageVAlign;
@@ -176,19 +172,15 @@ namespace Infragistics.Win
             moFontData.Changed += delegate { Raise(); };
         }
 
-        public Appearance(string psKey) : this() { Key = psKey; }
-
         /// <summary>Raised when any setting changes.</summary>
         public event EventHandler Changed;
 
         private void Raise() { Changed?.Invoke(this, EventArgs.Empty); }
 
-        public string Key { get; set; }
         public Color BackColor { get { return moBackColor; } set { moBackColor = value; Raise(); } }
         public Color BackColor2 { get { return moBackColor2; } set { moBackColor2 = value; Raise(); } }
         public Color BackColorDisabled { get { return moBackColorDisabled; } set { moBackColorDisabled = value; Raise(); } }
         public Color ForeColor { get { return moForeColor; } set { moForeColor = value; Raise(); } }
-        public Color ForeColorDisabled { get { return moForeColorDisabled; } set { moForeColorDisabled = value; Raise(); } }
         public Color BorderColor { get { return moBorderColor; } set { moBorderColor = value; Raise(); } }
         public GradientStyle BackGradientStyle { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }
@@ -373,8 +365,6 @@ namespace Infragistics.Win
 
         public bool HasAppearance { get { return moAppearance != null; } }
 
-        public object Tag { get; set; }
-
         /// <summary>The list that holds this item, if any.</summary>
         public ValueList ValueList { get; internal set; }
 
@@ -513,29 +503,16 @@ namespace Infragistics.Win
             moItems = new ItemsCollection(this);
         }
 
-        public string Key { get; set; }
         public ItemsCollection ValueListItems { get { return moItems; } }
         public ValueListDisplayStyle DisplayStyle { get; set; }
         public ScaleImage ScaleItemImage { get; set; }
         public DropDownListAlignment DropDownListAlignment { get; set; }
-        public object Tag { get; set; }
-
         /// <summary>The first item whose data value equals <paramref name="poDataValue"/>, or null.</summary>
         public ValueListItem FindByDataValue(object poDataValue)
         {
             foreach (ValueListItem loItem in moItems)
             {
                 if (ValuesEqual(loItem.DataValue, poDataValue)) return loItem;
-            }
-            return null;
-        }
-
-        /// <summary>The first item whose display text equals <paramref name="psText"/> (case-insensitive), or null.</summary>
-        public ValueListItem FindByDisplayText(string psText)
-        {
-            foreach (ValueListItem loItem in moItems)
-            {
-                if (string.Equals(loItem.DisplayText, psText, StringComparison.CurrentCultureIgnoreCase)) return loItem;
             }
             return null;
         }
@@ -601,8 +578,6 @@ namespace Infragistics.Win
         private static Office2007ColorScheme moScheme = Office2007ColorScheme.Blue;
         private static MicrosoftColorTable moColors = new MicrosoftColorTable(Office2007ColorScheme.Blue);
 
-        public static event EventHandler ColorSchemeChanged;
-
         public static Office2007ColorScheme ColorScheme
         {
             get { return moScheme; }
@@ -611,7 +586,6 @@ namespace Infragistics.Win
                 if (moScheme == value) return;
                 moScheme = value;
                 moColors = new MicrosoftColorTable(value);
-                ColorSchemeChanged?.Invoke(null, EventArgs.Empty);
             }
         }
 
@@ -645,7 +619,6 @@ namespace Infragistics.Win
         public UIElement Parent { get; internal set; }
         public UIElementsCollection ChildElements { get { return moChildren; } }
         public Rectangle Rect { get; set; }
-        public Control Control { get; set; }
 
         /// <summary>Draws this element, giving a draw filter the first say, then its children.</summary>
         public virtual void Draw(Graphics poGraphics, IUIElementDrawFilter poFilter)
