@@ -221,6 +221,8 @@ namespace Infragistics.Win.UltraWinEditors
         protected EditorControlBase(Control poInner, bool pbAddInner)
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // Tabbing goes straight to the inner control; Focus() on the editor hands focus on to it.
+            SetStyle(ControlStyles.Selectable, false);
             moInner = poInner;
             moInner.Dock = DockStyle.Fill;
             moButtonsLeft = new EditorButtonsCollection(this, DockStyle.Left);
@@ -308,6 +310,13 @@ namespace Infragistics.Win.UltraWinEditors
             poButton.Refresh();
             Controls.Add(loButton);
             if (moInner.Parent == this) Controls.SetChildIndex(moInner, 0);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            // Focus given to the editor itself moves on to the inner control, which enters again.
+            if (moInner.Parent == this && moInner.CanFocus && !moInner.ContainsFocus && Focused) return;
+            base.OnEnter(e);
         }
 
         protected override void OnGotFocus(EventArgs e)
