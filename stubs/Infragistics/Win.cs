@@ -619,6 +619,7 @@ namespace Infragistics.Win
         public UIElement Parent { get; internal set; }
         public UIElementsCollection ChildElements { get { return moChildren; } }
         public Rectangle Rect { get; set; }
+        public Control Control { get; set; }
 
         /// <summary>Draws this element, giving a draw filter the first say, then its children.</summary>
         public virtual void Draw(Graphics poGraphics, IUIElementDrawFilter poFilter)
