@@ -193,6 +193,7 @@ namespace Infragistics.Win
         public object Image { get { return moImage; } set { moImage = value; Raise(); } }
 
         public void ResetImage() { Image = null; }
+        public void ResetForeColor() { ForeColor = Color.Empty; }
 
         public HAlign TextHAlign { get { return moTextHAlign; } set { moTextHAlign = value; Raise(); } }
         public VAlign TextVAlign { get { return moTextVAlign; } set { moTextVAlign = value; Raise(); } }
@@ -507,6 +508,9 @@ namespace Infragistics.Win
         public ValueListDisplayStyle DisplayStyle { get; set; }
         public ScaleImage ScaleItemImage { get; set; }
         public DropDownListAlignment DropDownListAlignment { get; set; }
+
+        /// <summary>Width of the drop-down list: 0 the owner's width, -1 the widest item.</summary>
+        public int DropDownListWidth { get; set; }
         /// <summary>The first item whose data value equals <paramref name="poDataValue"/>, or null.</summary>
         public ValueListItem FindByDataValue(object poDataValue)
         {
