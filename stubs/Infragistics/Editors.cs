@@ -815,16 +815,19 @@ namespace Infragistics.Win.UltraWinEditors
         private object moMinValue, moMaxValue;
         private bool mbNull;
         private bool mbSyncing;
+        private int miSpinChanges;
 
-        protected UltraNumericEditorBase() : this(new NumericUpDown()) { }
+        protected UltraNumericEditorBase() : this(new SpinBox()) { }
 
-        private UltraNumericEditorBase(NumericUpDown poSpin) : base(poSpin, true)
+        private UltraNumericEditorBase(SpinBox poSpin) : base(poSpin, true)
         {
+            poSpin.moOwner = this;
             moSpin = poSpin;
             moSpin.Minimum = decimal.MinValue;
             moSpin.Maximum = decimal.MaxValue;
             moSpin.ValueChanged += delegate(object s, EventArgs e)
             {
+                miSpinChanges++;
                 if (mbSyncing) return;
                 mbNull = false;
                 OnValueChanged(e);
@@ -933,7 +936,35 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>True when the editor is empty.</summary>
-        protected bool IsNull { get { return mbNull; } }
+        protected bool IsNull { get { return mbNull || moSpin.Text.Trim().Length == 0; } }
+
+        /// <summary>The spin box, which can stay empty: an emptied box makes the editor's value empty.</summary>
+        private sealed class SpinBox : NumericUpDown
+        {
+            internal UltraNumericEditorBase moOwner;
+
+            protected override void UpdateEditText()
+            {
+                if (moOwner != null && moOwner.mbNull) Text = string.Empty;
+                else base.UpdateEditText();
+            }
+
+            protected override void ValidateEditText()
+            {
+                if (moOwner == null) { base.ValidateEditText(); return; }
+                if (Text.Trim().Length == 0)
+                {
+                    if (!moOwner.mbNull) { moOwner.mbNull = true; moOwner.OnValueChanged(EventArgs.Empty); }
+                    return;
+                }
+                bool lbWasNull = moOwner.mbNull;
+                int liChanges = moOwner.miSpinChanges;
+                moOwner.mbNull = false;
+                base.ValidateEditText();
+                // From empty to the number the box held before: the spin box saw no change.
+                if (lbWasNull && moOwner.miSpinChanges == liChanges) moOwner.OnValueChanged(EventArgs.Empty);
+            }
+        }
 
         /// <summary>Sets the number shown (clamped to the range), or empties the editor for null.</summary>
         protected void SetNumber(decimal? pdValue)
