@@ -3,6 +3,8 @@ using System.IO;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.OCRFramework;
 using RENRATO.DMS.SDK;
 using WODCRYPTCOMLib;
 using Xunit;
@@ -68,6 +70,25 @@ namespace RENRATO.DMS.Tests
 
             lanromexException loErr = Assert.Throws<lanromexException>(() => new WodcryptWrapper().EncryptMultiUserConfig(lsFile, "x"));
             Assert.IsType<DirectoryNotFoundException>(loErr.InnerException);
+        }
+
+        [Fact]
+        public void OfficeOcrReportsEachPageAndSurvivesAMissingFile()
+        {
+            string lsImage = Path.Combine(msFolder, "page.png");
+            using (System.Drawing.Bitmap loBitmap = new System.Drawing.Bitmap(40, 20))
+                loBitmap.Save(lsImage, System.Drawing.Imaging.ImageFormat.Png);
+            OfficeOCR loOCR = new OfficeOCR();
+            int liCalls = 0, liLastValue = 0, liMax = 0;
+            loOCR.Progress += (o, e) => { liCalls++; liLastValue = e.Value; liMax = e.Max; };
+
+            Assert.Equal("", loOCR.Recognize(lsImage).Text);
+            Assert.Equal(1, liCalls);
+            Assert.Equal(1, liLastValue);
+            Assert.Equal(1, liMax);
+
+            Assert.Null(loOCR.Recognize(Path.Combine(msFolder, "missing.tif")).Text);
+            Assert.Equal(1, liCalls);
         }
 
         [Fact]
