@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM class wrapper for an integer field value; the GUID ties it to the registered coclass, so
     /// it must not change.
@@ -22,5 +23,14 @@ namespace idms20
         public virtual extern void Reset();
         [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern int Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 }

@@ -1,5 +1,8 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("C8CD5DA0-5645-47FB-90A9-7BC436B46A98")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -66,4 +69,9 @@ public partial class COptionClass : _COption, COption, dmsHelper.IPersist
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Validate();
+    [DispId(1610809600)]
+    public virtual extern string ListLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    [DispId(1610809601)]
+    public virtual extern int ListValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
+#endif

@@ -3,6 +3,7 @@ namespace idms20 {
     using System.Runtime.InteropServices;
     
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for a COM coclass. ComImport with ClassInterfaceType.None means
     /// calls reach the COM object only through the listed interfaces; the extern members carry no
@@ -189,8 +190,11 @@ namespace idms20 {
         [DispId(1610809379)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CImage RetriveDocumentText([In]int poDocVerID);
+        public virtual extern event __CDocumentManager_CompletedEventHandler Completed;
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a numeric field value. It carries its own Serialize and Deserialize through the
     /// helper interfaces, and Reset is exposed on the class itself.
@@ -213,8 +217,18 @@ namespace idms20 {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern double Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Persistable element entity. The lifecycle methods Insert, Update, Delete and Load, together
     /// with the dirty tracking and the persist context, come from dmsHelper.IPersist.
@@ -275,8 +289,18 @@ namespace idms20 {
         
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string Label { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Encryption settings entity. It has the same persistence surface as CElementClass, but it
     /// lists _IEntity before IPersist in its interfaces. Keep the member shapes in step with that
@@ -321,5 +345,20 @@ namespace idms20 {
 
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string EncryptionKeyPhrase { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern object EncryptionType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern bool IsDefault { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern object[] Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

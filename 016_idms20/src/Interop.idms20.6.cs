@@ -9,6 +9,7 @@ namespace idms20
     // Summary:
     //     Represents a collection of objects and provides a mechanism for enumerating
     //     through the collection using a foreach statement
+#if !IDMS20_ENGINE
     [Guid("B9D09028-A6EE-4959-8A1D-3DD0CA03E5BE")]
     [TypeLibType(2)]
     [DefaultMember("Item")]
@@ -130,7 +131,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface)][In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("07205A6B-8B09-4CF7-A7D4-619B82DF80EB")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
@@ -161,11 +164,25 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern string EntityIDName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern string EntityTypeCodeName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
     // Summary:
     //     Represents a collection of objects and provides a mechanism for enumerating
     //     through the collection using a foreach statement
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("1936E678-937B-4A3F-B6C8-61FEE5CADF05")]
     [TypeLibType(2)]
@@ -270,7 +287,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Skip([In] int plSkipItemCount);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     ///  Implements the Enumeration interface for InfoDiscovery metadata objects.
     /// A non-thread aggregate class.
@@ -414,8 +433,12 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface)][In] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// A class to model the required behavior for a Field object that handles bit masks maps.
     /// </summary>
@@ -539,8 +562,28 @@ namespace idms20
         /// <returns>success or failure if the {string} is not found</returns>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool RemoveFromFieldGroup([MarshalAs(UnmanagedType.BStr)][In] string psGroupName);
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// A class to model the required behavior to model a Field object
     /// </summary>
@@ -660,5 +703,24 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 }

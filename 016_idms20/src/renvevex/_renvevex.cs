@@ -1,4 +1,4 @@
-namespace renvevex
+namespace idms20
 {
     using System;
     using System.Collections;
@@ -245,6 +245,7 @@ namespace renvevex
         atViewOnly
     }
 
+#if !IDMS20_ENGINE
     [ComImport, Guid("C9142F78-215C-4E51-9120-39584215A2BC")]
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAccountManagementServiceClass : _CAccountManagementService, CAccountManagementService
@@ -278,6 +279,7 @@ namespace renvevex
         [DispId(0x60060008)]
         public extern virtual bool ResetLoginAttemps([In, MarshalAs(UnmanagedType.Interface)] CUserAccount poUserAccount);
     }
+#endif
 
     [Guid("86B7DD0A-107B-488D-8F6E-8406A2BD8932")]
     public enum AceTypeEnum
@@ -287,7 +289,8 @@ namespace renvevex
         /// </summary>
         atNotset = -1,
         atShare = 0,
-        atRestrict = 1
+        atRestrict = 1,
+        acEntityAccessAceType = 2
     }
 
     [Guid("FC9E0CBA-D4D4-4C80-9645-EA41CE56D040")]
@@ -301,7 +304,12 @@ namespace renvevex
         atHighlight,
         atStamp,
         atNotes,
-        atBookmark
+        atBookmark,
+        Annotation_GenericText = 9,
+        Annotation_HardHighlight = 10,
+        Annotation_Shape = 11,
+        Annotation_Signature = 12,
+        Annotation_TextEntry = 13
     }
 
     [Guid("88EA4B99-20E7-4FD1-AB7C-881A58F5C0F0")]
@@ -310,10 +318,12 @@ namespace renvevex
         atNone,
         atDmsMainApp,
         /// <summary>
-        /// Values 2 to 4 are skipped. The add-on member follows implicitly as 6.
+        /// Value 4 is skipped. The add-on member follows implicitly as 6.
         /// </summary>
         atDmsWebApp = 5,
-        atDmsAddOn
+        atDmsAddOn,
+        CONFIGADMIN = 2,
+        dtATREGAPP = 3
     }
 
     [Guid("ADFF40B6-A232-4552-B100-10CD81D54AFB")]
@@ -436,6 +446,7 @@ namespace renvevex
         stTimeBased
     }
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("30138E72-D878-4061-98FE-70A6F5D56510")]
     public class CAceClass : _CAce, CAce, ISerializable
     {
@@ -460,8 +471,18 @@ namespace renvevex
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual string Serialize();
+        [DispId(1610809600)]
+        public virtual extern int PermissionBitMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern PermissionEnum ResetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern _ISecurityPrincipal SecurityPrincipal { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern PermissionEnum SetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("643307D3-A18B-4A9B-A73F-ECDAD2113021"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAddressClass : _CAddress, CAddress, IPersist
     {
@@ -499,7 +520,9 @@ namespace renvevex
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual bool Validate();
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, Guid("1418EC94-4D91-41B9-B034-C6599B9395D3"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAnnotationClass : _CAnnotation, CAnnotation, IPersist, _IEntity
     {
@@ -538,8 +561,36 @@ namespace renvevex
         public extern virtual ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern AnnotationTypeEnum AnnotationType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809608)]
+        public virtual extern CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809609)]
+        public virtual extern string Text { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809610)]
+        public virtual extern int Zorder { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("BE49147B-ACA4-4F08-B1B6-9E89D19A9162"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CAnnotationManagerClass : _CAnnotationManager, CAnnotationManager
     {
@@ -586,4 +637,5 @@ namespace renvevex
         [return: MarshalAs(UnmanagedType.Interface)]
         public extern virtual CStamp RetriveStamp([In] int plStampID);
     }
+#endif
 }
