@@ -2,9 +2,12 @@ using System;
 using System.IO;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
+using mrg;
+using PdfSharp.Pdf;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.OCRFramework;
+using RENRATO.DMS.PDFHelper;
 using RENRATO.DMS.SDK;
 using WODCRYPTCOMLib;
 using Xunit;
@@ -89,6 +92,104 @@ namespace RENRATO.DMS.Tests
 
             Assert.Null(loOCR.Recognize(Path.Combine(msFolder, "missing.tif")).Text);
             Assert.Equal(1, liCalls);
+        }
+
+        [Fact]
+        public void QuickPdfWrapperReadsThePageCountOfAPdfMadeInTheTest()
+        {
+            string lsFile = Path.Combine(msFolder, "three.pdf");
+            PdfDocument loDoc = new PdfDocument();
+            for (int i = 0; i < 3; i++) loDoc.AddPage();
+            loDoc.Save(lsFile);
+
+            using (QuickPDFWrapper loPdf = new QuickPDFWrapper())
+            {
+                Assert.Equal(-1, loPdf.PageCount);
+                loPdf.LoadFile(lsFile);
+                Assert.Equal(3, loPdf.PageCount);
+                Assert.False(loPdf.IsEncrypted);
+                Assert.False(loPdf.IsPDFCreatedByGlobodox());
+                Assert.Equal(3, loPdf.SelectPage(3));
+                Assert.Throws<PageOutOfRangeException>(() => loPdf.SelectPage(4));
+                loPdf.UnLoadFile();
+                Assert.Equal(-1, loPdf.PageCount);
+            }
+        }
+
+        [Fact]
+        public void QuickPdfWrapperOpensAPasswordProtectedPdfOnlyWithItsPassword()
+        {
+            string lsFile = Path.Combine(msFolder, "locked.pdf");
+            PdfDocument loDoc = new PdfDocument();
+            loDoc.AddPage();
+            loDoc.AddPage();
+            loDoc.SecuritySettings.UserPassword = "user";
+            loDoc.SecuritySettings.OwnerPassword = "owner";
+            loDoc.Save(lsFile);
+
+            using (QuickPDFWrapper loPdf = new QuickPDFWrapper())
+            {
+                Assert.True(loPdf.IsPDFPasswordProtected(lsFile));
+                loPdf.LoadFile(lsFile);
+                Assert.True(loPdf.IsEncrypted);
+                Assert.Throws<DecryptFileException>(() => loPdf.DecryptFile("wrong"));
+                Assert.True(loPdf.IsEncrypted);
+                Assert.True(loPdf.DecryptFile("owner"));
+                Assert.False(loPdf.IsEncrypted);
+                Assert.Equal(2, loPdf.SelectPage(2));
+            }
+        }
+
+        private string Db(string psName)
+        {
+            return "dbtype=msaccess;dblocation=" + msFolder + ";dbname=" + psName + ";password=;";
+        }
+
+        private static void Sql(string psConnString, string psSql)
+        {
+            DbCatalog loCatalog = new DbCatalogClass();
+            loCatalog.Init(psConnString);
+            loCatalog.PassThroughQuery(psSql);
+        }
+
+        private static string KeyGen(string psConnString)
+        {
+            DbCatalog loCatalog = new DbCatalogClass();
+            loCatalog.Init(psConnString);
+            StringBuilder loText = new StringBuilder();
+            foreach (DbDataRow loRow in loCatalog.ExportData("tblKeyGen").Rows)
+                loText.Append(loRow["EntityTypeCode"] + ":" + loRow["LastAllocatedKey"] + " ");
+            return loText.ToString().Trim();
+        }
+
+        [Fact]
+        public void MigrateDbCopiesEveryTableAndItsRowsWithProgress()
+        {
+            Sql(Db("src.db"), "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY, EntityTypeCode INTEGER, LastAllocatedKey INTEGER);" +
+                              "CREATE TABLE tblTag (TagID INTEGER PRIMARY KEY, TagName TEXT);" +
+                              "INSERT INTO tblKeyGen VALUES (1, 2, 620), (2, 5, 40); INSERT INTO tblTag VALUES (1, 'O''Brien');");
+            SDKMigrationWrapper loMigration = new SDKMigrationWrapper();
+            System.Collections.Generic.List<int> loProgress = new System.Collections.Generic.List<int>();
+            loMigration.Progress += (o, e) => loProgress.Add(e.PercentComplete);
+
+            Assert.True(loMigration.MigrateDB(Db("src.db"), Db("dst.db"), false));
+
+            Assert.Equal(new[] { 50, 100 }, loProgress);
+            Assert.Equal("2:620 5:40", KeyGen(Db("dst.db")));
+            Assert.False(loMigration.MigrateDB(Db("src.db"), Db("dst.db"), false));
+        }
+
+        [Fact]
+        public void UpdateKeyGenTableOnlyRaisesTheLiveCounters()
+        {
+            string lsCreate = "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY, EntityTypeCode INTEGER, LastAllocatedKey INTEGER);";
+            Sql(Db("master.db"), lsCreate + "INSERT INTO tblKeyGen VALUES (1, 2, 900), (2, 5, 700), (3, 6, 500), (4, 1001, 90);");
+            Sql(Db("live.db"), lsCreate + "INSERT INTO tblKeyGen VALUES (7, 2, 1), (8, 5, 620), (9, 6, 620), (10, 1001, 10);");
+
+            new SDKMigrationWrapper().UpdateKeyGenTable(Db("master.db"), Db("live.db"));
+
+            // Code 2 is left out of the master set (it is not 1000 or more), 5 is raised, 6 stays higher.
+            Assert.Equal("2:1 5:700 6:620 1001:90", KeyGen(Db("live.db")));
         }
 
         [Fact]

@@ -6,13 +6,16 @@
 // page of the right size as PNG bytes, and RenderPage draws nothing.
 // UnlockKey accepts no key (answers 0); the stand-in has no key check of its own.
 // Sizes are in points (measurement units 0), 1 = millimetres, 2 = inches. A document protected by
-// a user password shows no pages until SetPassword opens it (PDFsharp reads nothing before).
+// a user password is opened by SetPassword (PDFsharp reads nothing before); until then its page
+// count is the /Count of its page tree, read from the file's plain objects.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text;
+using System.Text.RegularExpressions;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
@@ -71,6 +74,7 @@ namespace iSED
             public bool Encrypted;
             public bool Owner;
             public string Password;
+            public int PlainPageCount;      // read from the file while a password is still needed
             public int Page = 1;
             public List<PdfDictionary> Images = new List<PdfDictionary>();
         }
@@ -207,13 +211,29 @@ namespace iSED
                 // Protected: readable now when only an owner password is set, otherwise after SetPassword.
                 d.Encrypted = true;
                 try { d.Pdf = Open(paBytes, null, PdfDocumentOpenMode.Import); }
-                catch (Exception) { }
+                catch (Exception) { d.PlainPageCount = PageTreeCount(paBytes); }
             }
             int id = miNextId++;
             moDocs[id] = d;
             moOrder.Add(id);
             miSelected = id;
             return 1;
+        }
+
+        /// <summary>
+        /// The largest /Count of a page tree node among the file's plain objects: encryption
+        /// leaves numbers readable. 0 when the page tree sits in a compressed object stream.
+        /// </summary>
+        private static int PageTreeCount(byte[] paBytes)
+        {
+            int iCount = 0;
+            string sText = Encoding.GetEncoding(28591).GetString(paBytes);
+            foreach (Match m in Regex.Matches(sText, @"<<[^<>]*/Type\s*/Pages\b[^<>]*>>"))
+            {
+                Match c = Regex.Match(m.Value, @"/Count\s+(\d+)");
+                if (c.Success) iCount = Math.Max(iCount, int.Parse(c.Groups[1].Value));
+            }
+            return iCount;
         }
 
         public int Encrypted() { Doc d = Current; return d != null && d.Encrypted ? 1 : 0; }
@@ -230,7 +250,7 @@ namespace iSED
             return 1;
         }
 
-        public int PageCount() { Doc d = Current; return d == null || d.Pdf == null ? 0 : d.Pdf.PageCount; }
+        public int PageCount() { Doc d = Current; return d == null ? 0 : d.Pdf == null ? d.PlainPageCount : d.Pdf.PageCount; }
 
         public int SelectedPage() { Doc d = Current; return d == null ? 0 : d.Page; }
 
