@@ -44,24 +44,16 @@ namespace DSOFramer
         public bool Toolbars { get; set; }
         public dsoFrameHookPolicy FrameHookPolicy { get; set; }
         public dsoActivationPolicy ActivationPolicy { get; set; }
-        public string DocumentFullName { get; private set; }
 
         public void set_EnableFileCommand(dsoFileCommandType Item, bool pbool) { moCommands[Item] = pbool; }
 
-        public bool get_EnableFileCommand(dsoFileCommandType Item) { bool b; return !moCommands.TryGetValue(Item, out b) || b; }
-
         public void Open(object Document, object ReadOnly, object ProgId, object WebUsername, object WebPassword)
         {
-            DocumentFullName = System.Convert.ToString(Document);
-            moLabel.Text = Path.GetFileName(DocumentFullName) + "\r\n(no Office host on this machine to show it)";
+            moLabel.Text = Path.GetFileName(System.Convert.ToString(Document)) + "\r\n(no Office host on this machine to show it)";
         }
 
         public void Activate() { Focus(); }
 
-        public void Close()
-        {
-            DocumentFullName = null;
-            moLabel.Text = "";
-        }
+        public void Close() { moLabel.Text = ""; }
     }
 }

@@ -18,9 +18,9 @@ public class MapiMailMessage
 
     public class Recipient
     {
-        public string Address;
-        public string DisplayName;
-        public RecipientType RecipientType = RecipientType.To;
+        private readonly string Address;
+        private readonly string DisplayName;
+        private readonly RecipientType RecipientType = RecipientType.To;
 
         public Recipient(string address) { Address = address; }
         public Recipient(string address, string displayName) : this(address) { DisplayName = displayName; }

@@ -35,13 +35,13 @@ namespace GF
         public bool CheckSum { get; set; }
         public int Despeckle { get; set; }
         public Bitmap BitmapImage { get; set; }
-        public Rectangle Region { get; private set; }
+        private Rectangle moRegion;
 
         /// <summary>0 to 100 through the current page.</summary>
         public int Progress { get; private set; }
         public string Text { get; private set; } = "";
 
-        public void SetRegion(int Left, int Top, int Width, int Height) { Region = new Rectangle(Left, Top, Width, Height); }
+        public void SetRegion(int Left, int Top, int Width, int Height) { moRegion = new Rectangle(Left, Top, Width, Height); }
 
         public Thread Process_Start()
         {

@@ -80,7 +80,6 @@ namespace mrg
     {
         private readonly ArrayList moItems = new ArrayList();
         public void Add(DbCondition Item) { moItems.Add(Item); }
-        public int Count { get { return moItems.Count; } }
         public IEnumerator GetEnumerator() { return moItems.GetEnumerator(); }
     }
 
@@ -88,7 +87,6 @@ namespace mrg
     {
         private readonly ArrayList moItems = new ArrayList();
         public void Add(DbConditionExpression Item) { moItems.Add(Item); }
-        public int Count { get { return moItems.Count; } }
         public IEnumerator GetEnumerator() { return moItems.GetEnumerator(); }
     }
 
