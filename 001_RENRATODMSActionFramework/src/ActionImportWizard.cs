@@ -29,17 +29,17 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             // Privilege group 35 gates import; NoAccess stops the action before the wizard opens.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(35).AccessLevel == PrivilegeLevelEnum.NoAccess)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(35).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to import data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return Result.NoData;
+                return Result.Failure;
             }
 
             // Shown modelessly, so OK means only that the wizard opened.
             moImportWizard.Show();
 
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -25,13 +25,13 @@ namespace RENRATO.DMS.ActionFramework
 
         public Result Execute()
         {
-            Result loResult = Result.NoData;
+            Result loResult = Result.Failure;
 
             #region PRIVCHK
 
             // Privilege group 15 gates database creation; NoAccess stops the action before the
             // dialog opens.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(15).AccessLevel == PrivilegeLevelEnum.NoAccess)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(15).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                  MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "You do not have the privilege to create a database.",
                      Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -43,7 +43,7 @@ namespace RENRATO.DMS.ActionFramework
             lfrmNewDB = new frmNewDB(moSDKWrapper);
             if (lfrmNewDB.ShowDialog() == DialogResult.OK)
             {
-                loResult = Result.OK;
+                loResult = Result.Success;
             }
             // The dialog is disposed right after use, so each Execute builds a fresh form.
             lfrmNewDB.Dispose();

@@ -34,7 +34,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			Result eResult = Result.Error;
+			Result eResult = Result.Failure;
 
 			CEntity oEntity;
 			string	sFileToDisplay;
@@ -44,8 +44,8 @@ namespace RENRATO.DMS.ActionFramework
 				oEntity = moSDKWrapper.GetEntityByTypeCode(oEntityItem.EntityTypeCode);
 
 				// Selected items of other entity types are skipped without any message.
-				if (oEntity.EntityType == EntityTypeEnum.enTypeStack ||
-					oEntity.EntityType == EntityTypeEnum.enTypeDocument)
+				if (oEntity.EntityType == EntityTypeEnum.edocStackTypeID ||
+					oEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
 				{	
 					sFileToDisplay = moFileFetcher.FetchFile(oEntityItem.EntityItemID, false, string.Empty, string.Empty);
 
@@ -61,7 +61,7 @@ namespace RENRATO.DMS.ActionFramework
 			}
 
 			// The result is always OK, even when nothing was opened.
-			eResult = Result.OK;
+			eResult = Result.Success;
 
 			return eResult;
 		}

@@ -34,18 +34,18 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             // Privilege group 1 gates printing.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(1).AccessLevel == PrivilegeLevelEnum.NoAccess)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(1).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to print data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return Result.NoData;
+                return Result.Failure;
             }
 
             // The wizard is shown modelessly, so OK means only that it opened, not that anything
             // printed.
             moPrintWizard.Show();
 
-            return Result.OK;
+            return Result.Success;
         }
 
         #endregion

@@ -13,8 +13,6 @@ using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.FileTarget;
 
-using idms20 = Interop.idms20;
-using dmsHelper = Interop.dmsHelper;
 
 namespace RENRATO.DMS.ActionFramework
 {
@@ -235,13 +233,13 @@ namespace RENRATO.DMS.ActionFramework
                 //Performing import
 				this.moSDKWrapper.BeginTransaction();
 				this.TraverseNode(mexpFolders.RootFolderNode, miDstVirtualFolderID, isPublicParentFolder);
-				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.STCommit);
+				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
 			}
 			catch (Exception e)
 			{
-				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Severe);
+				lanromexException oError = new lanromexException(e.Message, e.Source, e, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(oError);
-				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.STAbort);
+				this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
 			}
             finally
             {
@@ -335,12 +333,12 @@ namespace RENRATO.DMS.ActionFramework
 					idms20.VirtualFolderAttributeEnum secAttributes = 0;
 					// Only IC and Suite editions create folders with security and content-security
 					// attributes and receive labels.
-					if (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite)
+					if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
 					{
-						secAttributes = idms20.VirtualFolderAttributeEnum.vrtlFolderAttributeSecurity | idms20.VirtualFolderAttributeEnum.vrtlFolderAttributeCtntSecurity;
+						secAttributes = idms20.VirtualFolderAttributeEnum.vaNewChildFoldersInheritSecurity | idms20.VirtualFolderAttributeEnum.vaOverrideSecurityOfNewLinkedEntity;
 					}
 					iVirtualFolderID = moSDKWrapper.AddVirtualFolder(piParentVirtualFolderID, sFolderName, isPublic, secAttributes);
-					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.IC || Global.AppEdition == Editions.Suite))
+					if (iVirtualFolderID > 0 && (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite))
 					{
 						if(pbParentIsPublicFolder)
                         {
@@ -508,10 +506,10 @@ namespace RENRATO.DMS.ActionFramework
 							// Assign
 							if (this.moFileTargetPanel.AssignTo.EntityItemID > 0)
 							{
-								idms20.SecurityPrincipalTypeEnum oPrincipalType = idms20.SecurityPrincipalTypeEnum.secPrinGroup;
+								idms20.SecurityPrincipalTypeEnum oPrincipalType = idms20.SecurityPrincipalTypeEnum.Group;
 								if (this.moFileTargetPanel.AssignTo.EntityTypeCode == 1)
 								{
-									oPrincipalType = idms20.SecurityPrincipalTypeEnum.secPrinUser;
+									oPrincipalType = idms20.SecurityPrincipalTypeEnum.User;
 
 								}
 								this.moSDKWrapper.Assign((int)dmsHelper.EntityEnum.igEntityDocument, iDocId, this.moFileTargetPanel.AssignTo.EntityItemID, oPrincipalType);

@@ -174,7 +174,7 @@ namespace RENRATO.DMS.ControllerFramework
             catch (Exception loException)
             {
                 RENRATO.DMS.Globals.lanromexException lanromexException = new RENRATO.DMS.Globals.lanromexException(loException.Message,
-                                      loException.Source, loException, 0, false, ErrorLevel.ELMedium);
+                                      loException.Source, loException, 0, false, ErrorLevel.PermissionDenied);
                 ErrorDisplay.ShowError(lanromexException);
             }
         }
@@ -218,22 +218,22 @@ namespace RENRATO.DMS.ControllerFramework
                 loTool.InstanceProps.Caption = liDBIx.ToString() + ". " + loDBConnector.DBName;
                 loTool.InstanceProps.Tag = loDBConnector.OID;
                 // Database types other than these three get no image of their own.
-                if (loDBConnector.DBType == idms20.DBTypeEnum.DBType_MsAccess)
+                if (loDBConnector.DBType == idms20.DBTypeEnum.dqtMSAccessDB)
                 {
                     loTool.InstanceProps.AppearancesSmall.Appearance.Image = "icMsAccess.png";
                 }
-                else if (loDBConnector.DBType == idms20.DBTypeEnum.DBType_SQLServer)
+                else if (loDBConnector.DBType == idms20.DBTypeEnum.dqtMSSQLServerDB)
                 {
                     loTool.InstanceProps.AppearancesSmall.Appearance.Image = "icMsSql.png";
                 }
-                else if (loDBConnector.DBType == idms20.DBTypeEnum.DBType_MySQL)
+                else if (loDBConnector.DBType == idms20.DBTypeEnum.dqtMySQLDB)
                 {
                     loTool.InstanceProps.AppearancesSmall.Appearance.Image = "icMySql.png";
                 }
                 liDBIx++;
             }
 
-            if (Global.AppEdition == Editions.ETTextbase)
+            if (Global.AppEdition == Editions.Professional)
             {
                 // A width of 0 hides the database list in this edition.
                 loAppMenu.ToolAreaRight.MaxWidth = 0;
@@ -425,7 +425,7 @@ namespace RENRATO.DMS.ControllerFramework
                         XmlAttributeCollection loAttributes = loNode.Attributes;
                         lsActionListItemID = loAttributes["id"].Value;
                         // The Textbase edition skips the new-database action.
-                        if (Global.AppEdition == Editions.ETTextbase && lsActionListItemID == "amiNewDB")
+                        if (Global.AppEdition == Editions.Professional && lsActionListItemID == "amiNewDB")
                         {
                             continue;
                         }
@@ -1062,7 +1062,7 @@ namespace RENRATO.DMS.ControllerFramework
             catch (Exception loException)
             {
                 RENRATO.DMS.Globals.lanromexException lanromexException = new RENRATO.DMS.Globals.lanromexException(loException.Message,
-                                      loException.Source, loException, 0, false, ErrorLevel.ELMedium);
+                                      loException.Source, loException, 0, false, ErrorLevel.PermissionDenied);
                 ErrorDisplay.ShowError(lanromexException);
             }
         }

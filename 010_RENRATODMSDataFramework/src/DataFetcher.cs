@@ -110,7 +110,7 @@ namespace RENRATO.DMS.DataFramework
                     if (poUIMainFilter != null)
                     {
                         //build Join for TagName column 
-                        if (loEntity.EntityType == EntityTypeEnum.DocumentEntity || loEntity.EntityType == EntityTypeEnum.StackEntity)
+                        if (loEntity.EntityType == EntityTypeEnum.esdkDocTypeID || loEntity.EntityType == EntityTypeEnum.edocStackTypeID)
                         {
                             CJoinExpression loJoinExp = CreateTagsDocumentJoin(poUIMainFilter.ConditionExpression);
                             if (loJoinExp != null)
@@ -284,7 +284,7 @@ namespace RENRATO.DMS.DataFramework
             moPrimaryEntityGridColumns = moMetaDataMgr.GridColumnsManager.GridColumnsCollection[psGridColumnsID];
 
             //fill columns if load mode is designed or execute and design
-            if (peLoadMode == LoadMode.Design || peLoadMode == LoadMode.ExecuteAndDesign)
+            if (peLoadMode == LoadMode.ColumnsOnly || peLoadMode == LoadMode.ColumnAndData)
             {
                 ClearData(ClearMode.ClearColumns);
                 FillColumnsInDataTable(moItemTypeMetadata);
@@ -298,7 +298,7 @@ namespace RENRATO.DMS.DataFramework
             }
 
             //fill rows if load mode is execute or execute and design
-            if (peLoadMode == LoadMode.Execute || peLoadMode == LoadMode.ExecuteAndDesign)
+            if (peLoadMode == LoadMode.DataOnly || peLoadMode == LoadMode.ColumnAndData)
             {
                 // Only rows are cleared here, so the columns from an earlier Design call are kept.
                 ClearData(ClearMode.ClearRows);                
@@ -690,11 +690,11 @@ namespace RENRATO.DMS.DataFramework
 
                 if (poUIConditionExpression.LogicalOperator == UILogicalOperator.And)
                 {
-                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.loeAND;
+                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.dloAnd;
                 }
                 else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.Or)
                 {
-                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.loeOR;
+                    loConditionExpression.LogicalOperator = LogicalOperatorEnum.dloOr;
                 }
             }
 
@@ -826,7 +826,7 @@ namespace RENRATO.DMS.DataFramework
 
                 Condition loCondition = new ConditionClass();
                 loCondition.AttributeName = loRelatedAttribute.SchemaName;
-                loCondition.Operator = ConditionOperatorEnum.loeEQ;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = piRelatedItemID;
                 loConditionExpn.Conditions.Add(loCondition);
                 
@@ -858,11 +858,11 @@ namespace RENRATO.DMS.DataFramework
                         //For TagName the query should be  Document __'_'__ <and/or> Tag Name __'_'__ operator
                         if (poUIConditionExpression.LogicalOperator == UILogicalOperator.And)
                         {
-                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.loeAND;
+                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.dloAnd;
                         }
                         else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.Or)
                         {
-                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.loeOR;
+                            loTagCondExpn.LogicalOperator = LogicalOperatorEnum.dloOr;
                         }
 
                         Condition loCondition = CreateCondition(loUIFilterCondition);
@@ -887,11 +887,11 @@ namespace RENRATO.DMS.DataFramework
                                     lolowestChildlevelcnd = new ConditionExpressionClass();
                                     if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.And)
                                     {
-                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.loeAND;
+                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.dloAnd;
                                     }
                                     else if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.Or)
                                     {
-                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.loeOR;
+                                        lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.dloOr;
                                     }
                                 }
                                 Condition loCondition = CreateCondition(loUIFilterCondition);
@@ -911,9 +911,9 @@ namespace RENRATO.DMS.DataFramework
                 loTDJoinExp = new CJoinExpressionClass();
                 // The join uses the display names of the document and tag entities, keyed on
                 // DocumentID and TagID.
-                loTDJoinExp.PrimaryEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.DocumentEntity];
+                loTDJoinExp.PrimaryEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY];
                 loTDJoinExp.PrimaryAttributeName = "DocumentID";
-                loTDJoinExp.RelatedEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.TagEntity];
+                loTDJoinExp.RelatedEntityName = moSDKWrapper.EntityDisplayNameList[(int)dmsHelper.EntityTypeCodeEnum.TAGENTITY];
                 loTDJoinExp.RelatedAttributeName = "TagID";
 
                 loTDJoinExp.Criteria = loTagCondExpn;               
@@ -946,15 +946,15 @@ namespace RENRATO.DMS.DataFramework
             switch (poFilterCondition.Operator)
             {
                 case UIConditionOperator.Equal:
-                    loSDKOperator = ConditionOperatorEnum.loeEQ;
+                    loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
                 case UIConditionOperator.GreaterThan:
-                    loSDKOperator = ConditionOperatorEnum.loeGT;
+                    loSDKOperator = ConditionOperatorEnum.coGreaterThan;
                     break;
 
                 case UIConditionOperator.GreaterThanOrEqual:
-                    loSDKOperator = ConditionOperatorEnum.loeGTEQ;
+                    loSDKOperator = ConditionOperatorEnum.coGreaterThanOrEqual;
                     break;
 
                 case UIConditionOperator.IDAfterThis:
@@ -966,31 +966,31 @@ namespace RENRATO.DMS.DataFramework
                     break;
 
                 case UIConditionOperator.InList:
-                    loSDKOperator = ConditionOperatorEnum.loeIN;
+                    loSDKOperator = ConditionOperatorEnum.coInRange;
                     break;
 
                 case UIConditionOperator.LessThan:
-                    loSDKOperator = ConditionOperatorEnum.loeLT;
+                    loSDKOperator = ConditionOperatorEnum.coLessThan;
                     break;
 
                 case UIConditionOperator.Like:
-                    loSDKOperator = ConditionOperatorEnum.loeLike;
+                    loSDKOperator = ConditionOperatorEnum.coLike;
                     break;
 
                 case UIConditionOperator.LessThanOrEqual:
-                    loSDKOperator = ConditionOperatorEnum.loeLTEQ;
+                    loSDKOperator = ConditionOperatorEnum.coLessThanOrEqual;
                     break;
 
                 case UIConditionOperator.NotEqual:
-                    loSDKOperator = ConditionOperatorEnum.loeNEQ;
+                    loSDKOperator = ConditionOperatorEnum.coNotEqual;
                     break;
 
                 case UIConditionOperator.NotInList:
-                    loSDKOperator = ConditionOperatorEnum.loeNOTIN;
+                    loSDKOperator = ConditionOperatorEnum.coNotInRange;
                     break;
 
                 case UIConditionOperator.NotLike:
-                    loSDKOperator = ConditionOperatorEnum.loeNOTLike;
+                    loSDKOperator = ConditionOperatorEnum.coNotLike;
                     break;
 
                 case UIConditionOperator.DateWithinLastDays:
@@ -1138,20 +1138,20 @@ namespace RENRATO.DMS.DataFramework
                     break;
 
                 case UIConditionOperator.ItsMe:
-                    loSDKOperator = ConditionOperatorEnum.loeEQ;
+                    loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
                 case UIConditionOperator.ItsNotMe:
-                    loSDKOperator = ConditionOperatorEnum.loeNEQ;
+                    loSDKOperator = ConditionOperatorEnum.coNotEqual;
                     break;
 
                 // Null checks are sent as IN and NOTIN with no value set.
                 case UIConditionOperator.IsNull:
-                    loSDKOperator = ConditionOperatorEnum.loeIN;
+                    loSDKOperator = ConditionOperatorEnum.coInRange;
                     break;
 
                 case UIConditionOperator.IsNotNull:
-                    loSDKOperator = ConditionOperatorEnum.loeNOTIN;
+                    loSDKOperator = ConditionOperatorEnum.coNotInRange;
                     break;
             }
 
@@ -1170,10 +1170,10 @@ namespace RENRATO.DMS.DataFramework
 
             switch (lenFieldType)
             {
-                case UIFieldTypes.Unknown:
+                case UIFieldTypes.None:
                     loDataType = typeof(string);
                     break;
-                case UIFieldTypes.Boolean:
+                case UIFieldTypes.YesNo:
                     loDataType = typeof(bool);
                     break;
                 case UIFieldTypes.Numeric:
@@ -1187,15 +1187,14 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.Time:
                     loDataType = typeof(DateTime);
                     break;
-                case UIFieldTypes.EmailString:
+                case UIFieldTypes.Email:
 		        case UIFieldTypes.Lookup:
-                case UIFieldTypes.Picklist:
+                case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
                     break;
                 case UIFieldTypes.Float:
                     loDataType = typeof(double);
                     break;
-                case UIFieldTypes.BigInteger:
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
                     if (poColumn.DisplayStyle == ColumnDisplayStyle.LargeIcon)
@@ -1207,10 +1206,10 @@ namespace RENRATO.DMS.DataFramework
                         loDataType = typeof(int);
                     }
                     break;
-                case UIFieldTypes.String:
+                case UIFieldTypes.Text:
                     loDataType = typeof(string);
                     break;
-                case UIFieldTypes.UserID:
+                case UIFieldTypes.User:
                     loDataType = typeof(string);
                     break;
                 default:
@@ -1370,7 +1369,7 @@ namespace RENRATO.DMS.DataFramework
                 // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
                 // look rows up with Rows.Find, which needs this key. If several columns are
                 // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+                if (loColumn.ColumnType == UIFieldTypes.Integer)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
@@ -1810,7 +1809,7 @@ namespace RENRATO.DMS.DataFramework
             // The BigInteger column always holds the OID, whatever its name, because it is the
             // table key.
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poDocument.OID;
                 return (loFieldValue);
@@ -1936,7 +1935,7 @@ namespace RENRATO.DMS.DataFramework
                                 CStringValue loStringVal = (CStringValue)loFieldVal;
                                 // Valid e-mail addresses become mailto links; invalid ones are
                                 // shown as plain text.
-                                if (loColumn.ColumnType == UIFieldTypes.EmailString)
+                                if (loColumn.ColumnType == UIFieldTypes.Email)
                                 {
                                     if (Global.IsEmailIDValid(loStringVal.Value))
                                     {
@@ -2117,7 +2116,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poStack.OID;
                 return (loFieldValue);
@@ -2219,7 +2218,7 @@ namespace RENRATO.DMS.DataFramework
                             break;
                         case FieldValueTypeEnum.String:
                             CStringValue loStringVal = (CStringValue)loFieldVal;
-                            if (loColumn.ColumnType == UIFieldTypes.EmailString)
+                            if (loColumn.ColumnType == UIFieldTypes.Email)
                             {
                                 if (Global.IsEmailIDValid(loStringVal.Value))
                                 {
@@ -2377,7 +2376,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poQueryItem.OID;
                 return (loFieldValue);
@@ -2856,13 +2855,13 @@ namespace RENRATO.DMS.DataFramework
 
                     switch (poConnectedUser.AppType)
                     {
-                        case AppTypeEnum.DesktopExplorer:
+                        case AppTypeEnum.atDmsMainApp:
                             loFieldValue = StringRes.DesktopClient;
                             break;
-                        case AppTypeEnum.WebClient:
+                        case AppTypeEnum.atDmsWebApp:
                             loFieldValue = StringRes.WebClient;
                             break;
-                        case AppTypeEnum.AddOn:
+                        case AppTypeEnum.atDmsAddOn:
                             loFieldValue = StringRes.AddOn;
                             break;
                         default:
@@ -2876,14 +2875,14 @@ namespace RENRATO.DMS.DataFramework
                     // counterparts.
                     switch(poConnectedUser.AllotedLicenseType)
                     {
-                        case LicenseTypeEnum.FullAccess:
+                        case LicenseTypeEnum.ltFullaccess:
                         case LicenseTypeEnum.FullAccessAnonymous:
                             loFieldValue = StringRes.FullAccess;
                             break;
-                        case LicenseTypeEnum.FullAccessViewOnly:
+                        case LicenseTypeEnum.ltNormalAsViewOnly:
                             loFieldValue = StringRes.FullAccessAsViewOnly;
                             break;
-                        case LicenseTypeEnum.ViewOnly:
+                        case LicenseTypeEnum.ltViewOnly:
                         case LicenseTypeEnum.ViewOnlyAnonymous:
                             loFieldValue = StringRes.ViewOnly;
                             break;
@@ -3375,7 +3374,7 @@ namespace RENRATO.DMS.DataFramework
                 CVirtualFolder loFolder = loFolders.Item(0);
                 loRetItem.EntityItemID = loFolder.OID;
                 loRetItem.EntityItemIDName = loFolder.Name;
-                loRetItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.VirtualFolderEntity);
+                loRetItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.FolderTypeCode);
             }
 
             return loRetItem;
@@ -3583,7 +3582,7 @@ namespace RENRATO.DMS.DataFramework
 			object loFieldValue = null;
 
 			ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-			if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+			if (loColumn.ColumnType == UIFieldTypes.Integer)
 			{
 				loFieldValue = poComment.OID;
 				return (loFieldValue);
@@ -3673,7 +3672,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
+            if (loColumn.ColumnType == UIFieldTypes.Integer)
             {
                 loFieldValue = poDocImage.OID;
                 return (loFieldValue);

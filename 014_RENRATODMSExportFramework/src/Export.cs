@@ -74,7 +74,7 @@ namespace RENRATO.DMS.ExportFramework
                 oDataFetcher = new DataFetcher(moMetaDataMgr, moSDKWrapper);
                 mdtAllData = oDataFetcher.FetchData(msItemTypeID, msGridColumnsID,
                     string.Empty, 0, moExportProfile.Filter, moExportProfile.PageNumber, 
-                    pageSize, LoadMode.PageNumber);
+                    pageSize, LoadMode.ColumnAndData);
 
                 int liCounter = 0;
                 // Delete the rows not selected by the user.
@@ -254,7 +254,7 @@ namespace RENRATO.DMS.ExportFramework
                             System.IO.Path.GetFileName(sDstFile);
                     }
                 }
-                else if (leEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_DOCUMENT )
+                else if (leEntityType == idms20.EntityTypeEnum.esdkDocTypeID )
                 {
                     idms20.CRelatedDocumentList loRelatedDocuments = 
                         moSDKWrapper.GetDocumentsRelatedToStack(oEntity.EntityTypeCode, liFdmsID);

@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// One COM object exposes the field-value, serialization and object-context roles, so a cast
     /// between these interfaces reaches the same instance.
@@ -21,5 +22,14 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern decimal Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 }

@@ -6,6 +6,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This one object serves as the database wrapper and also as the IPersistContext handed to
     /// entity Init and Load calls.
@@ -98,5 +99,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RetriveBlob([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+        [DispId(1610809600)]
+        public virtual extern object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

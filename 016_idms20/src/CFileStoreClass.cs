@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for a file store; it also takes part in the persistence interfaces, so Insert,
     /// Update and Delete act on its stored record.
@@ -80,5 +81,26 @@ namespace idms20
         public virtual extern dmsHelper.ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern int AutoCreateDirectoryThreshold { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern AutoCreateDirectoryTypeMaskEnum AutoCreateDirectoryTypeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern bool AutoCreateSubDirectories { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern object[] FileStoreName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern bool IsDefaultFileStore { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809605)]
+        public virtual extern bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern string StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -1,5 +1,8 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("1EB0256A-2A5E-4022-9E15-9F85ECC5ABCE")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -23,4 +26,13 @@ public partial class CPickListValueClass : _CPickListValue, CPickListValue, dmsH
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Reset();
+    extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+    extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+    extern bool _IFieldValue.IsNullValue { get; }
+    extern string _IFieldValue.SchemaName { get; }
+    [DispId(1610809600)]
+    public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    [DispId(1610809601)]
+    public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 }
+#endif

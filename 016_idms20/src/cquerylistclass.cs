@@ -8,6 +8,7 @@ using VBEnumerable20;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a list of saved queries exposing several iteration styles: IEnumerable,
     /// IVBEnumerable and _IEntityIterator.
@@ -70,5 +71,8 @@ namespace idms20
         extern void _IEntityIterator.Reset();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void _IEntityIterator.Skip([In] int plSkipCount);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// These classes are runtime-callable wrappers. Every member is an extern InternalCall with
     /// MethodCodeType.Runtime, so the CLR forwards each call to the COM object named by the Guid;
@@ -37,7 +38,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030003)]
         public virtual extern bool DeleteFileTemplate([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.Interface), In] _IEntity poFileTemplate);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("0A68014D-4867-462E-8DFE-6A8D4058DD2B"), TypeLibType(2)]
     public class CTicketClass : _CTicket, CTicket, dmsHelper.ISerializable
     {
@@ -55,8 +58,12 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern string TicketID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("92688983-05DE-4A8E-A3CA-59614BA2D026"), TypeLibType(2)]
     public class CTimeValueClass : _CTimeValue, CTimeValue, dmsHelper.ISerializable, _IFieldValue, _IObjectContext
     {
@@ -66,8 +73,18 @@ namespace idms20
         public virtual extern string Serialize();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, Guid("EE486817-C55A-4357-A030-8C7B906A9B0F"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
     public class CUserAccountClass : _CUserAccount, CUserAccount, dmsHelper.ISerializable
     {
@@ -87,8 +104,14 @@ namespace idms20
         public virtual extern void Deserialize([MarshalAs(UnmanagedType.Interface), Out, In] ref dmsHelper.IArguments poArgument);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("0A9CCC28-C449-4388-85BF-82011A9A8C9C"), ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComImport]
     public class CUserClass : _CUser, CUser, _IEntity, dmsHelper.IPersist, _ISecurityPrincipal
     {
@@ -130,8 +153,35 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         public virtual extern int get_IsDirty();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern int _ISecurityPrincipal.ID { get; }
+        extern string _ISecurityPrincipal.Name { get; }
+        extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
+        [DispId(1610809600)]
+        public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern int EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern object Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern ISecurityPrincipal PrimaryGroup { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809608)]
+        public virtual extern CRoles Roles { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("35CAAAA9-E612-466F-9DC2-7943AC2AFA09"), ClassInterface(ClassInterfaceType.None), TypeLibType(2), ComImport]
     public class CUserGroupClass : _CUserGroup, CUserGroup, dmsHelper.ISerializable
     {
@@ -140,7 +190,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember("Item") together with DispId(0) on Item makes Item the default member, so
     /// late-bound callers can index the collection directly; changing either breaks that indexing.
@@ -191,7 +243,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int Skip([In] int plSkipItemCount);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("3003EC8A-EAA8-430E-B7DD-DDABE39355E1"), TypeLibType(2)]
     public class CUserManagerClass : _CUserManager, CUserManager
     {
@@ -254,7 +308,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030018)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("E23EA8B8-B5B5-49D7-B772-17632F002A10"), TypeLibType(2)]
     public class CUserPrivilegeClass : _CUserPrivilege, CUserPrivilege, dmsHelper.ISerializable
     {
@@ -267,5 +323,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern PrivilegeLevelEnum AccessLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

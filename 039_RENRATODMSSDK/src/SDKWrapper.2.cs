@@ -26,7 +26,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
                 lbDeactivated = moUserMgr.DeactivateUser((ISecurityPrincipal)loUser, "");
 
                 // The compact and the list refresh run only on success. A failed deactivation
@@ -62,7 +62,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
                 lbPasswordSet = moUserMgr.SetPassword((ISecurityPrincipal)loUser, psNewPassword);
 
                 return lbPasswordSet;
@@ -114,7 +114,7 @@ namespace RENRATO.DMS.SDK
                 {
                     // The group is passed as a lightweight security proxy built from its ID, not
                     // as a loaded group object.
-                    loUser.PrimaryGroup = (ISecurityPrincipal)CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.SPT_Group);
+                    loUser.PrimaryGroup = (ISecurityPrincipal)CreateSecurityPrincipal(piGroupID, SecurityPrincipalTypeEnum.Group);
                     liOID = moUserMgr.SaveUser(loUser);
 
                     // Compacts only after a save that returned a positive OID, and only when a
@@ -144,8 +144,8 @@ namespace RENRATO.DMS.SDK
             bool lbLinkAdded = false;
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbLinkAdded = moUserMgr.AddUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -167,8 +167,8 @@ namespace RENRATO.DMS.SDK
             bool lbLinkRemoved = false;
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbLinkRemoved = moUserMgr.RemoveUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -193,7 +193,7 @@ namespace RENRATO.DMS.SDK
             try
             {
 
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
 
                 lbIsLocked = moUserMgr.LockUserAccount((ISecurityPrincipal)loUser);
 
@@ -223,7 +223,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
+                CSecurityObjectProxy loUser = CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
 
                 lbIsLocked = moUserMgr.UnlockUserAccount((ISecurityPrincipal)loUser);
 
@@ -386,7 +386,7 @@ namespace RENRATO.DMS.SDK
             CRolePrivileges loColl = null;
             try
             {
-                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loRole = CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
                 loColl = moSecurityMgr.RolePrivileges((ISecurityPrincipal)loRole);
                 return loColl;
             }
@@ -439,8 +439,8 @@ namespace RENRATO.DMS.SDK
             bool lbRoleAssigned = false;
             try
             {
-                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbRoleAssigned = this.moUserMgr.AddUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -459,8 +459,8 @@ namespace RENRATO.DMS.SDK
             bool lbRoleUnassigned = false;
             try
             {
-                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.SPT_User);
-                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loUser = this.CreateSecurityPrincipal(piUserID, SecurityPrincipalTypeEnum.User);
+                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
 
                 lbRoleUnassigned = this.moUserMgr.RemoveUserRoleLink((ISecurityPrincipal)loUser, (ISecurityPrincipal)loRole);
 
@@ -485,7 +485,7 @@ namespace RENRATO.DMS.SDK
 
             try
             {
-                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.SPT_Role);
+                CSecurityObjectProxy loRole = this.CreateSecurityPrincipal(piRoleID, SecurityPrincipalTypeEnum.Role);
                 lbDeleted = moUserMgr.DeleteRole((ISecurityPrincipal)loRole, psReason);
                 return lbDeleted;
             }
@@ -520,7 +520,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 0; // DB Audit
                 loQuery.Criteria = new ConditionExpression();
                 loQuery.Criteria.Conditions.Add(loCondition);
@@ -582,7 +582,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 1; // System Audit
                 loQuery.Criteria = new ConditionExpression();
                 loQuery.Criteria.Conditions.Add(loCondition);
@@ -635,7 +635,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 1; // System Audit
 
                 // Creates a criteria expression when the caller gave none, so the DBMask condition
@@ -670,7 +670,7 @@ namespace RENRATO.DMS.SDK
 
                 Condition loCondition = new Condition();
                 loCondition.AttributeName = "DBMask";
-                loCondition.Operator = ConditionOperatorEnum.CO_Equal;
+                loCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                 loCondition.Value = 0; // DB Audit
 
                 if (poQuery.Criteria == null)
@@ -700,7 +700,7 @@ namespace RENRATO.DMS.SDK
             bool lbIsDeleted = false;
             try
             {
-                if (peEntitySchemaType == EntitySchemaType.MasterDB)
+                if (peEntitySchemaType == EntitySchemaType.System)
                 {
                     this.moAuditManager.DB = (IDB)this.moSessionContext.MasterDB;
                 }
@@ -733,11 +733,11 @@ namespace RENRATO.DMS.SDK
         {
             CDBSchemaManager loMngr = null;
 
-            if (peEntitySchemaType == EntitySchemaType.MasterDB)
+            if (peEntitySchemaType == EntitySchemaType.System)
             {
                 loMngr = this.moSessionContext.MasterDB.Schema;
             }
-            else if (peEntitySchemaType == EntitySchemaType.UserDB)
+            else if (peEntitySchemaType == EntitySchemaType.UserDefined)
             {
                 if (this.moDB != null)
                 {
@@ -909,10 +909,10 @@ namespace RENRATO.DMS.SDK
         public CEntity GetEntityByID(int piEntityID)
         {
             CEntity loEntity = null;
-            loEntity = GetEntityByID(EntitySchemaType.MasterDB, piEntityID);
+            loEntity = GetEntityByID(EntitySchemaType.System, piEntityID);
             if (loEntity == null)
             {
-                loEntity = GetEntityByID(EntitySchemaType.UserDB, piEntityID);
+                loEntity = GetEntityByID(EntitySchemaType.UserDefined, piEntityID);
             }
 
             return loEntity;
@@ -937,10 +937,10 @@ namespace RENRATO.DMS.SDK
         public CEntity GetEntityBySchemaName(string psEntitySchemaName)
         {
             CEntity loEntity = null;
-            loEntity = GetEntityBySchemaName(EntitySchemaType.MasterDB, psEntitySchemaName);
+            loEntity = GetEntityBySchemaName(EntitySchemaType.System, psEntitySchemaName);
             if (loEntity == null)
             {
-                loEntity = GetEntityBySchemaName(EntitySchemaType.UserDB, psEntitySchemaName);
+                loEntity = GetEntityBySchemaName(EntitySchemaType.UserDefined, psEntitySchemaName);
             }
 
             return loEntity;
@@ -967,10 +967,10 @@ namespace RENRATO.DMS.SDK
         {
             CEntity loEntity = null;
 
-            loEntity = GetEntityByDislpayName(EntitySchemaType.MasterDB, psEntityDisplayName);
+            loEntity = GetEntityByDislpayName(EntitySchemaType.System, psEntityDisplayName);
             if (loEntity == null)
             {
-                loEntity = GetEntityByDislpayName(EntitySchemaType.UserDB, psEntityDisplayName);
+                loEntity = GetEntityByDislpayName(EntitySchemaType.UserDefined, psEntityDisplayName);
             }
 
             return loEntity;
@@ -987,11 +987,11 @@ namespace RENRATO.DMS.SDK
                 CEntity loEntity = null;
                 CDBSchemaManager loMngr = null;
 
-                if (peEntitySchemaType == EntitySchemaType.MasterDB)
+                if (peEntitySchemaType == EntitySchemaType.System)
                 {
                     loMngr = this.moSessionContext.MasterDB.Schema;
                 }
-                else if (peEntitySchemaType == EntitySchemaType.UserDB)
+                else if (peEntitySchemaType == EntitySchemaType.UserDefined)
                 {
                     loMngr = this.moDB.Schema;
                 }
@@ -1126,10 +1126,10 @@ namespace RENRATO.DMS.SDK
         {
             bool lbExists = false;
 
-            lbExists = EntityNameExists(EntitySchemaType.UserDB, piEntityID, psEntityName);
+            lbExists = EntityNameExists(EntitySchemaType.UserDefined, piEntityID, psEntityName);
             if (!lbExists)
             {
-                lbExists = EntityNameExists(EntitySchemaType.MasterDB, piEntityID, psEntityName);
+                lbExists = EntityNameExists(EntitySchemaType.System, piEntityID, psEntityName);
             }
 
             return lbExists;
@@ -1146,11 +1146,11 @@ namespace RENRATO.DMS.SDK
             CDBSchemaManager loMngr = null;
             CEntity loEntity = null;
 
-            if (peEntitySchemaType == EntitySchemaType.MasterDB)
+            if (peEntitySchemaType == EntitySchemaType.System)
             {
                 loMngr = this.moSessionContext.MasterDB.Schema;
             }
-            else if (peEntitySchemaType == EntitySchemaType.UserDB)
+            else if (peEntitySchemaType == EntitySchemaType.UserDefined)
             {
                 loMngr = this.moDB.Schema;
             }
