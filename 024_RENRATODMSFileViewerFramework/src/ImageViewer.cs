@@ -330,7 +330,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 				moCodecs.DeletePage(msImageFileName, piPageNum);
 
-				return moSDKWrapper.CheckInDocument(moDocument, msImageFileName);
+				return moSDKWrapper.CheckInDocument((IEntity)moDocument, msImageFileName);
 			} catch (Exception ex) {
 				lanromexException loEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
 				ErrorDisplay.ShowError(loEx);
@@ -1192,7 +1192,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					BurnAnnotationOnImage(poAnnotation);
 				}
 
-				return moSDKWrapper.CheckInDocument(moDocument, msImageFileName);
+				return moSDKWrapper.CheckInDocument((IEntity)moDocument, msImageFileName);
 			} catch (lanromexException ex) {
 				ErrorDisplay.ShowError(ex);
 				return false;
