@@ -62,12 +62,12 @@ namespace RENRATO.DMS.FileTypeFramework
 
                 for (int i = 0; i < sSCList.Length; ++i)
                 {
-                    // Names not defined in ScanColor are skipped silently, so "Bitonal,Foo" yields
-                    // just Bitonal; IsDefined is case-sensitive and a space after a comma makes
+                    // Names not defined in ScanColor are skipped silently, so "BlackandWhite,Foo" yields
+                    // just BlackandWhite; IsDefined is case-sensitive and a space after a comma makes
                     // the name fail to match.
                     if (Enum.IsDefined(typeof(ScanColor), sSCList[i]))
                     {
-                        // The flags are ORed together, e.g. "Bitonal,Color" gives Bitonal | Color.
+                        // The flags are ORed together, e.g. "BlackandWhite,Color" gives BlackandWhite | Color.
                         eScanColor |= (ScanColor)Enum.Parse(typeof(ScanColor), sSCList[i]);
                     }
                 }
@@ -269,11 +269,11 @@ namespace RENRATO.DMS.FileTypeFramework
             // Bits.
             List<int> oBits = new List<int>();
 
-            // Maps a color mode to fixed bit depths: Bitonal to 1, GrayScale to 8, Color to 16, 24
+            // Maps a color mode to fixed bit depths: BlackandWhite to 1, Grayscale to 8, Color to 16, 24
             // and 32. A combined flag value or None matches no case and returns an empty list.
             switch (peScanColor)
             {
-                case ScanColor.Bitonal:
+                case ScanColor.BlackandWhite:
                     {
                         if (moBits.Contains(1))
                         {
@@ -282,7 +282,7 @@ namespace RENRATO.DMS.FileTypeFramework
                         
                         break;
                     }
-                case ScanColor.GrayScale:
+                case ScanColor.Grayscale:
                     {
                         if (moBits.Contains(8))
                         {
@@ -330,7 +330,7 @@ namespace RENRATO.DMS.FileTypeFramework
             // SupportedBits would return a non-empty list.
             switch (peScanColor)
             {
-                case ScanColor.Bitonal:
+                case ScanColor.BlackandWhite:
                     {
                         if (moBits.Contains(1))
                         {
@@ -339,7 +339,7 @@ namespace RENRATO.DMS.FileTypeFramework
 
                         break;
                     }
-                case ScanColor.GrayScale:
+                case ScanColor.Grayscale:
                     {
                         if (moBits.Contains(8))
                         {
