@@ -211,7 +211,7 @@ namespace RENRATO.DMS.DMSCache
         /// <summary>
         /// Fits the image inside the box for the size; aspect ratio is kept by using the smaller of
         /// the two ratios. An image smaller than the box on both sides is left as is, never
-        /// enlarged. FullImage and unknown values return the source size.
+        /// enlarged. FullSize and unknown values return the source size.
         /// </summary>
         public static Size CalculateThumbImageSize(ThumbnailSizeEum peThumbSize, int piImageWidth, int piImageHeight)
         {
@@ -222,7 +222,7 @@ namespace RENRATO.DMS.DMSCache
             switch (peThumbSize)
             {
 
-                case ThumbnailSizeEum.FullImage:
+                case ThumbnailSizeEum.FullSize:
                     oThumbSize = new System.Drawing.Size(piImageWidth, piImageHeight);
                     return oThumbSize;
                     
