@@ -226,6 +226,13 @@ namespace Leadtools.WinForms
             OnScrollViewer();
         }
 
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            Invalidate();
+            OnScrollViewer();
+        }
+
         private void OnScrollViewer() { if (ScrollViewer != null) { ScrollViewer(this, EventArgs.Empty); } }
         #endregion
 
