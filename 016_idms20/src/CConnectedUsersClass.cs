@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember "Item" with DispId(0) makes indexing the default operation for late-bound
     /// callers.
@@ -54,5 +55,8 @@ namespace idms20
         public virtual extern int Skip([In] int plSkipItemCount);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -9,6 +9,7 @@ namespace idms20
     using dmsHelper;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// DefaultMember("Item") lets late-bound and VB callers index the collection directly, e.g.
     /// connectors(key).
@@ -62,5 +63,8 @@ namespace idms20
 
         // Properties
         public virtual extern IQuery Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper: creating it with new activates the registered class by this GUID
     /// through COM, and every extern member forwards to the native object, so no logic here can be
@@ -83,5 +84,34 @@ namespace idms20
         public virtual extern CFieldGroup AddToFieldGroup([In, MarshalAs(UnmanagedType.BStr)] string psGroupName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool RemoveFromFieldGroup([MarshalAs(UnmanagedType.BStr), In] string psGroupName);
+        extern bool _IField.CanEnterData { get; }
+        extern bool _IField.CanModifyData { get; }
+        extern bool _IField.CanViewData { get; }
+        extern string _IField.Description { get; }
+        extern int _IField.DisplayMask { get; }
+        extern string _IField.FieldName { get; }
+        extern DBFieldTypeEnum _IField.FieldType { get; }
+        extern bool _IField.IsCustomField { get; }
+        extern bool _IField.IsPrimaryKey { get; }
+        extern bool _IField.IsRecommended { get; }
+        extern bool _IField.IsRequired { get; }
+        extern bool _IField.IsUnique { get; }
+        extern bool _IField.IsVirtual { get; }
+        extern string _IField.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool DefaultValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern string FieldName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern int FieldPosition { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern bool IsDefaultValueSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern bool IsRecommended { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809606)]
+        public virtual extern bool IsSearchable { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 }

@@ -1,5 +1,8 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 namespace idms20;
 
+#if !IDMS20_ENGINE
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 [System.Runtime.InteropServices.Guid("6FEC0A76-9E7D-40A2-AD60-DBDF3888902D")]
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
@@ -24,4 +27,7 @@ public partial class CPrivilegeClass : _CPrivilege, CPrivilege, dmsHelper.ISeria
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern string Serialize();
+    [DispId(1610809600)]
+    public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
+#endif

@@ -8,6 +8,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper: members are extern and forwarded by the runtime to the COM object, so
     /// signatures, DispIds and marshalling attributes must match the type library exactly or calls
@@ -77,8 +78,12 @@ namespace idms20
         /// </summary>
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("39707605-74ED-4097-B715-BA22523A9609")]
@@ -109,8 +114,12 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(1610809349)]
         public virtual extern CEncryption DefaultEncryption();
+        [DispId(1610809600)]
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("D70DC0B5-B882-4CC7-A975-BCF38CC707CA")]
@@ -161,8 +170,20 @@ namespace idms20
         [SpecialName]
         public virtual extern dmsHelper.ObjectStatus get_Status();
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern AceTypeEnum AceTypeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern CAce PrincipalAccess { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("34E3607A-FDF5-486F-82A9-1622D5C13794")]
@@ -194,8 +215,12 @@ namespace idms20
         public virtual extern dmsHelper.IQuery get_Filter();
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("51DE2B1D-8D60-4906-9B66-F2A7EA6146E8")]
@@ -239,8 +264,42 @@ namespace idms20
         [SpecialName]
         public virtual extern dmsHelper.ObjectStatus get_Status();
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string Alias { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern CFieldList Attributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string CollectionName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern EntityTypeEnum EntityType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809605)]
+        public virtual extern int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern bool IsCustomEntity { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern bool IsHidden { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809608)]
+        public virtual extern bool IsSecured { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809609)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809610)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809611)]
+        public virtual extern IEnumerable Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809612)]
+        public virtual extern string SchemaName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809613)]
+        public virtual extern AssociatedEntityLinkMaskEnum SetAssociatedEntityLinkBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("51D8D4C9-7CDC-45FF-AAC3-68334AF5048D")]
@@ -277,7 +336,9 @@ namespace idms20
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface), In] dmsHelper.IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ComImport]
     [Guid("FABDA618-D3DF-4883-97F6-171BB123A4A7")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -309,5 +370,16 @@ namespace idms20
         [SpecialName]
         public virtual extern dmsHelper.ObjectStatus get_Status();
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern IEntity LinkFrom { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern IEntity LinkTo { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -7,6 +8,7 @@ using VBEnumerable20;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported collection of special groups; the runtime forwards every extern member to the
 	/// COM object with the given GUID, so signatures and DispIds must match the type library
@@ -104,8 +106,12 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+     [DispId(1610809600)]
+     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported stamp entity with the persist lifecycle Insert, Update, Delete and Load, plus
 	/// dirty tracking.
@@ -167,8 +173,32 @@ namespace idms20
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual bool Validate();
+		extern int _IEntity.EntityID { get; }
+		extern string _IEntity.EntityIDName { get; }
+		extern int _IEntity.EntityTypeCode { get; }
+		extern string _IEntity.EntityTypeName { get; }
+     [DispId(1610809600)]
+     public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809601)]
+     public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809602)]
+     public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809603)]
+     public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809604)]
+     public virtual extern _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809605)]
+     public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809606)]
+     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809607)]
+     public virtual extern string StampLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809608)]
+     public virtual extern StampTypeEnum StampType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// Stamp collection with the same members, defaults and iteration rules as the special groups
 	/// collection, typed to CStamp.
@@ -242,8 +272,12 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+     [DispId(1610809600)]
+     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported string field value; Serialize returns it as a BSTR and Deserialize reads it
 	/// back from an arguments object.
@@ -267,8 +301,18 @@ namespace idms20
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void Reset();
+		extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+		extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+		extern bool _IFieldValue.IsNullValue { get; }
+		extern string _IFieldValue.SchemaName { get; }
+     [DispId(1610809600)]
+     public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+     [DispId(1610809601)]
+     public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported tag entity; on top of the persist lifecycle it can link itself to another
 	/// entity.
@@ -325,8 +369,18 @@ namespace idms20
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual bool Validate();
+		extern int _IEntity.EntityID { get; }
+		extern string _IEntity.EntityIDName { get; }
+		extern int _IEntity.EntityTypeCode { get; }
+		extern string _IEntity.EntityTypeName { get; }
+     [DispId(1610809600)]
+     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+     [DispId(1610809601)]
+     public virtual extern string TagName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// COM-imported manager for tag operations that work by tag name or ID instead of on a loaded
 	/// collection.
@@ -390,7 +444,9 @@ namespace idms20
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual CTag RetriveByName([MarshalAs(UnmanagedType.BStr)][In] string psTagName);
 	}
+#endif
 
+#if !IDMS20_ENGINE
 	/// <summary>
 	/// Tag collection with the same members, defaults and iteration rules as the other collections,
 	/// typed to CTag.
@@ -462,5 +518,8 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+     [DispId(1610809600)]
+     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
+#endif
 }

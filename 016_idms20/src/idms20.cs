@@ -8,6 +8,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for a document image. ComImport means it has no managed body: every
     /// extern member is dispatched by the runtime to the registered COM class with this GUID.
@@ -74,8 +75,32 @@ namespace idms20
         public virtual extern dmsHelper.ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern DateTime CreatedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern CFile File { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern int MajorVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern int MinorVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        public virtual extern string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809600)]
+        public virtual extern int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for the image list. DefaultMember "Item" together with DispId 0 on
     /// Item lets late-bound and VB callers index the list directly. The class carries two walking
@@ -148,8 +173,12 @@ namespace idms20
         /// </summary>
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a document type. It implements _IDocument as well, so it can be bound to a file
     /// or a data entity like a document.
@@ -190,8 +219,34 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reset();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern DateTime _IDocument.CreatedDate { get; }
+        extern CUser _IDocument.Creator { get; }
+        extern CDocImage _IDocument.CurrentVersion { get; }
+        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEnumValue _IDocument.DocumentState { get; }
+        extern string _IDocument.DocumentTitle { get; }
+        extern CEnumValue _IDocument.DocumentTypeCode { get; }
+        extern bool _IDocument.IsInWorkflow { get; }
+        extern int _IDocument.MajorVersion { get; }
+        extern int _IDocument.MinorVersion { get; }
+        extern CUser _IDocument.ModifiedBy { get; }
+        extern DateTime _IDocument.ModifiedDate { get; }
+        extern int _IDocument.OID { get; }
+        extern CUser _IDocument.Owner { get; }
+        extern int _IDocument.Position { get; }
+        extern CSecurityLabel _IDocument.SecurityLabel { get; }
+        extern CTags _IDocument.Tags { get; }
+        extern _CDocImageList _IDocument.Versions { get; }
+        [DispId(1610809600)]
+        public virtual extern CFieldValueList Columns { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Wrapper for a document. Its binding methods appear twice: once as public members for the
     /// class interface and once as explicit _IDocument implementations, so both interfaces reach
@@ -236,8 +291,32 @@ namespace idms20
         extern void _IDocument.BindToFile([In, MarshalAs(UnmanagedType.Interface)] CFile poFile);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern void _IDocument.BindToDataEntity([In, MarshalAs(UnmanagedType.Interface)] _IEntity poDataEntity);
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern DateTime _IDocument.CreatedDate { get; }
+        extern CUser _IDocument.Creator { get; }
+        extern CDocImage _IDocument.CurrentVersion { get; }
+        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEnumValue _IDocument.DocumentState { get; }
+        extern string _IDocument.DocumentTitle { get; }
+        extern CEnumValue _IDocument.DocumentTypeCode { get; }
+        extern bool _IDocument.IsInWorkflow { get; }
+        extern int _IDocument.MajorVersion { get; }
+        extern int _IDocument.MinorVersion { get; }
+        extern CUser _IDocument.ModifiedBy { get; }
+        extern DateTime _IDocument.ModifiedDate { get; }
+        extern int _IDocument.OID { get; }
+        extern CUser _IDocument.Owner { get; }
+        extern int _IDocument.Position { get; }
+        extern CSecurityLabel _IDocument.SecurityLabel { get; }
+        extern CTags _IDocument.Tags { get; }
+        extern _CDocImageList _IDocument.Versions { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime-callable wrapper for the document list, laid out like the image list. Its Item
     /// returns _IDocument rather than a concrete class, so a caller has to cast to reach
@@ -298,5 +377,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }
