@@ -15,26 +15,11 @@ using Infragistics.Win;
 using System.Net.Sockets;
 using RENRATO.DMS.Annotations;
 
-using RENRATO.DMSDataObjects;
-using RENRATO.DMSDataAccess;
-using Globals;
-using MetaDataManager;
-using RENRATO.DMSWCFComponent.FileTransferSdk;
 using Leadtools.ImageProcessing.Core;
 
 
-using RENRATO.DMSDataObjects;
-using RENRATO.DMSDataAccess;
-using Globals;
-using MetaDataManager;
 
-using RENRATO.DMSWCFComponent.FileTransferSdk;
 using Leadtools.ImageProcessing.Core;
-using RENRATO.DMS.Metadata.Forms.BL;
-using RENRATO.DMS.Metadata.ClassLibrary.BO;
-using RENRATO.DMS.Metadata.ClassLibrary.DAO;
-using RENRATO.DMS.Metadata.ClassLibrary;
-using RENRATO.DMS.DACLocalCache;
 
 namespace RENRATO.DMS.Imaging
 {
