@@ -88,9 +88,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void Appearance_Changed(object sender, EventArgs e) { Refresh(); }
 
-        /// <summary>The editor this button is on.</summary>
-        public EditorControlBase Editor { get { return moOwner; } }
-
         internal virtual string ButtonText { get { return "..."; } }
 
         /// <summary>Brings the WinForms button in line with the settings.</summary>
@@ -131,7 +128,6 @@ namespace Infragistics.Win.UltraWinEditors
         private ToolStripDropDown moDropDown;
 
         public DropDownEditorButton() { }
-        public DropDownEditorButton(string psKey) : base(psKey) { }
 
         /// <summary>The control shown in the drop-down.</summary>
         public Control Control { get; set; }
@@ -203,18 +199,6 @@ namespace Infragistics.Win.UltraWinEditors
             return moList.Count - 1;
         }
 
-        public EditorButton Add(string psKey)
-        {
-            EditorButton loButton = new EditorButton(psKey);
-            Add(loButton);
-            return loButton;
-        }
-
-        public bool Exists(string psKey)
-        {
-            return moList.Exists(b => string.Equals(b.Key, psKey, StringComparison.OrdinalIgnoreCase));
-        }
-
         public IEnumerator<EditorButtonBase> GetEnumerator() { return moList.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return moList.GetEnumerator(); }
     }
@@ -236,6 +220,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected EditorControlBase(Control poInner, bool pbAddInner)
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // Tabbing goes straight to the inner control; Focus() on the editor hands focus on to it.
+            SetStyle(ControlStyles.Selectable, false);
             moInner = poInner;
             moInner.Dock = DockStyle.Fill;
             moButtonsLeft = new EditorButtonsCollection(this, DockStyle.Left);
@@ -323,6 +310,13 @@ namespace Infragistics.Win.UltraWinEditors
             poButton.Refresh();
             Controls.Add(loButton);
             if (moInner.Parent == this) Controls.SetChildIndex(moInner, 0);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            // Focus given to the editor itself moves on to the inner control, which enters again.
+            if (moInner.Parent == this && moInner.CanFocus && !moInner.ContainsFocus && Focused) return;
+            base.OnEnter(e);
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -441,7 +435,8 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 CancelEventArgs loArgs = new CancelEventArgs();
                 BeforeDropDown?.Invoke(this, loArgs);
-                if (loArgs.Cancel || ReadOnly) moCombo.DroppedDown = false;
+                if (loArgs.Cancel || ReadOnly) { moCombo.DroppedDown = false; return; }
+                if (miDropDownListWidth < 0) moCombo.DropDownWidth = Math.Max(Width, WidestItem() + SystemInformation.VerticalScrollBarWidth + 4);
             };
             moCombo.DropDownClosed += delegate(object s, EventArgs e) { AfterCloseUp?.Invoke(this, e); };
             moCombo.KeyPress += delegate(object s, KeyPressEventArgs e) { if (ReadOnly) e.Handled = true; };
@@ -454,8 +449,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         /// <summary>The items (a view of the editor's value list).</summary>
         public ItemsCollection Items { get { return moValueList.ValueListItems; } }
-
-        public ValueList ValueList { get { return moValueList; } }
 
         /// <summary>Puts the value list's items into the combo box, keeping the selected item where it remains.</summary>
         private void Items_ListChanged(object sender, EventArgs e)
@@ -496,27 +489,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { moCombo.SelectedIndex = value == null ? -1 : moCombo.Items.IndexOf(value); }
         }
 
-        /// <summary>The selected item's data value, or the typed text when no item is selected.</summary>
-        public object Value
-        {
-            get
-            {
-                ValueListItem loItem = SelectedItem;
-                if (loItem != null) return loItem.DataValue;
-                return moCombo.Text.Length == 0 ? null : moCombo.Text;
-            }
-            set
-            {
-                ValueListItem loItem = moValueList.FindByDataValue(value);
-                if (loItem != null) SelectedItem = loItem;
-                else
-                {
-                    moCombo.SelectedIndex = -1;
-                    if (moCombo.DropDownStyle != ComboBoxStyle.DropDownList) moCombo.Text = value == null ? string.Empty : value.ToString();
-                }
-            }
-        }
-
         public override string Text
         {
             get { return moCombo.Text; }
@@ -539,7 +511,17 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        /// <summary>Width of the list; 0 or less keeps the editor's width.</summary>
+        private int WidestItem()
+        {
+            int liWidest = 0;
+            foreach (ValueListItem loItem in moValueList.ValueListItems)
+            {
+                liWidest = Math.Max(liWidest, TextRenderer.MeasureText(loItem.DisplayText, moCombo.Font).Width);
+            }
+            return liWidest;
+        }
+
+        /// <summary>Width of the list: 0 keeps the editor's width, -1 fits the widest item.</summary>
         public int DropDownListWidth
         {
             get { return miDropDownListWidth; }
@@ -619,6 +601,11 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>A check box.</summary>
     public class UltraCheckEditor : CheckBox
     {
+        public UltraCheckEditor()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         private Appearance moAppearance;
         private GlyphStyle moGlyphStyle;
         private DefaultableBoolean moUseFlatMode;
@@ -660,13 +647,14 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly ValueList moValueList = new ValueList();
         private readonly List<RadioButton> moButtons = new List<RadioButton>();
         private Appearance moAppearance;
-        private int miCheckedIndex = -1;
+        private int miCheckedIndex = -1, miPendingIndex = -1;
         private int miItemSpacingVertical, miItemSpacingHorizontal, miTextIndentation;
         private Point moItemOrigin = Point.Empty;
         private bool mbSyncing;
 
         public UltraOptionSet()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             moValueList.ValueListItems.ListChanged += delegate { RebuildButtons(); };
         }
 
@@ -710,7 +698,10 @@ namespace Infragistics.Win.UltraWinEditors
             get { return miCheckedIndex; }
             set
             {
-                if (value < -1 || value >= moButtons.Count) throw new ArgumentOutOfRangeException("value");
+                if (value < -1) throw new ArgumentOutOfRangeException("value");
+                // Designer code sets the index before it adds the items: it is applied when they come.
+                if (value >= moButtons.Count) { miPendingIndex = value; return; }
+                miPendingIndex = -1;
                 SetChecked(value);
             }
         }
@@ -719,13 +710,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get { return miCheckedIndex < 0 ? null : Items[miCheckedIndex]; }
             set { SetChecked(value == null ? -1 : Items.IndexOf(value)); }
-        }
-
-        /// <summary>The checked item's data value, or null.</summary>
-        public object Value
-        {
-            get { ValueListItem loItem = CheckedItem; return loItem == null ? null : loItem.DataValue; }
-            set { ValueListItem loItem = moValueList.FindByDataValue(value); SetChecked(loItem == null ? -1 : Items.IndexOf(loItem)); }
         }
 
         private void SetChecked(int piIndex)
@@ -770,9 +754,13 @@ namespace Infragistics.Win.UltraWinEditors
             ResumeLayout(false);
             LayoutButtons();
             int liIndex = loChecked == null ? -1 : Items.IndexOf(loChecked);
+            if (miPendingIndex >= 0 && miPendingIndex < moButtons.Count)
+            {
+                liIndex = miPendingIndex;
+                miPendingIndex = -1;
+            }
             if (liIndex != miCheckedIndex)
             {
-                miCheckedIndex = -2;
                 SetChecked(liIndex);
             }
             else
@@ -827,16 +815,19 @@ namespace Infragistics.Win.UltraWinEditors
         private object moMinValue, moMaxValue;
         private bool mbNull;
         private bool mbSyncing;
+        private int miSpinChanges;
 
-        protected UltraNumericEditorBase() : this(new NumericUpDown()) { }
+        protected UltraNumericEditorBase() : this(new SpinBox()) { }
 
-        private UltraNumericEditorBase(NumericUpDown poSpin) : base(poSpin, true)
+        private UltraNumericEditorBase(SpinBox poSpin) : base(poSpin, true)
         {
+            poSpin.moOwner = this;
             moSpin = poSpin;
             moSpin.Minimum = decimal.MinValue;
             moSpin.Maximum = decimal.MaxValue;
             moSpin.ValueChanged += delegate(object s, EventArgs e)
             {
+                miSpinChanges++;
                 if (mbSyncing) return;
                 mbNull = false;
                 OnValueChanged(e);
@@ -945,7 +936,35 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         /// <summary>True when the editor is empty.</summary>
-        protected bool IsNull { get { return mbNull; } }
+        protected bool IsNull { get { return mbNull || moSpin.Text.Trim().Length == 0; } }
+
+        /// <summary>The spin box, which can stay empty: an emptied box makes the editor's value empty.</summary>
+        private sealed class SpinBox : NumericUpDown
+        {
+            internal UltraNumericEditorBase moOwner;
+
+            protected override void UpdateEditText()
+            {
+                if (moOwner != null && moOwner.mbNull) Text = string.Empty;
+                else base.UpdateEditText();
+            }
+
+            protected override void ValidateEditText()
+            {
+                if (moOwner == null) { base.ValidateEditText(); return; }
+                if (Text.Trim().Length == 0)
+                {
+                    if (!moOwner.mbNull) { moOwner.mbNull = true; moOwner.OnValueChanged(EventArgs.Empty); }
+                    return;
+                }
+                bool lbWasNull = moOwner.mbNull;
+                int liChanges = moOwner.miSpinChanges;
+                moOwner.mbNull = false;
+                base.ValidateEditText();
+                // From empty to the number the box held before: the spin box saw no change.
+                if (lbWasNull && moOwner.miSpinChanges == liChanges) moOwner.OnValueChanged(EventArgs.Empty);
+            }
+        }
 
         /// <summary>Sets the number shown (clamped to the range), or empties the editor for null.</summary>
         protected void SetNumber(decimal? pdValue)
