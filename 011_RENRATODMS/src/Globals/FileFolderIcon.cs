@@ -141,7 +141,7 @@ namespace RENRATO.DMS.Globals
             if (peIconSize == IconSize.Small)
             {
                 // The return value is not checked; hIcon is the only result used.
-                SHGetFileInfo(psPath, piFileAttribute, ref loSHFileInfo, (uint)Marshal.SizeOf(loSHFileInfo), SHGFI_SMALLICON | SHGFI_ICON | SHGFI_USEFILEATTRIBUTES);
+                GetShellFileInfo(psPath, piFileAttribute, ref loSHFileInfo, SHGFI_SMALLICON | SHGFI_ICON | SHGFI_USEFILEATTRIBUTES);
 
                 Icon loTempIcon = GetManagedIcon(loSHFileInfo.hIcon);
                 // Both branches add to the same list, so the attribute has no effect on where the
@@ -157,7 +157,7 @@ namespace RENRATO.DMS.Globals
             }
             else
             {
-                SHGetFileInfo(psPath, piFileAttribute, ref loSHFileInfo, (uint)Marshal.SizeOf(loSHFileInfo), SHGFI_LARGEICON | SHGFI_ICON | SHGFI_USEFILEATTRIBUTES);
+                GetShellFileInfo(psPath, piFileAttribute, ref loSHFileInfo, SHGFI_LARGEICON | SHGFI_ICON | SHGFI_USEFILEATTRIBUTES);
 
                 Icon loTempIcon = GetManagedIcon(loSHFileInfo.hIcon);
                 if (piFileAttribute == FILE_ATTRIBUTE_NORMAL)
@@ -174,11 +174,26 @@ namespace RENRATO.DMS.Globals
         }
 
         /// <summary>
+        /// Asks the shell for the icon; where there is no shell32 the icon handle stays zero.
+        /// </summary>
+        private static void GetShellFileInfo(string psPath, uint piFileAttribute, ref SHFILEINFO poSHFileInfo, uint piFlags)
+        {
+            try
+            {
+                SHGetFileInfo(psPath, piFileAttribute, ref poSHFileInfo, (uint)Marshal.SizeOf(poSHFileInfo), piFlags);
+            }
+            catch (DllNotFoundException) { }
+            catch (EntryPointNotFoundException) { }
+        }
+
+        /// <summary>
         /// Takes ownership of the native handle: a managed copy is made, then the native icon is
         /// destroyed so the handle is released.
         /// </summary>
         private static Icon GetManagedIcon(IntPtr poHIcon)
         {
+            // Without a shell icon (no shell32, as under Mono on Linux) a system icon stands in.
+            if (poHIcon == IntPtr.Zero) return (Icon)SystemIcons.WinLogo.Clone();
             Icon loUnmanagedIcon = Icon.FromHandle(poHIcon);
             // The clone must be made before DestroyIcon, because an Icon built with FromHandle
             // stops being valid once its handle is destroyed.
