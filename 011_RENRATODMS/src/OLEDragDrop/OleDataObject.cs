@@ -15,6 +15,10 @@ namespace RENRATO.DMS.OLEDragDrop
     {
         private IDataObject oleDObject;
         private System.Windows.Forms.IDataObject netDataObject;
+        /// <summary>
+        /// False where there is no OLE (Mono): the managed data object then answers every format.
+        /// </summary>
+        private bool mbOle = true;
 
         /// <summary>
         /// Wraps a Windows Forms drag-and-drop data object and reads formats that the managed
@@ -24,7 +28,14 @@ namespace RENRATO.DMS.OLEDragDrop
         /// </summary>
         public OleDataObject(System.Windows.Forms.IDataObject DataObject):base()
         {
-            NativeMethods.OleInitialize(IntPtr.Zero);
+            try
+            {
+                NativeMethods.OleInitialize(IntPtr.Zero);
+            }
+            catch (DllNotFoundException)
+            {
+                mbOle = false;
+            }
             netDataObject = DataObject;
             try
             {
@@ -102,10 +113,8 @@ namespace RENRATO.DMS.OLEDragDrop
             {
                 IntPtr ptr = NativeMethods.GlobalLock(hObj);
                 int blockSize = NativeMethods.GlobalSize(hObj);
-                // SizeOf(ptr) is the size of a pointer, so the header counts as 4 bytes in a
-                // 32-bit process and 8 bytes in a 64-bit one. The loop below also adds offsets
-                // with ToInt32, which holds only for 32-bit addresses.
-                int headerSize = Marshal.SizeOf(ptr);
+                // The header is the 4-byte item count, in 32-bit and 64-bit processes alike.
+                int headerSize = sizeof(uint);
                 int itemSize = Marshal.SizeOf(typeof(NativeMethods.FILEDESCRIPTORW));
                 if (ptr == IntPtr.Zero || blockSize < headerSize)
                 {
@@ -120,7 +129,7 @@ namespace RENRATO.DMS.OLEDragDrop
                     return new NativeMethods.FILEDESCRIPTOR[0];
                 }
                 FDA = new NativeMethods.FILEDESCRIPTOR[count];
-                ptr = new IntPtr(ptr.ToInt32() + headerSize);
+                ptr = new IntPtr(ptr.ToInt64() + headerSize);
 
                 for (int i = 0; i < count; i++)
                 {
@@ -138,7 +147,7 @@ namespace RENRATO.DMS.OLEDragDrop
                     FDA[i].nFileSizeLow = tmpFd.nFileSizeLow;
                     FDA[i].cFileName = tmpFd.cFileName;
 
-                    ptr = new IntPtr(ptr.ToInt32() + Marshal.SizeOf(typeof(NativeMethods.FILEDESCRIPTORW)));
+                    ptr = new IntPtr(ptr.ToInt64() + Marshal.SizeOf(typeof(NativeMethods.FILEDESCRIPTORW)));
                 }
 
                 return FDA;
@@ -189,7 +198,7 @@ namespace RENRATO.DMS.OLEDragDrop
             {
                 IntPtr ptr = NativeMethods.GlobalLock(hObj);
                 int blockSize = NativeMethods.GlobalSize(hObj);
-                int headerSize = Marshal.SizeOf(ptr);
+                int headerSize = sizeof(uint);
                 int itemSize = Marshal.SizeOf(typeof(NativeMethods.FILEDESCRIPTORA));
                 if (ptr == IntPtr.Zero || blockSize < headerSize)
                 {
@@ -203,7 +212,7 @@ namespace RENRATO.DMS.OLEDragDrop
                     return new NativeMethods.FILEDESCRIPTOR[0];
                 }
                 FDA = new NativeMethods.FILEDESCRIPTOR[count];
-                ptr = new IntPtr(ptr.ToInt32() + headerSize);
+                ptr = new IntPtr(ptr.ToInt64() + headerSize);
 
                 for (int i = 0; i < count; i++)
                 {
@@ -221,7 +230,7 @@ namespace RENRATO.DMS.OLEDragDrop
                     FDA[i].nFileSizeLow = tmpFd.nFileSizeLow;
                     FDA[i].cFileName = tmpFd.cFileName;
 
-                    ptr = new IntPtr(ptr.ToInt32() + Marshal.SizeOf(typeof(NativeMethods.FILEDESCRIPTORA)));
+                    ptr = new IntPtr(ptr.ToInt64() + Marshal.SizeOf(typeof(NativeMethods.FILEDESCRIPTORA)));
                 }
 
                 return FDA;
@@ -303,6 +312,61 @@ namespace RENRATO.DMS.OLEDragDrop
         }
         #endregion
 
+        /// <summary>
+        /// The same formats read from the managed data object, where there is no OLE (Mono): a
+        /// file group descriptor as its bytes (the item count, then the records), the file
+        /// contents as one stream per file, RTF and HTML as a stream or text.
+        /// </summary>
+        private object GetManagedData(string format)
+        {
+            object loData = netDataObject.GetData(format);
+            switch (format)
+            {
+                case "FileGroupDescriptor":
+                case "FileGroupDescriptorW":
+                    Type loType = (format == "FileGroupDescriptorW") ? typeof(NativeMethods.FILEDESCRIPTORW) : typeof(NativeMethods.FILEDESCRIPTORA);
+                    byte[] laBlock = (loData is MemoryStream) ? ((MemoryStream)loData).ToArray() : new byte[0];
+                    int liItemSize = Marshal.SizeOf(loType);
+                    if (laBlock.Length < sizeof(uint))
+                    {
+                        return new string[0];
+                    }
+                    uint liCount = BitConverter.ToUInt32(laBlock, 0);
+                    if (liCount > (uint)((laBlock.Length - sizeof(uint)) / liItemSize))
+                    {
+                        return new string[0];
+                    }
+                    string[] laNames = new string[liCount];
+                    GCHandle loPin = GCHandle.Alloc(laBlock, GCHandleType.Pinned);
+                    try
+                    {
+                        for (int i = 0; i < liCount; i++)
+                        {
+                            IntPtr ptr = new IntPtr(loPin.AddrOfPinnedObject().ToInt64() + sizeof(uint) + (long)i * liItemSize);
+                            object loRecord = Marshal.PtrToStructure(ptr, loType);
+                            laNames[i] = (loRecord is NativeMethods.FILEDESCRIPTORW) ? ((NativeMethods.FILEDESCRIPTORW)loRecord).cFileName : ((NativeMethods.FILEDESCRIPTORA)loRecord).cFileName;
+                        }
+                    }
+                    finally
+                    {
+                        loPin.Free();
+                    }
+                    return laNames;
+                case "FileContents":
+                    if (loData is MemoryStream)
+                    {
+                        return new MemoryStream[] { (MemoryStream)loData };
+                    }
+                    return (loData as MemoryStream[]) ?? new MemoryStream[0];
+                case "Rich Text Format":
+                case "HTML Format":
+                    MemoryStream loStream = (loData as MemoryStream) ?? new MemoryStream(Encoding.UTF8.GetBytes(Convert.ToString(loData)));
+                    return new MemoryStream[] { (format == "HTML Format") ? this.getHtmlFragment(loStream) : loStream };
+                default:
+                    return null;
+            }
+        }
+
         #region public functions
         /// <summary>
         /// Maps the standard CF_ numeric formats onto Windows Forms names. Only CF_HDROP goes
@@ -313,7 +377,7 @@ namespace RENRATO.DMS.OLEDragDrop
             switch (format)
             {
                 case NativeMethods.CF_HDROP:
-                    return this.GetDropFiles();
+                    return mbOle ? this.GetDropFiles() : netDataObject.GetData(DataFormats.FileDrop);
                 case NativeMethods.CF_UNICODETEXT:
                     return netDataObject.GetData(DataFormats.UnicodeText);
                 case NativeMethods.CF_BITMAP:
@@ -347,6 +411,10 @@ namespace RENRATO.DMS.OLEDragDrop
         /// </summary>
         public object GetData(string format, bool autoConvert)
         {
+            if (!mbOle)
+            {
+                return this.GetManagedData(format);
+            }
 
             switch (format)
             {
@@ -547,6 +615,10 @@ namespace RENRATO.DMS.OLEDragDrop
             switch (FormatID)
             {
                 case NativeMethods.CF_HDROP:
+                    if (!mbOle)
+                    {
+                        return netDataObject.GetDataPresent(DataFormats.FileDrop);
+                    }
                     FORMATETC fmt = new FORMATETC();
 
                     fmt.cfFormat = FormatID;
@@ -584,6 +656,10 @@ namespace RENRATO.DMS.OLEDragDrop
         /// </summary>
         public bool GetDataPresent(string format)
         {
+            if (!mbOle)
+            {
+                return netDataObject.GetDataPresent(format);
+            }
             int clipFormat = NativeMethods.RegisterClipboardFormat(format);
             FORMATETC fmt = new FORMATETC();
             fmt.cfFormat = (short)clipFormat;

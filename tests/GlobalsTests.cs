@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using RENRATO.DMS.OLEDragDrop;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    public class GlobalsTests
+    {
+        [Fact]
+        public void VirtualFilesDroppedAsDescriptorsAndContentsAreRead()
+        {
+            // a FileGroupDescriptorW block: the 4-byte item count, then one record per file
+            Type loType = typeof(OleDataObject.NativeMethods.FILEDESCRIPTORW);
+            int liSize = Marshal.SizeOf(loType);
+            string[] laNames = { "offer.pdf", "Notiz über Preise.txt" };
+            byte[] laBlock = new byte[4 + laNames.Length * liSize];
+            BitConverter.GetBytes(laNames.Length).CopyTo(laBlock, 0);
+            IntPtr loBuffer = Marshal.AllocHGlobal(liSize);
+            try
+            {
+                for (int i = 0; i < laNames.Length; i++)
+                {
+                    OleDataObject.NativeMethods.FILEDESCRIPTORW loRecord = new OleDataObject.NativeMethods.FILEDESCRIPTORW();
+                    loRecord.cFileName = laNames[i];
+                    Marshal.StructureToPtr(loRecord, loBuffer, false);
+                    Marshal.Copy(loBuffer, laBlock, 4 + i * liSize, liSize);
+                }
+            }
+            finally { Marshal.FreeHGlobal(loBuffer); }
+
+            DataObject loDropped = new DataObject();
+            loDropped.SetData("FileGroupDescriptorW", new MemoryStream(laBlock));
+            loDropped.SetData("FileContents", new MemoryStream[] { new MemoryStream(new byte[] { 37, 80 }), new MemoryStream(new byte[] { 7 }) });
+
+            OleDataObject loData = new OleDataObject(loDropped);
+            Assert.False(loData.GetDataPresent(OleDataObject.NativeMethods.CF_HDROP));
+            Assert.True(loData.GetDataPresent(OleDataObject.NativeMethods.ShellClipboardFormats.CFSTR_FILEDESCRIPTORW.Name));
+            Assert.Equal(laNames, (string[])loData.GetData(OleDataObject.NativeMethods.ShellClipboardFormats.CFSTR_FILEDESCRIPTORW.Name));
+            MemoryStream[] laContents = (MemoryStream[])loData.GetData(OleDataObject.NativeMethods.ShellClipboardFormats.CFSTR_FILECONTENTS.Name);
+            Assert.Equal(new byte[] { 7 }, laContents[1].ToArray());
+
+            // a descriptor whose count claims more records than the block holds gives no names
+            BitConverter.GetBytes(3).CopyTo(laBlock, 0);
+            loDropped.SetData("FileGroupDescriptorW", new MemoryStream(laBlock));
+            Assert.Empty((string[])new OleDataObject(loDropped).GetData("FileGroupDescriptorW"));
+        }
+    }
+}
