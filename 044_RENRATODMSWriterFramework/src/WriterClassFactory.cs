@@ -27,7 +27,7 @@ namespace RENRATO.DMS.WriterFramework
                     case RENRATO.DMS.ExportGlobals.ExportFormat.HTML:
                         loWriter = new HTMLWriter();
                         break;
-                    case RENRATO.DMS.ExportGlobals.ExportFormat.Excel:
+                    case RENRATO.DMS.ExportGlobals.ExportFormat.EXCEL:
                         loWriter = new EXCELWriter();
                         break;
                     default:
