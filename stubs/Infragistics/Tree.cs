@@ -389,13 +389,15 @@ namespace Infragistics.Win.UltraWinTree
             return false;
         }
 
-        public UltraTreeNode Add() { return Add(new UltraTreeNode()); }
-        public UltraTreeNode Add(string psKey) { return Add(new UltraTreeNode(psKey, psKey)); }
-        public UltraTreeNode Add(string psKey, string psText) { return Add(new UltraTreeNode(psKey, psText)); }
+        public UltraTreeNode Add() { return Insert(Count, new UltraTreeNode()); }
+        public UltraTreeNode Add(string psKey) { return Insert(Count, new UltraTreeNode(psKey, psKey)); }
+        public UltraTreeNode Add(string psKey, string psText) { return Insert(Count, new UltraTreeNode(psKey, psText)); }
 
-        public UltraTreeNode Add(UltraTreeNode poNode)
+        /// <summary>Adds the node at the end (or in its sorted place); returns its index.</summary>
+        public int Add(UltraTreeNode poNode)
         {
-            return Insert(Count, poNode);
+            Insert(Count, poNode);
+            return IndexOf(poNode);
         }
 
         public UltraTreeNode Insert(int piIndex, UltraTreeNode poNode)
@@ -454,7 +456,7 @@ namespace Infragistics.Win.UltraWinTree
         {
             List<UltraTreeNode> lo = Items();
             foreach (UltraTreeNode loNode in lo) loNode.Node.Remove();
-            foreach (UltraTreeNode loNode in lo) Add(loNode);
+            foreach (UltraTreeNode loNode in lo) Insert(Count, loNode);
         }
 
         private void RemovePlaceholder()
@@ -593,6 +595,19 @@ namespace Infragistics.Win.UltraWinTree
 
         public ViewStyle ViewStyle { get; set; }
         public TextRenderingMode TextRenderingMode { get; set; }
+
+        private UIElementBorderStyle moBorderStyle;
+
+        /// <summary>None shows no border; any other style a single line.</summary>
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return moBorderStyle; }
+            set
+            {
+                moBorderStyle = value;
+                base.BorderStyle = value == UIElementBorderStyle.None ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
         public int ImagePadding { get; set; }
         public bool AllowAutoDragScrolling { get; set; }
 
