@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using RENRATO.DMS.Globals;
 using RENRATO.DMS.OLEDragDrop;
 using Xunit;
 
@@ -46,6 +47,29 @@ namespace RENRATO.DMS.Tests
             BitConverter.GetBytes(3).CopyTo(laBlock, 0);
             loDropped.SetData("FileGroupDescriptorW", new MemoryStream(laBlock));
             Assert.Empty((string[])new OleDataObject(loDropped).GetData("FileGroupDescriptorW"));
+        }
+            [Fact]
+        public void MultiSelectComboListsTheCheckedValuesAndKeepsAllInStep()
+        {
+            ucMultiSelectCombo loCombo = new ucMultiSelectCombo();
+            loCombo.TreeView.Nodes.Add("A", "Invoice");
+            loCombo.TreeView.Nodes.Add("B", "Receipt");
+            loCombo.TreeView.Nodes.Add("C", "Memo");
+            int liChanged = 0;
+            loCombo.ValueChanged += delegate { liChanged++; };
+
+            loCombo.TreeView.Nodes[1].CheckedState = CheckState.Checked;
+            loCombo.TreeView.Nodes[3].CheckedState = CheckState.Checked;
+            Assert.Equal("Invoice,Memo", loCombo.TextBox.Text);
+            Assert.Equal(CheckState.Indeterminate, loCombo.TreeView.Nodes[0].CheckedState);
+
+            loCombo.TreeView.Nodes[0].CheckedState = CheckState.Checked;
+            Assert.Equal("Invoice,Receipt,Memo", loCombo.TextBox.Text);
+            loCombo.TreeView.Nodes[0].CheckedState = CheckState.Unchecked;
+            Assert.Equal(string.Empty, loCombo.TextBox.Text);
+            Assert.Equal(CheckState.Unchecked, loCombo.TreeView.Nodes[2].CheckedState);
+            Assert.Equal(4, liChanged);
+            loCombo.Dispose();
         }
     }
 }
