@@ -41,8 +41,8 @@ namespace RENRATO.DMS.ActionFramework
                 Lookup loLookup = new Lookup();
                 loLookup.Initialize(moMetaDataMgr, moSDKWrapper, true);
                 // If the lookup is cancelled, nothing is assigned and the result stays Cancel.
-                if (loLookup.Load(LookupLookFor.Role,
-                                   LookupContent.AllObjects,
+                if (loLookup.Load(LookupLookFor.Roles,
+                                   LookupContent.Records,
                                    null) == DialogResult.OK)
                 {
                     foreach (UIEntityItem loRoleItem in loLookup.SelectedItems)

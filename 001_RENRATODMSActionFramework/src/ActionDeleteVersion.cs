@@ -30,7 +30,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             Result loRetVal = Result.Failure;
             string lsNote = string.Empty;
-            frmVersionNote loFrmVersionNote = new frmVersionNote(NoteContext.DeleteVersion);
+            frmVersionNote loFrmVersionNote = new frmVersionNote(NoteContext.DeleteDocumentVersion);
             if (loFrmVersionNote.ShowDialog() == DialogResult.OK)
             {
                 lsNote = loFrmVersionNote.NoteText;

@@ -24,7 +24,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             moSDKWrapper = poSDKWrapper;
 
-            moExportWizard = new ExportWizard(AddOnInitiator.MAIN_BROWSER, poMetaDataMgr, poSDKWrapper,
+            moExportWizard = new ExportWizard(AddOnInitiator.MainApplication, poMetaDataMgr, poSDKWrapper,
                 psItemType, psGridColumnsID, poUIFilter, psRelatedItemTypeID, piRelatedItemID, piPageNumber);
         }
 

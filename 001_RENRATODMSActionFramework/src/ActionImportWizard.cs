@@ -21,7 +21,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             moSDKWrapper = poSDKWrapper;
 
-            moImportWizard = new ImportWizard(AddOnInitiator.MAIN_BROWSER, poMetaDataMgr, moSDKWrapper);
+            moImportWizard = new ImportWizard(AddOnInitiator.MainApplication, poMetaDataMgr, moSDKWrapper);
         }
 
         #region IAction Members

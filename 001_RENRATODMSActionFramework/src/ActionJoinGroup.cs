@@ -41,8 +41,8 @@ namespace RENRATO.DMS.ActionFramework
                 Lookup loLookup = new Lookup();
                 loLookup.Initialize(moMetaDataMgr, moSDKWrapper, true);
                 // If the lookup is cancelled, nothing is changed and the result stays Cancel.
-                if (loLookup.Load(LookupLookFor.Group,
-                                   LookupContent.AllObjects,
+                if (loLookup.Load(LookupLookFor.Groups,
+                                   LookupContent.Records,
                                    null) == DialogResult.OK)
                 {
                     foreach (UIEntityItem loGroupItem in loLookup.SelectedItems)

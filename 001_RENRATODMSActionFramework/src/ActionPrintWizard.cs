@@ -25,7 +25,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             this.moSDKWrapper = poSDKWrapper;
 
-            moPrintWizard = new PrintWizard(AddOnInitiator.MAIN_BROWSER, poMetaDataMgr, poSDKWrapper,
+            moPrintWizard = new PrintWizard(AddOnInitiator.MainApplication, poMetaDataMgr, poSDKWrapper,
                 psItemType, psGridColumnsID, poUIFilter, psRelatedItemTypeID, piRelatedItemID, piPageNumber);
         }
 

@@ -30,7 +30,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             Result loRetVal = Result.Failure;
             string lsNote = string.Empty;
-            frmVersionNote loFrmVersionNote = new frmVersionNote(NoteContext.PromoteVersion);
+            frmVersionNote loFrmVersionNote = new frmVersionNote(NoteContext.PromoteDocumentVersion);
             if (loFrmVersionNote.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 lsNote = loFrmVersionNote.NoteText;

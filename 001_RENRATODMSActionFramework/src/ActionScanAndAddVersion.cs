@@ -65,7 +65,7 @@ namespace RENRATO.DMS.ActionFramework
 			if (moScanWindow.RecentlyScannedFiles.Count > 0)
 			{
 				string sVersionNote = string.Empty;
-				frmVersionNote frmVersionNote = new frmVersionNote(NoteContext.NewDocument);
+				frmVersionNote frmVersionNote = new frmVersionNote(NoteContext.NewDocumentVersion);
 				// The note is optional. If the note dialog is cancelled, the version is still
 				// added with an empty note.
 				if (frmVersionNote.ShowDialog() == DialogResult.OK)

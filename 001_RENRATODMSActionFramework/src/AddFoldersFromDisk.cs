@@ -604,7 +604,7 @@ namespace RENRATO.DMS.ActionFramework
 
 			Infragistics.Win.UltraWinTree.UltraTreeNode oNode = oParentNode.Nodes.Add(liNewDocumentID.ToString(), lsFileName);
 
-			oNode.Override.NodeAppearance.Image = FileFolderIcon.GetFileIcon(lsFileName, IconSize.SmallIcon);
+			oNode.Override.NodeAppearance.Image = FileFolderIcon.GetFileIcon(lsFileName, IconSize.Small);
 
 			oNode.Override.ShowExpansionIndicator = Infragistics.Win.UltraWinTree.ShowExpansionIndicator.Never;
 		}

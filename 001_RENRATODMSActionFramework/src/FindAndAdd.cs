@@ -236,7 +236,7 @@ namespace RENRATO.DMS.ActionFramework
             sSubItemValues[3] = oFileInfo.LastWriteTime.ToString();
 
             oLVItem = new UltraListViewItem(Path.GetFileName(psFileName), sSubItemValues);
-            oLVItem.Appearance.Image = Globals.FileFolderIcon.GetFileIcon(psFileName, Globals.IconSize.SmallIcon16);
+            oLVItem.Appearance.Image = Globals.FileFolderIcon.GetFileIcon(psFileName, Globals.IconSize.Small);
             oLVItem.Key = psFileName;
 
             int index = this.mfrmFindAndAdd.ulsvFiles.Items.Add(oLVItem);

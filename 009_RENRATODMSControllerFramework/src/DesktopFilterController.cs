@@ -1992,18 +1992,18 @@ namespace RENRATO.DMS.ControllerFramework
     {
       // Every item click raises DisplayStyleChanged. Unlisted actions, including a saved query
       // run, report Details.
-      MIViewDisplayStyle loViewDisplayStyle = MIViewDisplayStyle.Details;
+      MIViewDisplayStyle loViewDisplayStyle = MIViewDisplayStyle.List;
 
       switch (e.ActionID)
       {
         case "acSmallThumbnails":
-          loViewDisplayStyle = MIViewDisplayStyle.SmallThumbnails;
+          loViewDisplayStyle = MIViewDisplayStyle.SmallThumbnail;
           break;
         case "acMediumThumbnails":
-          loViewDisplayStyle = MIViewDisplayStyle.MediumThumbnails;
+          loViewDisplayStyle = MIViewDisplayStyle.MediumThumbnail;
           break;
         case "acLargeThumbnails":
-          loViewDisplayStyle = MIViewDisplayStyle.LargeThumbnails;
+          loViewDisplayStyle = MIViewDisplayStyle.LargeThumbnail;
           break;
         case "acExecuteSavedQuery":
           // Saved Queries drop down item is clicked.

@@ -286,7 +286,7 @@ namespace RENRATO.DMS.DataFramework
             //fill columns if load mode is designed or execute and design
             if (peLoadMode == LoadMode.ColumnsOnly || peLoadMode == LoadMode.ColumnAndData)
             {
-                ClearData(ClearMode.ClearColumns);
+                ClearData(ClearMode.All);
                 FillColumnsInDataTable(moItemTypeMetadata);
                 //raise event to inform application to set the data in the grids and select the default row
                 if (ColumnsLoaded != null)
@@ -301,7 +301,7 @@ namespace RENRATO.DMS.DataFramework
             if (peLoadMode == LoadMode.DataOnly || peLoadMode == LoadMode.ColumnAndData)
             {
                 // Only rows are cleared here, so the columns from an earlier Design call are kept.
-                ClearData(ClearMode.ClearRows);                
+                ClearData(ClearMode.ContentOnly);                
 
                 // Connected users need no query, so loading goes ahead even though loQuery stays
                 // null.
@@ -1197,7 +1197,7 @@ namespace RENRATO.DMS.DataFramework
                     break;
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
-                    if (poColumn.DisplayStyle == ColumnDisplayStyle.LargeIcon)
+                    if (poColumn.DisplayStyle == ColumnDisplayStyle.Image)
                     {
                         loDataType = typeof(Image);
                     }
@@ -1318,7 +1318,7 @@ namespace RENRATO.DMS.DataFramework
         {
 			mdtData.Rows.Clear();
 
-			if (peClearmode == ClearMode.ClearColumns)
+			if (peClearmode == ClearMode.All)
 			{
 				mdtData.Columns.Clear();
 			}
@@ -1376,7 +1376,7 @@ namespace RENRATO.DMS.DataFramework
 
                 string lsCaption = loColumn.Caption;
                 // Icon columns get an empty caption so the header shows only the image.
-                if (loColumn.DisplayStyle == ColumnDisplayStyle.LargeIcon)
+                if (loColumn.DisplayStyle == ColumnDisplayStyle.Image)
                 {
                     lsCaption = string.Empty;
                 }

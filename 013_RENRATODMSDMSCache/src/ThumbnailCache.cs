@@ -228,7 +228,7 @@ namespace RENRATO.DMS.DMSCache
 
             // The cache holds only extra large images, so every other size is resized from that
             // stored copy.
-            if (peThumbSize != ThumbnailSizeEum.ExtraLarge)
+            if (peThumbSize != ThumbnailSizeEum.FullSize)
             {
                 loStream = ThumbnailHelper.ResizeStream(loStream, peThumbSize);
             }
@@ -486,7 +486,7 @@ namespace RENRATO.DMS.DMSCache
                 //get the source file from the file store and create the thumbnail.
                 ComStream loSourceFile = this.moFileFetcher.FetchFileStream(piDocumentID, false, string.Empty);
                 //create the thumbnail with thumb size as extra large
-                loStream = ThumbnailHelper.CreateThumbnail(loSourceFile as Stream, 1, ThumbnailSizeEum.ExtraLarge,
+                loStream = ThumbnailHelper.CreateThumbnail(loSourceFile as Stream, 1, ThumbnailSizeEum.FullSize,
                     out piTotalPages);
                 loSourceFile.Close();
             }
@@ -546,7 +546,7 @@ namespace RENRATO.DMS.DMSCache
             loGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
             loGraphics.FillRectangle(Brushes.White, 0, 0, 271, 384);
-            Image loFileIcon = FileFolderIcon.GetFileIconFromExtension(lsFileExt, IconSize.ExtraLarge);
+            Image loFileIcon = FileFolderIcon.GetFileIconFromExtension(lsFileExt, IconSize.Large);
             // Integer division centres the icon. For example, a 256 pixel wide icon gives (271 -
             // 256) / 2 = 7.
             int liX = System.Convert.ToInt32((271 - loFileIcon.Width) / 2);
@@ -806,7 +806,7 @@ namespace RENRATO.DMS.DMSCache
             // Only the extra large file name is ever used, and other sizes are resized from it on
             // each request.
             string lsThumbnailFileName = GenerateThumbFileName(piDocumentID, loDocument.CreatedDate,
-                ThumbnailSizeEum.ExtraLarge);
+                ThumbnailSizeEum.FullSize);
 
             // This file acts as the cache hit test. A thumbnail file without its .count file gives
             // a page count of 1.
@@ -817,7 +817,7 @@ namespace RENRATO.DMS.DMSCache
 
                 //create thumb nails and returns it
                 loThumbStreams = ThumbnailHelper.CreateThumbnail(loSourceFile as Stream, 1, 
-                    ThumbnailSizeEum.ExtraLarge, out piTotalPages);
+                    ThumbnailSizeEum.FullSize, out piTotalPages);
 
                 //first extra large and store it in file
                 byte[] loData = new byte[loThumbStreams.Length];
@@ -851,7 +851,7 @@ namespace RENRATO.DMS.DMSCache
             }
 
             //resize the images
-            if (peThumbSize != ThumbnailSizeEum.ExtraLarge)
+            if (peThumbSize != ThumbnailSizeEum.FullSize)
             {
                 loThumbStreams = ThumbnailHelper.ResizeStream(loThumbStreams, peThumbSize);
             }

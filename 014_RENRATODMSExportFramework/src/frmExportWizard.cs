@@ -154,7 +154,7 @@ namespace RENRATO.DMS.ExportFramework
 
             // The start page signs in first. Other initiators already have a session, so they
             // begin on the profile page.
-            if (meAddOnInitiator == AddOnInitiator.StartPage)
+            if (meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 meFirstPage = WizardPage.Login;
             }
@@ -285,7 +285,7 @@ namespace RENRATO.DMS.ExportFramework
             // From the metadata tab, only profiles cached for the currently open database are
             // read, and the loop below keeps only those for msItemTypeID. From the start page,
             // every cached profile is offered.
-            if (meAddOnInitiator == AddOnInitiator.MetaDataTab)
+            if (meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 oCacheItems = moSDKWrapper.GetSystemCacheItems("ExportProfile", ((CDB)moSDKWrapper.DB).DBConnector.OID.ToString());
             }
@@ -302,7 +302,7 @@ namespace RENRATO.DMS.ExportFramework
 
                     bool bIncludeProfile = false;
 
-                    if (meAddOnInitiator == AddOnInitiator.StartPage)
+                    if (meAddOnInitiator == AddOnInitiator.MainApplication)
                     {
                         bIncludeProfile = true;
                     }
@@ -951,7 +951,7 @@ namespace RENRATO.DMS.ExportFramework
                             FillDBList();
                         }
 
-                        if (meAddOnInitiator == AddOnInitiator.MetaDataTab)
+                        if (meAddOnInitiator == AddOnInitiator.MainApplication)
                         {
                             ValueListItem oItem = mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(((CDB)moSDKWrapper.DB).DBConnector.OID);
                             if (oItem != null)
@@ -1207,7 +1207,7 @@ namespace RENRATO.DMS.ExportFramework
 
                 // Only the start page checks the profile's database. From the metadata tab the
                 // saved-profile list already holds only profiles for the open database.
-                if (meAddOnInitiator == AddOnInitiator.StartPage)
+                if (meAddOnInitiator == AddOnInitiator.MainApplication)
                 {
                     // Check profile.DBID against the DBs in this DB's DBConnectorCollection.
                     bool lbDBIDfound = false;
@@ -1282,7 +1282,7 @@ namespace RENRATO.DMS.ExportFramework
 
             // From the start page the DB and item type combos follow the loaded profile. From the
             // metadata tab they stay locked to the tab's context.
-            if (meAddOnInitiator == AddOnInitiator.StartPage)
+            if (meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 ValueListItem oItem = mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(moExportProfile.DBID);
                 if (oItem != null)

@@ -203,7 +203,7 @@ namespace RENRATO.DMS.FileTarget
             mfrmTargetPanel.utxtTargetFolder.ButtonsRight[0].Appearance.Image = Desktop.Images16.Images["icSearch.png"];
 
             // Stacking Information
-            if ((Global.FeatureAvailable & Features.Stacking) > 0)
+            if ((Global.FeatureAvailable & Features.StackTypes) > 0)
             {
                 mfrmTargetPanel.utxtStack.ButtonsRight[0].Appearance.Image = Desktop.Images16.Images["icSearch.png"];
 
@@ -237,7 +237,7 @@ namespace RENRATO.DMS.FileTarget
             // Each link section starts with one empty row so there is always a box to click.
             AddLinkRow(mtblpnlDocLinks, LinkType_Document);
 
-            if ((Global.FeatureAvailable & Features.Stacking) > 0)
+            if ((Global.FeatureAvailable & Features.StackTypes) > 0)
             {
                 mfrmTargetPanel.ulblDataLinks.Appearance.ForeColor = Office2007ColorTable.Colors.OutlookNavPaneGroupHeaderForecolor;
                 mfrmTargetPanel.ulblDataLinks.Appearance.BackColor = Office2007ColorTable.Colors.OutlookNavPaneGroupHeaderGradientLight;
@@ -257,7 +257,7 @@ namespace RENRATO.DMS.FileTarget
             }
 
             // Security Information
-            if ((Global.FeatureAvailable & Features.AccessControl) > 0)
+            if ((Global.FeatureAvailable & Features.Security) > 0)
             {
                 mfrmTargetPanel.utxtShare.ButtonsRight[0].Appearance.Image = Desktop.Images16.Images["icSearch.png"];
                 mfrmTargetPanel.utxtRestrict.ButtonsRight[0].Appearance.Image = Desktop.Images16.Images["icSearch.png"];
@@ -272,7 +272,7 @@ namespace RENRATO.DMS.FileTarget
                 mfrmTargetPanel.uebSecurity.Groups["SecurityLabel"].Visible = false;
             }
 
-            if ((Global.FeatureAvailable & Features.Assignment) > 0)
+            if ((Global.FeatureAvailable & Features.Assign) > 0)
                 mfrmTargetPanel.utxtAssign.ButtonsRight[0].Appearance.Image = Desktop.Images16.Images["icSearch.png"];
             else
             {
@@ -420,7 +420,7 @@ namespace RENRATO.DMS.FileTarget
             // selected.  
             if (moDestinationProfile.CreateMultipleNewStacks == false)
             {
-                if ((Global.FeatureAvailable & Features.Stacking) > 0)
+                if ((Global.FeatureAvailable & Features.StackTypes) > 0)
                 {
                     // A stack ID of 0 or less means no stack is set, so the box is cleared.
                     if (moDestinationProfile.Stack.EntityItemID > 0)
@@ -439,7 +439,7 @@ namespace RENRATO.DMS.FileTarget
             }
 
             RefreshLinks(moDestinationProfile.DocumentLinks, LinkType_Document);
-            if ((Global.FeatureAvailable & Features.Stacking) > 0)
+            if ((Global.FeatureAvailable & Features.StackTypes) > 0)
             {
                 RefreshLinks(moDestinationProfile.StackLinks, LinkType_Data);
             }
@@ -760,7 +760,7 @@ namespace RENRATO.DMS.FileTarget
             DialogResult dr = DialogResult.None;
             Lookup lookupDialog = new Lookup();
             lookupDialog.Initialize(moMetaDataMgr, moSDKWrapper, false);
-            dr = lookupDialog.Load(LookupLookFor.Stack, LookupContent.CurrentItems, null);
+            dr = lookupDialog.Load(LookupLookFor.Stacks, LookupContent.Records, null);
             if (dr == DialogResult.OK)
             {
                 // Only the first selected item is used.
@@ -844,13 +844,13 @@ namespace RENRATO.DMS.FileTarget
             if (liLinkType == LinkType_Document)
             {
                 loLinksList = moDestinationProfile.DocumentLinks;
-                dr = lookupDialog.Load( LookupLookFor.Document,  LookupContent.CurrentItems, null);
+                dr = lookupDialog.Load( LookupLookFor.Documents,  LookupContent.Records, null);
             }
             else
             {
 
                 loLinksList = moDestinationProfile.StackLinks;
-                dr = lookupDialog.Load( LookupLookFor.Stack, LookupContent.CurrentItems, null);
+                dr = lookupDialog.Load( LookupLookFor.Stacks, LookupContent.Records, null);
             }
 
             if (dr == DialogResult.OK)
@@ -1023,7 +1023,7 @@ namespace RENRATO.DMS.FileTarget
                 lookupDialog.InitialSelectedItems.Add(moDestinationProfile.AssignTo);
 
             DialogResult ldr = lookupDialog.Load(LookupLookFor.PersonsGroupsRolesExceptRECMGT, 
-                 LookupContent.CurrentItems, null);
+                 LookupContent.Records, null);
 
             if (ldr == DialogResult.OK)
             {

@@ -151,7 +151,7 @@ namespace RENRATO.DMS.ImportFramework
 
             // The login page exists only in web start mode. Otherwise the wizard opens on the
             // source page, and Previous stops there.
-            if (meAddOnInitiator == AddOnInitiator.WebStartMode)
+            if (meAddOnInitiator == AddOnInitiator.StandAlone)
             {
                 meFirstPage = WizardPage.Login;
             }
@@ -168,7 +168,7 @@ namespace RENRATO.DMS.ImportFramework
             moImportProfile = new ImportProfile(string.Empty);
             // In this mode the database is fixed to the one already open. The database combo is
             // later disabled and its handler ignores changes.
-            if (meAddOnInitiator == AddOnInitiator.ClientLanromexEnvironment)
+            if (meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 moImportProfile.DBID = moSDKWrapper.DB.DBConnector.OID;
             }
@@ -356,7 +356,7 @@ namespace RENRATO.DMS.ImportFramework
             // is empty.
             mucSourceProfile.ucmbSavedProfile.Items.Clear();
             CCacheItems loCacheItems = null;
-            if (meAddOnInitiator == AddOnInitiator.ClientLanromexEnvironment)
+            if (meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 // In the client environment, all import profiles are listed.
                 loCacheItems = moSDKWrapper.GetSystemCacheItems("ImportProfile");
@@ -1166,7 +1166,7 @@ namespace RENRATO.DMS.ImportFramework
 
                 // In web start mode the profile's database must be one of those listed in the
                 // database combo.
-                if (meAddOnInitiator == AddOnInitiator.WebStartMode)
+                if (meAddOnInitiator == AddOnInitiator.StandAlone)
                 {
                     bool lbDatabaseFound = false;
                     foreach (Infragistics.Win.ValueListItem loItem in mucDBContent.ucmbDBList.Items)
@@ -1352,7 +1352,7 @@ namespace RENRATO.DMS.ImportFramework
                             }
                         }
                         
-                        if (meAddOnInitiator == AddOnInitiator.ClientLanromexEnvironment)
+                        if (meAddOnInitiator == AddOnInitiator.MainApplication)
                         {
                             mucDBContent.ucmbDBList.Enabled = false;
                         }
@@ -2605,7 +2605,7 @@ namespace RENRATO.DMS.ImportFramework
             if (!mbInternalChange)
             {
                 Infragistics.Win.UltraWinEditors.UltraComboEditor loCombo = (Infragistics.Win.UltraWinEditors.UltraComboEditor)sender;
-                if (meAddOnInitiator == AddOnInitiator.WebStartMode)
+                if (meAddOnInitiator == AddOnInitiator.StandAlone)
                 {
                     moImportProfile.DBID = (int)loCombo.SelectedItem.DataValue;
                     moSDKWrapper.OpenDB(moImportProfile.DBID);

@@ -986,7 +986,7 @@ namespace RENRATO.DMS.MetaDataFramework
             foreach (KeyValuePair<string, ColumnMetaData> loCollection in loDocumentColumns)
             {
                 ColumnMetaData loColumn = loCollection.Value;
-                if ((loColumn.ColumnType != ColumnType.PICKLIST) && (loColumn.ID != "DocumentTitle") && (loColumn.ID != "DocTypeCode"))
+                if ((loColumn.ColumnType != UIFieldTypes.PickListSingle) && (loColumn.ID != "DocumentTitle") && (loColumn.ID != "DocTypeCode"))
                 {
                     if (!poDstItemTypeMetaData.Columns.ContainsKey(loColumn.ID))
                     {
@@ -1008,7 +1008,7 @@ namespace RENRATO.DMS.MetaDataFramework
                 // column.
                 ColumnMetaData loColumn = loDocumentColumns[loGridColumnMetaData.ID];
                 
-                if ((loColumn.ColumnType != ColumnType.PICKLIST) && (loColumn.ID != "DocumentTitle") && (loColumn.ID != "DocTypeCode"))
+                if ((loColumn.ColumnType != UIFieldTypes.PickListSingle) && (loColumn.ID != "DocumentTitle") && (loColumn.ID != "DocTypeCode"))
                 {
                     bool lbVisible = false;
                     // Only these five columns are added as visible; all others are added hidden.
@@ -1047,7 +1047,7 @@ namespace RENRATO.DMS.MetaDataFramework
             {
                 ColumnMetaData loColumn = loDocumentColumns[loDefaultQuickFilterColumnItem.ID];
 
-                if ((loColumn.ColumnType != ColumnType.PICKLIST) && (loColumn.ID != "DocumentTitle") && (loColumn.ID != "DocTypeCode"))
+                if ((loColumn.ColumnType != UIFieldTypes.PickListSingle) && (loColumn.ID != "DocumentTitle") && (loColumn.ID != "DocTypeCode"))
                 {
                     //Set IsVisible to true - because these are important
                     if (!poQuickFilterColumnItemCollection.Columns.Contains(loDefaultQuickFilterColumnItem.ID))

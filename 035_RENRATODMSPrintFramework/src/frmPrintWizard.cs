@@ -178,7 +178,7 @@ namespace RENRATO.DMS.PrintFramework
 
             // A context-menu start begins at Login. Any other start skips Login and ProfileDB and
             // opens on ColumnOptions.
-            if (this.meAddOnInitiator == AddOnInitiator.ContextMenu)
+            if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 this.meFirstPage = WizardPage.Login;
             }
@@ -322,7 +322,7 @@ namespace RENRATO.DMS.PrintFramework
 
             CCacheItems loCacheItems = null;
             // A menu-bar start reads only the profiles stored under the currently open database.
-            if (this.meAddOnInitiator == AddOnInitiator.MenuBarIcon)
+            if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 loCacheItems = this.moSDKWrapper.GetSystemCacheItems("PrintProfile", this.moSDKWrapper.DB.DBConnector.OID.ToString());
             }
@@ -340,7 +340,7 @@ namespace RENRATO.DMS.PrintFramework
 
                     // A context-menu start lists every profile. Otherwise each profile is parsed,
                     // and only those for the current item type are listed.
-                    if (this.meAddOnInitiator == AddOnInitiator.ContextMenu)
+                    if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
                     {
                         lbAddItem = true;
                     }
@@ -954,7 +954,7 @@ namespace RENRATO.DMS.PrintFramework
                                 this.FillDBList();
                             }
 
-                            if (this.meAddOnInitiator == AddOnInitiator.MenuBarIcon)
+                            if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
                             {
                                 // if triggered from menubar, select the db we are running the add-on from and disable combobox
                                 ValueListItem loItem = this.mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(this.moSDKWrapper.DB.DBConnector.OID);
@@ -1149,7 +1149,7 @@ namespace RENRATO.DMS.PrintFramework
 
                 // Only a context-menu start checks the profile's database: it must match an entry
                 // in the database combo. Other starts return true unless parsing throws.
-                if (this.meAddOnInitiator == AddOnInitiator.ContextMenu)
+                if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
                 {
                     bool lbPrintProfileRelatedtoThisDB = false;
                     foreach (ValueListItem loItem in this.mucProfileDB.ucmbDB.Items)
@@ -1356,7 +1356,7 @@ namespace RENRATO.DMS.PrintFramework
             this.mucPrinterSettings.ucmbSaveProfile.SelectedIndex = lucombo.SelectedIndex;
             this.mucProfileDB.ubtnExportSaveProfile.Enabled = true;
 
-            if (this.meAddOnInitiator == AddOnInitiator.ContextMenu)
+            if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
             {
                 ValueListItem loItem = this.mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(this.moPrintProfile.DBID);
                 if (loItem != null)

@@ -640,13 +640,13 @@ namespace RENRATO.DMS.SDK
 
                 // Deletion matches on the option value, so the item's Value must be the one
                 // already stored.
-                if (kvp.Value.PickListItemState == Globals.ItemState.Delete)
+                if (kvp.Value.PickListItemState == Globals.ItemState.Deleted)
                     // Remove the value from option list
                      loPickListOptions.RemoveOption(
                                 moDB, kvp.Value.Value);
 
                 // If item is in new mode or edit mode push the data to SDK
-                else if (kvp.Value.PickListItemState == Globals.ItemState.Edit
+                else if (kvp.Value.PickListItemState == Globals.ItemState.Modified
                     || kvp.Value.PickListItemState == Globals.ItemState.New)
                 {
                     // New and edited items both go through SetOption with label and value, so an

@@ -105,15 +105,15 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 if (moMetaDataManager.ActionListManager.ActionLists.ContainsKey(lsActionList))
                 {
                     loActionList = moMetaDataManager.ActionListManager.ActionLists[lsActionList];
-                    if (loActionList.Type == ToolbarType.Control)
+                    if (loActionList.Type == ToolbarType.Normal)
                     {
                         LoadToolBar(loActionList, psTitleCaption);
                     }
-                    else if (loActionList.Type == ToolbarType.MiniToolbar)
+                    else if (loActionList.Type == ToolbarType.Mini)
                     {
                         LoadMiniToolbar(loActionList);
                     }
-                    else if (loActionList.Type == ToolbarType.ContextMenu)
+                    else if (loActionList.Type == ToolbarType.Context)
                     {
                         LoadContextMenu(loActionList);
                     }                    
@@ -1124,12 +1124,12 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 loTool.SharedProps.AppearancesSmall.Appearance.Image = lsImage;
 
                 //Check for the ToolTipDisplayStyle and setting up the proper ToolTipText label and the Value accordingly.
-                if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.ToolTipTextOnly)
+                if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.SimpleText)
                 {
                     loTool.SharedProps.ToolTipTitle = "";
                     loTool.SharedProps.ToolTipText = poActionMetaData.ToolTipText;
                 }
-                else if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.HeaderAndToolTipText)
+                else if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.HeaderText)
                 {
                     loTool.SharedProps.ToolTipTitle = poActionMetaData.ToolTipHeader;
                     loTool.SharedProps.ToolTipText = poActionMetaData.ToolTipText;
@@ -1169,12 +1169,12 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 loTool.SharedProps.AppearancesSmall.Appearance.Image = lsImage;
 
                 //Check for the ToolTipDisplayStyle and setting up the proper ToolTipText label and the Value accordingly.
-                if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.ToolTipTextOnly)
+                if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.SimpleText)
                 {
                     loTool.SharedProps.ToolTipTitle = "";
                     loTool.SharedProps.ToolTipText = poActionMetaData.ToolTipText;
                 }
-                else if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.HeaderAndToolTipText)
+                else if (poActionListItem.TooltipDisplayStyle == ActionTooltipDisplayStyle.HeaderText)
                 {
                     loTool.SharedProps.ToolTipTitle = poActionMetaData.ToolTipHeader;
                     loTool.SharedProps.ToolTipText = poActionMetaData.ToolTipText;
@@ -1390,15 +1390,15 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             // IconOnly.
             switch (peDisplayStyle)
             {
-                case ActionListItemDisplayStyle.IconAndText:
+                case ActionListItemDisplayStyle.ImageText:
                     poTool.SharedProps.DisplayStyle = ToolDisplayStyle.ImageAndText;
                     break;
 
-                case ActionListItemDisplayStyle.IconOnly:
+                case ActionListItemDisplayStyle.Image:
                     poTool.SharedProps.DisplayStyle = ToolDisplayStyle.ImageOnlyOnToolbars;
                     break;
 
-                case ActionListItemDisplayStyle.TextOnly:
+                case ActionListItemDisplayStyle.Text:
                     poTool.SharedProps.DisplayStyle = ToolDisplayStyle.TextOnlyAlways;
                     break;
 

@@ -257,7 +257,7 @@ namespace RENRATO.DMS.UtilityDialogs
                     }
                 }
 
-                if ((meLookupLookFor & LookupLookFor.DocumentType) > 0)
+                if ((meLookupLookFor & LookupLookFor.DocumentTypes) > 0)
                 {
                     if ((Global.FeatureAvailable & FeatureCode.Record) > 0)
                     {
@@ -392,11 +392,11 @@ namespace RENRATO.DMS.UtilityDialogs
             // later branches also check the selected code, because several of those flags can be
             // set together. If no branch matches, msPrimaryItemTypeID keeps the value from the
             // previous selection.
-            if ((meLookupLookFor & LookupLookFor.DocumentRecord) > 0 && meLookupContent == LookupContent.DataOnly)
+            if ((meLookupLookFor & LookupLookFor.Documents) > 0 && meLookupContent == LookupContent.Fields)
             {
                 msPrimaryItemTypeID = moMetaDataMgr.GetItemTypeIDForEntity(miEntityTypeCode);
             }
-            else if ((meLookupLookFor & LookupLookFor.DocumentType) > 0)
+            else if ((meLookupLookFor & LookupLookFor.DocumentTypes) > 0)
             {
                 // Combo values 0 and 1 are the local stack-type and document-type entries added in
                 // FillLookupFor, not entity type codes.
@@ -450,7 +450,7 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             try
             {
-                if ((meLookupLookFor & LookupLookFor.DocumentRecord) > 0 && meLookupContent == LookupContent.DataOnly)
+                if ((meLookupLookFor & LookupLookFor.Documents) > 0 && meLookupContent == LookupContent.Fields)
                 {
                     // The folder code uses the fixed title search. Any other entity uses the
                     // quick-filter columns of its item type.
@@ -463,7 +463,7 @@ namespace RENRATO.DMS.UtilityDialogs
                         FetchDocumentTypeItemRecords(miEntityTypeCode, mfrmLookup.utxtLookFor.Text);
                     }
                 }
-                else if ((meLookupLookFor & LookupLookFor.DocumentType) > 0)
+                else if ((meLookupLookFor & LookupLookFor.DocumentTypes) > 0)
                 {
                     FetchEntity(mfrmLookup.utxtLookFor.Text);
                 }
@@ -789,7 +789,7 @@ namespace RENRATO.DMS.UtilityDialogs
                     // This is an exact comparison, not a bit test. The proxy is built locally only
                     // when DocumentType is the sole flag. Any other combination fetches details
                     // from the SDK.
-                    if (meLookupLookFor == LookupLookFor.DocumentType)
+                    if (meLookupLookFor == LookupLookFor.DocumentTypes)
                     {
                         oEntityProxy = new CEntityProxyClass();
                         oEntityProxy.EntityID = oUIEntityItem.EntityItemID;

@@ -223,7 +223,7 @@ namespace RENRATO.DMS.ActionFramework
             o_Lookup.Initialize(this.moMetaDataMgr, moSDKWrapper, true);
 
             // Only the OK result adds anything; cancelling the lookup leaves the list as it was.
-            if (o_Lookup.Load(LookupLookFor.SecurityPrincipals, LookupContent.TopOnly, null) == 
+            if (o_Lookup.Load(LookupLookFor.SecurityPrincipals, LookupContent.Records, null) == 
                            DialogResult.OK)
             {
                 foreach (UIEntityItem o_UIEntityItem in o_Lookup.SelectedItems)

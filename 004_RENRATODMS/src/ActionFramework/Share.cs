@@ -392,7 +392,7 @@ namespace RENRATO.DMS.ActionFramework
 				oLookupDlg.InitialSelectedItems.Add(oItem);
 			}
 
-			if (oLookupDlg.Load(LookupLookFor.Person | LookupLookFor.Group, LookupContent.Entity, null) == DialogResult.OK)
+			if (oLookupDlg.Load(LookupLookFor.Users | LookupLookFor.Groups, LookupContent.Records, null) == DialogResult.OK)
 			{
 				foreach (UIEntityItem item in oLookupDlg.SelectedItems)
 				{

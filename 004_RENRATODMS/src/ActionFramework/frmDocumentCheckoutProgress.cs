@@ -22,7 +22,7 @@ namespace RENRATO.DMS.ActionFramework
             this.msCheckoutFolderPath = psCheckoutFolderPath;
             
             // set controls
-            ubtnCheckoutFolder.Appearance.Image = FileFolderIcon.GetFolderIcon( this.msCheckoutFolderPath, IconSize.small);
+            ubtnCheckoutFolder.Appearance.Image = FileFolderIcon.GetFolderIcon( this.msCheckoutFolderPath, IconSize.Small);
             // The button trims long paths in the middle (EllipsisPath), so the full path can be
             // cut short on screen.
             ubtnCheckoutFolder.Text = this.msCheckoutFolderPath;

@@ -144,7 +144,7 @@ namespace RENRATO.DMS.ActionFramework
             {
                 item = this.ulsvFileTypes.Items.Add(fileTypeInfo.FileExt, fileTypeInfo.FileExt);
                 item.CheckState = fileTypeInfo.Preview ? CheckState.Checked : CheckState.Unchecked;
-                item.Appearance.Image = FileFolderIcon.GetFileIconFromExtension(fileTypeInfo.FileExt, IconSize.Small16x16);
+                item.Appearance.Image = FileFolderIcon.GetFileIconFromExtension(fileTypeInfo.FileExt, IconSize.Small);
             }
         }
 

@@ -375,8 +375,8 @@ namespace RENRATO.DMS.SingleItemView
             oSrcUIEntityItem.EntityItemID = miParentEntityItemID;
 
             oLook.SrcUIEntityItem = oSrcUIEntityItem;
-            DialogResult oDlgResult = oLook.Load(LookupLookFor.DocumentInInbox, 
-                                                LookupContent.All, null);
+            DialogResult oDlgResult = oLook.Load(LookupLookFor.Documents, 
+                                                LookupContent.Records, null);
 
             if (oDlgResult == System.Windows.Forms.DialogResult.Cancel)
             {
@@ -544,7 +544,7 @@ namespace RENRATO.DMS.SingleItemView
 
                 sFilePath = oDialog.FileName;
 
-                ActionFramework.frmVersionNote oSetNoteForm = new ActionFramework.frmVersionNote(NoteContext.AddVersion);
+                ActionFramework.frmVersionNote oSetNoteForm = new ActionFramework.frmVersionNote(NoteContext.NewDocumentVersion);
                 // Cancelling the note dialog does not stop the add; the version is stored with an
                 // empty note.
                 if (oSetNoteForm.ShowDialog() == DialogResult.OK)
@@ -921,13 +921,13 @@ namespace RENRATO.DMS.SingleItemView
                     moDocListView.DisplayStyle = MIViewDisplayStyle.List;
                     break;
                 case "acSmallThumbnails":
-                    moDocListView.DisplayStyle = MIViewDisplayStyle.SmallThumbnails;
+                    moDocListView.DisplayStyle = MIViewDisplayStyle.SmallThumbnail;
                     break;
                 case "acMediumThumbnails":
-                    moDocListView.DisplayStyle = MIViewDisplayStyle.MediumThumbnails;
+                    moDocListView.DisplayStyle = MIViewDisplayStyle.MediumThumbnail;
                     break;
                 case "acLargeThumbnails":
-                    moDocListView.DisplayStyle = MIViewDisplayStyle.LargeThumbnails;
+                    moDocListView.DisplayStyle = MIViewDisplayStyle.LargeThumbnail;
                     break;
                 case "acAddDocumentVersionFromDisk":
                     AddVersionFromDisk();

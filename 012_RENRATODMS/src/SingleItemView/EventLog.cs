@@ -118,7 +118,7 @@ namespace RENRATO.DMS.SingleItemView
 
 		public void Clear()
 		{
-			moGridView.Clear(ClearMode.Rows);
+			moGridView.Clear(ClearMode.ContentOnly);
 		}
 
 		public void Refresh()

@@ -654,11 +654,11 @@ namespace RENRATO.DMS.SingleItemView
                                     // and plain text editors. This split must match the same
                                     // checks in CreateControls and in the load, save and validate
                                     // paths.
-                                    if (oField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.email))
+                                    if (oField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Email))
                                     {
                                         loControl = moEmailList[oField.SchemaName];
                                     }
-                                    else if (oField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.url))
+                                    else if (oField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Url))
                                     {
                                         loControl = moUrlList[oField.SchemaName];
                                     }
@@ -837,11 +837,11 @@ namespace RENRATO.DMS.SingleItemView
                             break;
 
                         case idms20.DBFieldTypeEnum.igftSmallText:
-                            if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.email))
+                            if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Email))
                             {
                                 CreateEmail(loField);
                             }
-                            else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.url))
+                            else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Url))
                             {
                                 CreateUrl(loField);
                             }
@@ -1300,12 +1300,12 @@ namespace RENRATO.DMS.SingleItemView
             {
                 case idms20.DBFieldTypeEnum.igftSmallText:
                     
-                    if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.email))
+                    if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Email))
                     {
                         loEmailControl = moEmailList[psFieldSchemaName];
                         loText = loEmailControl.Value.ToString();
                     }
-                    else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.url))
+                    else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Url))
                     {
                         loEmailControl = moUrlList[psFieldSchemaName];
                         loText = loEmailControl.Value.ToString();
@@ -1535,12 +1535,12 @@ namespace RENRATO.DMS.SingleItemView
 
                     idms20.CFieldSmallText loTextField = (idms20.CFieldSmallText)loField;
                     
-                    if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.email))
+                    if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Email))
                     {
                         loEmailControl = moEmailList[poFieldValue.SchemaName];
                         loValue.Value = loEmailControl.Text;
                     }
-                    else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.url))
+                    else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Url))
                     {
                         loEmailControl = moUrlList[poFieldValue.SchemaName];
                         loValue.Value = loEmailControl.Text;
@@ -1912,7 +1912,7 @@ namespace RENRATO.DMS.SingleItemView
             {
                 case idms20.DBFieldTypeEnum.igftSmallText:
 
-                    if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.email))
+                    if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Email))
                     {
                         loEmailControl = moEmailList[poFieldValue.SchemaName];
                         loEmailControl.Value = loValue.Value;
@@ -1927,7 +1927,7 @@ namespace RENRATO.DMS.SingleItemView
                             loEmailControl.ReadOnly = !loField.CanModifyData;
                         }
                     }
-                    else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.url))
+                    else if (loField.DisplayMask == Convert.ToInt32(UIFieldTypeDisplayMask.Url))
                     {
                         loEmailControl = moUrlList[poFieldValue.SchemaName];
                         loEmailControl.Value = loValue.Value;

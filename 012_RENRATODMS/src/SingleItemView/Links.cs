@@ -130,7 +130,7 @@ namespace RENRATO.DMS.SingleItemView
             moSelectedLinks.Clear();
             if (moDataTable != null)
             {
-                if (peClearMode == ClearMode.ClearAll)
+                if (peClearMode == ClearMode.All)
                 {
                     this.moDataTable.Columns.Clear();
                 }
@@ -155,7 +155,7 @@ namespace RENRATO.DMS.SingleItemView
             }
             else
             {
-                leLinkEntityType = leLinkEntityType | LookupLookFor.Document | LookupLookFor.Folder;
+                leLinkEntityType = leLinkEntityType | LookupLookFor.Documents | LookupLookFor.Folder;
             }
 
             Lookup loLookup = new Lookup();
@@ -175,7 +175,7 @@ namespace RENRATO.DMS.SingleItemView
                 }
             }
 
-            DialogResult loDialogResult = loLookup.Load(leLinkEntityType, LookupContent.Items, null);
+            DialogResult loDialogResult = loLookup.Load(leLinkEntityType, LookupContent.Records, null);
             if (loDialogResult == DialogResult.Cancel) return;
 
             foreach(UIEntityItem loEntityItem in loLookup.SelectedItems)

@@ -86,7 +86,7 @@ namespace RENRATO.DMS.SingleItemView
 
         public void Clear()
         {
-            loGridView.Clear(ClearMode.ClearPartial);
+            loGridView.Clear(ClearMode.ContentOnly);
         }
 
         private UIFilter GetUIFilterForEntity(int miEntityTypeCode, int piEntityItemID)

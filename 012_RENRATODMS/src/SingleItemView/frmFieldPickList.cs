@@ -110,7 +110,7 @@ namespace RENRATO.DMS.SingleItemView
                     moPickList.Remove(liValue);
                 else
                 {
-                    loPickList.PickListItemState = ItemState.Delete;
+                    loPickList.PickListItemState = ItemState.Deleted;
                     // Writing the entry back keeps the state change even if UIFieldPickList is a
                     // value type.
                     moPickList[liValue] = loPickList;
@@ -130,7 +130,7 @@ namespace RENRATO.DMS.SingleItemView
                     moPickList.Remove(liValue);
                 else
                 {
-                    loPickList.PickListItemState = ItemState.Delete;
+                    loPickList.PickListItemState = ItemState.Deleted;
                     moPickList[liValue] = loPickList;
                 }
                 this.ulsvValueList.Items.Remove(loUltraListViewItem);
@@ -154,7 +154,7 @@ namespace RENRATO.DMS.SingleItemView
                 foreach(KeyValuePair<int, UIFieldPickList> loKeysPair in moPickList)
                 {
                     UIFieldPickList loPickList = loKeysPair.Value;
-                    if( loPickList.PickListItemState != ItemState.Delete)
+                    if( loPickList.PickListItemState != ItemState.Deleted)
                     {
                         // The Key is the pick list Value as text, and the Tag keeps the stored ID.
                         UltraListViewItem loUltraListViewItem = this.ulsvValueList.Items.Add(loPickList.Value.ToString(), loPickList.Label);
