@@ -78,6 +78,12 @@ namespace idms20
         public virtual extern int ExecuteNonQuery([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+
+        public virtual extern CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -431,6 +431,8 @@ namespace idms20 {
         [DispId(1610809349)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
     

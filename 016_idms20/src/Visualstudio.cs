@@ -41,6 +41,9 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60030006)]
         CDBConnector Retrive([In] int plDBConnectorID);
+
+        [DispId(1610809400)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>

@@ -866,6 +866,15 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809364)]
         void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+
+        [DispId(1610809370)]
+        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809371)]
+        string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809372)]
+        CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("1D7B21E5-2348-48CE-AF60-DB950D1A898F")]
@@ -1184,6 +1193,12 @@ namespace idms20
 
         [DispId(1610809349)]
         object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809351)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809352)]
+        CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("3D9A0E03-6C61-4647-AD13-3BC75BDD1B44")]
@@ -1325,10 +1340,19 @@ namespace idms20
         bool ChangePassword([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.BStr), In] string psOldPassword, [MarshalAs(UnmanagedType.BStr), In] string psNewPassword);
 
         [DispId(1610809346)]
-        object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CUserPrivileges SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809348)]
+        string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809349)]
+        string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809350)]
+        bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D518B5FE-D130-4D3B-AFA7-774E26CC5ADF")]
@@ -1438,6 +1462,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809365)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
+
+        [DispId(1610809400)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("EF270252-1146-4668-8494-2ACD403F0D13")]

@@ -242,6 +242,15 @@ namespace idms20
     [ComImport, Guid("8AFCC915-731F-50CF-A171-2F1416AF8BEA"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _ICredentials
     {
+        string UserName { get; }
+
+        string Password { get; }
+
+        AppTypeEnum AppType { get; }
+
+        string AppName { get; }
+
+        string MachineName { get; }
     }
 
     /// <summary>

@@ -281,6 +281,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809349)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CCacheItems BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+
+        [DispId(1610809350)]
+        object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9303EE15-C16E-403D-BDB1-83C89FA9F812")]
@@ -397,6 +400,12 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)]
         bool DisconnectUser([In, MarshalAs(UnmanagedType.BStr)] string psTicketID, [In, MarshalAs(UnmanagedType.BStr)] string psReason);
+
+        [DispId(1610809347)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610809348)]
+        CConnectedUsers ConnectedUsers { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("BDF10234-D04F-40FF-B5B0-E7E84325A49F")]

@@ -3,9 +3,6 @@ using System.Runtime.InteropServices;
 using idms20;
 using dmsHelper;
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.SDKMigrationWrapper;
-using RENRATO.DMS.FiltersAndColumnSets;
-using RENRATO.DMS.FilterEngine;
 using System.Security.Cryptography;
 using System.Security.Principal;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using idms20;
 using System.Runtime.InteropServices;
 using dmsHelper;
-using Events;
-using ClientUIs;
-using UIFilterFramework;
+using RENRATO.DMS.UIFilterFramework;
 
 namespace RENRATO.DMS.SDK
 {

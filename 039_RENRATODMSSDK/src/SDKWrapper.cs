@@ -3,7 +3,6 @@ namespace RENRATO.DMS.SDK
     using dmsHelper;
     using idms20;
     using RENRATO.DMS.Globals;
-    using SDKMigrationWrapper;
     using System;
     using System.Collections;
     using System.Collections.Generic;
