@@ -14,6 +14,10 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030002)]
         public virtual extern bool DisconnectUser([In, MarshalAs(UnmanagedType.BStr)] string psTicketID, [In, MarshalAs(UnmanagedType.BStr)] string psReason);
+        [DispId(1610809600)]
+        public virtual extern CConnectedUsers ConnectedUsers { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

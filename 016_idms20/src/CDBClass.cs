@@ -101,6 +101,14 @@ namespace idms20
         public virtual extern void RetriveBlob([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
         [DispId(1610809600)]
         public virtual extern object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -32,6 +32,8 @@ namespace idms20
         /// </summary>
         [DispId(0x60030006), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CDBConnector Retrive([In] int plDBConnectorID);
+        [DispId(1610809600)]
+        public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

@@ -21,6 +21,8 @@ namespace idms20
         /// </summary>
         [DispId(0x60030004), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SetDBRegistryKey([In] DBRegKeysEnum peRegKey, [In, MarshalAs(UnmanagedType.BStr)] string psKeyValue);
+        [DispId(1610809600)]
+        public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }

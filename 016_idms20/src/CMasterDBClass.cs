@@ -78,6 +78,14 @@ namespace idms20
         public virtual extern int ExecuteNonQuery([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+        [DispId(1610809600)]
+        public virtual extern CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

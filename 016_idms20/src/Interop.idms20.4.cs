@@ -191,6 +191,8 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CImage RetriveDocumentText([In]int poDocVerID);
         public virtual extern event __CDocumentManager_CompletedEventHandler Completed;
+        [DispId(1610809600)]
+        public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 

@@ -443,6 +443,8 @@ namespace idms20
 		[DispId(1610809352)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual CTag RetriveByName([MarshalAs(UnmanagedType.BStr)][In] string psTagName);
+     [DispId(1610809600)]
+     public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 

@@ -381,6 +381,8 @@ namespace idms20
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern CAuditRecord RetriveAuditRecord([System.Runtime.InteropServices.InAttribute()] int plAuditRecordID);
 
+        [DispId(1610809600)]
+        public virtual extern IDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 

@@ -41,6 +41,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60030006)]
         CDBConnector Retrive([In] int plDBConnectorID);
+        [DispId(1610809600)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>
@@ -274,6 +276,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x6003000c)]
         CEntityLinkList LinkedFrom([In, MarshalAs(UnmanagedType.Interface)] _IEntity poDataListItem);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>
@@ -310,5 +314,7 @@ namespace idms20
         string GetDBRegistryKey([In] DBRegKeysEnum peRegKey);
         [DispId(0x60030004)]
         bool SetDBRegistryKey([In] DBRegKeysEnum peRegKey, [In, MarshalAs(UnmanagedType.BStr)] string psKeyValue);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -199,5 +199,7 @@ namespace idms20
         [DispId(1610809379)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CImage RetriveDocumentText([In] int poDocVerID);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

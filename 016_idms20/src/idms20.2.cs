@@ -676,6 +676,8 @@ namespace idms20 {
         CStamp RetriveStamp(
                     [In()]
                     int plStampID);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("7A57C8C3-75DD-445A-AE1C-302F3B2137E9")]
@@ -911,6 +913,8 @@ namespace idms20 {
         [DispId(1610809354)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CAuditRecord RetriveAuditRecord([In()] int plAuditRecordID);
+        [DispId(1610809600)]
+        IDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport]

@@ -241,4 +241,33 @@ namespace idms20
         public virtual extern bool Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
+
+#if !IDMS20_ENGINE
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("0D42427E-873C-4AEE-9236-8FCA78B2ECCA"), ClassInterface(ClassInterfaceType.None)]
+    public class CVirtualFolderManagerClass : _CVirtualFolderManager, CVirtualFolderManager
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
+        public virtual extern int AddFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809345)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern CVirtualFolders BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poObject);
+
+        [DispId(1610809346)]
+        public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)]
+        public virtual extern bool Delete([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
+        public virtual extern bool RemoveFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809349)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern CVirtualFolder Retrive([In] int plValue);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
+        public virtual extern int Save([In, MarshalAs(UnmanagedType.Interface)] CVirtualFolder poObject);
+    }
+#endif
 }

@@ -889,4 +889,9 @@ namespace idms20
     public interface CYesNoValue : _CYesNoValue
     {
     }
+
+    [ComVisible(true), CoClass(typeof(CVirtualFolderManagerClass)), ComImport, Guid("6BA188FF-14E2-4792-B235-46B2F2AFC332")]
+    public interface CVirtualFolderManager : _CVirtualFolderManager
+    {
+    }
 }

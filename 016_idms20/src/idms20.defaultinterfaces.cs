@@ -872,6 +872,14 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809364)]
         void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+        [DispId(1610809600)]
+        CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("1D7B21E5-2348-48CE-AF60-DB950D1A898F")]
@@ -1190,6 +1198,10 @@ namespace idms20
 
         [DispId(1610809349)]
         object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("3D9A0E03-6C61-4647-AD13-3BC75BDD1B44")]
@@ -1335,6 +1347,12 @@ namespace idms20
 
         [DispId(1610809347)]
         bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D518B5FE-D130-4D3B-AFA7-774E26CC5ADF")]
@@ -1444,6 +1462,8 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809365)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
+        [DispId(1610809600)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("EF270252-1146-4668-8494-2ACD403F0D13")]
@@ -1550,5 +1570,32 @@ namespace idms20
     {
         [DispId(1610809344)]
         bool Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6BA188FF-14E2-4792-B235-46B2F2AFC332")]
+    public interface _CVirtualFolderManager
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
+        int AddFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809345)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        CVirtualFolders BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poObject);
+
+        [DispId(1610809346)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)]
+        bool Delete([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
+        bool RemoveFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809349)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        CVirtualFolder Retrive([In] int plValue);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
+        int Save([In, MarshalAs(UnmanagedType.Interface)] CVirtualFolder poObject);
     }
 }

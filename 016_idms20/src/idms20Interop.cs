@@ -210,6 +210,8 @@ namespace idms20
             [In, MarshalAs(UnmanagedType.Interface)] _IDB poDB,
             [In, MarshalAs(UnmanagedType.Interface)] _IEntity poFolder,
             [In, MarshalAs(UnmanagedType.Interface)] _IEntity poContentSecuritLabel);
+        [DispId(1610809600)]
+        public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 
@@ -300,6 +302,10 @@ namespace idms20
         public virtual extern dmsHelper.ICacheItem GetCacheItem([In, MarshalAs(UnmanagedType.BStr)] string psKey);
         [DispId(1610809600)]
         public virtual extern object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 

@@ -108,6 +108,12 @@ namespace idms20
         public virtual extern object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         public virtual extern bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        public virtual extern bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -307,6 +313,8 @@ namespace idms20
         public virtual extern CRole RetriveRole([In] int plRoleID);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030018)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
+        [DispId(1610809600)]
+        public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 

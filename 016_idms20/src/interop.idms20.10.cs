@@ -397,6 +397,10 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)]
         bool DisconnectUser([In, MarshalAs(UnmanagedType.BStr)] string psTicketID, [In, MarshalAs(UnmanagedType.BStr)] string psReason);
+        [DispId(1610809600)]
+        CConnectedUsers ConnectedUsers { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("BDF10234-D04F-40FF-B5B0-E7E84325A49F")]
@@ -433,6 +437,14 @@ namespace idms20
         int IsEventAudited([In, MarshalAs(UnmanagedType.BStr)] string psEventCode);
         [DispId(1610809600)]
         object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
+        string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("2B871221-816D-4466-A5D9-9FB65284106C"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]

@@ -205,6 +205,8 @@ namespace idms20
             [MarshalAs(UnmanagedType.Interface), In] 
             _IEntity poDataListItem);
         public virtual extern event __CDataManager_CompletedEventHandler Completed;
+        [DispId(1610809600)]
+        public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 

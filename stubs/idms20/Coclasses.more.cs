@@ -706,4 +706,8 @@ namespace idms20
     public partial class CYesNoValueClass
     {
     }
+
+    public partial class CVirtualFolderManagerClass
+    {
+    }
 }

@@ -636,6 +636,8 @@ namespace idms20
         [DispId(0x60060009)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public extern virtual CStamp RetriveStamp([In] int plStampID);
+        [DispId(1610809600)]
+        public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 }
