@@ -41,8 +41,7 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60030006)]
         CDBConnector Retrive([In] int plDBConnectorID);
-
-        [DispId(1610809400)]
+        [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
@@ -195,7 +194,7 @@ namespace idms20
         [DispId(1610809601)]
         DateTime CreatedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
         CFile File { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809604)]
@@ -206,6 +205,8 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809600)]
+        int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     /// <summary>
@@ -275,6 +276,8 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x6003000c)]
         CEntityLinkList LinkedFrom([In, MarshalAs(UnmanagedType.Interface)] _IEntity poDataListItem);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     /// <summary>
@@ -311,5 +314,7 @@ namespace idms20
         string GetDBRegistryKey([In] DBRegKeysEnum peRegKey);
         [DispId(0x60030004)]
         bool SetDBRegistryKey([In] DBRegKeysEnum peRegKey, [In, MarshalAs(UnmanagedType.BStr)] string psKeyValue);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 }

@@ -588,11 +588,11 @@ namespace idms20 {
         [DispId(1610809603)]
         CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
-        object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809605)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809606)]
-        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809608)]
@@ -676,6 +676,8 @@ namespace idms20 {
         CStamp RetriveStamp(
                     [In()]
                     int plStampID);
+        [DispId(1610809600)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("7A57C8C3-75DD-445A-AE1C-302F3B2137E9")]
@@ -911,6 +913,8 @@ namespace idms20 {
         [DispId(1610809354)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CAuditRecord RetriveAuditRecord([In()] int plAuditRecordID);
+        [DispId(1610809600)]
+        IDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport]

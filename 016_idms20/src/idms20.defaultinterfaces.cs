@@ -41,7 +41,7 @@ namespace idms20
         AppTypeEnum AppType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        object LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CUser LogonUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
         string MachineName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -95,10 +95,10 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -107,7 +107,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809351)]
-        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("60CAE191-DEBC-4F08-ABE4-761DAC9B2036")]
@@ -381,6 +381,12 @@ namespace idms20
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4C84F872-E5E4-42C6-8849-25F96E021A0E")]
     public interface _CFile
     {
+        [DispId(1610809600)]
+        string AbsoluteFilePath { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string FileName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        long FileSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4228C6A3-CC8C-49A5-9729-C4923E8F988D")]
@@ -538,7 +544,7 @@ namespace idms20
         string FileType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        object Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -866,15 +872,14 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809364)]
         void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
-
-        [DispId(1610809370)]
-        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809371)]
-        string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809372)]
+        [DispId(1610809600)]
         CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("1D7B21E5-2348-48CE-AF60-DB950D1A898F")]
@@ -1065,7 +1070,7 @@ namespace idms20
         string EntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809348)]
-        object Join { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CJoinExpressions Join { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         int MaxRows { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1081,13 +1086,13 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809345)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
         int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1096,7 +1101,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809350)]
-        object Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809351)]
         CQuery Query { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1193,11 +1198,9 @@ namespace idms20
 
         [DispId(1610809349)]
         object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809351)]
+        [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809352)]
+        [DispId(1610809601)]
         CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
@@ -1221,7 +1224,7 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809345)]
-        object Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
         CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1230,7 +1233,7 @@ namespace idms20
         bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809348)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1340,19 +1343,16 @@ namespace idms20
         bool ChangePassword([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.BStr), In] string psOldPassword, [MarshalAs(UnmanagedType.BStr), In] string psNewPassword);
 
         [DispId(1610809346)]
-        CUserPrivileges SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        int UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809348)]
-        string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809349)]
-        string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809350)]
+        bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809600)]
         bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D518B5FE-D130-4D3B-AFA7-774E26CC5ADF")]
@@ -1462,8 +1462,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809365)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
-
-        [DispId(1610809400)]
+        [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
@@ -1518,7 +1517,7 @@ namespace idms20
         CDocumentList LinkedDocuments { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        object ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1571,5 +1570,32 @@ namespace idms20
     {
         [DispId(1610809344)]
         bool Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6BA188FF-14E2-4792-B235-46B2F2AFC332")]
+    public interface _CVirtualFolderManager
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
+        int AddFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809345)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        CVirtualFolders BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poObject);
+
+        [DispId(1610809346)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)]
+        bool Delete([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
+        bool RemoveFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809349)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        CVirtualFolder Retrive([In] int plValue);
+
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
+        int Save([In, MarshalAs(UnmanagedType.Interface)] CVirtualFolder poObject);
     }
 }
