@@ -182,7 +182,7 @@ namespace RENRATO.DMS.ActionFramework {
             }
             catch (Exception ex)
             {
-                lanromexException doqex = new lanromexException(ex.Message, ex.Source, ex, 0, false);
+                lanromexException doqex = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 return false;
             }
             finally

@@ -24,6 +24,11 @@ namespace RENRATO.DMS.Globals
 		{
 		}
 
+		public lanromexException(string psMessage, string psSource, Exception loInnerException) : base(psMessage, loInnerException)
+		{
+			Source = psSource;
+		}
+
 		public lanromexException(string psMessage, string psSource, Exception loInnerException, int piErrorCode, bool pbErrHandled, ErrorLevel peErrorLevel) : base(psMessage, loInnerException)
 		{
 			miErrorCode = piErrorCode;

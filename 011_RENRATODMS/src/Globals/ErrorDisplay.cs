@@ -95,8 +95,9 @@ namespace RENRATO.DMS.Globals
                 detailsData.AppendLine("StackTrace:");
 
                 // The log is built from the inner exception's stack, not from lanromexEx's own; the
-                // wrapper's frames are left out of the details.
-                string Xmldata = CreateXmlLog(lanromexEx.InnerException);
+                // wrapper's frames are left out of the details. Without an inner exception its own
+                // stack is used.
+                string Xmldata = CreateXmlLog(lanromexEx.InnerException ?? lanromexEx);
                 Xmldata = ConvertToHex(Xmldata);
                 detailsData.AppendLine(Xmldata);
                 detailsData.AppendLine();
@@ -113,7 +114,8 @@ namespace RENRATO.DMS.Globals
             StackTrace t = new StackTrace(Ex, true);
 
 
-            StackFrame[] frames = t.GetFrames();
+            // An exception that was never thrown has no frames.
+            StackFrame[] frames = t.GetFrames() ?? new StackFrame[0];
 
             StringBuilder sb = new StringBuilder();
 
