@@ -71,5 +71,12 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(4, liChanged);
             loCombo.Dispose();
         }
+
+        [Fact]
+        public void StringResValuesAreFoundWithTheMarkersR1Fills()
+        {
+            Assert.Equal("Aborting...", StringRes.Aborting);
+            Assert.Equal("Field \"%1\" can't be blank.", StringRes.FieldCannotBeBlank1);
+        }
     }
 }
