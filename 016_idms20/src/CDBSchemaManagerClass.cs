@@ -5,6 +5,7 @@ namespace idms20
     using System.Runtime.InteropServices;
     using dmsHelper;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Schema manager: saves, retrieves and deletes entities, relationships, attributes and enum
     /// elements.
@@ -49,5 +50,8 @@ namespace idms20
         public virtual extern CElement RetriveEnumElement([In] int plElementID);
         [DispId(0x6003000f), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int SaveEnumElement([In, MarshalAs(UnmanagedType.Interface)] CElement poElement);
+        [DispId(1610809600)]
+        public virtual extern CDBEntityList Entities { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

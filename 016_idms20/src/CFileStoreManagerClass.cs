@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for managing file stores, their directories and their files.
     /// </summary>
@@ -47,5 +48,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610809355)]
         public virtual extern int SaveFileStore([In, MarshalAs(UnmanagedType.Interface)] CFileStore poFilestore);
+        [DispId(1610809600)]
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 }

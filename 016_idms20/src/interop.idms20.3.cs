@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -6,6 +8,7 @@ using dmsHelper;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     [ComImport]
     [DefaultMember("Item")]
     [Guid("88A630A9-025D-4B0A-9A0B-BEB81519D9F6")]
@@ -77,8 +80,12 @@ namespace idms20
         /// items returned.
         /// </summary>
         public virtual extern IQuery Filter { get; set; }
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Default member is Columns, so indexing an item without a member name reaches its columns.
     /// </summary>
@@ -114,8 +121,28 @@ namespace idms20
         public virtual extern ObjectStatus Status { get; }
         public virtual extern bool Validate();
         public virtual extern void Reset();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern CFieldValueList Columns { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        public virtual extern _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Raises events through __CDataManager; the doubled trailing nulls are the terminated list
     /// format ComSourceInterfaces expects.
@@ -177,8 +204,11 @@ namespace idms20
         public virtual extern CEntityLinkList LinkedFrom(
             [MarshalAs(UnmanagedType.Interface), In] 
             _IEntity poDataListItem);
+        public virtual extern event __CDataManager_CompletedEventHandler Completed;
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("BF16DDAE-AC72-4A59-97AF-36A2607EFB2D"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class CDateTimeValueClass : _CDateTimeValue, CDateTimeValue, ISerializable, _IFieldValue, _IObjectContext
     {
@@ -187,8 +217,18 @@ namespace idms20
             ref IArguments poArgument);
         public virtual extern string Serialize();
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("29FC9401-C1AD-4638-9181-B194538792E7"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class CDateValueClass : _CDateValue, CDateValue, ISerializable, _IFieldValue, _IObjectContext
     {
@@ -197,8 +237,18 @@ namespace idms20
             ref IArguments poArgument);
         public virtual extern string Serialize();
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
+        [DispId(1610809600)]
+        public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Same dual-iterator layout as CDataListClass; the two Reset and Skip signatures coexist for
     /// the same reason.
@@ -262,7 +312,9 @@ namespace idms20
             string psObjectSpaceID);
         public virtual extern IQuery Filter { get; set; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("921CAC3C-E7A2-48FB-A4F9-DE26A17E6A1B"), ComImport]
     public class CDirectoryClass : _CDirectory, CDirectory, _IEntity, IPersist
     {
@@ -291,8 +343,14 @@ namespace idms20
         public virtual extern string ID { get; }
         public virtual extern ObjectStatus Status { get; }
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Both adaptors share _IAuthenticationAdaptor, so callers can swap one for the other.
     /// </summary>
@@ -311,7 +369,9 @@ namespace idms20
             [MarshalAs(UnmanagedType.Interface), In] 
             CPolicyManagementService poPolicyMgrSrv);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("822C3CE0-2B3F-40EC-9539-6E960762F856"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CDmsProfessionalAuthenticationClass : _CDmsProfessionalAuthentication, CDmsProfessionalAuthentication, _IAuthenticationAdaptor
     {
@@ -324,4 +384,5 @@ namespace idms20
             [In, MarshalAs(UnmanagedType.Interface)] 
             CPolicyManagementService poPolicyMgrSrv);
     }
+#endif
 }
