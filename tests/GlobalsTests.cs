@@ -48,7 +48,8 @@ namespace RENRATO.DMS.Tests
             loDropped.SetData("FileGroupDescriptorW", new MemoryStream(laBlock));
             Assert.Empty((string[])new OleDataObject(loDropped).GetData("FileGroupDescriptorW"));
         }
-            [Fact]
+
+        [Fact]
         public void MultiSelectComboListsTheCheckedValuesAndKeepsAllInStep()
         {
             ucMultiSelectCombo loCombo = new ucMultiSelectCombo();
@@ -73,10 +74,10 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void StringResValuesAreFoundWithTheMarkersR1Fills()
+        public void StringResValueTakesItsArgumentsThroughR1()
         {
-            Assert.Equal("Aborting...", StringRes.Aborting);
-            Assert.Equal("Field \"%1\" can't be blank.", StringRes.FieldCannotBeBlank1);
+            Assert.Equal("Field \"Title\" can't be blank.", Global.R1(StringRes.FieldCannotBeBlank1, "Title"));
+            Assert.Equal(" Specified value \"abc\" for column \"Amount\" is invalid", Global.R1(StringRes.InvalidImportValue12, "abc", "Amount"));
         }
     }
 }
