@@ -40,7 +40,7 @@ namespace RENRATO.DMS.ActionFramework
             {
                 Lookup loLookup = new Lookup();
                 loLookup.Initialize(moMetaDataMgr, moSDKWrapper, true);
-                // If the lookup is cancelled, nothing is assigned and the result stays Cancel.
+                // If the lookup is cancelled, nothing is assigned and the result stays Failure.
                 if (loLookup.Load(LookupLookFor.Roles,
                                    LookupContent.Records,
                                    null) == DialogResult.OK)

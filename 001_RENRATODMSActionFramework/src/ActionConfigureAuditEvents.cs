@@ -25,7 +25,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			// When auditing is off the editor is never built, and the action returns Error after
+			// When auditing is off the editor is never built, and the action returns Failure after
 			// an information message.
 			if (!moSDKWrapper.EventAuditing)
 			{

@@ -103,7 +103,7 @@ namespace RENRATO.DMS.ActionFramework
             moMultiUserConfig = new MultiUserConfig(loSDKWrapper, lbIsLanguage);
             moMultiUserConfig.Configure();
 
-            // Always returns NoData, even after Configure runs.
+            // Always returns Failure, even after Configure runs.
             return loResult;
         }
 

@@ -7,7 +7,7 @@ using RENRATO.DMS.InterfaceManager;
 namespace RENRATO.DMS.ActionFramework
 {
     /// <summary>
-    /// Asks a yes/no style question; Cancel or No gives NoData and every other answer gives OK.
+    /// Asks a yes/no style question; Cancel or No gives Failure and every other answer gives Success.
     /// </summary>
     public class ActionConfirm : IAction
     {

@@ -80,7 +80,7 @@ namespace RENRATO.DMS.ActionFramework
             loSDKWrapper.ServiceLogin();            
 
             ActionOpenDB loActionOpenDB = new ActionOpenDB(ref loSDKWrapper, liSelectedDBID);
-            // If the database cannot be opened on the new wrapper, the action stops with NoData.
+            // If the database cannot be opened on the new wrapper, the action stops with Failure.
             if (loActionOpenDB.Execute() == Result.Failure)
             {
                 return loResult;

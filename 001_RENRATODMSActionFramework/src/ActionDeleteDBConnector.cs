@@ -99,7 +99,7 @@ namespace RENRATO.DMS.ActionFramework
                             continue;
                         }
 
-                        // Result becomes OK if at least one delete succeeds, even when the others
+                        // Result becomes Success if at least one delete succeeds, even when the others
                         // fail.
                         if (moSDKWrapper.DeleteDBConnector(loEntityItem.EntityItemID, String.Empty))
                         {

@@ -51,7 +51,7 @@ namespace RENRATO.DMS.ActionFramework
 
 			try
 			{
-				// An empty selection returns Error before any prompt; the finally block still
+				// An empty selection returns Failure before any prompt; the finally block still
 				// closes the progress form.
 				if (moSelectedItems.Count == 0)
 				{
@@ -95,7 +95,7 @@ namespace RENRATO.DMS.ActionFramework
 
 								case DeleteDocumentAction.UnlinkFromDocumentType:
 									// Unlinking from a type relinks the document to the base
-									// Document type, and the result is OK with no return check.
+									// Document type, and the result is Success with no return check.
 									moSDKWrapper.LinkDocumentToDocumentType(oEntityItem.EntityItemID, (int)EntitySchemaType.Document);
 									eResult = Result.Success;
 									break;

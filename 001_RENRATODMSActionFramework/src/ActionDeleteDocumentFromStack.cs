@@ -38,7 +38,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		public Result Execute()
 		{
-			// The result becomes OK if any single item succeeds; it stays Error if none do or if
+			// The result becomes Success if any single item succeeds; it stays Failure if none do or if
 			// the user answers No.
 			Result eResult = Result.Failure;
 

@@ -75,7 +75,7 @@ namespace RENRATO.DMS.ActionFramework
 					if (Item.EntityItemID != 1
 						&& moSDKWrapper.DeleteEncryptionSetting(Item.EntityItemID))
 					{
-						// Any one successful delete marks the whole action as DataChanged.
+						// Any one successful delete marks the whole action as Success.
 						eActionResult = Result.Success;
 					}
 							

@@ -101,7 +101,7 @@ namespace RENRATO.DMS.ActionFramework
 					if (mbCancelOperation)
 						break;
 					
-					// A single successful delete is enough to report DataChanged, even if other
+					// A single successful delete is enough to report Success, even if other
 					// entries fail.
 					if (moSDKWrapper.DeleteEventLog(Item.EntityItemID, this.meEntitySchemaType))
 						eActionResult = Result.Success;

@@ -40,7 +40,7 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			Result eActionResult = Result.Failure;
 			
-			// An empty selection returns Failed without asking the user anything.
+			// An empty selection returns Failure without asking the user anything.
 			if (moSelectedItems.Count == 0)
 				return eActionResult;
 

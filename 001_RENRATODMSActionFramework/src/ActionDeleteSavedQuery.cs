@@ -29,7 +29,7 @@ namespace RENRATO.DMS.ActionFramework
 			{
 				foreach (UIEntityItem oEntityItem in moSelectedItems)
 				{
-					// Failures are not reported, so the result is OK if at least one deletion
+					// Failures are not reported, so the result is Success if at least one deletion
 					// succeeds.
 					if (moSDKWrapper.DeleteSavedQuery(oEntityItem.EntityItemID))
 					{

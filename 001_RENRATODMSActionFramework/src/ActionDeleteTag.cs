@@ -41,7 +41,7 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			Result eActionResult = Result.Failure;
 
-			// An empty selection returns Failed before the confirmation prompt.
+			// An empty selection returns Failure before the confirmation prompt.
 			if (moSelectedItems.Count == 0)
 				return eActionResult;
 
@@ -53,7 +53,7 @@ namespace RENRATO.DMS.ActionFramework
 			try
 			{
 				// No transaction is used. An exception stops the remaining tags, but earlier
-				// deletes stay, and their DataChanged result is still returned.
+				// deletes stay, and their Success result is still returned.
 				for (int index = 0; index < moSelectedItems.Count; index++)
 				{
 					if (moSDKWrapper.DeleteTag(moSelectedItems[index].EntityItemID))

@@ -86,7 +86,7 @@ namespace RENRATO.DMS.ActionFramework
 			catch (lanromexException Exc)
 			{
 				ErrorDisplay.ShowError(Exc);
-				// Any lanromexException is reported and mapped to Failed, whatever was saved before it.
+				// Any lanromexException is reported and mapped to Failure, whatever was saved before it.
 				return Result.Failure;
 			}
 			finally

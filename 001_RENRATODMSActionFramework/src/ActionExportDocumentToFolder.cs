@@ -56,7 +56,7 @@ namespace RENRATO.DMS.ActionFramework
 			oFolderBrowserDialog.ShowNewFolderButton = true;
 
             DialogResult eDialogResult = oFolderBrowserDialog.ShowDialog();
-            // Cancelling the folder dialog returns Error without showing progress.
+            // Cancelling the folder dialog returns Failure without showing progress.
             if (eDialogResult == DialogResult.OK)
 			{
 				string	sDestinationPath = oFolderBrowserDialog.SelectedPath;

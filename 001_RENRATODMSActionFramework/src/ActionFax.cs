@@ -100,7 +100,7 @@ namespace RENRATO.DMS.ActionFramework
 				}
 			}
 
-			// eResult is never set to OK, so this returns Error even after a successful fax.
+			// eResult is never set to OK, so this returns Failure even after a successful fax.
 			return eResult;
 		}
 

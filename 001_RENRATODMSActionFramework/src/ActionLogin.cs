@@ -28,7 +28,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             Result loResult = Result.Failure;
 
-            // The silent path always returns NoData, even when Login succeeds, because its outcome
+            // The silent path always returns Failure, even when Login succeeds, because its outcome
             // is not checked here.
             if (this.moSDKWrapper.PromptForLogin == false)
             {
@@ -40,7 +40,7 @@ namespace RENRATO.DMS.ActionFramework
                 if (lofrmLogin.ShowDialog() == DialogResult.OK)
                 {
                     // Only an OK from the login dialog counts as success; any other dialog result
-                    // leaves NoData.
+                    // leaves Failure.
                     loResult = Result.Success;
                 }
             }        

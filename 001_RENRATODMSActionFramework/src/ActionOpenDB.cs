@@ -42,7 +42,7 @@ namespace RENRATO.DMS.ActionFramework
                     frmDBPassword lofrmDBPassword = new frmDBPassword(loDBConnector.DBType);
                     if (lofrmDBPassword.ShowDialog() == DialogResult.Cancel)
                     {
-                        // Cancelling the credentials prompt returns NoData without trying to open
+                        // Cancelling the credentials prompt returns Failure without trying to open
                         // the database.
                         return loResult;
                     }
@@ -62,7 +62,7 @@ namespace RENRATO.DMS.ActionFramework
             }
             catch (lanromexException loEx)
             {
-                // Errors are shown here rather than thrown, so callers only see NoData.
+                // Errors are shown here rather than thrown, so callers only see Failure.
                 ErrorDisplay.ShowError(loEx);
             }
             return loResult;

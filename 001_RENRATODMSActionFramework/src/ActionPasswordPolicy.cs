@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace RENRATO.DMS.ActionFramework
 {
     /// <summary>
-    /// Shows the password-policy dialog for the given policy type; only OK returns OK.
+    /// Shows the password-policy dialog for the given policy type; only OK returns Success.
     /// </summary>
     public class ActionPasswordPolicy : IAction
     {

@@ -73,7 +73,7 @@ namespace RENRATO.DMS.ActionFramework
 					sVersionNote = frmVersionNote.NoteText;
 				}
 
-				// DataChanged depends only on AddNewVersion's result.
+				// Success depends only on AddNewVersion's result.
 				if (moSDKWrapper.AddNewVersion(miParentDocumentID, moScanWindow.RecentlyScannedFiles[0], sVersionNote))
 					eActionResult = Result.Success;
 			}

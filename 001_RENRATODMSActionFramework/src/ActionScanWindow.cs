@@ -53,7 +53,7 @@ namespace RENRATO.DMS.ActionFramework
                     int liDocID = moSDKWrapper.AddDocument(moScanWindow.RecentlyScannedFiles[0],
                         2, "scan");
                     // A document ID greater than 0 counts as success; any other value leaves
-                    // NoData.
+                    // Failure.
                     if (liDocID > 0)
                     {
                         Desktop.RecentlyAddedDocuments.Add(liDocID);

@@ -66,7 +66,7 @@ namespace RENRATO.DMS.ActionFramework
 			catch (lanromexException Exc)
 			{
 				ErrorDisplay.ShowError(Exc);
-				// Errors from the fetch or the save are reported and map to Failed.
+				// Errors from the fetch or the save are reported and map to Failure.
 				return Result.Failure;
 			}
 

@@ -56,7 +56,7 @@ namespace RENRATO.DMS.ActionFramework
 				// the save below.
 				objFileStore.IsDefaultFileStore = true;
 				// A save result greater than zero is treated as success. Only then is the
-				// confirmation shown and DataChanged returned.
+				// confirmation shown and Success returned.
 				if (moSDKWrapper.SaveFileStore(objFileStore) > 0)
 				{
 					MessageBox.Show(Global.R1(StringRes.FileStoreSetasDefault1, objFileStore.FileStoreName),
@@ -67,7 +67,7 @@ namespace RENRATO.DMS.ActionFramework
 			catch (lanromexException Exc)
 			{
 				ErrorDisplay.ShowError(Exc);
-				// Errors from the fetch or the save are reported and map to Failed.
+				// Errors from the fetch or the save are reported and map to Failure.
 				return Result.Failure;
 			}
 

@@ -393,7 +393,7 @@ namespace RENRATO.DMS.ActionFramework {
 									// CreateNewFileStore and SaveFileStore act on the wrapper's
 									// current DB, so the new DB is swapped in only for this block.
 									// A failure here is swallowed, so the revert below always runs
-									// and the dialog still returns OK.
+									// and the dialog still returns Success.
 									this.moSDKWrapper.DB = loDstDB;
 									CFileStore loFileStore = this.moSDKWrapper.CreateNewFileStore(lsDefaultFileStoreLocation);
 									loFileStore.FileStoreName = StringRes.DefaultFileStore;

@@ -42,7 +42,7 @@ namespace RENRATO.DMS.ActionFramework
             //Get folder where user wants to checkout the doc.
             string sCheckoutFolder = moMetaDataMgr.LoggedInUserSystemOptions.CheckoutFolder;
 
-            // With prompting on, cancelling the folder browser ends the action with Failed before
+            // With prompting on, cancelling the folder browser ends the action with Failure before
             // any folder is created or any document is touched.
             if (mbPromptForFolder == true)
             {

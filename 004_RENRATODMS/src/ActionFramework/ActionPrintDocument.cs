@@ -175,7 +175,7 @@ namespace RENRATO.DMS.ActionFramework
                 this.moCodecs.Dispose();
                 Leadtools.Codecs.RasterCodecs.Shutdown();
             }
-            // The result stays Failed even after a successful print.
+            // The result stays Failure even after a successful print.
             return oResult;
         }
 

@@ -42,7 +42,7 @@ namespace RENRATO.DMS.ActionFramework
                 {
                     foreach (UIEntityItem oItem in this.moSelectedItems)
                     {
-                        // Result is OK when at least one item succeeds, so a partial failure is
+                        // Result is Success when at least one item succeeds, so a partial failure is
                         // not reported.
                         if (iLabelID == 0)
                         {

@@ -476,7 +476,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		/// <summary>
 		/// Runs as the OK button's click handler; setting DialogResult to None on a failed check
-		/// keeps the form open, so the caller's ShowDialog only returns OK once every listed
+		/// keeps the form open, so the caller's ShowDialog only returns Success once every listed
 		/// principal has a permission.
 		/// </summary>
 		private void ubtnOK_Click(object sender, EventArgs e)

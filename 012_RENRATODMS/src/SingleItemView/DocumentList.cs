@@ -598,7 +598,7 @@ namespace RENRATO.DMS.SingleItemView
 
             SelectedItems oSelected = moDocListView.GetSelectedItems();
             // Confirmation is asked only when at least one version is selected. The list reloads
-            // only when the delete returns OK.
+            // only when the delete returns Success.
             if (oSelected.Count <= 0)
             {
                 return;
