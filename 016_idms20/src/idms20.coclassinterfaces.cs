@@ -526,7 +526,7 @@ namespace idms20
     }
 
     [ComVisible(true), CoClass(typeof(CMasterDBClass)), ComImport, Guid("F773C08E-ADC5-44B3-BF6B-5B78B5D2E20D")]
-    public interface CMasterDB : _CMasterDB
+    public interface CMasterDB : _CMasterDB, IDB
     {
     }
 

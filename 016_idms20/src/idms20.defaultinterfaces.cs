@@ -1343,10 +1343,10 @@ namespace idms20
         bool ChangePassword([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.BStr), In] string psOldPassword, [MarshalAs(UnmanagedType.BStr), In] string psNewPassword);
 
         [DispId(1610809346)]
-        object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CUserPrivileges SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809600)]
         bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]

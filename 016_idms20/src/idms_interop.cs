@@ -105,9 +105,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
         [DispId(1610809600)]
-        public virtual extern object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CUserPrivileges SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        public virtual extern bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809600)]
         public virtual extern bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]

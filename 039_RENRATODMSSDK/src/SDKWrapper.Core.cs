@@ -159,7 +159,7 @@ namespace RENRATO.DMS.SDK
                 if (value != null)
                 {
                     this.AssignDBToSystemLevelManagers(value.MasterDB);
-                    this.LoadDBEntitySchemaNameList(value.MasterDB.Schema);
+                    this.LoadDBEntitySchemaNameList(value.MasterDB.Schema.Entities);
                 }
             }
         }
@@ -326,16 +326,16 @@ namespace RENRATO.DMS.SDK
         #region Helpers
 
         /// <summary>
-        /// Fills the entity name lists from a database's schema
+        /// Fills the entity name lists from the entities of a database's schema
         /// </summary>
-        /// <param name="poDBSchemaManager">Schema manager of the database</param>
-        private void LoadDBEntitySchemaNameList(CDBSchemaManager poDBSchemaManager)
+        /// <param name="poEntities">Entities of the database</param>
+        private void LoadDBEntitySchemaNameList(CDBEntityList poEntities)
         {
             CEntity oEntity;
 
-            for (int iEntityIndex = 0; iEntityIndex < poDBSchemaManager.Entities.Count; iEntityIndex++)
+            for (int iEntityIndex = 0; iEntityIndex < poEntities.Count; iEntityIndex++)
             {
-                oEntity = poDBSchemaManager.Entities.Item(iEntityIndex);
+                oEntity = poEntities.Item(iEntityIndex);
 
                 this.moEntitySchemaNameList[oEntity.EntityTypeCode] = oEntity.SchemaName;
                 this.moEntityDisplayNameList[oEntity.EntityTypeCode] = oEntity.Name;

@@ -53,6 +53,8 @@ namespace idms20
         /// <summary>The engine's master database is always of the current version.</summary>
         public bool CheckDBVersion() { return true; }
 
+        public bool IsReadonly { get { return false; } }
+
         public void Open() { }
 
         public void Close() { }

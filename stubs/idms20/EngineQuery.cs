@@ -165,7 +165,7 @@ namespace idms20
         public ColumnSetEnum ColumnSet { get; set; }
         public ConditionExpression Criteria { get { return moCriteria; } set { moCriteria = value; } }
         public string EntityName { get; set; }
-        public object Join { get { throw new NotSupportedException(); } }
+        public CJoinExpressions Join { get { throw new NotSupportedException(); } }
         public int MaxRows { get; set; }
         public COrderExpressionList OrderBy { get { return moOrderBy; } }
 

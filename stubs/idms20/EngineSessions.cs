@@ -403,7 +403,7 @@ namespace idms20
             {
                 CConnectedUsersClass oUsers = new CConnectedUsersClass();
                 DataTable t = Database.Query("SELECT s.*, u.UserName FROM tblLogonSession s JOIN tblUsers u ON u.UserID = s.UserID ORDER BY s.LogonSessionID");
-                foreach (DataRow r in t.Rows) oUsers.Add(new CConnectedUserClass(r));
+                foreach (DataRow r in t.Rows) oUsers.Add(new CConnectedUserClass(Database, r));
                 return oUsers;
             }
         }
@@ -424,7 +424,7 @@ namespace idms20
         private string msOID;
         private LicenseTypeEnum meLicenseType;
         private AppTypeEnum meAppType;
-        private EnginePrincipal moLogonUser;
+        private CUser moLogonUser;
         private string msMachineName;
         private DateTime mdSessionStartedOn;
 
@@ -432,12 +432,12 @@ namespace idms20
         {
         }
 
-        internal CConnectedUserClass(DataRow poRow)
+        internal CConnectedUserClass(EngineDatabase poDB, DataRow poRow)
         {
             msOID = EngineDatabase.Str(poRow, "TicketID");
             meLicenseType = (LicenseTypeEnum)EngineDatabase.Int(poRow, "LicenseType");
             meAppType = (AppTypeEnum)EngineDatabase.Int(poRow, "AppType");
-            moLogonUser = new EnginePrincipal(EngineDatabase.Int(poRow, "UserID"), EngineDatabase.Str(poRow, "UserName"), SecurityPrincipalTypeEnum.User);
+            moLogonUser = EngineUsers.Load(poDB, EngineDatabase.Int(poRow, "UserID"));
             msMachineName = EngineDatabase.Str(poRow, "MachineName");
             mdSessionStartedOn = EngineDatabase.Date(poRow, "SessionStartedOn");
         }
@@ -449,32 +449,11 @@ namespace idms20
 
         public AppTypeEnum AppType { get { return meAppType; } }
 
-        public object LogonUser { get { return moLogonUser; } }
+        public CUser LogonUser { get { return moLogonUser; } }
 
         public string MachineName { get { return msMachineName; } }
 
         public DateTime SessionStartedOn { get { return mdSessionStartedOn; } }
-    }
-
-    /// <summary>A security principal (user, group, role) by its ID and name.</summary>
-    public class EnginePrincipal : ISecurityPrincipal
-    {
-        private readonly int miID;
-        private readonly string msName;
-        private readonly SecurityPrincipalTypeEnum meType;
-
-        internal EnginePrincipal(int piID, string psName, SecurityPrincipalTypeEnum peType)
-        {
-            miID = piID;
-            msName = psName;
-            meType = peType;
-        }
-
-        public int ID { get { return miID; } }
-
-        public string Name { get { return msName; } }
-
-        public SecurityPrincipalTypeEnum PrincipalType { get { return meType; } }
     }
 
     #endregion
