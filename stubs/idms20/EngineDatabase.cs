@@ -81,8 +81,15 @@ namespace idms20
             using (SqliteCommand cmd = Command(c, psSql, paArgs))
             using (SqliteDataReader r = cmd.ExecuteReader())
             {
+                // Filled by hand: DataTable.Load would take the tables' keys as constraints.
                 DataTable t = new DataTable();
-                t.Load(r);
+                for (int i = 0; i < r.FieldCount; i++) t.Columns.Add(r.GetName(i), typeof(object));
+                while (r.Read())
+                {
+                    object[] a = new object[r.FieldCount];
+                    r.GetValues(a);
+                    t.Rows.Add(a);
+                }
                 return t;
             }
         }

@@ -25,13 +25,17 @@ namespace idms20
         {
         }
 
-        internal CMasterDBClass(EngineDatabase poDB)
+        internal CMasterDBClass(EngineDatabase poDB, CSessionContextClass poSession)
         {
             moDatabase = poDB;
+            Session = poSession;
             moSchema = new CDBSchemaManagerClass(EngineMasterSchema.Entities());
         }
 
         internal EngineDatabase Database { get { return moDatabase; } }
+
+        /// <summary>The session that opened the master database.</summary>
+        internal CSessionContextClass Session { get; private set; }
 
         EngineDatabase IEngineDatabase.Database { get { return moDatabase; } }
 

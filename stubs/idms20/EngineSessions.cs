@@ -205,7 +205,7 @@ namespace idms20
         internal CSessionContextClass(EngineDatabase poDB, CUserAccountClass poWhoAmI, string psTicketID)
         {
             moDatabase = poDB;
-            moMasterDB = new CMasterDBClass(poDB);
+            moMasterDB = new CMasterDBClass(poDB, this);
             Open(poWhoAmI, psTicketID);
         }
 

@@ -1,5 +1,6 @@
 // Stand-in engine (idms20): users, groups, special groups and roles of the master database, and
-// the user manager that keeps them (passwords, lock, unlock, deactivate, memberships).
+// the user manager that keeps them (passwords and the password policy, lock, unlock, deactivate,
+// group and role memberships).
 namespace idms20
 {
     using System;
@@ -14,23 +15,286 @@ namespace idms20
             return (t.Rows.Count == 0) ? null : new CUserClass(t.Rows[0]);
         }
 
-        /// <summary>Stores a new password; the user need not change it at the next login.</summary>
+        /// <summary>
+        /// Stores a new password; the user need not change it at the next login. The password
+        /// policy's maximum and minimum lengths apply.
+        /// </summary>
         internal static void SetPassword(EngineDatabase poDB, int piUserID, string psUserName, string psPassword)
         {
+            int iMin = EngineAccounts.PolicyValue(poDB, "MinimumPasswordLength");
+            int iMax = EngineAccounts.PolicyValue(poDB, "MaximumPasswordLength");
+            int iLength = (psPassword ?? string.Empty).Length;
+            if (iLength < iMin)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The password must have at least " + iMin + " characters.");
+            if (iMax > 0 && iLength > iMax)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Maximum Characters Allowed in Password is: " + iMax);
+
             poDB.Exec("UPDATE tblUsers SET Password = @p0, PasswordChangedOn = @p1, ChangePasswordForNextLogin = 0, ModifiedDate = @p1 WHERE UserID = @p2",
                 EngineDatabase.HashPassword(psUserName, psPassword), DateTime.Now, piUserID);
         }
+
+        /// <summary>The rows of a table that match a query, in the order of their key.</summary>
+        internal static DataTable Select(EngineDatabase poDB, string psTable, string psKey, dmsHelper.IQuery poQuery)
+        {
+            List<object> oArgs = new List<object>();
+            string sSql = "SELECT * FROM " + psTable + EngineQuery.Where(poDB, psTable, poQuery, oArgs) + " ORDER BY " + psKey + EngineQuery.Limit(poQuery);
+            return poDB.Query(sSql, oArgs.ToArray());
+        }
     }
 
-    public partial class CUserClass : CUser, dmsHelper.IPersist, _IEntity, _ISecurityPrincipal
+    public partial class CUserManagerClass : CUserManager
     {
-        private int miOID;
-        private string msName;
+        public CMasterDB MasterDB { get; set; }
+
+        private EngineDatabase Database
+        {
+            get
+            {
+                IEngineDatabase o = MasterDB as IEngineDatabase;
+                if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "No master database is open.");
+                return o.Database;
+            }
+        }
+
+        private static int Check(_ISecurityPrincipal poPrincipal, SecurityPrincipalTypeEnum peType)
+        {
+            if (poPrincipal == null || poPrincipal.PrincipalType != peType)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A " + peType + " is expected.");
+            return poPrincipal.ID;
+        }
+
+        private string UserName(int piUserID)
+        {
+            object o = Database.Scalar("SELECT UserName FROM tblUsers WHERE UserID = @p0", piUserID);
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The user does not exist.");
+            return Convert.ToString(o);
+        }
+
+        public CUsers BulkRetriveUsers(dmsHelper.IQuery poQuery)
+        {
+            CUsersClass o = new CUsersClass();
+            foreach (DataRow r in EngineUsers.Select(Database, "tblUsers", "UserID", poQuery).Rows) o.Add(new CUserClass(r));
+            return o;
+        }
+
+        public CGroups BulkRetriveGroups(dmsHelper.IQuery poQuery)
+        {
+            CGroupsClass o = new CGroupsClass();
+            foreach (DataRow r in EngineUsers.Select(Database, "tblGroups", "GroupID", poQuery).Rows) o.Add(new CGroupClass(r));
+            return o;
+        }
+
+        public CSpecialGroups BulkRetriveSpecialGroups(dmsHelper.IQuery poQuery)
+        {
+            CSpecialGroupsClass o = new CSpecialGroupsClass();
+            foreach (DataRow r in EngineUsers.Select(Database, "tblSpecialGroups", "SpecialGroupID", poQuery).Rows) o.Add(new CSpecialGroupClass(r));
+            return o;
+        }
+
+        public CRoles BulkRetriveRoles(dmsHelper.IQuery poQuery)
+        {
+            CRolesClass o = new CRolesClass();
+            foreach (DataRow r in EngineUsers.Select(Database, "tblRoles", "RoleID", poQuery).Rows) o.Add(new CRoleClass(r));
+            return o;
+        }
+
+        public CUser RetriveUser(int plUserID)
+        {
+            return EngineUsers.Load(Database, plUserID);
+        }
+
+        public CGroup RetriveGroup(int plGroupID)
+        {
+            DataTable t = Database.Query("SELECT * FROM tblGroups WHERE GroupID = @p0", plGroupID);
+            return (t.Rows.Count == 0) ? null : new CGroupClass(t.Rows[0]);
+        }
+
+        public CRole RetriveRole(int plRoleID)
+        {
+            DataTable t = Database.Query("SELECT * FROM tblRoles WHERE RoleID = @p0", plRoleID);
+            return (t.Rows.Count == 0) ? null : new CRoleClass(t.Rows[0]);
+        }
+
+        public CSpecialGroup RetriveSpecialGroup(int plSpecialGroupID)
+        {
+            DataTable t = Database.Query("SELECT * FROM tblSpecialGroups WHERE SpecialGroupID = @p0", plSpecialGroupID);
+            return (t.Rows.Count == 0) ? null : new CSpecialGroupClass(t.Rows[0]);
+        }
+
+        /// <summary>Sets the user's password (an administrator's reset).</summary>
+        public bool SetPassword(_ISecurityPrincipal poUser, string psNewPassword)
+        {
+            int iUserID = Check(poUser, SecurityPrincipalTypeEnum.User);
+            EngineUsers.SetPassword(Database, iUserID, UserName(iUserID), psNewPassword);
+            return true;
+        }
+
+        /// <summary>Changes the password of the session's user; false when the old one is wrong.</summary>
+        public bool ChangePassword(string psOldPassword, string psNewPassword)
+        {
+            CMasterDBClass oMasterDB = MasterDB as CMasterDBClass;
+            if (oMasterDB == null || oMasterDB.Session == null || oMasterDB.Session.WhoAmI == null)
+                throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "No user is logged in.");
+            return oMasterDB.Session.WhoAmI.ChangePassword(oMasterDB, psOldPassword, psNewPassword);
+        }
+
+        /// <summary>A system-defined user is never locked or deactivated.</summary>
+        private bool SetUserFlag(_ISecurityPrincipal poUser, string psColumn, bool pbValue)
+        {
+            int iUserID = Check(poUser, SecurityPrincipalTypeEnum.User);
+            object o = Database.Scalar("SELECT IsSystemDefined FROM tblUsers WHERE UserID = @p0", iUserID);
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The user does not exist.");
+            if (pbValue && Convert.ToInt32(o) != 0)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A system defined user cannot be locked or deactivated.");
+            return Database.Exec("UPDATE tblUsers SET " + psColumn + " = @p0, FailedLogonCount = 0, ModifiedDate = @p1 WHERE UserID = @p2", pbValue, DateTime.Now, iUserID) > 0;
+        }
+
+        public bool LockUserAccount(_ISecurityPrincipal poUser) { return SetUserFlag(poUser, "Locked", true); }
+
+        public bool UnlockUserAccount(_ISecurityPrincipal poUser) { return SetUserFlag(poUser, "Locked", false); }
+
+        public bool DeactivateUser(_ISecurityPrincipal poUser, string psReason) { return SetUserFlag(poUser, "Deactivated", true); }
+
+        public bool DeactivateGroup(_ISecurityPrincipal poGroup, string psReason)
+        {
+            int iGroupID = Check(poGroup, SecurityPrincipalTypeEnum.Group);
+            return Database.Exec("UPDATE tblGroups SET Deactivated = 1, ModifiedDate = @p0 WHERE GroupID = @p1 AND IsSystemDefined = 0", DateTime.Now, iGroupID) > 0;
+        }
+
+        public bool DeleteRole(_ISecurityPrincipal poRole, string psReason)
+        {
+            int iRoleID = Check(poRole, SecurityPrincipalTypeEnum.Role);
+            EngineDatabase oDB = Database;
+            if (oDB.Exec("DELETE FROM tblRoles WHERE RoleID = @p0 AND IsSystemDefined = 0", iRoleID) == 0) return false;
+            oDB.Exec("DELETE FROM tblUserRoleLink WHERE RoleID = @p0", iRoleID);
+            oDB.Exec("DELETE FROM tblRolePrivilegeLink WHERE RoleID = @p0", iRoleID);
+            return true;
+        }
+
+        public bool AddUserGroupLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poGroup)
+        {
+            return Database.Exec("INSERT OR IGNORE INTO tblGroupUserLink (GroupID, UserID) VALUES (@p0, @p1)", Check(poGroup, SecurityPrincipalTypeEnum.Group), Check(poUser, SecurityPrincipalTypeEnum.User)) > 0;
+        }
+
+        public bool RemoveUserGroupLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poGroup)
+        {
+            return Database.Exec("DELETE FROM tblGroupUserLink WHERE GroupID = @p0 AND UserID = @p1", Check(poGroup, SecurityPrincipalTypeEnum.Group), Check(poUser, SecurityPrincipalTypeEnum.User)) > 0;
+        }
+
+        public bool AddUserRoleLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poRole)
+        {
+            return Database.Exec("INSERT OR IGNORE INTO tblUserRoleLink (UserID, RoleID) VALUES (@p0, @p1)", Check(poUser, SecurityPrincipalTypeEnum.User), Check(poRole, SecurityPrincipalTypeEnum.Role)) > 0;
+        }
+
+        public bool RemoveUserRoleLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poRole)
+        {
+            return Database.Exec("DELETE FROM tblUserRoleLink WHERE UserID = @p0 AND RoleID = @p1", Check(poUser, SecurityPrincipalTypeEnum.User), Check(poRole, SecurityPrincipalTypeEnum.Role)) > 0;
+        }
+
+        public int SaveUser(CUser poUser) { throw new NotSupportedException(); }
+        public int SaveGroup(CGroup poGroup) { throw new NotSupportedException(); }
+        public int SaveRole(CRole poRole) { throw new NotSupportedException(); }
+    }
+
+    /// <summary>
+    /// The security manager: the system level privileges are read through the users' accounts
+    /// (CUserAccount.SystemPrivileges); its other members belong to the data databases.
+    /// </summary>
+    public partial class CSecurityManagerClass : CSecurityManager
+    {
+        public CMasterDB MasterDB { get; set; }
+        public CPrivileges SystemPrivileges() { throw new NotSupportedException(); }
+        public CPrivileges CoreEntityPrivileges(CoreEntityTypeCodeEnum peCoreEntityTypeCode) { throw new NotSupportedException(); }
+        public CPrivileges SecureEntityPrivileges(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
+        public CSecureEntities SecureCustomEntities(string psDBGUID) { throw new NotSupportedException(); }
+        public CSecureEntities SecureCoreEntities() { throw new NotSupportedException(); }
+        public CSecureEntity RetriveSecureEntity(int plSecureEntityID) { throw new NotSupportedException(); }
+        public CSecureEntity RetriveSecureEntityByTypecode(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
+        public bool DeleteSecureEntity(_IEntity poSecureEntity, string psReason) { throw new NotSupportedException(); }
+        public int SaveSecureEntity(CSecureEntity poSecureEntity) { throw new NotSupportedException(); }
+        public int SaveRolePrivilege(CRolePrivilege poRolePrivilege) { throw new NotSupportedException(); }
+        public bool DeleteRolePrivilege(_IEntity poRolePrivilege) { throw new NotSupportedException(); }
+        public CRolePrivilege RetriveRolePrivilege(int plRolePrivilegeID) { throw new NotSupportedException(); }
+        public CRolePrivileges RolePrivileges(_ISecurityPrincipal poRole) { throw new NotSupportedException(); }
+        public CSecurityLabels BulkRetriveSecurityLabels(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
+        public CSecurityLabel RetriveSecurityLabel(int plSecurityLabelID) { throw new NotSupportedException(); }
+        public bool DeactivateSecurityLabel(_IEntity poSecurityLabel, string psReason) { throw new NotSupportedException(); }
+        public int SaveSecurityLabel(CSecurityLabel poSecurityLabel) { throw new NotSupportedException(); }
+        public int SaveSecurityLabelAce(CSecurityLabelAce poSecurityLabelAce) { throw new NotSupportedException(); }
+        public bool DeleteSecurityLabelAce(_IEntity poSecurityLabelAce) { throw new NotSupportedException(); }
+        public bool SetSecurityLabel(_IDB poDB, _IEntity poEntity, _IEntity poSecuritLabel) { throw new NotSupportedException(); }
+        public bool RemoveSecurityLabel(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
+        public bool Assign(_IDB poDB, _IEntity poEntity, _ISecurityPrincipal poPrincipal) { throw new NotSupportedException(); }
+        public bool RemoveShare(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
+        public bool RemoveRestriction(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
+        public int Share(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
+        public bool Restrict(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
+        public CEntityAccessAces BulkRetriveShareAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
+        public CEntityAccessAces BulkRetriveRestrictAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
+        public CEntityAccessAce RetriveShareAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
+        public CEntityAccessAce RetriveEntityAccessAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
+        public CEntityAccessAce RetriveRestrictAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
+        public CSecurityLabelAce RetriveSecurityLabelAce(int plAceID) { throw new NotSupportedException(); }
+        public CSecurityLabelAces BulkRetriveSecurityLabelAce(_IEntity poSecurityLabel) { throw new NotSupportedException(); }
+        public bool SetContentSecurityLabel(_IDB poDB, _IEntity poFolder, _IEntity poContentSecuritLabel) { throw new NotSupportedException(); }
+    }
+
+    public partial class CSecurityObjectProxyClass : CSecurityObjectProxy, dmsHelper.ISerializable, _ISecurityPrincipal
+    {
+        public int ID { get; set; }
+        public string Name { get; set; }
+        public SecurityPrincipalTypeEnum PrincipalType { get; set; }
+
+        public _ISecurityPrincipal GetPrincipal(CMasterDB poMasterDB) { throw new NotSupportedException(); }
+        public string Serialize() { throw new NotSupportedException(); }
+        public void Deserialize(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
+    }
+
+    public partial class CUsersClass : EngineCollection<CUser>, CUsers
+    {
+    }
+
+    public partial class CGroupsClass : EngineCollection<CGroup>, CGroups
+    {
+    }
+
+    public partial class CSpecialGroupsClass : EngineCollection<CSpecialGroup>, CSpecialGroups
+    {
+    }
+
+    public partial class CRolesClass : EngineCollection<CRole>, CRoles
+    {
+    }
+
+    /// <summary>A row of the master database read as a persisted principal.</summary>
+    public abstract class EnginePrincipal : dmsHelper.IPersist, _IEntity, _ISecurityPrincipal
+    {
+        protected int miOID;
+        protected string msName;
+
+        public int OID { get { return miOID; } }
+        public string Name { get { return msName; } }
+        public int ID { get { return miOID; } }
+        public int EntityID { get { return miOID; } }
+        public string EntityIDName { get { return msName; } }
+        public abstract SecurityPrincipalTypeEnum PrincipalType { get; }
+        public abstract int EntityTypeCode { get; }
+        public string EntityTypeName { get { return PrincipalType.ToString(); } }
+
+        public void Insert(bool pbValidate) { throw new NotSupportedException(); }
+        public void Update(bool pbValidate) { throw new NotSupportedException(); }
+        public void Delete() { throw new NotSupportedException(); }
+        public void Load(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
+        public void ResetDirty() { }
+        public bool Validate() { return true; }
+    }
+
+    public partial class CUserClass : EnginePrincipal, CUser
+    {
         private string msFullName;
         private bool mbDeactivated;
         private bool mbLocked;
         private bool mbIsSystemDefined;
-        private int miPrimaryGroupID;
 
         public CUserClass()
         {
@@ -44,11 +308,8 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
             mbLocked = EngineDatabase.Bool(r, "Locked");
             mbIsSystemDefined = EngineDatabase.Bool(r, "IsSystemDefined");
-            miPrimaryGroupID = EngineDatabase.Int(r, "PrimaryGroupID");
         }
 
-        public int OID { get { return miOID; } }
-        public string Name { get { return msName; } }
         public string FullName { get { return msFullName; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public object Locked { get { return mbLocked; } }
@@ -56,19 +317,78 @@ namespace idms20
         public int EmailID { get { throw new NotSupportedException(); } }
         public ISecurityPrincipal PrimaryGroup { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         public CRoles Roles { get { throw new NotSupportedException(); } }
+        public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.User; } }
+        public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
+    }
 
-        public int ID { get { return miOID; } }
-        public SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.User; } }
-        public int EntityID { get { return miOID; } }
-        public string EntityIDName { get { return msName; } }
-        public int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
-        public string EntityTypeName { get { return "User"; } }
+    public partial class CGroupClass : CGroup
+    {
+        private int miOID;
+        private string msName;
+        private string msDescription;
+        private bool mbDeactivated;
 
-        public void Insert(bool pbValidate) { throw new NotSupportedException(); }
-        public void Update(bool pbValidate) { throw new NotSupportedException(); }
-        public void Delete() { throw new NotSupportedException(); }
-        public void Load(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
-        public void ResetDirty() { }
-        public bool Validate() { return true; }
+        public CGroupClass()
+        {
+        }
+
+        internal CGroupClass(DataRow r)
+        {
+            miOID = EngineDatabase.Int(r, "GroupID");
+            msName = EngineDatabase.Str(r, "GroupName");
+            msDescription = EngineDatabase.Str(r, "Description");
+            mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
+        }
+
+        public int OID { get { return miOID; } }
+        public string Name { get { return msName; } }
+        public string Description { get { return msDescription; } }
+        public object Deactivated { get { return mbDeactivated; } }
+    }
+
+    public partial class CSpecialGroupClass : EnginePrincipal, CSpecialGroup
+    {
+        private string msDescription;
+
+        public CSpecialGroupClass()
+        {
+        }
+
+        internal CSpecialGroupClass(DataRow r)
+        {
+            miOID = EngineDatabase.Int(r, "SpecialGroupID");
+            msName = EngineDatabase.Str(r, "Name");
+            msDescription = EngineDatabase.Str(r, "Description");
+        }
+
+        public string Description { get { return msDescription; } }
+        public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.SpecialGroup; } }
+        public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.SpecialGroupsEntityTypeCode; } }
+    }
+
+    public partial class CRoleClass : EnginePrincipal, CRole
+    {
+        private string msDescription;
+        private DateTime mdCreatedDate;
+        private DateTime mdModifiedDate;
+
+        public CRoleClass()
+        {
+        }
+
+        internal CRoleClass(DataRow r)
+        {
+            miOID = EngineDatabase.Int(r, "RoleID");
+            msName = EngineDatabase.Str(r, "RoleName");
+            msDescription = EngineDatabase.Str(r, "Description");
+            mdCreatedDate = EngineDatabase.Date(r, "CreatedDate");
+            mdModifiedDate = EngineDatabase.Date(r, "ModifiedDate");
+        }
+
+        public string Description { get { return msDescription; } }
+        public DateTime CreatedDate { get { return mdCreatedDate; } }
+        public DateTime ModifiedDate { get { return mdModifiedDate; } }
+        public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.Role; } }
+        public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode; } }
     }
 }

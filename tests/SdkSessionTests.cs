@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using idms20;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SDK;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The SDK wrapper as the Connection Manager builds it, on the stand-in engine's master
+    /// database in a temporary configuration folder.
+    /// </summary>
+    public class SdkSessionTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "SdkSessionTests_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        private SDKWrapper NewWrapper()
+        {
+            return new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+        }
+
+        private static string TicketOf(SDKWrapper poWrapper)
+        {
+            return ((CTicket)poWrapper.SessionContext.Ticket).TicketID;
+        }
+
+        private static bool IsConnected(CConnectedUsers poUsers, string psTicketID)
+        {
+            for (int i = 0; i < poUsers.Count; i++)
+            {
+                if (poUsers.Item(i).OID == psTicketID) return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void EachLoginIsAConnectedUserUntilDisconnected()
+        {
+            SDKWrapper oFirst = NewWrapper();
+            oFirst.Login("superadmin", "superadmin", false);
+            Assert.Equal("superadmin", oFirst.LoggedInUser.UserName);
+            Assert.True(IsConnected(oFirst.GetConnectedUsers(), TicketOf(oFirst)));
+
+            SDKWrapper oSecond = NewWrapper();
+            oSecond.Login("superadmin", "superadmin", false);
+            CConnectedUsers oUsers = oFirst.GetConnectedUsers();
+            Assert.Equal(2, oUsers.Count);
+            Assert.True(IsConnected(oUsers, TicketOf(oFirst)));
+            Assert.True(IsConnected(oUsers, TicketOf(oSecond)));
+            Assert.Equal("superadmin", oUsers.Item(1).LogonUser.Name);
+
+            Assert.True(oFirst.DisconnectUser(TicketOf(oSecond)));
+            oUsers = oFirst.GetConnectedUsers();
+            Assert.Equal(1, oUsers.Count);
+            Assert.False(IsConnected(oUsers, TicketOf(oSecond)));
+
+            oFirst.Logout();
+            Assert.Null(oFirst.LoggedInUser);
+            oSecond.ServiceLogin();
+            Assert.Equal(0, oSecond.GetConnectedUsers().Count);
+            oSecond.Logout();
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+
+            lanromexException oError = Assert.Throws<lanromexException>(() => oWrapper.Login("superadmin", "not the password", false));
+            Assert.Equal("Login failed. The user name or password is incorrect.", oError.Message);
+            Assert.Null(oWrapper.LoggedInUser);
+        }
+
+        [Fact]
+        public void UnregisteredCopyHasNoViewOnlyLoginAndNoKeyedFeature()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+
+            Assert.False(oWrapper.RegInfo.IsRegisteredCopy());
+            Assert.False(oWrapper.IsFeatureAvailableInKey("workflow"));
+            Assert.False(oWrapper.IsFeatureAvailableInKey("livedisc"));
+            Assert.Equal(-1, oWrapper.RegInfo.ViewOnlyUserCount);
+            Assert.Throws<lanromexException>(() => oWrapper.Login("superadmin", "superadmin", true));
+        }
+
+        [Fact]
+        public void SystemCacheValueIsReadByKeyItemAndType()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+            oWrapper.ServiceLogin();
+
+            Assert.Equal(string.Empty, oWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
+            oWrapper.SetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData, "<ScanFileTypes />");
+            oWrapper.SetSystemCacheValue("ScanFileTypes", "1", CacheItemTypeConstants.MetaData, "<other />");
+
+            Assert.Equal("<ScanFileTypes />", oWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
+            Assert.Equal(string.Empty, oWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.UserUISettings));
+            oWrapper.Logout();
+        }
+
+        [Fact]
+        public void SuperadminHoldsTheSystemPrivileges()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+            oWrapper.Login("superadmin", "superadmin", false);
+
+            Assert.NotEqual(PrivilegeLevelEnum.plNone, oWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pDisconnectUser).AccessLevel);
+            Assert.Equal(PrivilegeLevelEnum.plNone, oWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(0).AccessLevel);
+            oWrapper.Logout();
+        }
+    }
+}
