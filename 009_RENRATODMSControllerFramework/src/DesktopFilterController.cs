@@ -958,7 +958,6 @@ namespace RENRATO.DMS.ControllerFramework
       switch (columnType)
       {
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moTextOperators));
           // For text-like fields, Contains at index 4 of the text operators is selected by
@@ -991,7 +990,7 @@ namespace RENRATO.DMS.ControllerFramework
           pucmbOperator.Items.AddRange(GetOperatorsArray(moDateTimeOperators));
           break;
         case UIFieldTypes.YesNo:
-        case UIFieldTypes.PickList:
+        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Lookup:
         case UIFieldTypes.Enum:
           // Boolean, PickList, Lookup and Enum share only Equal and Not Equal.
@@ -1098,7 +1097,6 @@ namespace RENRATO.DMS.ControllerFramework
           break;
 
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           lutxbSmallTextValues = new UltraTextEditor();
           // Text editors are tagged with the column ID rather than the field type, because the
@@ -1266,7 +1264,7 @@ namespace RENRATO.DMS.ControllerFramework
           }
           break;
 
-        case UIFieldTypes.PickList:
+        case UIFieldTypes.PickListSingle:
           lucmbPickListValues = new UltraComboEditor();
           PopulatePickListFieldValues(lucmbPickListValues, poColumn.ID);
           lucmbPickListValues.Tag = columnType;
@@ -1470,13 +1468,12 @@ namespace RENRATO.DMS.ControllerFramework
       switch (peColumnType)
       {
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           operatorType = UIConditionOperator.Contains;
           break;
         case UIFieldTypes.User:
         case UIFieldTypes.YesNo:
-        case UIFieldTypes.PickList:
+        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Lookup:
           operatorType = UIConditionOperator.Equal;
           break;
@@ -1503,7 +1500,6 @@ namespace RENRATO.DMS.ControllerFramework
       switch (peColumnType)
       {
         case UIFieldTypes.Memo:
-        case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Text:
           // Quick search sends the raw text box text to every included column. A non-text column
           // can therefore throw on conversion when the typed text is not a number or date.
@@ -1626,7 +1622,6 @@ namespace RENRATO.DMS.ControllerFramework
         switch (poColumn.ColumnType)
         {
           case UIFieldTypes.Text:
-          case UIFieldTypes.PickListSingle:
           case UIFieldTypes.Memo:
             break;
           case UIFieldTypes.User:
@@ -1732,7 +1727,7 @@ namespace RENRATO.DMS.ControllerFramework
               return false;
             }
             break;
-          case UIFieldTypes.PickList:
+          case UIFieldTypes.PickListSingle:
             lucmbEditor = (UltraComboEditor)tblpnlConditions.GetControlFromPosition(2, i);
             if (lucmbEditor.SelectedIndex == -1)
             {
@@ -1796,7 +1791,6 @@ namespace RENRATO.DMS.ControllerFramework
         switch (loColumn.ColumnType)
         {
           case UIFieldTypes.Text:
-          case UIFieldTypes.PickListSingle:
           case UIFieldTypes.Memo:
             lutxbSmallTextValues = (UltraTextEditor)tblpnlConditions.GetControlFromPosition(2, piRow);
             if (lutxbSmallTextValues.Text.Length > 0)
@@ -1855,7 +1849,7 @@ namespace RENRATO.DMS.ControllerFramework
             if (lucmbValue.SelectedIndex >= 0)
               condition.AddBooleanValue(Convert.ToBoolean(lucmbValue.SelectedItem.DataValue));
             break;
-          case UIFieldTypes.PickList:
+          case UIFieldTypes.PickListSingle:
             lucmbValue = (UltraComboEditor)tblpnlConditions.GetControlFromPosition(2, piRow);
             // The pick list value is sent as its display text, not the entity ID held in
             // DataValue.
