@@ -390,4 +390,25 @@ namespace idms20 {
 
         DocImageCheckedOut = 2,
     }
+
+    /// <summary>
+    /// Display treatment of a text field, kept in the field's DisplayMask (the values of
+    /// UIFieldTypeDisplayMask for e-mail and link).
+    /// </summary>
+    public enum DataMask {
+
+        dmEmail = 1,
+
+        dmUrl = 2,
+
+        dmInternationalPhone = 4,
+    }
+
+    /// <summary>
+    /// Bits of a virtual folder's DisplayMask.
+    /// </summary>
+    public enum EVirtualFolderMask {
+
+        IsPublic = 1,
+    }
 }

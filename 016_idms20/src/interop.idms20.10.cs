@@ -439,7 +439,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809377)]
         int IsEventAudited([In, MarshalAs(UnmanagedType.BStr)] string psEventCode);
         [DispId(1610809600)]
-        object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809600)]
         string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]

@@ -16,5 +16,10 @@ namespace RENRATO.DMS.Globals
         Bookmark = 8,
         Stamp = 9,
         Signature = 10,
+        GenericText = 11,
+        HardHighlight = 12,
+        Shapes = 13,
+        TextBoxes = 14,
+        TextEntry = 15,
     }
 }

@@ -5,8 +5,10 @@ namespace RENRATO.DMS.Globals
     /// </summary>
     public enum UIFieldTypeDisplayMask
     {
+        Text = 0,
         Email = 1,
         Url=2,
+        CarryForward = 8,
         
     }
 }

@@ -25,6 +25,8 @@ namespace RENRATO.DMS.Globals
         PickListMultiple=13,
         Lookup = 14,
         Enum=15,
+        Phone = 16,
+        FixedText = 17,
         //do not Change the order of following enum
         Identity = -1,//used in qryStmnts only
         //do not Change the order of following enum

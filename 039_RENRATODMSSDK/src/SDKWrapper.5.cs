@@ -39,7 +39,7 @@ namespace RENRATO.DMS.SDK
 
                 // The relationships are read from the data list item link schema entity, not from
                 // the primary entity passed in.
-                idms20.CEntity oEntity = GetEntityByKey(Globals.EntitySchemaType.EntitySchemaName, "entityschemaname",
+                idms20.CEntity oEntity = GetEntityByKey(Globals.EntitySchemaType.UserDefined, "entityschemaname",
                     GetEntitySchemaName(dmsHelper.EntityTypeCodeEnum.DataListItemLink));
 
                 foreach (idms20.CRelationship oRel in oEntity.Relationship)

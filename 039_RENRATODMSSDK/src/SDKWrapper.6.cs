@@ -98,15 +98,15 @@ namespace RENRATO.DMS.SDK
             // operator untouched.
             if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.dloAnd)
             {
-                poUIConditionExpression.LogicalOperator = UILogicalOperator.And;
+                poUIConditionExpression.LogicalOperator = UILogicalOperator.ftAnd;
             }
             else if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.dloOr)
             {
-                poUIConditionExpression.LogicalOperator = UILogicalOperator.Or;
+                poUIConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
             }
             else if (((_ConditionExpression)poSDKConditionExpression).LogicalOperator == LogicalOperatorEnum.loXor)
             {
-                poUIConditionExpression.LogicalOperator = UILogicalOperator.XOr;
+                poUIConditionExpression.LogicalOperator = UILogicalOperator.ftXOr;
             }
 
             UIFilterCondition poUIFilterCondition = null;
@@ -190,16 +190,16 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coIsNull:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNull;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.Null;
                         break;
                     }
 
-                // coIsNullOrBlank, coIsBlank and coIsNull all become UIConditionOperator.IsNull.
+                // coIsNullOrBlank, coIsBlank and coIsNull all become UIConditionOperator.Null.
                 // The UI filter cannot tell them apart, so converting back would not reproduce the
                 // original operator.
                 case ConditionOperatorEnum.coIsNullOrBlank:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNull;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.Null;
                         break;
                     }
 
@@ -211,7 +211,7 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coIsNotNullNorBlank:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNotNullNorBlank;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.NotNull;
                         break;
                     }
 
@@ -235,19 +235,19 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coGreaterThanOrEqual:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.GreaterThanOrEqualTo;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.GreaterThanEqualTo;
                         break;
                     }
 
                 case ConditionOperatorEnum.coLessThanOrEqual:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.LessThanOrEqualTo;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.LessThanEqualTo;
                         break;
                     }
 
                 case ConditionOperatorEnum.coIsBlank:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNull;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.Null;
                         break;
                     }
 
@@ -259,7 +259,7 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coStartsWith:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.StartsWith;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.BeginsWith;
                         break;
                     }
 
@@ -325,13 +325,13 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coNotEnds_In:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.NotEndsIn;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.DoesNotEndWith;
                         break;
                     }
 
                 case ConditionOperatorEnum.coNotStartsWith:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.NotStartsWith;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.DoesNotBeginWith;
                         break;
                     }
 
@@ -417,7 +417,7 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coEnds_In:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.EndsIn;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.EndsWith;
                         break;
                     }
 
@@ -449,13 +449,13 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coIsNull:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNull;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.Null;
                         break;
                     }
 
                 case ConditionOperatorEnum.coIsNullOrBlank:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNull;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.Null;
                         break;
                     }
 
@@ -467,7 +467,7 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coIsNotNullNorBlank:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.IsNotNullNorBlank;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.NotNull;
                         break;
                     }
 
@@ -491,13 +491,13 @@ namespace RENRATO.DMS.SDK
 
                 case ConditionOperatorEnum.coGreaterThanOrEqual:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.GreaterThanOrEqualTo;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.GreaterThanEqualTo;
                         break;
                     }
 
                 case ConditionOperatorEnum.coLessThanOrEqual:
                     {
-                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.LessThanOrEqualTo;
+                        oUIConditionOperatorAsUIConditionOperator = UIConditionOperator.LessThanEqualTo;
                         break;
                     }
 

@@ -42,7 +42,7 @@ namespace RENRATO.DMS.SDK
                         // Each restriction is removed through a proxy built from the ACE's own OID
                         // as a restriction entity, not from the document's type code and ID, so
                         // the call targets one ACE at a time.
-                        if (moSecurityMgr.RemoveRestriction(moDB, removeEntityProxy))
+                        if (moSecurityMgr.RemoveRestriction(moDB, (IEntity)removeEntityProxy))
                         {
                             // The result becomes true once any single removal succeeds and never
                             // goes back to false, so true means at least one restriction was
@@ -84,7 +84,7 @@ namespace RENRATO.DMS.SDK
                 CEntityProxy entityProxy = GetEntityProxy(piEntityTypeCode, piEntityItemID);
                 CSecurityObjectProxy securityPrincipal = CreateSecurityPrincipal(piPrincipalID, pePrincipalType);
 
-                bResult = moSecurityMgr.Assign(moDB, entityProxy, securityPrincipal);
+                bResult = moSecurityMgr.Assign(moDB, (IEntity)entityProxy, (ISecurityPrincipal)securityPrincipal);
                 return bResult;
             }
             catch (COMException ex)
@@ -144,7 +144,7 @@ namespace RENRATO.DMS.SDK
             
             try
             {
-                bResult = moSecurityMgr.RemoveShare(moDB, poEntityAccessAce);
+                bResult = moSecurityMgr.RemoveShare(moDB, (IEntity)poEntityAccessAce);
 
                 return bResult;
             }
@@ -167,7 +167,7 @@ namespace RENRATO.DMS.SDK
                 CEntityProxy entityProxy = GetEntityProxy(piEntityTypeCode, piEntityItemID);
 
                 // Retrieve all Share ACEs.
-                aces = moSecurityMgr.BulkRetriveShareAce(moDB, entityProxy);
+                aces = moSecurityMgr.BulkRetriveShareAce(moDB, (IEntity)entityProxy);
 
                 return aces;
             }
@@ -199,7 +199,7 @@ namespace RENRATO.DMS.SDK
                     {
                         // Remove the entity
                         CEntityProxy removeEntityProxy = GetEntityProxy(EntityTypeCodeEnum.etcSecureEntityRestriction, ace.OID);
-                        if (moSecurityMgr.RemoveShare(moDB, removeEntityProxy))
+                        if (moSecurityMgr.RemoveShare(moDB, (IEntity)removeEntityProxy))
                         {
                             // True means at least one share was removed. Later failures do not
                             // reset it, and a set with no shares returns false.
@@ -872,7 +872,7 @@ namespace RENRATO.DMS.SDK
                 //get an entityProxy to delete.
                 CEntityProxy entityProxy = GetEntityProxy(EntityTypeCodeEnum.etcCache, piCacheID);
                 
-                bRetVal = moCacheManager.Delete(entityProxy);
+                bRetVal = moCacheManager.Delete((IEntity)entityProxy);
 
                 return bRetVal;
             }
@@ -898,7 +898,7 @@ namespace RENRATO.DMS.SDK
 
                 CEntityProxy entityProxy = GetEntityProxy(EntityTypeCodeEnum.etcCache, piCacheID);
 
-                bRetVal = moCacheManager.Delete(entityProxy);
+                bRetVal = moCacheManager.Delete((IEntity)entityProxy);
                 return bRetVal;
             }
             catch (COMException ex)
@@ -1090,7 +1090,7 @@ namespace RENRATO.DMS.SDK
                 if (poQuery == null)
                     poQuery = GenerateQueryObject(moEntitySchemaNameList[(int)EntityTypeCodeEnum.etcFileTemplate]);
 
-                retVal = oTemplateMgr.BulkRetriveFileTemplate(moSessionContext.MasterDB, poQuery);
+                retVal = oTemplateMgr.BulkRetriveFileTemplate(moSessionContext.MasterDB, (IQuery)poQuery);
 
                 return retVal;
             }
@@ -1181,7 +1181,7 @@ namespace RENRATO.DMS.SDK
                 // delete always runs against the master database.
                 CEntityProxy entityProxy = GetEntityProxy(EntityTypeCodeEnum.etcFileTemplate, piFileTemplateID);
 
-                bRetVal = oTemplateMgr.DeleteFileTemplate(moSessionContext.MasterDB, entityProxy);
+                bRetVal = oTemplateMgr.DeleteFileTemplate(moSessionContext.MasterDB, (IEntity)entityProxy);
 
                 return bRetVal;
             }

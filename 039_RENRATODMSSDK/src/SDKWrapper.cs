@@ -352,38 +352,38 @@ namespace RENRATO.DMS.SDK
 
             switch(peUIAnnType)
             {
-                case UIAnnotationType.Annotation_GenericText:
+                case UIAnnotationType.GenericText:
                     annTypeEnum = AnnotationTypeEnum.Annotation_GenericText;
                     break;
 
-                case UIAnnotationType.Annotation_HardHighlight:
+                case UIAnnotationType.HardHighlight:
                     annTypeEnum = AnnotationTypeEnum.Annotation_HardHighlight;
                     break;
 
-                case UIAnnotationType.Annotation_Highlight:
+                case UIAnnotationType.Highlight:
                     annTypeEnum = AnnotationTypeEnum.atHighlight;
                     break;
 
-                case UIAnnotationType.Annotation_Redaction:
+                case UIAnnotationType.Redact:
                     annTypeEnum = AnnotationTypeEnum.atRedact;
                     break;
 
-                case UIAnnotationType.Annotation_Stamp:
+                case UIAnnotationType.Stamp:
                     annTypeEnum = AnnotationTypeEnum.atStamp;
                     break;
 
-                case UIAnnotationType.Annotation_Shapes:
+                case UIAnnotationType.Shapes:
                     annTypeEnum = AnnotationTypeEnum.Annotation_Shape;
                     break;
 
-                case UIAnnotationType.Annotation_Signature:
+                case UIAnnotationType.Signature:
                     annTypeEnum = AnnotationTypeEnum.Annotation_Signature;
                     break;
 
                 // Both UI kinds map to the single SDK kind TextEntry, so this mapping cannot be
                 // reversed. An unlisted UI kind returns Annotation_Unknown.
-                case UIAnnotationType.Annotation_TextBoxes:
-                case UIAnnotationType.Annotation_TextEntry:
+                case UIAnnotationType.TextBoxes:
+                case UIAnnotationType.TextEntry:
                     annTypeEnum = AnnotationTypeEnum.Annotation_TextEntry;
                     break;
             }

@@ -389,7 +389,7 @@ namespace RENRATO.DMS.SDK
                         loRetVal = (IField)loFieldTypeLargeText;
                         break;
                     #endregion
-                    case UIFieldTypes.uiFieldTypePhoneNumber:
+                    case UIFieldTypes.Phone:
                         loFieldTypeSmallText = new CFieldSmallText();
                         loFieldTypeSmallText.FieldName = poUIFieldInfo.FieldName;
                         // Phone and web address fields are small text fields told apart only by

@@ -10,5 +10,6 @@ namespace RENRATO.DMS.UIFilterFramework
         ftAnd = 1,
         ftOr = 2,
         ftNot = 3,
+        ftXOr = 4,
     }
 }

@@ -184,7 +184,7 @@ namespace idms20
         public string EntityTypeName { get { return Name; } }
 
         public CFieldList Attributes { get { throw new NotSupportedException(); } }
-        public System.Collections.IEnumerable Relationship { get { throw new NotSupportedException(); } }
+        public CEntityRelationshipList Relationship { get { throw new NotSupportedException(); } }
         public AssociatedEntityLinkMaskEnum SetAssociatedEntityLinkBit { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         public void ResetAssociatedEntityLinkMask() { throw new NotSupportedException(); }
         public bool IsLinked(AssociatedEntityLinkMaskEnum peAssociatedEntityLink) { return false; }
