@@ -105,6 +105,21 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void SystemDefinedUserIsNeverLocked()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+            oWrapper.Login("superadmin", "superadmin", false);
+            int iUserID = oWrapper.LoggedInUser.UserID;
+
+            Assert.Throws<lanromexException>(() => oWrapper.LockUser(iUserID));
+            oWrapper.Logout();
+
+            oWrapper.Login("superadmin", "superadmin", false);
+            Assert.Equal(iUserID, oWrapper.LoggedInUser.UserID);
+            oWrapper.Logout();
+        }
+
+        [Fact]
         public void SuperadminHoldsTheSystemPrivileges()
         {
             SDKWrapper oWrapper = NewWrapper();

@@ -160,6 +160,10 @@ namespace RENRATO.DMS.SDK
                 {
                     this.AssignDBToSystemLevelManagers(value.MasterDB);
                     this.LoadDBEntitySchemaNameList(value.MasterDB.Schema.Entities);
+
+                    // The user and group names that security principals are made with.
+                    this.FillUserList();
+                    this.FillGroupList();
                 }
             }
         }

@@ -149,7 +149,7 @@ namespace idms20
         public CEntity GetEntityByKey(string psKey, string psValue) { throw new NotSupportedException(); }
     }
 
-    public partial class CEntityClass : CEntity, dmsHelper.IPersist, _IEntity
+    public partial class CEntityClass : CEntity, dmsHelper.IPersist, IEntity
     {
         private int miEntityTypeCode;
         private string msSchemaName;
@@ -254,7 +254,7 @@ namespace idms20
     {
     }
 
-    public partial class CDBConnectorClass : CDBConnector, _IEntity, dmsHelper.IPersist, _IDBConnector
+    public partial class CDBConnectorClass : CDBConnector, IEntity, dmsHelper.IPersist, IDBConnector
     {
         private int miOID;
         private string msDBGUID;
@@ -415,7 +415,7 @@ namespace idms20
     {
     }
 
-    public partial class CCacheItemClass : CCacheItem, dmsHelper.IPersist, _IEntity
+    public partial class CCacheItemClass : CCacheItem, dmsHelper.IPersist, IEntity
     {
         private int miOID;
 

@@ -239,7 +239,7 @@ namespace idms20
         public bool SetContentSecurityLabel(_IDB poDB, _IEntity poFolder, _IEntity poContentSecuritLabel) { throw new NotSupportedException(); }
     }
 
-    public partial class CSecurityObjectProxyClass : CSecurityObjectProxy, dmsHelper.ISerializable, _ISecurityPrincipal
+    public partial class CSecurityObjectProxyClass : CSecurityObjectProxy, dmsHelper.ISerializable, ISecurityPrincipal
     {
         public int ID { get; set; }
         public string Name { get; set; }
@@ -267,7 +267,7 @@ namespace idms20
     }
 
     /// <summary>A row of the master database read as a persisted principal.</summary>
-    public abstract class EnginePrincipal : dmsHelper.IPersist, _IEntity, _ISecurityPrincipal
+    public abstract class EnginePrincipal : dmsHelper.IPersist, IEntity, ISecurityPrincipal
     {
         protected int miOID;
         protected string msName;
