@@ -20,7 +20,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CAddressClass)), ComImport, Guid("39BCD671-4F68-428E-9F8C-1645A3D66E9A")]
+    [ComVisible(true), CoClass(typeof(CAddressClass)), ComImport, Guid("E7129EC4-682C-5806-BFE1-E75035FA2F64")]
     public interface CAddress : _CAddress
     {
     }
@@ -45,7 +45,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CAuditEventClass)), ComImport, Guid("27C785E8-CDD8-425E-9CF9-3B0A24A25882")]
+    [ComVisible(true), CoClass(typeof(CAuditEventClass)), ComImport, Guid("FFB27837-7664-5CC4-B05E-1359B8538335")]
     public interface CAuditEvent : _CAuditEvent
     {
     }
@@ -80,12 +80,12 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CConnectedUserClass)), ComImport, Guid("CE36138E-E1AB-4CAF-88A9-2F6BE9BDD6DD")]
+    [ComVisible(true), CoClass(typeof(CConnectedUserClass)), ComImport, Guid("075B388E-6FE7-5109-8091-3D07ADE94828")]
     public interface CConnectedUser : _CConnectedUser
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CCurrencyValueClass)), ComImport, Guid("7ED96ED2-8950-4DDA-969C-882300734045")]
+    [ComVisible(true), CoClass(typeof(CCurrencyValueClass)), ComImport, Guid("4D8A616E-D98B-5BA9-810E-4840624E5454")]
     public interface CCurrencyValue : _CCurrencyValue
     {
     }
@@ -100,7 +100,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDBFileIOClass)), ComImport, Guid("A3AB6272-BB35-4016-98FD-1479AAE473D8")]
+    [ComVisible(true), CoClass(typeof(CDBFileIOClass)), ComImport, Guid("CB877672-A573-5EBD-BEC7-835C27EA9DF4")]
     public interface CDBFileIO : _CDBFileIO
     {
     }
@@ -130,7 +130,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDataListItemClass)), ComImport, Guid("201F7044-15E2-43EF-B230-9E1FC1E18206")]
+    [ComVisible(true), CoClass(typeof(CDataListItemClass)), ComImport, Guid("167640EB-10A4-50DF-9BC4-5D866C3641CA")]
     public interface CDataListItem : _CDataListItem
     {
     }
@@ -140,12 +140,12 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDateTimeValueClass)), ComImport, Guid("60CAE191-DEBC-4F08-ABE4-761DAC9B2036")]
+    [ComVisible(true), CoClass(typeof(CDateTimeValueClass)), ComImport, Guid("D675F18F-A2E0-557F-9583-A29349C1CFFF")]
     public interface CDateTimeValue : _CDateTimeValue
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDateValueClass)), ComImport, Guid("DF643D8C-49DC-4405-AE47-E0C78838600E")]
+    [ComVisible(true), CoClass(typeof(CDateValueClass)), ComImport, Guid("0B194B45-F75F-52A9-810D-55B504C1A526")]
     public interface CDateValue : _CDateValue
     {
     }
@@ -160,12 +160,12 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDmsEnterpriseAuthenticationClass)), ComImport, Guid("C0C1FE2A-9B8B-45D4-9E47-161CAB09B5CC")]
+    [ComVisible(true), CoClass(typeof(CDmsEnterpriseAuthenticationClass)), ComImport, Guid("9F713A21-88D1-5E23-AA75-ED34D95A9459")]
     public interface CDmsEnterpriseAuthentication : _CDmsEnterpriseAuthentication
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDmsProfessionalAuthenticationClass)), ComImport, Guid("49AC3418-DDE2-48E5-B698-4ACCBD9FB2F5")]
+    [ComVisible(true), CoClass(typeof(CDmsProfessionalAuthenticationClass)), ComImport, Guid("38E3CBCA-ABAE-552B-9720-891E9439692E")]
     public interface CDmsProfessionalAuthentication : _CDmsProfessionalAuthentication
     {
     }
@@ -180,7 +180,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDocTypeClass)), ComImport, Guid("F64C0090-286A-46EE-9952-53A91B9C2CFE")]
+    [ComVisible(true), CoClass(typeof(CDocTypeClass)), ComImport, Guid("AB4A6BDD-9BF4-5E5D-9B6C-ED8E2544FC7E")]
     public interface CDocType : _CDocType
     {
     }
@@ -200,17 +200,17 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CDoubleValueClass)), ComImport, Guid("8894D345-AC76-416F-91A5-5DB3AE72E6C9")]
+    [ComVisible(true), CoClass(typeof(CDoubleValueClass)), ComImport, Guid("936FAE66-68AC-53C5-8516-06043CA7CD20")]
     public interface CDoubleValue : _CDoubleValue
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CElementClass)), ComImport, Guid("DA055AA5-5AAC-4ED7-B3DE-BCD6051E26A5")]
+    [ComVisible(true), CoClass(typeof(CElementClass)), ComImport, Guid("6ACDF50C-A361-5A48-902E-9AE6F0B7E969")]
     public interface CElement : _CElement
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CEncryptionClass)), ComImport, Guid("5C57D7D6-0FB9-4E80-B3AF-8AE24374AC8D")]
+    [ComVisible(true), CoClass(typeof(CEncryptionClass)), ComImport, Guid("25C458B0-DEC4-56BC-ADFE-3E15A729BEA9")]
     public interface CEncryption : _CEncryption
     {
     }
@@ -290,7 +290,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CEnumValueClass)), ComImport, Guid("08969566-0190-4AF0-9C63-AD6A786B6074")]
+    [ComVisible(true), CoClass(typeof(CEnumValueClass)), ComImport, Guid("CF535FAE-718A-513E-A362-B36EE8905C7C")]
     public interface CEnumValue : _CEnumValue
     {
     }
@@ -300,7 +300,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldCreatorClass)), ComImport, Guid("99AEBE54-E624-4D5E-A681-4C2CBA2CD952")]
+    [ComVisible(true), CoClass(typeof(CFieldCreatorClass)), ComImport, Guid("AC709134-05A1-56A1-9568-460EBEB372B1")]
     public interface CFieldCreator : _CFieldCreator
     {
     }
@@ -325,7 +325,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldEditorClass)), ComImport, Guid("E5CD46B7-2B71-46F1-9503-3891134BE3DC")]
+    [ComVisible(true), CoClass(typeof(CFieldEditorClass)), ComImport, Guid("B4473042-C185-5D86-80E2-CB7C0A25E6CD")]
     public interface CFieldEditor : _CFieldEditor
     {
     }
@@ -350,7 +350,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldIdentityClass)), ComImport, Guid("CEF424C2-CDFE-4FD6-AD90-A921F7C7A8D2")]
+    [ComVisible(true), CoClass(typeof(CFieldIdentityClass)), ComImport, Guid("9C534131-116E-505B-828F-9AD9B6FEF03C")]
     public interface CFieldIdentity : _CFieldIdentity
     {
     }
@@ -375,7 +375,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldOwnerClass)), ComImport, Guid("B830C97C-ABB4-4142-B32B-8FAB1742B5B8")]
+    [ComVisible(true), CoClass(typeof(CFieldOwnerClass)), ComImport, Guid("CDEF3CA1-848A-5E80-B93A-C94E733D6610")]
     public interface CFieldOwner : _CFieldOwner
     {
     }
@@ -390,57 +390,57 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldTimeClass)), ComImport, Guid("6378E17E-58C6-46B6-A11C-4A27EDD63B36")]
+    [ComVisible(true), CoClass(typeof(CFieldTimeClass)), ComImport, Guid("350F385E-BEAB-50D5-B971-8E76CE1EAB34")]
     public interface CFieldTime : _CFieldTime
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldValueListClass)), ComImport, Guid("1E01E4C8-CAC7-4E80-85BC-3AEE31DC6D28")]
+    [ComVisible(true), CoClass(typeof(CFieldValueListClass)), ComImport, Guid("99BD50C9-64D1-54F8-97C2-29BC82A49960")]
     public interface CFieldValueList : _CFieldValueList
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFieldYesNoClass)), ComImport, Guid("6CA6EDD6-923A-41D9-81F7-5519FEBC761A")]
+    [ComVisible(true), CoClass(typeof(CFieldYesNoClass)), ComImport, Guid("1A66CC25-3EEB-5C5B-9085-E82BADF59EA4")]
     public interface CFieldYesNo : _CFieldYesNo
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFileClass)), ComImport, Guid("4C84F872-E5E4-42C6-8849-25F96E021A0E")]
+    [ComVisible(true), CoClass(typeof(CFileClass)), ComImport, Guid("4518DAA8-B4B2-55AA-B3E9-E1EBFE935939")]
     public interface CFile : _CFile
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFilePropertiesClass)), ComImport, Guid("4228C6A3-CC8C-49A5-9729-C4923E8F988D")]
+    [ComVisible(true), CoClass(typeof(CFilePropertiesClass)), ComImport, Guid("A18C2D05-AE0F-5D70-A5A6-DD9FE8E1402A")]
     public interface CFileProperties : _CFileProperties
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFileStoreClass)), ComImport, Guid("7F29301E-A988-42AC-9317-DFC350262ED9")]
+    [ComVisible(true), CoClass(typeof(CFileStoreClass)), ComImport, Guid("1561721A-8CD7-5749-ACD1-8DCF595E675F")]
     public interface CFileStore : _CFileStore
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFileStoreManagerClass)), ComImport, Guid("AA3622E9-344D-496D-871B-FDB4CDDBD471")]
+    [ComVisible(true), CoClass(typeof(CFileStoreManagerClass)), ComImport, Guid("FEF72C43-F180-58FD-AC15-095FDBA17F44")]
     public interface CFileStoreManager : _CFileStoreManager
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFileStoresClass)), ComImport, DefaultMember("Item"), Guid("1CD28CD4-3E15-4579-87F2-C270C92A718D")]
+    [ComVisible(true), CoClass(typeof(CFileStoresClass)), ComImport, DefaultMember("Item"), Guid("ADBFBB0A-168B-586E-B537-9A3ED1D40789")]
     public interface CFileStores : _CFileStores
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFileTemplateClass)), ComImport, Guid("8A2CFD15-C754-42FE-A6CD-D9D39FA8586F")]
+    [ComVisible(true), CoClass(typeof(CFileTemplateClass)), ComImport, Guid("A726749B-8781-52DE-9CF9-08780134D497")]
     public interface CFileTemplate : _CFileTemplate
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFileTemplatesClass)), ComImport, DefaultMember("Item"), Guid("04A33211-ABA6-4707-B944-6BC7754BC553")]
+    [ComVisible(true), CoClass(typeof(CFileTemplatesClass)), ComImport, DefaultMember("Item"), Guid("30FDA7B5-1283-596A-9338-F9F512F56E55")]
     public interface CFileTemplates : _CFileTemplates
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CFilesClass)), ComImport, Guid("F8836D6F-2569-44A8-A60A-394F38B3D9FE")]
+    [ComVisible(true), CoClass(typeof(CFilesClass)), ComImport, Guid("163F0B1C-34C1-578C-9FF3-5592CAD737AF")]
     public interface CFiles : _CFiles
     {
     }
@@ -455,17 +455,17 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CGroupsClass)), ComImport, Guid("AEB7D2C7-CF49-4FBF-95E9-DB6ADB312414")]
+    [ComVisible(true), CoClass(typeof(CGroupsClass)), ComImport, Guid("2E26FE68-77DC-50EB-81AA-61D0FBBC9947")]
     public interface CGroups : _CGroups
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CImageClass)), ComImport, Guid("F34285BE-5B67-423C-8D61-7FA0284E4431")]
+    [ComVisible(true), CoClass(typeof(CImageClass)), ComImport, Guid("C498BB8D-DA8E-5CFB-995F-C952018271B2")]
     public interface CImage : _CImage
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CIndexingServiceClass)), ComImport, Guid("7A39CF2D-2984-4C45-B447-CDAF7A7C342E")]
+    [ComVisible(true), CoClass(typeof(CIndexingServiceClass)), ComImport, Guid("4A0081C9-14DF-5562-8EF5-01EA434D7AC5")]
     public interface CIndexingService : _CIndexingService
     {
     }
@@ -485,7 +485,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CIntegerValueClass)), ComImport, Guid("AEA0B173-DCAF-47D8-9D91-AAB4A2EDAC4A")]
+    [ComVisible(true), CoClass(typeof(CIntegerValueClass)), ComImport, Guid("A07DE2ED-5265-5B10-A3E8-C973521FDE7E")]
     public interface CIntegerValue : _CIntegerValue
     {
     }
@@ -495,37 +495,37 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CJoinExpressionClass)), ComImport, Guid("91CA976D-9FE2-42F1-B9CC-200A1F7800D5")]
+    [ComVisible(true), CoClass(typeof(CJoinExpressionClass)), ComImport, Guid("14FF3868-BAEE-520B-B565-0F54FD217334")]
     public interface CJoinExpression : _CJoinExpression
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CJoinExpressionsClass)), ComImport, DefaultMember("Item"), Guid("0DE94317-3131-4D07-82C0-AAF8E13099A0")]
+    [ComVisible(true), CoClass(typeof(CJoinExpressionsClass)), ComImport, DefaultMember("Item"), Guid("B6A20A3D-52D7-50D2-8304-B1077BE2AB35")]
     public interface CJoinExpressions : _CJoinExpressions
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CListOptionsClass)), ComImport, DefaultMember("Item"), Guid("06D28635-8C54-45E7-B8F3-3D05CD61A311")]
+    [ComVisible(true), CoClass(typeof(CListOptionsClass)), ComImport, DefaultMember("Item"), Guid("2899F91B-6A50-56EC-AD25-9CB3952825DE")]
     public interface CListOptions : _CListOptions
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CLocationDXSReaderClass)), ComImport, Guid("68A8F4BA-43A2-4C8F-B345-B9147D5C178E")]
+    [ComVisible(true), CoClass(typeof(CLocationDXSReaderClass)), ComImport, Guid("9BBE05D5-6FBA-5692-9585-5B0D880F5BD3")]
     public interface CLocationDXSReader : _CLocationDXSReader
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CLocationDXSWriterClass)), ComImport, Guid("C9D44A9D-749A-45FB-A2A8-15D66D6FFA26")]
+    [ComVisible(true), CoClass(typeof(CLocationDXSWriterClass)), ComImport, Guid("30B0E862-7D2E-5271-A48C-BEEA989BE212")]
     public interface CLocationDXSWriter : _CLocationDXSWriter
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CLookupValueClass)), ComImport, Guid("CA42A1FC-B121-4941-B305-9FD8F8E49A5D")]
+    [ComVisible(true), CoClass(typeof(CLookupValueClass)), ComImport, Guid("F8CA2D41-7D11-540E-86C9-56594EE309B4")]
     public interface CLookupValue : _CLookupValue
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CMasterDBClass)), ComImport, Guid("F773C08E-ADC5-44B3-BF6B-5B78B5D2E20D")]
+    [ComVisible(true), CoClass(typeof(CMasterDBClass)), ComImport, Guid("93034F86-1C1F-567B-AF11-1B8D0E41369D")]
     public interface CMasterDB : _CMasterDB
     {
     }
@@ -545,7 +545,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(COrderExpressionListClass)), ComImport, DefaultMember("Item"), Guid("1D7B21E5-2348-48CE-AF60-DB950D1A898F")]
+    [ComVisible(true), CoClass(typeof(COrderExpressionListClass)), ComImport, DefaultMember("Item"), Guid("F81A31AF-0A4F-53A0-9A48-AA66601B7EE4")]
     public interface COrderExpressionList : _COrderExpressionList
     {
     }
@@ -555,17 +555,17 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CParameterClass)), ComImport, Guid("3B585F85-1513-4616-A2E3-EF95E135C3F5")]
+    [ComVisible(true), CoClass(typeof(CParameterClass)), ComImport, Guid("04343921-3DAB-5975-A218-50C187CA2C9E")]
     public interface CParameter : _CParameter
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CParametersClass)), ComImport, DefaultMember("Item"), Guid("D725143A-1A03-40F2-AC57-2314261F5351")]
+    [ComVisible(true), CoClass(typeof(CParametersClass)), ComImport, DefaultMember("Item"), Guid("D7FC6646-446E-5F71-8B5D-81D921288CB2")]
     public interface CParameters : _CParameters
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPassThroughQueryClass)), ComImport, Guid("82AA502A-1AC6-42CB-AF1C-1EC35C11777D")]
+    [ComVisible(true), CoClass(typeof(CPassThroughQueryClass)), ComImport, Guid("13D03CD9-8A55-58CD-AD84-1347B8E5E930")]
     public interface CPassThroughQuery : _CPassThroughQuery
     {
     }
@@ -575,7 +575,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPickListValueClass)), ComImport, Guid("E9566D0A-3B2C-43CF-9B50-8B9BB08F14E7")]
+    [ComVisible(true), CoClass(typeof(CPickListValueClass)), ComImport, Guid("35686ADF-6C7C-560F-845A-21CDAD3318E4")]
     public interface CPickListValue : _CPickListValue
     {
     }
@@ -590,22 +590,22 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPoliciesClass)), ComImport, DefaultMember("Item"), Guid("7EB861C8-8B5D-4649-AD18-31D90B7D8BC1")]
+    [ComVisible(true), CoClass(typeof(CPoliciesClass)), ComImport, DefaultMember("Item"), Guid("9795306A-D94F-5E97-B4AC-C6ABE872AA4E")]
     public interface CPolicies : _CPolicies
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPolicyClass)), ComImport, Guid("588E1FF2-6015-4C0C-96E2-3FD70E57D67A")]
+    [ComVisible(true), CoClass(typeof(CPolicyClass)), ComImport, Guid("541F5B39-00A8-5A6D-965F-C17FEF4F11A4")]
     public interface CPolicy : _CPolicy
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPolicyManagementServiceClass)), ComImport, Guid("845F0A6E-49E2-4485-9248-B2E19E8729AB")]
+    [ComVisible(true), CoClass(typeof(CPolicyManagementServiceClass)), ComImport, Guid("8D2A94F6-C2E7-58F6-AEBC-CE427C30F1CD")]
     public interface CPolicyManagementService : _CPolicyManagementService
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPolicyManagerClass)), ComImport, Guid("3258471E-F9E5-4E10-9E13-937AE32DF2A9")]
+    [ComVisible(true), CoClass(typeof(CPolicyManagerClass)), ComImport, Guid("53EF4655-CA36-5A31-A8B0-A73399D2B7BE")]
     public interface CPolicyManager : _CPolicyManager
     {
     }
@@ -615,7 +615,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPrivilegesClass)), ComImport, DefaultMember("Item"), Guid("57B92BC5-1AD7-467E-9515-9DB1A19550F3")]
+    [ComVisible(true), CoClass(typeof(CPrivilegesClass)), ComImport, DefaultMember("Item"), Guid("05D6BCC4-75BA-54E0-99C7-A80B01F27FC7")]
     public interface CPrivileges : _CPrivileges
     {
     }
@@ -625,17 +625,17 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPropertyClass)), ComImport, Guid("54E731D1-DCAC-4C1A-ACF2-7F7D2A8C7EC9")]
+    [ComVisible(true), CoClass(typeof(CPropertyClass)), ComImport, Guid("A0218F36-B5D2-540B-A620-634B761BA413")]
     public interface CProperty : _CProperty
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CPropertyBagClass)), ComImport, DefaultMember("Item"), Guid("70B02C1E-38AA-4B34-93B3-551ADEF71BA1")]
+    [ComVisible(true), CoClass(typeof(CPropertyBagClass)), ComImport, DefaultMember("Item"), Guid("22252A98-08CB-5FD8-9ED9-A5D4A2BDFBB5")]
     public interface CPropertyBag : _CPropertyBag
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CQueryClass)), ComImport, Guid("F75375D9-D044-4C59-AFB3-EC0322CEB86E")]
+    [ComVisible(true), CoClass(typeof(CQueryClass)), ComImport, Guid("E98FFE21-3A05-5E12-A6F4-CF2D22979464")]
     public interface CQuery : _CQuery
     {
     }
@@ -645,7 +645,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CQueryListItemClass)), ComImport, Guid("9A292259-C624-4D07-AD4A-2DC83B530902")]
+    [ComVisible(true), CoClass(typeof(CQueryListItemClass)), ComImport, Guid("6908D1CA-B355-5A45-BC81-EC6899FEA561")]
     public interface CQueryListItem : _CQueryListItem
     {
     }
@@ -670,7 +670,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CRelationshipClass)), ComImport, Guid("FAEBBBCF-DF97-4F4E-BF5A-B2AB3B1D44D3")]
+    [ComVisible(true), CoClass(typeof(CRelationshipClass)), ComImport, Guid("A7F38B42-2EC5-5327-A220-6B8FF9D67B0A")]
     public interface CRelationship : _CRelationship
     {
     }
@@ -680,7 +680,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CReminderEntityClass)), ComImport, Guid("BF7616B3-0862-4549-8F10-16F4AA4155BC")]
+    [ComVisible(true), CoClass(typeof(CReminderEntityClass)), ComImport, Guid("85BAE801-B72C-5F37-AD1E-42C6962D1F2E")]
     public interface CReminderEntity : _CReminderEntity
     {
     }
@@ -710,7 +710,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CRolePrivilegeClass)), ComImport, Guid("FC4E46A0-FFBA-48F7-93C2-AF5EC697CD2C")]
+    [ComVisible(true), CoClass(typeof(CRolePrivilegeClass)), ComImport, Guid("F65437C5-2C5D-58B7-BBD6-AA0EF3CB75F3")]
     public interface CRolePrivilege : _CRolePrivilege
     {
     }
@@ -735,12 +735,12 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CSecureEntityClass)), ComImport, Guid("E258C6F7-637B-42A5-A3A6-6E2F83222CAC")]
+    [ComVisible(true), CoClass(typeof(CSecureEntityClass)), ComImport, Guid("A43861F7-4161-52A4-A44E-976C91180D2E")]
     public interface CSecureEntity : _CSecureEntity
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CSecurityLabelClass)), ComImport, Guid("ABDBE4D4-449E-4473-BDDC-4D373D0791B8")]
+    [ComVisible(true), CoClass(typeof(CSecurityLabelClass)), ComImport, Guid("CB49D992-472A-5237-BC4A-E85A74A59DF2")]
     public interface CSecurityLabel : _CSecurityLabel
     {
     }
@@ -770,12 +770,12 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CSessionContextClass)), ComImport, Guid("9CC9C792-CAE4-4FCC-A1F9-2829BFE656AF")]
+    [ComVisible(true), CoClass(typeof(CSessionContextClass)), ComImport, Guid("DCA352FB-07EE-596E-A906-6C1D452F4770")]
     public interface CSessionContext : _CSessionContext
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CSpecialGroupClass)), ComImport, Guid("3D9A0E03-6C61-4647-AD13-3BC75BDD1B44")]
+    [ComVisible(true), CoClass(typeof(CSpecialGroupClass)), ComImport, Guid("EDBF4634-7954-55BF-ADFD-23C1EC4F2B4B")]
     public interface CSpecialGroup : _CSpecialGroup
     {
     }
@@ -785,7 +785,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CStampClass)), ComImport, Guid("DD34A60F-0614-4C5D-8C40-F0C7A00AAA68")]
+    [ComVisible(true), CoClass(typeof(CStampClass)), ComImport, Guid("5E07EC21-4FF5-5AAE-94E9-EA767DA4AC93")]
     public interface CStamp : _CStamp
     {
     }
@@ -795,7 +795,7 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CStringValueClass)), ComImport, Guid("D1BF6DEF-E709-4516-A54B-3E8876CCBCDF")]
+    [ComVisible(true), CoClass(typeof(CStringValueClass)), ComImport, Guid("D6B675EE-9B93-56BF-9E22-803AB3B8F552")]
     public interface CStringValue : _CStringValue
     {
     }
@@ -815,83 +815,83 @@ namespace idms20
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CTemplateManagerClass)), ComImport, Guid("B4D0A4B0-97E8-4E3B-B2E5-43C0B237CE1B")]
+    [ComVisible(true), CoClass(typeof(CTemplateManagerClass)), ComImport, Guid("15D0488E-1A0E-56D6-A5DA-B719B67C9A79")]
     public interface CTemplateManager : _CTemplateManager
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CTicketClass)), ComImport, Guid("35C13CFC-5F54-453F-9B4E-FEB690812733")]
+    [ComVisible(true), CoClass(typeof(CTicketClass)), ComImport, Guid("62FBAD3C-12EE-55E2-8713-F3526E342A97")]
     public interface CTicket : _CTicket
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CTimeValueClass)), ComImport, Guid("30BCFD31-61BC-448F-9C56-890AEBE77369")]
+    [ComVisible(true), CoClass(typeof(CTimeValueClass)), ComImport, Guid("558D5001-8EB1-572F-B400-3E1CAC73E587")]
     public interface CTimeValue : _CTimeValue
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserClass)), ComImport, Guid("0C71DBC4-9406-40B1-9E64-10815A7A4EE5")]
+    [ComVisible(true), CoClass(typeof(CUserClass)), ComImport, Guid("74C2FC60-41E9-53B9-91B0-09DCF3A9C63E")]
     public interface CUser : _CUser
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserAccountClass)), ComImport, Guid("A644B257-8C76-4BAA-B0AB-99CC23D587EB")]
+    [ComVisible(true), CoClass(typeof(CUserAccountClass)), ComImport, Guid("65DFFC28-1B88-5568-A706-A36493AA00D7")]
     public interface CUserAccount : _CUserAccount
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserGroupClass)), ComImport, Guid("D518B5FE-D130-4D3B-AFA7-774E26CC5ADF")]
+    [ComVisible(true), CoClass(typeof(CUserGroupClass)), ComImport, Guid("152734E6-4626-58EC-A9B7-8F166990980F")]
     public interface CUserGroup : _CUserGroup
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserGroupsClass)), ComImport, DefaultMember("Item"), Guid("DA0023E5-5FCF-497E-A9FF-5F9518658CCF")]
+    [ComVisible(true), CoClass(typeof(CUserGroupsClass)), ComImport, DefaultMember("Item"), Guid("ABEC3E35-6619-5BB8-B75D-1AE08A95D607")]
     public interface CUserGroups : _CUserGroups
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserManagerClass)), ComImport, Guid("DA609D0D-B206-47BC-8486-3088D92BC98F")]
+    [ComVisible(true), CoClass(typeof(CUserManagerClass)), ComImport, Guid("4B6FFF92-40CD-5555-B356-28BD8D148232")]
     public interface CUserManager : _CUserManager
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserPrivilegeClass)), ComImport, Guid("EF270252-1146-4668-8494-2ACD403F0D13")]
+    [ComVisible(true), CoClass(typeof(CUserPrivilegeClass)), ComImport, Guid("452EB5FA-8F39-5933-9826-2412E2F45E95")]
     public interface CUserPrivilege : _CUserPrivilege
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUserPrivilegesClass)), ComImport, Guid("55D749D1-3398-46F1-9475-2D84BBCD069A")]
+    [ComVisible(true), CoClass(typeof(CUserPrivilegesClass)), ComImport, Guid("CF9F15E3-DFC9-5EA7-BA2A-A37E36D27067")]
     public interface CUserPrivileges : _CUserPrivileges
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CUsersClass)), ComImport, DefaultMember("Item"), Guid("56FAC910-F769-4B6B-9D60-C93028E92BC9")]
+    [ComVisible(true), CoClass(typeof(CUsersClass)), ComImport, DefaultMember("Item"), Guid("513A4B05-2084-5214-AA8F-AD086306461C")]
     public interface CUsers : _CUsers
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CValueGeneratorClass)), ComImport, Guid("A7BD4FED-AFD2-40CB-B044-CFA0FEBFED13")]
+    [ComVisible(true), CoClass(typeof(CValueGeneratorClass)), ComImport, Guid("1274039B-8930-5A53-9C0F-FA36087D2951")]
     public interface CValueGenerator : _CValueGenerator
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CVirtualFolderClass)), ComImport, Guid("15D11393-51E0-4D89-BF88-0C9DB8B748B3")]
+    [ComVisible(true), CoClass(typeof(CVirtualFolderClass)), ComImport, Guid("0BDD869A-BFEC-5EE3-A604-4391B10823C5")]
     public interface CVirtualFolder : _CVirtualFolder
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CVirtualFoldersClass)), ComImport, DefaultMember("Item"), Guid("DCF3E36F-F713-46E1-8E99-331C6AB925DE")]
+    [ComVisible(true), CoClass(typeof(CVirtualFolderManagerClass)), ComImport, Guid("2D904259-1674-5518-A776-FC918C1EE07B")]
+    public interface CVirtualFolderManager : _CVirtualFolderManager
+    {
+    }
+
+    [ComVisible(true), CoClass(typeof(CVirtualFoldersClass)), ComImport, DefaultMember("Item"), Guid("CDBB3022-D56D-58BD-A8A4-30DBCAB48866")]
     public interface CVirtualFolders : _CVirtualFolders
     {
     }
 
-    [ComVisible(true), CoClass(typeof(CYesNoValueClass)), ComImport, Guid("337F15BA-6AC8-4CE1-B9B7-0CAE627FB409")]
+    [ComVisible(true), CoClass(typeof(CYesNoValueClass)), ComImport, Guid("D45B69F8-E6E8-57DD-9642-B13644374FE1")]
     public interface CYesNoValue : _CYesNoValue
-    {
-    }
-
-    [ComVisible(true), CoClass(typeof(CVirtualFolderManagerClass)), ComImport, Guid("6BA188FF-14E2-4792-B235-46B2F2AFC332")]
-    public interface CVirtualFolderManager : _CVirtualFolderManager
     {
     }
 }

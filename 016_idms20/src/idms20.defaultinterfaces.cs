@@ -10,12 +10,12 @@ namespace idms20
     using dmsHelper;
 
     // Default interfaces of the coclasses, with the members the coclass declares and its callers use.
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("39BCD671-4F68-428E-9F8C-1645A3D66E9A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("E7129EC4-682C-5806-BFE1-E75035FA2F64")]
     public interface _CAddress
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("27C785E8-CDD8-425E-9CF9-3B0A24A25882")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("FFB27837-7664-5CC4-B05E-1359B8538335")]
     public interface _CAuditEvent
     {
         [DispId(1610809344)]
@@ -31,7 +31,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CE36138E-E1AB-4CAF-88A9-2F6BE9BDD6DD")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("075B388E-6FE7-5109-8091-3D07ADE94828")]
     public interface _CConnectedUser
     {
         [DispId(1610809344)]
@@ -53,7 +53,7 @@ namespace idms20
         DateTime SessionStartedOn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("7ED96ED2-8950-4DDA-969C-882300734045")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4D8A616E-D98B-5BA9-810E-4840624E5454")]
     public interface _CCurrencyValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -66,7 +66,7 @@ namespace idms20
         decimal Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A3AB6272-BB35-4016-98FD-1479AAE473D8")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CB877672-A573-5EBD-BEC7-835C27EA9DF4")]
     public interface _CDBFileIO
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -82,7 +82,7 @@ namespace idms20
         int WriteBinary([In, Out] ref Array psBytes, [In] int plByteCount);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("201F7044-15E2-43EF-B230-9E1FC1E18206")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("167640EB-10A4-50DF-9BC4-5D866C3641CA")]
     public interface _CDataListItem
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -110,7 +110,7 @@ namespace idms20
         _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("60CAE191-DEBC-4F08-ABE4-761DAC9B2036")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D675F18F-A2E0-557F-9583-A29349C1CFFF")]
     public interface _CDateTimeValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -123,7 +123,7 @@ namespace idms20
         DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("DF643D8C-49DC-4405-AE47-E0C78838600E")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("0B194B45-F75F-52A9-810D-55B504C1A526")]
     public interface _CDateValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -136,21 +136,21 @@ namespace idms20
         DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("C0C1FE2A-9B8B-45D4-9E47-161CAB09B5CC")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9F713A21-88D1-5E23-AA75-ED34D95A9459")]
     public interface _CDmsEnterpriseAuthentication
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
         CUserAccount AuthenticateUser( [MarshalAs(UnmanagedType.Interface), In] _ICredentials poCredentials);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("49AC3418-DDE2-48E5-B698-4ACCBD9FB2F5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("38E3CBCA-ABAE-552B-9720-891E9439692E")]
     public interface _CDmsProfessionalAuthentication
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
         CUserAccount AuthenticateUser( [In, MarshalAs(UnmanagedType.Interface)] _ICredentials poCredentials);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F64C0090-286A-46EE-9952-53A91B9C2CFE")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("AB4A6BDD-9BF4-5E5D-9B6C-ED8E2544FC7E")]
     public interface _CDocType
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -166,7 +166,7 @@ namespace idms20
         CFieldValueList Columns { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("8894D345-AC76-416F-91A5-5DB3AE72E6C9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("936FAE66-68AC-53C5-8516-06043CA7CD20")]
     public interface _CDoubleValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -179,7 +179,7 @@ namespace idms20
         double Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("DA055AA5-5AAC-4ED7-B3DE-BCD6051E26A5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6ACDF50C-A361-5A48-902E-9AE6F0B7E969")]
     public interface _CElement
     {
         [DispId(1610809344)]
@@ -189,7 +189,7 @@ namespace idms20
         string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("5C57D7D6-0FB9-4E80-B3AF-8AE24374AC8D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("25C458B0-DEC4-56BC-ADFE-3E15A729BEA9")]
     public interface _CEncryption
     {
         [DispId(1610809344)]
@@ -208,7 +208,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("08969566-0190-4AF0-9C63-AD6A786B6074")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CF535FAE-718A-513E-A362-B36EE8905C7C")]
     public interface _CEnumValue
     {
         [DispId(1610809344)]
@@ -218,7 +218,7 @@ namespace idms20
         int Value { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("99AEBE54-E624-4D5E-A681-4C2CBA2CD952")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("AC709134-05A1-56A1-9568-460EBEB372B1")]
     public interface _CFieldCreator
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -229,7 +229,7 @@ namespace idms20
         bool RemoveFromFieldGroup([MarshalAs(UnmanagedType.BStr)][In] string psGroupName);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("E5CD46B7-2B71-46F1-9503-3891134BE3DC")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("B4473042-C185-5D86-80E2-CB7C0A25E6CD")]
     public interface _CFieldEditor
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -240,7 +240,7 @@ namespace idms20
         bool RemoveFromFieldGroup([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string psGroupName);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CEF424C2-CDFE-4FD6-AD90-A921F7C7A8D2")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9C534131-116E-505B-828F-9AD9B6FEF03C")]
     public interface _CFieldIdentity
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -251,7 +251,7 @@ namespace idms20
         bool RemoveFromFieldGroup([MarshalAs(UnmanagedType.BStr), In] string psGroupName);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("B830C97C-ABB4-4142-B32B-8FAB1742B5B8")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CDEF3CA1-848A-5E80-B93A-C94E733D6610")]
     public interface _CFieldOwner
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -262,7 +262,7 @@ namespace idms20
         bool RemoveFromFieldGroup([In, MarshalAs(UnmanagedType.BStr)] string psGroupName);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6378E17E-58C6-46B6-A11C-4A27EDD63B36")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("350F385E-BEAB-50D5-B971-8E76CE1EAB34")]
     public interface _CFieldTime
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -321,7 +321,7 @@ namespace idms20
         bool SetSystemTimeAsDefault { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("1E01E4C8-CAC7-4E80-85BC-3AEE31DC6D28")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("99BD50C9-64D1-54F8-97C2-29BC82A49960")]
     public interface _CFieldValueList : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -335,7 +335,7 @@ namespace idms20
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6CA6EDD6-923A-41D9-81F7-5519FEBC761A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("1A66CC25-3EEB-5C5B-9085-E82BADF59EA4")]
     public interface _CFieldYesNo
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -378,7 +378,7 @@ namespace idms20
         bool IsSearchable { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4C84F872-E5E4-42C6-8849-25F96E021A0E")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4518DAA8-B4B2-55AA-B3E9-E1EBFE935939")]
     public interface _CFile
     {
         [DispId(1610809600)]
@@ -389,7 +389,7 @@ namespace idms20
         long FileSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4228C6A3-CC8C-49A5-9729-C4923E8F988D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A18C2D05-AE0F-5D70-A5A6-DD9FE8E1402A")]
     public interface _CFileProperties
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -404,7 +404,7 @@ namespace idms20
         string FormatFileSize([In] int Size);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("7F29301E-A988-42AC-9317-DFC350262ED9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("1561721A-8CD7-5749-ACD1-8DCF595E675F")]
     public interface _CFileStore
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -465,7 +465,7 @@ namespace idms20
         string StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("AA3622E9-344D-496D-871B-FDB4CDDBD471")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("FEF72C43-F180-58FD-AC15-095FDBA17F44")]
     public interface _CFileStoreManager
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -502,7 +502,7 @@ namespace idms20
         object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("1CD28CD4-3E15-4579-87F2-C270C92A718D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("ADBFBB0A-168B-586E-B537-9A3ED1D40789")]
     public interface _CFileStores : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -534,7 +534,7 @@ namespace idms20
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("8A2CFD15-C754-42FE-A6CD-D9D39FA8586F")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A726749B-8781-52DE-9CF9-08780134D497")]
     public interface _CFileTemplate
     {
         [DispId(1610809344)]
@@ -556,7 +556,7 @@ namespace idms20
         string TemplateName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("04A33211-ABA6-4707-B944-6BC7754BC553")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("30FDA7B5-1283-596A-9338-F9F512F56E55")]
     public interface _CFileTemplates : IEnumerable
     {
         [DispId(1610809344)]
@@ -564,19 +564,19 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        CFileTemplate Item([In, MarshalAs(UnmanagedType.Struct)] object pvValue);
+        CFileTemplate Item([In, MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F8836D6F-2569-44A8-A60A-394F38B3D9FE")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("163F0B1C-34C1-578C-9FF3-5592CAD737AF")]
     public interface _CFiles
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("AEB7D2C7-CF49-4FBF-95E9-DB6ADB312414")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("2E26FE68-77DC-50EB-81AA-61D0FBBC9947")]
     public interface _CGroups : IEnumerable
     {
         [DispId(1610809344)]
@@ -587,20 +587,20 @@ namespace idms20
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F34285BE-5B67-423C-8D61-7FA0284E4431")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("C498BB8D-DA8E-5CFB-995F-C952018271B2")]
     public interface _CImage
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
-        void FromDisk([In, MarshalAs(UnmanagedType.BStr)] string psValue1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
+        void FromDisk([In, MarshalAs(UnmanagedType.BStr)] string psFileName, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809345)]
-        void FromStream([In, MarshalAs(UnmanagedType.Struct)] object pvValue1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2, [In, MarshalAs(UnmanagedType.BStr)] string psValue3);
+        void FromStream([In, MarshalAs(UnmanagedType.Struct)] object pvMemStream, [In, MarshalAs(UnmanagedType.BStr)] string psValue2, [In, MarshalAs(UnmanagedType.BStr)] string psValue3);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809346)]
-        void FromText([In, MarshalAs(UnmanagedType.BStr), Out] ref string psValue1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2, [In, MarshalAs(UnmanagedType.BStr)] string psValue3);
+        void FromText([In, MarshalAs(UnmanagedType.BStr), Out] ref string psOCRText, [In, MarshalAs(UnmanagedType.BStr)] string psValue2, [In, MarshalAs(UnmanagedType.BStr)] string psValue3);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)]
-        void ToDisk([In, MarshalAs(UnmanagedType.BStr)] string psValue);
+        void ToDisk([In, MarshalAs(UnmanagedType.BStr)] string psFullPath);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -611,7 +611,7 @@ namespace idms20
         string ToText();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("7A39CF2D-2984-4C45-B447-CDAF7A7C342E")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4A0081C9-14DF-5562-8EF5-01EA434D7AC5")]
     public interface _CIndexingService
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -622,7 +622,7 @@ namespace idms20
         CImage ExtractText([In, MarshalAs(UnmanagedType.Interface)] CImage poImage);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("AEA0B173-DCAF-47D8-9D91-AAB4A2EDAC4A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A07DE2ED-5265-5B10-A3E8-C973521FDE7E")]
     public interface _CIntegerValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -635,7 +635,7 @@ namespace idms20
         int Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("91CA976D-9FE2-42F1-B9CC-200A1F7800D5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("14FF3868-BAEE-520B-B565-0F54FD217334")]
     public interface _CJoinExpression
     {
         [DispId(1610809344)]
@@ -654,7 +654,7 @@ namespace idms20
         string RelatedEntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("0DE94317-3131-4D07-82C0-AAF8E13099A0")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("B6A20A3D-52D7-50D2-8304-B1077BE2AB35")]
     public interface _CJoinExpressions : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -675,7 +675,7 @@ namespace idms20
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("06D28635-8C54-45E7-B8F3-3D05CD61A311")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("2899F91B-6A50-56EC-AD25-9CB3952825DE")]
     public interface _CListOptions : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -716,14 +716,14 @@ namespace idms20
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("68A8F4BA-43A2-4C8F-B345-B9147D5C178E")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9BBE05D5-6FBA-5692-9585-5B0D880F5BD3")]
     public interface _CLocationDXSReader
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
         void Read([In, MarshalAs(UnmanagedType.BStr)] string psServiceTicket);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("C9D44A9D-749A-45FB-A2A8-15D66D6FFA26")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("30B0E862-7D2E-5271-A48C-BEEA989BE212")]
     public interface _CLocationDXSWriter
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -789,7 +789,7 @@ namespace idms20
         void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CA42A1FC-B121-4941-B305-9FD8F8E49A5D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F8CA2D41-7D11-540E-86C9-56594EE309B4")]
     public interface _CLookupValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -802,7 +802,7 @@ namespace idms20
         CEntityProxy Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F773C08E-ADC5-44B3-BF6B-5B78B5D2E20D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("93034F86-1C1F-567B-AF11-1B8D0E41369D")]
     public interface _CMasterDB
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -882,7 +882,7 @@ namespace idms20
         CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("1D7B21E5-2348-48CE-AF60-DB950D1A898F")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("F81A31AF-0A4F-53A0-9A48-AA66601B7EE4")]
     public interface _COrderExpressionList : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -900,14 +900,14 @@ namespace idms20
         System.Collections.IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("3B585F85-1513-4616-A2E3-EF95E135C3F5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("04343921-3DAB-5975-A218-50C187CA2C9E")]
     public interface _CParameter
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
         void ResetValue();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("D725143A-1A03-40F2-AC57-2314261F5351")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("D7FC6646-446E-5F71-8B5D-81D921288CB2")]
     public interface _CParameters : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -928,12 +928,12 @@ namespace idms20
         System.Collections.IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("82AA502A-1AC6-42CB-AF1C-1EC35C11777D")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("13D03CD9-8A55-58CD-AD84-1347B8E5E930")]
     public interface _CPassThroughQuery
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("E9566D0A-3B2C-43CF-9B50-8B9BB08F14E7")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("35686ADF-6C7C-560F-845A-21CDAD3318E4")]
     public interface _CPickListValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -946,7 +946,7 @@ namespace idms20
         string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("7EB861C8-8B5D-4649-AD18-31D90B7D8BC1")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("9795306A-D94F-5E97-B4AC-C6ABE872AA4E")]
     public interface _CPolicies : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -964,12 +964,12 @@ namespace idms20
         int Reset();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("588E1FF2-6015-4C0C-96E2-3FD70E57D67A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("541F5B39-00A8-5A6D-965F-C17FEF4F11A4")]
     public interface _CPolicy
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("845F0A6E-49E2-4485-9248-B2E19E8729AB")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("8D2A94F6-C2E7-58F6-AEBC-CE427C30F1CD")]
     public interface _CPolicyManagementService
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -998,7 +998,7 @@ namespace idms20
         string PolicyValue([System.Runtime.InteropServices.In()] PolicyEnum peSystemDefinedPolicy);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("3258471E-F9E5-4E10-9E13-937AE32DF2A9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("53EF4655-CA36-5A31-A8B0-A73399D2B7BE")]
     public interface _CPolicyManager
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1009,7 +1009,7 @@ namespace idms20
         int SavePolicy([System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] CTicket poTicket, [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] CPolicy poPolicy);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("57B92BC5-1AD7-467E-9515-9DB1A19550F3")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("05D6BCC4-75BA-54E0-99C7-A80B01F27FC7")]
     public interface _CPrivileges : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1027,12 +1027,12 @@ namespace idms20
         int Reset();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("54E731D1-DCAC-4C1A-ACF2-7F7D2A8C7EC9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A0218F36-B5D2-540B-A620-634B761BA413")]
     public interface _CProperty
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("70B02C1E-38AA-4B34-93B3-551ADEF71BA1")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("22252A98-08CB-5FD8-9ED9-A5D4A2BDFBB5")]
     public interface _CPropertyBag : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
@@ -1054,7 +1054,7 @@ namespace idms20
         bool SetValue([In, MarshalAs(UnmanagedType.BStr)] string psPropertyName, [In, MarshalAs(UnmanagedType.BStr)] string pValue, [In] int pAttribute);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F75375D9-D044-4C59-AFB3-EC0322CEB86E")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("E98FFE21-3A05-5E12-A6F4-CF2D22979464")]
     public interface _CQuery
     {
         [DispId(1610809344)]
@@ -1079,7 +1079,7 @@ namespace idms20
         COrderExpressionList OrderBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9A292259-C624-4D07-AD4A-2DC83B530902")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6908D1CA-B355-5A45-BC81-EC6899FEA561")]
     public interface _CQueryListItem
     {
         [DispId(1610809344)]
@@ -1110,7 +1110,7 @@ namespace idms20
         string QueryName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("FAEBBBCF-DF97-4F4E-BF5A-B2AB3B1D44D3")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A7F38B42-2EC5-5327-A220-6B8FF9D67B0A")]
     public interface _CRelationship
     {
         [DispId(1610809344)]
@@ -1123,7 +1123,7 @@ namespace idms20
         string RelatedEntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("BF7616B3-0862-4549-8F10-16F4AA4155BC")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("85BAE801-B72C-5F37-AD1E-42C6962D1F2E")]
     public interface _CReminderEntity
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1134,7 +1134,7 @@ namespace idms20
         void set_Entity([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref _IEntity poEntity);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("FC4E46A0-FFBA-48F7-93C2-AF5EC697CD2C")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("F65437C5-2C5D-58B7-BBD6-AA0EF3CB75F3")]
     public interface _CRolePrivilege
     {
         [DispId(1610809344)]
@@ -1147,12 +1147,12 @@ namespace idms20
         int RoleID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("E258C6F7-637B-42A5-A3A6-6E2F83222CAC")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A43861F7-4161-52A4-A44E-976C91180D2E")]
     public interface _CSecureEntity
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("ABDBE4D4-449E-4473-BDDC-4D373D0791B8")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CB49D992-472A-5237-BC4A-E85A74A59DF2")]
     public interface _CSecurityLabel
     {
         [DispId(1610809344)]
@@ -1177,7 +1177,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9CC9C792-CAE4-4FCC-A1F9-2829BFE656AF")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("DCA352FB-07EE-596E-A906-6C1D452F4770")]
     public interface _CSessionContext
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1204,7 +1204,7 @@ namespace idms20
         CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("3D9A0E03-6C61-4647-AD13-3BC75BDD1B44")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("EDBF4634-7954-55BF-ADFD-23C1EC4F2B4B")]
     public interface _CSpecialGroup
     {
         [DispId(1610809344)]
@@ -1217,7 +1217,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("DD34A60F-0614-4C5D-8C40-F0C7A00AAA68")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("5E07EC21-4FF5-5AAE-94E9-EA767DA4AC93")]
     public interface _CStamp
     {
         [DispId(1610809344)]
@@ -1248,7 +1248,7 @@ namespace idms20
         StampTypeEnum StampType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D1BF6DEF-E709-4516-A54B-3E8876CCBCDF")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D6B675EE-9B93-56BF-9E22-803AB3B8F552")]
     public interface _CStringValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1261,7 +1261,7 @@ namespace idms20
         string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("B4D0A4B0-97E8-4E3B-B2E5-43C0B237CE1B")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("15D0488E-1A0E-56D6-A5DA-B719B67C9A79")]
     public interface _CTemplateManager
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1279,7 +1279,7 @@ namespace idms20
         bool DeleteFileTemplate([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.Interface), In] _IEntity poFileTemplate);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("35C13CFC-5F54-453F-9B4E-FEB690812733")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("62FBAD3C-12EE-55E2-8713-F3526E342A97")]
     public interface _CTicket
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1289,7 +1289,7 @@ namespace idms20
         string TicketID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("30BCFD31-61BC-448F-9C56-890AEBE77369")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("558D5001-8EB1-572F-B400-3E1CAC73E587")]
     public interface _CTimeValue
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1302,7 +1302,7 @@ namespace idms20
         DateTime Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("0C71DBC4-9406-40B1-9E64-10815A7A4EE5")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("74C2FC60-41E9-53B9-91B0-09DCF3A9C63E")]
     public interface _CUser
     {
         [DispId(1610809344)]
@@ -1333,7 +1333,7 @@ namespace idms20
         CRoles Roles { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A644B257-8C76-4BAA-B0AB-99CC23D587EB")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("65DFFC28-1B88-5568-A706-A36493AA00D7")]
     public interface _CUserAccount
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1355,12 +1355,12 @@ namespace idms20
         string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D518B5FE-D130-4D3B-AFA7-774E26CC5ADF")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("152734E6-4626-58EC-A9B7-8F166990980F")]
     public interface _CUserGroup
     {
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("DA0023E5-5FCF-497E-A9FF-5F9518658CCF")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("ABEC3E35-6619-5BB8-B75D-1AE08A95D607")]
     public interface _CUserGroups : IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1386,7 +1386,7 @@ namespace idms20
         int Reset();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("DA609D0D-B206-47BC-8486-3088D92BC98F")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("4B6FFF92-40CD-5555-B356-28BD8D148232")]
     public interface _CUserManager
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1466,14 +1466,14 @@ namespace idms20
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("EF270252-1146-4668-8494-2ACD403F0D13")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("452EB5FA-8F39-5933-9826-2412E2F45E95")]
     public interface _CUserPrivilege
     {
         [DispId(1610809344)]
         PrivilegeLevelEnum AccessLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("55D749D1-3398-46F1-9475-2D84BBCD069A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("CF9F15E3-DFC9-5EA7-BA2A-A37E36D27067")]
     public interface _CUserPrivileges
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
@@ -1481,7 +1481,7 @@ namespace idms20
         CUserPrivilege GetPrivilegeByGroup([In] int plValue);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("56FAC910-F769-4B6B-9D60-C93028E92BC9")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("513A4B05-2084-5214-AA8F-AD086306461C")]
     public interface _CUsers : IEnumerable
     {
         [DispId(1610809344)]
@@ -1489,22 +1489,22 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        CUser Item([In, MarshalAs(UnmanagedType.Struct)] object pvValue);
+        CUser Item([In, MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("A7BD4FED-AFD2-40CB-B044-CFA0FEBFED13")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("1274039B-8930-5A53-9C0F-FA36087D2951")]
     public interface _CValueGenerator
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        string GenerateValue([In, MarshalAs(UnmanagedType.BStr)] string psValue1, [In] int plValue2, [In, MarshalAs(UnmanagedType.BStr)] string psValue3);
+        string GenerateValue([In, MarshalAs(UnmanagedType.BStr)] string psAGFormat, [In] int plValue2, [In, MarshalAs(UnmanagedType.BStr)] string psValue3);
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("15D11393-51E0-4D89-BF88-0C9DB8B748B3")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("0BDD869A-BFEC-5EE3-A604-4391B10823C5")]
     public interface _CVirtualFolder
     {
         [DispId(1610809344)]
@@ -1535,7 +1535,7 @@ namespace idms20
         object Parent { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809353)]
-        void ParentFolder([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject);
+        void ParentFolder([In, MarshalAs(UnmanagedType.Interface)] IEntity poParentFolder);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809354)]
         void ResetAllAttribute();
@@ -1550,7 +1550,28 @@ namespace idms20
         CVirtualFolders SubFolders { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("DCF3E36F-F713-46E1-8E99-331C6AB925DE")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("2D904259-1674-5518-A776-FC918C1EE07B")]
+    public interface _CVirtualFolderManager
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809600)]
+        int AddFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poDocument, [In, MarshalAs(UnmanagedType.Interface)] IEntity poFolder);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809601)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        CVirtualFolders BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809602)]
+        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809603)]
+        bool Delete([In, MarshalAs(UnmanagedType.Interface)] IEntity poEntity, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809604)]
+        bool RemoveFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poDocument, [In, MarshalAs(UnmanagedType.Interface)] IEntity poFolder);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809605)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        CVirtualFolder Retrive([In] int plFolderID);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809606)]
+        int Save([In, MarshalAs(UnmanagedType.Interface)] CVirtualFolder poVirtualFolder);
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("CDBB3022-D56D-58BD-A8A4-30DBCAB48866")]
     public interface _CVirtualFolders : IEnumerable
     {
         [DispId(1610809344)]
@@ -1558,44 +1579,17 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        CVirtualFolder Item([In, MarshalAs(UnmanagedType.Struct)] object pvValue);
+        CVirtualFolder Item([In, MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("337F15BA-6AC8-4CE1-B9B7-0CAE627FB409")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("D45B69F8-E6E8-57DD-9642-B13644374FE1")]
     public interface _CYesNoValue
     {
         [DispId(1610809344)]
         bool Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-    }
-
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("6BA188FF-14E2-4792-B235-46B2F2AFC332")]
-    public interface _CVirtualFolderManager
-    {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809344)]
-        int AddFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809345)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CVirtualFolders BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poObject);
-
-        [DispId(1610809346)]
-        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809347)]
-        bool Delete([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.BStr)] string psValue2);
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
-        bool RemoveFolderDocumentLink([In, MarshalAs(UnmanagedType.Interface)] IEntity poObject1, [In, MarshalAs(UnmanagedType.Interface)] IEntity poObject2);
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809349)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CVirtualFolder Retrive([In] int plValue);
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809350)]
-        int Save([In, MarshalAs(UnmanagedType.Interface)] CVirtualFolder poObject);
     }
 }
