@@ -303,26 +303,14 @@ namespace RENRATO.DMS.SDK
         /// <param name="psFeature">Feature name as the key lists it</param>
         public bool IsFeatureAvailableInKey(string psFeature)
         {
-            // The feature list is part of the registration; an unregistered copy has none.
+            // The features are part of the registration key; an unregistered copy has none.
             if (!this.moRegInfo.IsRegisteredCopy())
             {
                 return false;
             }
 
-            string sFeatures = this.moRegInfo.ExtendedInfo("features");
-            if (String.IsNullOrEmpty(sFeatures))
-            {
-                return false;
-            }
-
-            foreach (string sFeature in sFeatures.Split(',', ';'))
-            {
-                if (String.Compare(sFeature.Trim(), psFeature, true) == 0)
-                {
-                    return true;
-                }
-            }
-            return false;
+            string sValue = this.moRegInfo.ExtendedInfo(psFeature);
+            return (sValue == "1" || String.Compare(sValue, "true", true) == 0);
         }
 
         #endregion

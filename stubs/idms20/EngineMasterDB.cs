@@ -454,4 +454,41 @@ namespace idms20
     }
 
     #endregion
+
+    #region Registry
+
+    /// <summary>
+    /// The registry of a database (tblRegistry): the feature switches of the database, one value
+    /// for each key of DBRegKeysEnum. A key never set reads as empty.
+    /// </summary>
+    public partial class CDBRegistryClass : CDBRegistry
+    {
+        private const string TABLE_SQL = "CREATE TABLE IF NOT EXISTS tblRegistry (RegistryKey INTEGER PRIMARY KEY, RegistryValue TEXT, ModifiedDate TEXT)";
+
+        public CDB DB { get; set; }
+
+        private EngineDatabase Database
+        {
+            get
+            {
+                IEngineDatabase o = DB as IEngineDatabase;
+                if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "The registry has no database.");
+                o.Database.Exec(TABLE_SQL);
+                return o.Database;
+            }
+        }
+
+        public string GetDBRegistryKey(DBRegKeysEnum peRegKey)
+        {
+            object o = Database.Scalar("SELECT RegistryValue FROM tblRegistry WHERE RegistryKey = @p0", (int)peRegKey);
+            return (o == null) ? string.Empty : Convert.ToString(o);
+        }
+
+        public bool SetDBRegistryKey(DBRegKeysEnum peRegKey, string psKeyValue)
+        {
+            return Database.Exec("INSERT OR REPLACE INTO tblRegistry (RegistryKey, RegistryValue, ModifiedDate) VALUES (@p0, @p1, @p2)", (int)peRegKey, psKeyValue, DateTime.Now) > 0;
+        }
+    }
+
+    #endregion
 }
