@@ -203,7 +203,53 @@ namespace idms20
     public partial class CSecurityManagerClass : CSecurityManager
     {
         public CMasterDB MasterDB { get; set; }
-        public CPrivileges SystemPrivileges() { throw new NotSupportedException(); }
+
+        private EngineDatabase Database
+        {
+            get
+            {
+                IEngineDatabase o = MasterDB as IEngineDatabase;
+                if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "No master database is open.");
+                return o.Database;
+            }
+        }
+
+        /// <summary>The system privilege groups, which roles hold at a level.</summary>
+        public CPrivileges SystemPrivileges()
+        {
+            CPrivilegesClass o = new CPrivilegesClass();
+            foreach (DataRow r in Database.Query("SELECT * FROM tblPrivilegeGroup ORDER BY PrivilegeGroupID").Rows)
+                o.Add(new CPrivilegeClass(EngineDatabase.Int(r, "PrivilegeGroupID")));
+            return o;
+        }
+
+        public CRolePrivileges RolePrivileges(_ISecurityPrincipal poRole)
+        {
+            CRolePrivilegesClass o = new CRolePrivilegesClass();
+            foreach (DataRow r in Database.Query("SELECT * FROM tblRolePrivilegeLink WHERE RoleID = @p0 ORDER BY PrivilegeGroupID", poRole.ID).Rows)
+                o.Add(new CRolePrivilegeClass(r));
+            return o;
+        }
+
+        public CRolePrivilege RetriveRolePrivilege(int plRolePrivilegeID)
+        {
+            DataTable t = Database.Query("SELECT * FROM tblRolePrivilegeLink WHERE RolePrivilegeLinkID = @p0", plRolePrivilegeID);
+            return (t.Rows.Count == 0) ? null : new CRolePrivilegeClass(t.Rows[0]);
+        }
+
+        /// <summary>Sets the level at which a role holds a privilege group; gives the link's ID.</summary>
+        public int SaveRolePrivilege(CRolePrivilege poRolePrivilege)
+        {
+            EngineDatabase oDB = Database;
+            oDB.Exec("INSERT OR REPLACE INTO tblRolePrivilegeLink (RolePrivilegeLinkID, RoleID, PrivilegeGroupID, PrivilegeLevel) VALUES ((SELECT RolePrivilegeLinkID FROM tblRolePrivilegeLink WHERE RoleID = @p0 AND PrivilegeGroupID = @p1), @p0, @p1, @p2)",
+                poRolePrivilege.RoleID, poRolePrivilege.PrivilegeID, (int)poRolePrivilege.PrivilegeLevel);
+            return Convert.ToInt32(oDB.Scalar("SELECT RolePrivilegeLinkID FROM tblRolePrivilegeLink WHERE RoleID = @p0 AND PrivilegeGroupID = @p1", poRolePrivilege.RoleID, poRolePrivilege.PrivilegeID));
+        }
+
+        public bool DeleteRolePrivilege(_IEntity poRolePrivilege)
+        {
+            return Database.Exec("DELETE FROM tblRolePrivilegeLink WHERE RolePrivilegeLinkID = @p0", poRolePrivilege.EntityID) > 0;
+        }
         public CPrivileges CoreEntityPrivileges(CoreEntityTypeCodeEnum peCoreEntityTypeCode) { throw new NotSupportedException(); }
         public CPrivileges SecureEntityPrivileges(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public CSecureEntities SecureCustomEntities(string psDBGUID) { throw new NotSupportedException(); }
@@ -212,10 +258,6 @@ namespace idms20
         public CSecureEntity RetriveSecureEntityByTypecode(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public bool DeleteSecureEntity(_IEntity poSecureEntity, string psReason) { throw new NotSupportedException(); }
         public int SaveSecureEntity(CSecureEntity poSecureEntity) { throw new NotSupportedException(); }
-        public int SaveRolePrivilege(CRolePrivilege poRolePrivilege) { throw new NotSupportedException(); }
-        public bool DeleteRolePrivilege(_IEntity poRolePrivilege) { throw new NotSupportedException(); }
-        public CRolePrivilege RetriveRolePrivilege(int plRolePrivilegeID) { throw new NotSupportedException(); }
-        public CRolePrivileges RolePrivileges(_ISecurityPrincipal poRole) { throw new NotSupportedException(); }
         public CSecurityLabels BulkRetriveSecurityLabels(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
         public CSecurityLabel RetriveSecurityLabel(int plSecurityLabelID) { throw new NotSupportedException(); }
         public bool DeactivateSecurityLabel(_IEntity poSecurityLabel, string psReason) { throw new NotSupportedException(); }
@@ -252,6 +294,69 @@ namespace idms20
 
     public partial class CUsersClass : EngineCollection<CUser>, CUsers
     {
+    }
+
+    public partial class CPrivilegesClass : EngineCollection<CPrivilege>, CPrivileges
+    {
+        public int Reset() { return 0; }
+    }
+
+    public partial class CPrivilegeClass : CPrivilege, dmsHelper.ISerializable
+    {
+        private int miOID;
+
+        public CPrivilegeClass()
+        {
+        }
+
+        internal CPrivilegeClass(int piPrivilegeGroupID)
+        {
+            miOID = piPrivilegeGroupID;
+        }
+
+        /// <summary>The privilege group (PrivilegeGroupEnum).</summary>
+        public int OID { get { return miOID; } }
+
+        public string Serialize() { throw new NotSupportedException(); }
+        public void Deserialize(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
+    }
+
+    public partial class CRolePrivilegesClass : EngineCollection<CRolePrivilege>, CRolePrivileges
+    {
+    }
+
+    /// <summary>The level at which a role holds a privilege group (PrivilegeID).</summary>
+    public partial class CRolePrivilegeClass : CRolePrivilege, dmsHelper.IPersist, IEntity
+    {
+        private int miOID;
+
+        public CRolePrivilegeClass()
+        {
+        }
+
+        internal CRolePrivilegeClass(DataRow r)
+        {
+            miOID = EngineDatabase.Int(r, "RolePrivilegeLinkID");
+            RoleID = EngineDatabase.Int(r, "RoleID");
+            PrivilegeID = EngineDatabase.Int(r, "PrivilegeGroupID");
+            PrivilegeLevel = (PrivilegeLevelEnum)EngineDatabase.Int(r, "PrivilegeLevel");
+        }
+
+        public int RoleID { get; set; }
+        public int PrivilegeID { get; set; }
+        public PrivilegeLevelEnum PrivilegeLevel { get; set; }
+
+        public int EntityID { get { return miOID; } }
+        public string EntityIDName { get { return miOID.ToString(); } }
+        public int EntityTypeCode { get { return 0; } }
+        public string EntityTypeName { get { return "RolePrivilege"; } }
+
+        public void Insert(bool pbValidate) { throw new NotSupportedException(); }
+        public void Update(bool pbValidate) { throw new NotSupportedException(); }
+        public void Delete() { throw new NotSupportedException(); }
+        public void Load(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
+        public void ResetDirty() { }
+        public bool Validate() { return true; }
     }
 
     public partial class CGroupsClass : EngineCollection<CGroup>, CGroups
