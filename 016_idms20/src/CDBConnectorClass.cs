@@ -59,40 +59,58 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern DBAuthenticationModeEnum AuthenticationMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         public virtual extern int DBAttributeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         public virtual extern string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809603)]
         public virtual extern string DBLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809604)]
         public virtual extern string DBName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809605)]
         public virtual extern DBTypeEnum DBType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809606)]
         public virtual extern string DBVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809607)]
         public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809608)]
         public virtual extern string DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809609)]
         public virtual extern bool InteractiveLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809610)]
         public virtual extern bool IsAssociated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809611)]
         public virtual extern bool IsPasswordSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809612)]
         public virtual extern NetworkProtocolEnum NetworkProtocol { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809613)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809614)]
         public virtual extern string Password { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809615)]
         public virtual extern string Port { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809616)]
         public virtual extern DBAttributeMaskEnum SetDBAttributeBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809617)]
         public virtual extern string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

@@ -63,6 +63,7 @@ namespace idms20
 
         // Properties
         public virtual extern IQuery Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -122,30 +122,43 @@ namespace idms20
         extern bool _IField.IsUnique { get; }
         extern bool _IField.IsVirtual { get; }
         extern string _IField.SchemaName { get; }
+
         [DispId(1610809600)]
         public virtual extern DateTime DefaultValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809602)]
         public virtual extern string FieldName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         public virtual extern int FieldPosition { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809604)]
         public virtual extern bool IsDefaultValueSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809605)]
         public virtual extern bool IsRecommended { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809606)]
         public virtual extern bool IsRequired { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809607)]
         public virtual extern bool IsSearchable { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809608)]
         public virtual extern DateTime MaxDate { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809609)]
         public virtual extern bool MaxDateSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809610)]
         public virtual extern DateTime MinDate { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809611)]
         public virtual extern bool MinDateSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809612)]
         public virtual extern bool SetSystemDateAsDefault { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

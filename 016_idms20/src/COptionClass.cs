@@ -69,8 +69,10 @@ public partial class COptionClass : _COption, COption, dmsHelper.IPersist
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Validate();
+
     [DispId(1610809600)]
     public virtual extern string ListLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809601)]
     public virtual extern int ListValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }

@@ -30,8 +30,10 @@ public partial class CPickListValueClass : _CPickListValue, CPickListValue, dmsH
     extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
     extern bool _IFieldValue.IsNullValue { get; }
     extern string _IFieldValue.SchemaName { get; }
+
     [DispId(1610809600)]
     public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
     [DispId(1610809601)]
     public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 }

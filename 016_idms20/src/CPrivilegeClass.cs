@@ -27,6 +27,7 @@ public partial class CPrivilegeClass : _CPrivilege, CPrivilege, dmsHelper.ISeria
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern string Serialize();
+
     [DispId(1610809600)]
     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }

@@ -83,6 +83,7 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -59,18 +59,25 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
     extern string _IEntity.EntityIDName { get; }
     extern int _IEntity.EntityTypeCode { get; }
     extern string _IEntity.EntityTypeName { get; }
+
     [DispId(1610809600)]
     public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809601)]
     public virtual extern object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809602)]
     public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809603)]
     public virtual extern LabelTypeEnum LabelType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809604)]
     public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809605)]
     public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
     [DispId(1610809606)]
     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }

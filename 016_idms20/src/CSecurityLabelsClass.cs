@@ -80,6 +80,7 @@ public class CSecurityLabelsClass : _CSecurityLabels, CSecurityLabels, IVBEnumer
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void set_Filter([In][MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+
     [DispId(1610809600)]
     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }

@@ -191,6 +191,7 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CImage RetriveDocumentText([In]int poDocVerID);
         public virtual extern event __CDocumentManager_CompletedEventHandler Completed;
+
         [DispId(1610809600)]
         public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -223,8 +224,10 @@ namespace idms20 {
         extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
         extern bool _IFieldValue.IsNullValue { get; }
         extern string _IFieldValue.SchemaName { get; }
+
         [DispId(1610809600)]
         public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         public virtual extern double Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -295,8 +298,10 @@ namespace idms20 {
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern string Label { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -351,14 +356,19 @@ namespace idms20 {
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern string EncryptionKeyPhrase { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         public virtual extern object EncryptionType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         public virtual extern bool IsDefault { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         public virtual extern object[] Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809604)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -168,12 +168,16 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         public virtual extern string EntityIDName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809602)]
         public virtual extern int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         public virtual extern string EntityTypeCodeName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -433,6 +437,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         public virtual extern void set_Filter([MarshalAs(UnmanagedType.Interface)][In] dmsHelper.IQuery poQuery);
+
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -106,8 +106,9 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
-     [DispId(1610809600)]
-     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 #endif
 
@@ -177,24 +178,33 @@ namespace idms20
 		extern string _IEntity.EntityIDName { get; }
 		extern int _IEntity.EntityTypeCode { get; }
 		extern string _IEntity.EntityTypeName { get; }
-     [DispId(1610809600)]
-     public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809601)]
-     public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809602)]
-     public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-     [DispId(1610809603)]
-     public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-     [DispId(1610809604)]
-     public virtual extern _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809605)]
-     public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809606)]
-     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809607)]
-     public virtual extern string StampLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-     [DispId(1610809608)]
-     public virtual extern StampTypeEnum StampType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809600)]
+		public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809601)]
+		public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809602)]
+		public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809603)]
+		public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809604)]
+		public virtual extern _ISecurityPrincipal ModifiedBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809605)]
+		public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809606)]
+		public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809607)]
+		public virtual extern string StampLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809608)]
+		public virtual extern StampTypeEnum StampType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -272,8 +282,9 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
-     [DispId(1610809600)]
-     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 #endif
 
@@ -305,10 +316,12 @@ namespace idms20
 		extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
 		extern bool _IFieldValue.IsNullValue { get; }
 		extern string _IFieldValue.SchemaName { get; }
-     [DispId(1610809600)]
-     public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-     [DispId(1610809601)]
-     public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809600)]
+		public virtual extern bool IsNullValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809601)]
+		public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -373,10 +386,12 @@ namespace idms20
 		extern string _IEntity.EntityIDName { get; }
 		extern int _IEntity.EntityTypeCode { get; }
 		extern string _IEntity.EntityTypeName { get; }
-     [DispId(1610809600)]
-     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809601)]
-     public virtual extern string TagName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809600)]
+		public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809601)]
+		public virtual extern string TagName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -443,8 +458,9 @@ namespace idms20
 		[DispId(1610809352)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual CTag RetriveByName([MarshalAs(UnmanagedType.BStr)][In] string psTagName);
-     [DispId(1610809600)]
-     public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809600)]
+		public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 #endif
 
@@ -520,8 +536,9 @@ namespace idms20
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
-     [DispId(1610809600)]
-     public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 #endif
 }

@@ -112,6 +112,7 @@ namespace idms20
         // Properties
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
+
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -217,12 +218,16 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern string DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         public virtual extern bool IsAudited { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -381,6 +386,7 @@ namespace idms20
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern CAuditRecord RetriveAuditRecord([System.Runtime.InteropServices.InAttribute()] int plAuditRecordID);
 
+
         [DispId(1610809600)]
         public virtual extern IDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -465,16 +471,22 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809603)]
         public virtual extern DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809604)]
         public virtual extern object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809605)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -553,6 +565,7 @@ namespace idms20
 
         // Properties
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+
 
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }

@@ -41,6 +41,7 @@ namespace idms20
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         new IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

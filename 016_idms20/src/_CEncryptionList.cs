@@ -42,6 +42,7 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         [MethodImpl(MethodImplOptions.InternalCall)]
         new IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

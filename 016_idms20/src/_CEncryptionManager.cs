@@ -41,6 +41,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CEncryption DefaultEncryption();
+
         [DispId(1610809600)]
         object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

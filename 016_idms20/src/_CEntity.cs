@@ -38,32 +38,46 @@ namespace idms20
         [DispId(1610809428)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         int SaveAttribute([MarshalAs(UnmanagedType.Interface)] [In] _IField poAttribute);
+
         [DispId(1610809600)]
         string Alias { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         CFieldList Attributes { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         string CollectionName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809604)]
         EntityTypeEnum EntityType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809605)]
         int EntityTypeCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809606)]
         bool IsCustomEntity { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809607)]
         bool IsHidden { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809608)]
         bool IsSecured { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809609)]
         string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809610)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809611)]
         IEnumerable Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809612)]
         string SchemaName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809613)]
         AssociatedEntityLinkMaskEnum SetAssociatedEntityLinkBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

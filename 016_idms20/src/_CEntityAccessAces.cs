@@ -40,6 +40,7 @@ namespace idms20
         [TypeLibFunc(64)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         new IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

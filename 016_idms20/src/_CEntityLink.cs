@@ -26,10 +26,13 @@ namespace idms20 {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610809362)]
         void SetLinkToEntity([In] [MarshalAs(UnmanagedType.Interface)] _IEntity poLinkTo);
+
         [DispId(1610809600)]
         IEntity LinkFrom { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         IEntity LinkTo { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

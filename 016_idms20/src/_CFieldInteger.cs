@@ -40,38 +40,55 @@ namespace idms20 {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispId(1610809420)]
         void ResetDefaultValue();
+
         [DispId(1610809600)]
         bool AutoGenerate { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         int AutoGenerateIncrementBy { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809602)]
         int AutoGenerateStartValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         int DefaultValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809604)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809605)]
         string FieldName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809606)]
         int FieldPosition { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809607)]
         bool IsDefaultValueSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809608)]
         bool IsRecommended { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809609)]
         bool IsRequired { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809610)]
         bool IsSearchable { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809611)]
         bool IsUnique { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809612)]
         string LastAutoGenerateValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809613)]
         int MaxValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809614)]
         bool MaxValueSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809615)]
         int MinValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809616)]
         bool MinValueSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

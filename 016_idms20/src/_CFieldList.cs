@@ -68,8 +68,10 @@ namespace idms20 {
         [DispId(1610809355)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _IField GetAttributeByKey([In] [MarshalAs(UnmanagedType.BStr)] string psKey, [In] [MarshalAs(UnmanagedType.BStr)] string psValue);
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809600)]
         IField PrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

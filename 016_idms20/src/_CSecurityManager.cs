@@ -202,6 +202,7 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809379)]
         bool SetContentSecurityLabel([In()] [MarshalAs(UnmanagedType.Interface)] _IDB poDB, [In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poFolder, [In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poContentSecuritLabel);
+
         [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

@@ -58,6 +58,7 @@ namespace idms20 {
         [DispId(1610809352)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CTag RetriveByName([In()] [MarshalAs(UnmanagedType.BStr)] string psTagName);
+
         [DispId(1610809600)]
         CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

@@ -36,6 +36,7 @@ namespace idms20 {
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -558,12 +558,16 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809350)]
         bool HasPermission([In()] PermissionEnum pePermission);
+
         [DispId(1610809600)]
         int PermissionBitMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         PermissionEnum ResetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809602)]
         _ISecurityPrincipal SecurityPrincipal { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         PermissionEnum SetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -579,28 +583,28 @@ namespace idms20 {
                     [In()]
                     [MarshalAs(UnmanagedType.Interface)]
                     _IEntity poDocImage);
-        [DispId(1610809600)]
-        AnnotationTypeEnum AnnotationType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809601)]
-        DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809602)]
-        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809603)]
-        CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809604)]
-        CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809605)]
-        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809606)]
-        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809607)]
-        int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809608)]
-        CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809609)]
-        string Text { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809610)]
-        int Zorder { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+                    [DispId(1610809600)]
+                    AnnotationTypeEnum AnnotationType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809601)]
+                    DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809602)]
+                    _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809603)]
+                    CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809604)]
+                    CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809605)]
+                    int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809606)]
+                    _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809607)]
+                    int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809608)]
+                    CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809609)]
+                    string Text { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+                    [DispId(1610809610)]
+                    int Zorder { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("94DB5587-7A26-4315-9EA2-0C0500A0CFE5")]
@@ -676,8 +680,9 @@ namespace idms20 {
         CStamp RetriveStamp(
                     [In()]
                     int plStampID);
-        [DispId(1610809600)]
-        CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+                    [DispId(1610809600)]
+                    CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("7A57C8C3-75DD-445A-AE1C-302F3B2137E9")]
@@ -723,6 +728,7 @@ namespace idms20 {
             "ustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a" +
             "3a")]
         new System.Collections.IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -913,6 +919,7 @@ namespace idms20 {
         [DispId(1610809354)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CAuditRecord RetriveAuditRecord([In()] int plAuditRecordID);
+
         [DispId(1610809600)]
         IDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

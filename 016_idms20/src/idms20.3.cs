@@ -40,8 +40,9 @@ namespace idms20
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
-     [DispId(1610809600)]
-     int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>
@@ -91,8 +92,9 @@ namespace idms20
 		[DispId(1610809351)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string ExecuteScalarQuery([MarshalAs(UnmanagedType.Interface)][In] CQuery poQuery);
-     [DispId(1610809600)]
-     object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		[DispId(1610809600)]
+		object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 
 	/// <summary>
@@ -132,16 +134,21 @@ namespace idms20
 		[DispId(1610809387)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string ExtendedInfo([MarshalAs(UnmanagedType.BStr)][In] string psName);
-     [DispId(1610809600)]
-     string EditionTitle { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809601)]
-     int FullAccessUserCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809602)]
-     string LicenceTo { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809603)]
-     DateTime SubscriptionEndDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-     [DispId(1610809604)]
-     int ViewOnlyUserCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		string EditionTitle { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809601)]
+		int FullAccessUserCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809602)]
+		string LicenceTo { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809603)]
+		DateTime SubscriptionEndDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809604)]
+		int ViewOnlyUserCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>
@@ -159,8 +166,9 @@ namespace idms20
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1610809355)]
 		void SetRelatedDocument([MarshalAs(UnmanagedType.Interface)][In] _IEntity poDocument);
-     [DispId(1610809600)]
-     object RelatedDocument { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		object RelatedDocument { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	[ComImport]
@@ -183,8 +191,9 @@ namespace idms20
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
-     [DispId(1610809600)]
-     int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>
@@ -301,8 +310,9 @@ namespace idms20
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
-     [DispId(1610809600)]
-     int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	[ComImport]
@@ -387,7 +397,8 @@ namespace idms20
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
-     [DispId(1610809600)]
-     int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(1610809600)]
+		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }

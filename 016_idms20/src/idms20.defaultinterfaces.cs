@@ -872,12 +872,16 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809364)]
         void SaveBlob([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
+
         [DispId(1610809600)]
         CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809603)]
         CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -1198,8 +1202,10 @@ namespace idms20
 
         [DispId(1610809349)]
         object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -1347,10 +1353,13 @@ namespace idms20
 
         [DispId(1610809347)]
         bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809600)]
         bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -1462,6 +1471,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809365)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CSpecialGroup RetriveSpecialGroup([In] int plSpecialGroupID);
+
         [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

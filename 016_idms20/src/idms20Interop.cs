@@ -210,8 +210,9 @@ namespace idms20
             [In, MarshalAs(UnmanagedType.Interface)] _IDB poDB,
             [In, MarshalAs(UnmanagedType.Interface)] _IEntity poFolder,
             [In, MarshalAs(UnmanagedType.Interface)] _IEntity poContentSecuritLabel);
-        [DispId(1610809600)]
-        public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+            [DispId(1610809600)]
+            public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 
@@ -249,10 +250,13 @@ namespace idms20
         extern int _ISecurityPrincipal.ID { get; }
         extern string _ISecurityPrincipal.Name { get; }
         extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
+
         [DispId(1610809600)]
         public virtual extern int ID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809602)]
         public virtual extern SecurityPrincipalTypeEnum PrincipalType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -300,10 +304,13 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern dmsHelper.ICacheItem GetCacheItem([In, MarshalAs(UnmanagedType.BStr)] string psKey);
+
         [DispId(1610809600)]
         public virtual extern object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809600)]
         public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -381,10 +388,13 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

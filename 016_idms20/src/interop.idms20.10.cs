@@ -213,6 +213,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -319,6 +320,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CComment Retrive([In] int plCommentID);
+
         [DispId(1610809600)]
         object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -336,6 +338,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -367,6 +370,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -384,6 +388,7 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         IEnumerator GetEnumerator();
+
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -435,14 +440,19 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809377)]
         int IsEventAudited([In, MarshalAs(UnmanagedType.BStr)] string psEventCode);
+
         [DispId(1610809600)]
         object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809600)]
         string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809603)]
         DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -469,40 +479,58 @@ namespace idms20
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809397)]
         void ResetUserName();
+
         [DispId(1610809600)]
         DBAuthenticationModeEnum AuthenticationMode { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809601)]
         int DBAttributeMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         string DBGUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809603)]
         string DBLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809604)]
         string DBName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809605)]
         DBTypeEnum DBType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809606)]
         string DBVersion { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809607)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809608)]
         string DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809609)]
         bool InteractiveLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809610)]
         bool IsAssociated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809611)]
         bool IsPasswordSet { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809612)]
         NetworkProtocolEnum NetworkProtocol { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809613)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809614)]
         string Password { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809615)]
         string Port { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809616)]
         DBAttributeMaskEnum SetDBAttributeBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809617)]
         string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }

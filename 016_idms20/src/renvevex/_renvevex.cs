@@ -471,12 +471,16 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public extern virtual string Serialize();
+
         [DispId(1610809600)]
         public virtual extern int PermissionBitMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern PermissionEnum ResetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809602)]
         public virtual extern _ISecurityPrincipal SecurityPrincipal { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [DispId(1610809603)]
         public virtual extern PermissionEnum SetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -565,26 +569,37 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+
         [DispId(1610809600)]
         public virtual extern AnnotationTypeEnum AnnotationType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809601)]
         public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809602)]
         public virtual extern _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809603)]
         public virtual extern CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809604)]
         public virtual extern CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809605)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809606)]
         public virtual extern _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809607)]
         public virtual extern int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809608)]
         public virtual extern CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809609)]
         public virtual extern string Text { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [DispId(1610809610)]
         public virtual extern int Zorder { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
@@ -636,6 +651,7 @@ namespace idms20
         [DispId(0x60060009)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public extern virtual CStamp RetriveStamp([In] int plStampID);
+
         [DispId(1610809600)]
         public virtual extern CDB DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
