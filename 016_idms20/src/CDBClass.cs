@@ -100,14 +100,14 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RetriveBlob([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery, [In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object poBlob, [In] BlobTypeEnum peBlobType);
         [DispId(1610809600)]
-        public virtual extern object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809600)]
-        public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        public virtual extern bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        public virtual extern CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
+        public virtual extern CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
         public virtual extern DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif

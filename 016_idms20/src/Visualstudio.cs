@@ -205,7 +205,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-        [DispId(1610809600)]
+        [DispId(1610809608)]
         int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 

@@ -72,7 +72,7 @@ namespace idms20 {
         [DispId(1610809600)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809600)]
+        [DispId(1610809601)]
         IField PrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -95,7 +95,7 @@ namespace idms20
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         public virtual extern string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-        [DispId(1610809600)]
+        [DispId(1610809608)]
         public virtual extern int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif

@@ -308,10 +308,10 @@ namespace idms20
         [DispId(1610809600)]
         public virtual extern object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809600)]
+        [DispId(1610809601)]
         public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809601)]
+        [DispId(1610809602)]
         public virtual extern CUserAccount WhoAmI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif

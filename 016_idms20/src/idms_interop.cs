@@ -108,11 +108,11 @@ namespace idms20
         public virtual extern object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         public virtual extern bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809600)]
-        public virtual extern bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809601)]
-        public virtual extern string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
+        public virtual extern bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern string UserFullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
         public virtual extern string UserName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif

@@ -442,18 +442,18 @@ namespace idms20
         int IsEventAudited([In, MarshalAs(UnmanagedType.BStr)] string psEventCode);
 
         [DispId(1610809600)]
-        object DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-
-        [DispId(1610809600)]
-        string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809601)]
-        bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809602)]
-        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809603)]
+        CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809604)]
         DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 

@@ -93,7 +93,7 @@ namespace idms20
         public virtual extern int Skip([In] int plSkipItemCount);
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-        [DispId(1610809600)]
+        [DispId(1610809601)]
         public virtual extern IField PrimaryKey { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
