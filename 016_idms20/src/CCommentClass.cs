@@ -55,7 +55,7 @@ namespace idms20
         [DispId(1610809600)]
         public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809601)]
-        public virtual extern object CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern _ISecurityPrincipal CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
         public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]

@@ -92,7 +92,7 @@ namespace idms20
         [DispId(1610809602)]
         public virtual extern bool AutoCreateSubDirectories { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809603)]
-        public virtual extern object[] FileStoreName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string FileStoreName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809604)]
         public virtual extern bool IsDefaultFileStore { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809605)]
@@ -100,7 +100,7 @@ namespace idms20
         [DispId(1610809606)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
-        public virtual extern string StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CDirectory StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -49,7 +49,7 @@ namespace idms20
         public virtual extern string ID { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         public virtual extern ObjectStatus Status { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [DispId(1610809600)]
-        public virtual extern object RelatedDocument { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern _IEntity RelatedDocument { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

@@ -64,7 +64,7 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
     public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
     [DispId(1610809601)]
-    public virtual extern object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
     [DispId(1610809602)]
     public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -80,5 +80,8 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
 
     [DispId(1610809606)]
     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(1610809607)]
+    public virtual extern string EntityIDName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
 #endif

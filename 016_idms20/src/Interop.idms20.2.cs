@@ -598,7 +598,7 @@ namespace idms20 {
     [Guid("5B27ABFE-8FD8-4241-B812-14B196258437")]
     public interface _CGroup {
         [DispId(1610809600)]
-        object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
@@ -614,7 +614,7 @@ namespace idms20 {
     [ComImport()]
     public class CGroupClass : _CGroup, CGroup {
         [DispId(1610809600)]
-        public virtual extern object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]

@@ -473,19 +473,19 @@ namespace idms20
         extern string _IEntity.EntityTypeName { get; }
 
         [DispId(1610809600)]
-        public virtual extern object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern _ISecurityPrincipal AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809601)]
         public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809602)]
-        public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CEnumValue EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809603)]
         public virtual extern DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809604)]
-        public virtual extern object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CEnumValue EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809605)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }

@@ -169,6 +169,8 @@ namespace idms20
     {
         [DispId(0x6003001E)]
         int GetFileCount();
+        [DispId(1610809600)]
+        string Path { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport(), Guid("A379DD10-5062-4B90-8046-2881B3BBC9CB"), TypeLibType((short)4304)]

@@ -953,15 +953,15 @@ namespace idms20 {
         [DispId(1610809369)]
         void SetEventResult([In] EventResultEnum peEventResult);
         [DispId(1610809600)]
-        object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CEnumValue EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
         DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
-        object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CEnumValue EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809605)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

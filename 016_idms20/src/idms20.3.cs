@@ -168,7 +168,7 @@ namespace idms20
 		void SetRelatedDocument([MarshalAs(UnmanagedType.Interface)][In] _IEntity poDocument);
 
 		[DispId(1610809600)]
-		object RelatedDocument { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		_IEntity RelatedDocument { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	[ComImport]

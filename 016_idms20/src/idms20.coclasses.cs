@@ -206,7 +206,7 @@ namespace idms20
         public virtual extern void ResetAllAttribute();
 
         [DispId(1610809355)]
-        public virtual extern string SecurityLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CSecurityLabel SecurityLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809356)]
         public virtual extern VirtualFolderAttributeEnum SetAttribute { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }

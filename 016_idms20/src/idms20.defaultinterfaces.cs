@@ -450,7 +450,7 @@ namespace idms20
         bool AutoCreateSubDirectories { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809357)]
-        object[] FileStoreName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        string FileStoreName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809358)]
         bool IsDefaultFileStore { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -462,7 +462,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809361)]
-        string StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CDirectory StorageLocation { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("FEF72C43-F180-58FD-AC15-095FDBA17F44")]
@@ -1163,7 +1163,7 @@ namespace idms20
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809345)]
-        object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1179,6 +1179,9 @@ namespace idms20
 
         [DispId(1610809350)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809600)]
+        string EntityIDName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("DCA352FB-07EE-596E-A906-6C1D452F4770")]
@@ -1201,7 +1204,7 @@ namespace idms20
         dmsHelper.ICacheItem GetCacheItem([In, MarshalAs(UnmanagedType.BStr)] string psKey);
 
         [DispId(1610809349)]
-        object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CTicket Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809600)]
         CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1293,6 +1296,9 @@ namespace idms20
 
         [DispId(1610809345)]
         string TicketID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809600)]
+        AccessTypeEnum AccessType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("558D5001-8EB1-572F-B400-3E1CAC73E587")]
@@ -1324,7 +1330,7 @@ namespace idms20
         bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809348)]
-        object Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        bool Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
         string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1349,10 +1355,10 @@ namespace idms20
         bool ChangePassword([MarshalAs(UnmanagedType.Interface), In] CMasterDB poMasterDB, [MarshalAs(UnmanagedType.BStr), In] string psOldPassword, [MarshalAs(UnmanagedType.BStr), In] string psNewPassword);
 
         [DispId(1610809346)]
-        object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CUserPrivileges SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809347)]
-        bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809600)]
         bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1551,7 +1557,7 @@ namespace idms20
         void ResetAllAttribute();
 
         [DispId(1610809355)]
-        string SecurityLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CSecurityLabel SecurityLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809356)]
         VirtualFolderAttributeEnum SetAttribute { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }

@@ -306,7 +306,7 @@ namespace idms20
         public virtual extern dmsHelper.ICacheItem GetCacheItem([In, MarshalAs(UnmanagedType.BStr)] string psKey);
 
         [DispId(1610809600)]
-        public virtual extern object Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CTicket Ticket { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809601)]
         public virtual extern CMasterDB MasterDB { [MethodImpl(MethodImplOptions.InternalCall)] get; }

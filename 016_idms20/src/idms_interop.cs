@@ -60,6 +60,8 @@ namespace idms20
         public virtual extern string Serialize();
         [DispId(1610809600)]
         public virtual extern string TicketID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern AccessTypeEnum AccessType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
@@ -105,9 +107,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string Serialize();
         [DispId(1610809600)]
-        public virtual extern object SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CUserPrivileges SystemPrivileges { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        public virtual extern bool UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int UserID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
         public virtual extern bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
@@ -175,7 +177,7 @@ namespace idms20
         [DispId(1610809603)]
         public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
-        public virtual extern object Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern bool Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809605)]
         public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809606)]

@@ -297,7 +297,7 @@ namespace idms20
         [DispId(1610809600)]
         string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809601)]
-        object CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]

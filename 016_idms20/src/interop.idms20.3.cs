@@ -349,6 +349,8 @@ namespace idms20
         extern string _IEntity.EntityIDName { get; }
         extern int _IEntity.EntityTypeCode { get; }
         extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string Path { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 
