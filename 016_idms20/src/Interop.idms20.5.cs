@@ -291,7 +291,7 @@ namespace idms20
         [DispId(1610809610)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809611)]
-        public virtual extern IEnumerable Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern CEntityRelationshipList Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809612)]
         public virtual extern string SchemaName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809613)]

@@ -73,7 +73,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809611)]
-        IEnumerable Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        CEntityRelationshipList Relationship { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809612)]
         string SchemaName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
