@@ -437,6 +437,9 @@ namespace idms20 {
         [DispId(1610809349)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+
+        [DispId(1610809600)]
+        public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
     
