@@ -169,6 +169,8 @@ namespace idms20
     {
         [DispId(0x6003001E)]
         int GetFileCount();
+        [DispId(1610809600)]
+        string Path { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport(), Guid("A379DD10-5062-4B90-8046-2881B3BBC9CB"), TypeLibType((short)4304)]
@@ -205,7 +207,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-        [DispId(1610809600)]
+        [DispId(1610809608)]
         int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 

@@ -79,7 +79,7 @@ namespace idms20
     }
 
     [ComVisible(true), Guid("BDF10234-D04F-40FF-B5B0-E7E84325A49F"), CoClass(typeof(CDBClass)), ComImport]
-    public interface CDB : _CDB, IDB
+    public interface CDB : _CDB
     {
     }
 
@@ -283,7 +283,7 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         CCacheItems BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
 
-        [DispId(1610809350)]
+        [DispId(1610809600)]
         object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
@@ -300,7 +300,7 @@ namespace idms20
         [DispId(1610809600)]
         string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809601)]
-        object CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
@@ -447,16 +447,16 @@ namespace idms20
         [DispId(1610809600)]
         CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809600)]
+        [DispId(1610809601)]
         string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809601)]
+        [DispId(1610809602)]
         bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809602)]
+        [DispId(1610809603)]
         CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809603)]
+        [DispId(1610809604)]
         DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
