@@ -79,7 +79,7 @@ namespace idms20
     }
 
     [ComVisible(true), Guid("BDF10234-D04F-40FF-B5B0-E7E84325A49F"), CoClass(typeof(CDBClass)), ComImport]
-    public interface CDB : _CDB
+    public interface CDB : _CDB, IDB
     {
     }
 
