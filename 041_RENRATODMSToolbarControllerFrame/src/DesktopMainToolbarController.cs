@@ -291,7 +291,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
             moToolbar = mutmToolbars.Toolbars.AddToolbar(poActionList.ID);
 
             #region "Toolbar Presets"
-            moToolbar.DockedPosition = poActionList.DockedPosition;
+            moToolbar.DockedPosition = (DockedPosition)poActionList.DockedPosition;
             moToolbar.Settings.FillEntireRow = DefaultableBoolean.True;
             moToolbar.Settings.AllowCustomize = DefaultableBoolean.False;
             moToolbar.Settings.AllowHiding = DefaultableBoolean.False;
