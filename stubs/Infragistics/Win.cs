@@ -270,6 +270,68 @@ namespace Infragistics.Win
         }
     }
 
+    /// <summary>
+    /// Keeps a control showing an appearance: colours, font (over the control's own font, which may be set
+    /// before or after) and whatever else the owner applies in its callback (alignment, image).
+    /// </summary>
+    public sealed class AppearanceBinding
+    {
+        private readonly Control moControl;
+        private readonly Action<Appearance> moApplyMore;
+        private Appearance moAppearance;
+        private Font moBaseFont;
+        private bool mbApplying;
+
+        public AppearanceBinding(Control poControl, Action<Appearance> poApplyMore)
+        {
+            moControl = poControl;
+            moApplyMore = poApplyMore;
+            moControl.FontChanged += Control_FontChanged;
+        }
+
+        public Appearance Appearance
+        {
+            get
+            {
+                if (moAppearance == null) Appearance = new Appearance();
+                return moAppearance;
+            }
+            set
+            {
+                if (moAppearance != null) moAppearance.Changed -= Appearance_Changed;
+                moAppearance = value;
+                if (moAppearance != null) moAppearance.Changed += Appearance_Changed;
+                Apply();
+            }
+        }
+
+        private void Appearance_Changed(object sender, EventArgs e) { Apply(); }
+
+        private void Control_FontChanged(object sender, EventArgs e)
+        {
+            if (mbApplying) return;
+            moBaseFont = moControl.Font;
+            if (moAppearance != null && !moAppearance.FontData.IsEmpty) Apply();
+        }
+
+        public void Apply()
+        {
+            if (moAppearance == null || mbApplying) return;
+            mbApplying = true;
+            try
+            {
+                if (!moAppearance.BackColor.IsEmpty) moControl.BackColor = moAppearance.BackColor;
+                if (!moAppearance.ForeColor.IsEmpty) moControl.ForeColor = moAppearance.ForeColor;
+                if (!moAppearance.FontData.IsEmpty) moControl.Font = moAppearance.FontData.ToFont(moBaseFont ?? moControl.Font);
+                if (moApplyMore != null) moApplyMore(moAppearance);
+            }
+            finally
+            {
+                mbApplying = false;
+            }
+        }
+    }
+
     #endregion
 
     #region Value lists
@@ -352,19 +414,22 @@ namespace Infragistics.Win
             if (poItem != null && poItem.ValueList == moOwner) poItem.ValueList = null;
         }
 
-        public ValueListItem Add(ValueListItem poItem)
+        /// <summary>Adds the item and gives its index.</summary>
+        public int Add(ValueListItem poItem)
         {
             moItems.Add(Attach(poItem));
             Raise();
-            return poItem;
+            return moItems.Count - 1;
         }
 
         public ValueListItem Add(object poDataValue, string psDisplayText)
         {
-            return Add(new ValueListItem(poDataValue, psDisplayText));
+            ValueListItem loItem = new ValueListItem(poDataValue, psDisplayText);
+            Add(loItem);
+            return loItem;
         }
 
-        public ValueListItem Add(object poDataValue)
+        public int Add(object poDataValue)
         {
             ValueListItem loItem = poDataValue as ValueListItem;
             return Add(loItem ?? new ValueListItem(poDataValue));
@@ -424,7 +489,7 @@ namespace Infragistics.Win
         object IList.this[int piIndex] { get { return moItems[piIndex]; } set { this[piIndex] = (ValueListItem)value; } }
         bool IList.IsReadOnly { get { return false; } }
         bool IList.IsFixedSize { get { return false; } }
-        int IList.Add(object po) { Add(po); return moItems.Count - 1; }
+        int IList.Add(object po) { return Add(po); }
         bool IList.Contains(object po) { return moItems.Contains(po as ValueListItem); }
         int IList.IndexOf(object po) { return moItems.IndexOf(po as ValueListItem); }
         void IList.Insert(int piIndex, object po) { Insert(piIndex, po as ValueListItem ?? new ValueListItem(po)); }
