@@ -350,7 +350,6 @@ namespace Infragistics.Win.UltraWinToolbars
             ToolClickEventArgs loArgs = new ToolClickEventArgs(poTool, poListItem);
             poTool.Root.OnToolClick(poTool, loArgs);
             if (ToolClick != null) ToolClick(this, loArgs);
-            poTool.Sync();
         }
 
         internal void RaiseToolValueChanged(ToolBase poTool)
@@ -358,7 +357,6 @@ namespace Infragistics.Win.UltraWinToolbars
             ToolEventArgs loArgs = new ToolEventArgs(poTool);
             poTool.Root.OnToolValueChanged(poTool, loArgs);
             if (ToolValueChanged != null) ToolValueChanged(this, loArgs);
-            poTool.Sync();
         }
 
         /// <summary>Raises BeforeToolDropdown; true when a handler cancels the drop-down.</summary>

@@ -193,24 +193,20 @@ namespace Infragistics.Win.UltraWinToolbars
                 ToolKeyEventArgs loArgs = new ToolKeyEventArgs(this, e.KeyData);
                 if (Root.mdToolKeyDown != null) Root.mdToolKeyDown(this, loArgs);
                 if (loArgs.Handled) e.Handled = true;
-                Sync();
             };
             poControl.KeyPress += delegate(object sender, KeyPressEventArgs e)
             {
                 ToolKeyPressEventArgs loArgs = new ToolKeyPressEventArgs(this, e.KeyChar);
                 if (Root.mdToolKeyPress != null) Root.mdToolKeyPress(this, loArgs);
                 if (loArgs.Handled) e.Handled = true;
-                Sync();
             };
             poControl.Enter += delegate
             {
                 if (Root.mdAfterToolEnterEditMode != null) Root.mdAfterToolEnterEditMode(this, new AfterToolEnterEditModeEventArgs(this));
-                Sync();
             };
             poControl.Leave += delegate
             {
                 if (Root.mdAfterToolExitEditMode != null) Root.mdAfterToolExitEditMode(this, new AfterToolExitEditModeEventArgs(this));
-                Sync();
             };
         }
         #endregion
@@ -641,6 +637,7 @@ namespace Infragistics.Win.UltraWinToolbars
             return loCombo;
         }
 
+        /// <summary>Shows the value list and the value in the combo, changing only what differs.</summary>
         private void FillCombo(ToolStripComboBox poCombo)
         {
             ComboBoxTool loRoot = (ComboBoxTool)Root;
@@ -648,11 +645,26 @@ namespace Infragistics.Win.UltraWinToolbars
             try
             {
                 var loItems = ValueList.ValueListItems;
-                poCombo.Items.Clear();
-                for (int i = 0; i < loItems.Count; i++) poCombo.Items.Add(new Entry(loItems[i]));
+                bool lbSame = poCombo.Items.Count == loItems.Count;
+                for (int i = 0; lbSame && i < loItems.Count; i++)
+                {
+                    lbSame = ((Entry)poCombo.Items[i]).Item == loItems[i];
+                }
+                if (!lbSame)
+                {
+                    poCombo.Items.Clear();
+                    for (int i = 0; i < loItems.Count; i++) poCombo.Items.Add(new Entry(loItems[i]));
+                }
                 int liIndex = SelectedIndex;
-                if (liIndex >= 0) poCombo.SelectedIndex = liIndex;
-                else if (poCombo.DropDownStyle != ComboBoxStyle.DropDownList) poCombo.Text = Convert.ToString(Value);
+                if (liIndex >= 0)
+                {
+                    if (poCombo.SelectedIndex != liIndex) poCombo.SelectedIndex = liIndex;
+                }
+                else if (poCombo.DropDownStyle != ComboBoxStyle.DropDownList)
+                {
+                    string lsText = Convert.ToString(Value);
+                    if (poCombo.Text != lsText) poCombo.Text = lsText;
+                }
             }
             finally { loRoot.mbSetting = false; }
         }
