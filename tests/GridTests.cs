@@ -3,7 +3,9 @@ using System.Data;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using System.Windows.Forms;
 using RENRATO.DMS.ExportGlobals;
+using RENRATO.DMS.Globals;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
@@ -43,6 +45,69 @@ namespace RENRATO.DMS.Tests
                     Assert.Equal(new DateTime(1995, 12, 10), loSheet.GetRow(1).GetCell(2).DateCellValue);
                     Assert.Equal(3, loSheet.PhysicalNumberOfRows);
                 }
+            }
+            finally
+            {
+                Directory.Delete(lsDir, true);
+            }
+        }
+
+        [Fact]
+        public void MultiSelectComboRootFollowsTheCheckedValues()
+        {
+            using (ucMultiSelectCombo loCombo = new ucMultiSelectCombo())
+            {
+                loCombo.TreeView.Nodes.Add("A", "Alpha");
+                loCombo.TreeView.Nodes.Add("B", "Beta");
+                int liChanges = 0;
+                loCombo.ValueChanged += delegate { liChanges++; };
+
+                loCombo.TreeView.Nodes[1].CheckedState = CheckState.Checked;
+                Assert.Equal(CheckState.Indeterminate, loCombo.TreeView.Nodes[0].CheckedState);
+                Assert.Equal("Alpha", loCombo.TextBox.Text);
+
+                loCombo.TreeView.Nodes[0].CheckedState = CheckState.Checked;
+                Assert.Equal(CheckState.Checked, loCombo.TreeView.Nodes[2].CheckedState);
+                Assert.Equal("Alpha,Beta", loCombo.TextBox.Text);
+
+                loCombo.TreeView.Nodes[0].CheckedState = CheckState.Unchecked;
+                Assert.Equal("", loCombo.TextBox.Text);
+                Assert.Equal(3, liChanges);
+            }
+        }
+
+        [Fact]
+        public void CsvWriterReadsItsSeparatorBackAndQuotesValues()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "gridtests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lsDir);
+            try
+            {
+                CSVWriter loWriter = (CSVWriter)WriterClassFactory.CreateWriter(ExportFormat.CSV);
+                loWriter.Separator = "\t";
+                string lsSettings = Path.Combine(lsDir, "csv.xml");
+                using (System.Xml.XmlTextWriter loXml = new System.Xml.XmlTextWriter(lsSettings, System.Text.Encoding.UTF8))
+                {
+                    loXml.WriteStartDocument();
+                    loXml.WriteStartElement("Settings");
+                    loWriter.SaveWriterSettings(loXml);
+                    loXml.WriteEndElement();
+                }
+
+                CSVWriter loBack = (CSVWriter)WriterClassFactory.CreateWriter(ExportFormat.CSV);
+                loBack.ReadWriterSettings(lsSettings);
+                Assert.Equal("\t", loBack.Separator);
+
+                DataTable loTable = new DataTable();
+                loTable.Columns.Add("Name", typeof(string)).Caption = "Full name";
+                loTable.Columns.Add("Active", typeof(bool));
+                loTable.Rows.Add("Ada", true);
+                loTable.Rows.Add(DBNull.Value, false);
+                string lsFile = Path.Combine(lsDir, "out.csv");
+                loBack.Write(loTable, true, "People", lsFile);
+
+                string[] lsLines = File.ReadAllLines(lsFile);
+                Assert.Equal(new[] { "Full name\tActive", "\"Ada\"\t\"1\"", "\"\"\t\"0\"" }, lsLines);
             }
             finally
             {

@@ -137,6 +137,7 @@ namespace RENRATO.DMS.WriterFramework
             poWriter.WriteStartElement("CSVSettings");
 
             poWriter.WriteStartElement("Separator");
+            poWriter.WriteAttributeString("xml", "space", null, "preserve");
             poWriter.WriteValue(msSeparator);
             poWriter.WriteEndElement();
 
