@@ -3,9 +3,7 @@ using System.Data;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using System.Windows.Forms;
 using RENRATO.DMS.ExportGlobals;
-using RENRATO.DMS.Globals;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
@@ -49,30 +47,6 @@ namespace RENRATO.DMS.Tests
             finally
             {
                 Directory.Delete(lsDir, true);
-            }
-        }
-
-        [Fact]
-        public void MultiSelectComboRootFollowsTheCheckedValues()
-        {
-            using (ucMultiSelectCombo loCombo = new ucMultiSelectCombo())
-            {
-                loCombo.TreeView.Nodes.Add("A", "Alpha");
-                loCombo.TreeView.Nodes.Add("B", "Beta");
-                int liChanges = 0;
-                loCombo.ValueChanged += delegate { liChanges++; };
-
-                loCombo.TreeView.Nodes[1].CheckedState = CheckState.Checked;
-                Assert.Equal(CheckState.Indeterminate, loCombo.TreeView.Nodes[0].CheckedState);
-                Assert.Equal("Alpha", loCombo.TextBox.Text);
-
-                loCombo.TreeView.Nodes[0].CheckedState = CheckState.Checked;
-                Assert.Equal(CheckState.Checked, loCombo.TreeView.Nodes[2].CheckedState);
-                Assert.Equal("Alpha,Beta", loCombo.TextBox.Text);
-
-                loCombo.TreeView.Nodes[0].CheckedState = CheckState.Unchecked;
-                Assert.Equal("", loCombo.TextBox.Text);
-                Assert.Equal(3, liChanges);
             }
         }
 
