@@ -271,24 +271,15 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>Puts each toolbar's strip into the dock area of its side and sizes the areas.</summary>
         internal void Arrange()
         {
-            List<UltraToolbarsDockArea> loUsed = new List<UltraToolbarsDockArea>();
             if (moRibbon != null && moRibbon.Visible && mbVisible)
             {
                 UltraToolbarsDockArea loTop = GetDockArea(DockedPosition.Top);
-                if (loTop != null)
-                {
-                    loTop.Place(moRibbon.Strips, true);
-                    loUsed.Add(loTop);
-                }
+                if (loTop != null) loTop.Place(moRibbon.Strips, true);
             }
             foreach (UltraToolbar loToolbar in Toolbars)
             {
                 UltraToolbarsDockArea loArea = GetDockArea(loToolbar.DockedPosition);
-                if (loArea != null)
-                {
-                    loArea.Place(new ToolStrip[] { loToolbar.Strip }, false);
-                    if (!loUsed.Contains(loArea)) loUsed.Add(loArea);
-                }
+                if (loArea != null) loArea.Place(new ToolStrip[] { loToolbar.Strip }, false);
             }
             foreach (UltraToolbarsDockArea loArea in moDockAreas.ToArray())
             {
