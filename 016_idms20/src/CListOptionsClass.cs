@@ -7,6 +7,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Collection wrapper whose default member is Item, so indexers in COM clients resolve to Item
     /// by key.
@@ -64,5 +65,8 @@ namespace idms20
         public virtual extern int Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Skip([In] int plSkipItemCount);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

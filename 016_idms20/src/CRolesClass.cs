@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Collections;
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass wrapper for the roles collection; DefaultMember maps indexing onto Item, which
     /// is DISPID 0 for late-bound callers.
@@ -82,5 +83,8 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

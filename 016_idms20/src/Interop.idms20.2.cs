@@ -9,38 +9,12 @@ namespace idms20 {
     
     
     /// <summary>
-    /// The component library defines these members, so their order, DispIds and signatures must
-    /// match its type library. A caller bound through the vtable reaches a method by its position.
-    /// Reordering, inserting or removing a member sends calls to the wrong slot. TypeLibType value
-    /// 2 is TypeLibTypeFlags.FCanCreate.
-    /// </summary>
-    [TypeLibType(((short)(2)))]
-    [Guid("85B53A7E-E6EA-4404-AC78-3E6F75D9793B")]
-    public interface _CAuthenticationManager {
-        
-        /// <summary>
-        /// Login hands back a session context that Logout, RevertToself and ImpersonateUser all
-        /// take later. Keep that object for the whole session, not just the call.
-        /// </summary>
-        [DispId(1610809346)]
-        CSessionContext Login([In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials, [In()] AccessTypeEnum peRequestedAccess);
-        
-        [DispId(1610809354)]
-        bool Logout([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSession);
-        
-        [DispId(1610809355)]
-        bool RevertToself([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx);
-        
-        [DispId(1610809356)]
-        bool ImpersonateUser([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx, [In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials);
-    }
-    
-    /// <summary>
     /// Event handlers receive the same session context type that Logout takes. A handler can
     /// therefore tell which session is ending.
     /// </summary>
     public delegate void _CAuthenticationManager_LogoutEventHandler([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSession);
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// ComImport with a Guid means "new CAuthenticationManagerClass()" calls COM activation on that
     /// class id. It fails at run time unless the component is registered on the machine. Changing
@@ -74,29 +48,9 @@ namespace idms20 {
         [DispId(1610809356)]
         public virtual extern bool ImpersonateUser([In()] [MarshalAs(UnmanagedType.Interface)] CSessionContext poSessionCtx, [In()] [MarshalAs(UnmanagedType.Interface)] _ICredentials loCredentials);
     }
+#endif
     
-    /// <summary>
-    /// Authorization answers come back as PrivilegeLevelEnum, not bool. Callers have to compare
-    /// against the level they need, and Denied is 0.
-    /// </summary>
-    [TypeLibType(((short)2))]
-    [Guid("5809C95A-A554-4F54-A4A0-8F5BEE0202A7")]
-    public interface _CAuthorizationManager {
-        
-        /// <summary>
-        /// AllowAccessEx checks rights against one entity. AllowAccess below takes no entity and
-        /// checks a privilege group only.
-        /// </summary>
-        [DispId(1610809344)]
-        PrivilegeLevelEnum AllowAccessEx([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI, [In()] [MarshalAs(UnmanagedType.Interface)] CEntity poEntity, [In()] PrivilegeGroupEnum pePrivilegeGroup);
-        
-        [DispId(1610809345)]
-        PrivilegeLevelEnum AllowAccess([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI, [In()] PrivilegeGroupEnum pePrivilegeGroup);
-        
-        [DispId(1610809346)]
-        bool ChangePassword([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI);
-    }
-    
+#if !IDMS20_ENGINE
     [Guid("E4A689BA-15EF-497D-B007-36FEDA407867")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
@@ -115,93 +69,9 @@ namespace idms20 {
         [DispId(1610809346)]
         public virtual extern bool ChangePassword([In()] [MarshalAs(UnmanagedType.Interface)] CUserAccount poWhoAmI);
     }
+#endif
     
-    /// <summary>
-    /// DefaultMember("Item") together with DispId(0) on Item makes Item the default member.
-    /// VB-style callers and late binding can index the collection directly. Keep both the attribute
-    /// and DispId 0 if Item is renamed or moved.
-    /// </summary>
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("12FCD9A7-36CF-4DB2-8D39-4F4B84FDDAD8")]
-    public interface _CBitMaskOptions {
-        
-        [DispId(1610809346)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string GetLabel([In()] int plValue);
-        
-        [DispId(1610809347)]
-        int GetValue([In()] [MarshalAs(UnmanagedType.BStr)] string psLabel);
-        
-        [DispId(1610809348)]
-        bool IsBitMasked([In()] int plBit);
-        
-        [DispId(1610809349)]
-        bool IsInList([In()] [MarshalAs(UnmanagedType.BStr)] string psLabel);
-        
-        /// <summary>
-        /// Each Object parameter marshalled as Struct crosses as a VARIANT. The key can therefore
-        /// be a number or a string, and the component decides how it is matched.
-        /// </summary>
-        [DispId(1610809350)]
-        bool Exist([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        [DispId(0)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        COption Item([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        /// <summary>
-        /// DispId -4 is DISPID_NEWENUM, the slot COM uses to hand out an enumerator. The custom
-        /// marshaler wraps the returned IEnumVARIANT as an IEnumerator, which lets foreach work on
-        /// this type. TypeLibFunc value 64 is FHidden, which keeps the member out of
-        /// IntelliSense-style listings.
-        /// </summary>
-        [DispId(-4)]
-        [TypeLibFunc(((short)(64)))]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        IEnumerator GetEnumerator();
-        
-        /// <summary>
-        /// Option changes take a CDB, so the caller picks which database connection the change goes
-        /// through.
-        /// </summary>
-        [DispId(1610809353)]
-        bool RemoveOption([In()] [MarshalAs(UnmanagedType.Interface)] CDB poDB, [In()] int plListValue);
-        
-        [DispId(1610809354)]
-        int SaveOption([In()] [MarshalAs(UnmanagedType.Interface)] CDB poDB, [In()] [MarshalAs(UnmanagedType.Interface)] COption poOption);
-        
-        [DispId(1610809355)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        COption SetOption([In()] [MarshalAs(UnmanagedType.Interface)] CDB poDB, [In()] [MarshalAs(UnmanagedType.BStr)] string psLabel, [In()] int plBit);
-        
-        /// <summary>
-        /// C# compiles optional parameter values into each caller. If the defaults here change,
-        /// callers keep the old values until they are recompiled. plReferenceID defaults to -1 and
-        /// CacheObject to false.
-        /// </summary>
-        void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        /// <summary>
-        /// get_Filter and set_Filter are the accessor pair of a COM property, declared here as
-        /// plain methods. Keep both names, because the runtime binds them by position.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IQuery get_Filter();
-        
-        void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        /// <summary>
-        /// NextItem is passed by reference as a VARIANT, and the component fills it in. The int
-        /// result comes from the component, and nothing here says what it means.
-        /// </summary>
-        int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        int Reset();
-        
-        int Skip([In()] int plSkipItemCount);
-    }
-    
+#if !IDMS20_ENGINE
     /// <summary>
     /// The class lists every COM interface the object answers to. A cast to any of these interfaces
     /// becomes a QueryInterface on the COM object, so a cast to an interface not listed here fails.
@@ -283,12 +153,14 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int Skip([In()] int plSkipItemCount);
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("EE996C27-7BFD-4C95-830D-B5FB84B40512")]
     public interface _CBitMaskValue {
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// This class declares no members of its own. Its members here come from ISerializable and
     /// _IObjectContext. Serialize returns a BSTR string, and Deserialize takes its arguments by
@@ -313,60 +185,14 @@ namespace idms20 {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Reset();
+        extern DBFieldTypeEnum _IFieldValue.FieldType { get; }
+        extern FieldValueTypeEnum _IFieldValue.FieldValueType { get; }
+        extern bool _IFieldValue.IsNullValue { get; }
+        extern string _IFieldValue.SchemaName { get; }
     }
+#endif
     
-    /// <summary>
-    /// This cache collection has two ways to walk it. One is Reset, GetNext, IsDone and
-    /// CurrentItem, which moves a cursor. The other is GetNext(ref object) and Skip, which hand
-    /// items out one at a time. Each way keeps its own position inside the component, so do not mix
-    /// them in one loop.
-    /// </summary>
-    [Guid("75DA22A2-4B48-41D6-8374-09AB6ECE36AE")]
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    public interface _CCacheItems {
-        
-        [DispId(1610809347)]
-        bool Exist([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        [DispId(0)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CCacheItem Item([In()] [MarshalAs(UnmanagedType.Struct)] object pvIndexKey);
-        
-        [DispId(-4)]
-        [TypeLibFunc(((short)(64)))]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        IEnumerator GetEnumerator();
-        
-        void Reset();
-        
-        /// <summary>
-        /// The void GetNext() only moves the cursor. The GetNext(ref object) overload further down
-        /// returns the item itself. The two differ only by their parameters.
-        /// </summary>
-        void GetNext();
-        
-        /// <summary>
-        /// A typical loop calls Reset, then checks IsDone before each CurrentItem, then calls
-        /// GetNext.
-        /// </summary>
-        bool IsDone();
-        
-        [return: MarshalAs(UnmanagedType.Interface)]
-        _IEntity CurrentItem();
-        
-        void Skip([In()] int plSkipCount);
-        
-        int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IQuery get_Filter();
-        
-        void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-    }
-    
+#if !IDMS20_ENGINE
     /// <summary>
     /// _CCacheItems and IVBEnumerable both declare Reset and Skip with the same parameters but
     /// different return types, void and int. C# cannot overload on return type alone, so the
@@ -434,13 +260,27 @@ namespace idms20 {
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
     
     [Guid("805EBF08-D0AF-48B4-9C9F-F4074522F2CD")]
     [TypeLibType(((short)2))]
     public interface _CCacheItem {
+        [DispId(1610809600)]
+        string ItemID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        string ItemKey { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        string ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        string ItemValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// A cache item is a persistable entity. It is written with Insert or Update, and its state is
     /// tracked by IsDirty, ResetDirty and Status.
@@ -501,60 +341,24 @@ namespace idms20 {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string ItemID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern string ItemKey { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        public virtual extern string ItemType { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern string ItemValue { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809604)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
     
-    /// <summary>
-    /// Reminders and reminder-to-entity links are separate objects, each saved and removed on its
-    /// own. Removing a link is a separate call from deleting a reminder.
-    /// </summary>
-    [Guid("8D02BD34-6A3E-4323-8A19-E80E48FE2AC0")]
-    [TypeLibType(((short)2))]
-    public interface _CCalendarManager {
-        
-        /// <summary>
-        /// Acknowledge and Delete take the general _IEntity, but SaveReminder needs the concrete
-        /// CReminder type.
-        /// </summary>
-        [DispId(1610809346)]
-        bool AcknowledgeReminder([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poReminder);
-        
-        /// <summary>
-        /// SaveReminder returns an int from the component. BulkRetriveReminder below takes an
-        /// IQuery that chooses which reminders come back.
-        /// </summary>
-        [DispId(1610809347)]
-        int SaveReminder([In()] [MarshalAs(UnmanagedType.Interface)] CReminder poReminder);
-        
-        [DispId(1610809348)]
-        bool DeleteReminder([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poReminder);
-        
-        /// <summary>
-        /// The misspelled names "Retrive" and "Enity" are the component's own member names.
-        /// Correcting them breaks binding by name.
-        /// </summary>
-        [DispId(1610809349)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminder RetriveReminder([In()] int plReminderID);
-        
-        [DispId(1610809350)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminders BulkRetriveReminder([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        [DispId(1610809351)]
-        bool SaveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] CReminderEntityLink poReminderEntity);
-        
-        [DispId(1610809352)]
-        bool RemoveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poReminderEntity);
-
-        [DispId(1610809353)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminderEntityLink RetriveReminderEnityLink([In()] int plReminderEntityID);
-        
-        [DispId(1610809354)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CReminderEntityList BulkRetriveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-    }
-    
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("961CBBC1-1CD9-4772-BB7A-EBEF2E2C838F")]
@@ -601,30 +405,9 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CReminderEntityList BulkRetriveReminderEntityLink([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
-    /// <summary>
-    /// The client cache manager follows the same save, delete, retrieve and bulk-retrieve pattern
-    /// as the calendar manager, applied to CCacheItem.
-    /// </summary>
-    [TypeLibType(((short)2))]
-    [Guid("FC95F950-FA44-4470-8A23-B1BDE23FC9F8")]
-    public interface _CClientCacheManager {
-        
-        [DispId(1610809346)]
-        int Save([In()] [MarshalAs(UnmanagedType.Interface)] CCacheItem poCacheItem);
-        
-        [DispId(1610809347)]
-        bool Delete([In()] [MarshalAs(UnmanagedType.Interface)] _IEntity poCacheItem);
-        
-        [DispId(1610809348)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CCacheItem Retrive([In()] int plCacheItemID);
-        
-        [DispId(1610809349)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-    }
-    
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("61D34B09-7798-4411-9048-21A008D73EB0")]
@@ -649,41 +432,19 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
     /// <summary>
     /// Many of the following interfaces and classes declare no members in this file. They still
     /// need their Guid, because casts and activation identify the COM type by it.
     /// </summary>
     [TypeLibType(((short)2))]
-    [Guid("419779C0-3DD3-4978-A462-B0F533D02408")]
-    public interface _CDB {
-    }
-    
-    [Guid("CB6CA271-F59D-4C31-8564-A5A7FBD7E167")]
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport()]
-    public class CDBClass : _CDB, CDB {
-    }
-    
-    [Guid("91BF076E-5E90-4C73-98EE-BD781B6E8B73")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)2))]
-    [ComImport()]
-    public class CEntityClass : _CEntity, CEntity {
-    }
-    
-    [Guid("F8514D52-3E95-4E7B-AEB8-FA622430F500")]
-    [TypeLibType(((short)2))]
-    public interface _CEntity {
-    }
-    
-    [TypeLibType(((short)2))]
     [DefaultMember("Item")]
     [Guid("F85C2FE3-F44D-4700-AF62-0A19BD64EDBC")]
     public interface _CEntityRepositoryObject {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("EE96DFEE-62B5-42AC-BB67-8425BAFCFFE0")]
@@ -691,6 +452,7 @@ namespace idms20 {
     [ClassInterface(ClassInterfaceType.None)]
     public class CEntityRepositoryObjectClass : _CEntityRepositoryObject, CEntityRepositoryObject {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [DefaultMember("Item")]
@@ -698,6 +460,7 @@ namespace idms20 {
     public interface _CEntitySet {
     }
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [DefaultMember("Item")]
     [Guid("16D0B0CD-C734-4299-9198-4F29B7EE07D9")]
@@ -705,13 +468,16 @@ namespace idms20 {
     [ComImport()]
     public class CEntitySetClass : _CEntitySet, CEntitySet {
     }
+#endif
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("BE0BEC71-7917-4BBB-BDE2-7BC09FC7210F")]
     [ComImport()]
     public class CEnumItemClass : _CEnumItem, CEnumItem {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("E561AD21-91FE-4C9A-B4C1-F6E4F7DD3ABE")]
@@ -756,6 +522,7 @@ namespace idms20 {
         void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// CEnumItemsClass lists IVBEnumerable as well, so it has the same void/int clash on Reset and
     /// Skip. The explicit IVBEnumerable implementations below resolve it.
@@ -819,49 +586,74 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("5B27ABFE-8FD8-4241-B812-14B196258437")]
     public interface _CGroup {
+        [DispId(1610809600)]
+        object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
+#if !IDMS20_ENGINE
     [Guid("92872E7D-F9B1-4B7F-8016-B44199EE9AC1")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [ComImport()]
     public class CGroupClass : _CGroup, CGroup {
+        [DispId(1610809600)]
+        public virtual extern object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ComImport()]
     [Guid("39802F19-039D-44C9-BFD0-A79285F341FC")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CGroupMembershipClass : _CGroupMembership, CGroupMembership {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("89E147D7-EA44-4C5A-A652-8E86EE440069")]
     public interface _CGroupMembership {
     }
     
+#if !IDMS20_ENGINE
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("93BF5226-36B5-49FC-9F53-057625EA78EA")]
     public class CInstalledPlugInClass : _CInstalledPlugIn, CInstalledPlugIn {
     }
+#endif
     
     [Guid("8AB2CFA4-0956-48C5-9452-404937CE8BF5")]
     [TypeLibType(((short)2))]
     public interface _CInstalledPlugIn {
     }
     
+#if !IDMS20_ENGINE
     [ComImport()]
     [Guid("C0B2FE0B-626F-4D07-A623-DC72E65F925E")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     public class CInstanceClass : _CInstance, CInstance {
     }
+#endif
     
     [Guid("BEBFFBE8-927D-41A7-959E-4D1956C1EE4D")]
     [TypeLibType(((short)2))]
@@ -874,6 +666,7 @@ namespace idms20 {
     public interface _CInstances {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("7495C660-8AA6-402C-8BA6-732B24F6E39F")]
@@ -881,18 +674,21 @@ namespace idms20 {
     [DefaultMember("Item")]
     public class CInstancesClass : _CInstances, CInstances {
     }
+#endif
     
     [Guid("57A52112-5488-48FA-A343-0B19953C8099")]
     [TypeLibType(((short)2))]
     public interface _CItemVersion {
     }
     
+#if !IDMS20_ENGINE
     [Guid("B2BE58A5-3952-4292-A53B-0C40A7B3AAB6")]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [ComImport()]
     public class CItemVersionClass : _CItemVersion, CItemVersion {
     }
+#endif
     
     [DefaultMember("Item")]
     [TypeLibType(((short)2))]
@@ -900,6 +696,7 @@ namespace idms20 {
     public interface _CObjectLibrary {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("FC00C8CF-88A0-419A-88C7-B810B7C82F09")]
@@ -907,36 +704,29 @@ namespace idms20 {
     [ComImport()]
     public class CObjectLibraryClass : _CObjectLibrary, CObjectLibrary {
     }
-    
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("AAC223FC-E94A-499E-BEAD-E099CA36E298")]
-    [ComImport()]
-    public class COptionClass : _COption, COption {
-    }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("3EC13523-FBF2-4504-AB1F-9AFE0720A3A8")]
     public interface _COption {
+        [DispId(1610809600)]
+        string ListLabel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        int ListValue { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
+#if !IDMS20_ENGINE
     [Guid("F94156F2-7FA2-49EA-B41E-61B8F18BC759")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     [TypeLibType(((short)2))]
     public class CPagedRowsetClass : _CPagedRowset, CPagedRowset {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("89E5EBA0-F9CC-4BD5-BE82-E5BB917F18BD")]
     public interface _CPagedRowset {
-    }
-    
-    [ComImport()]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)2))]
-    [Guid("A14656CC-E1FA-48EE-8EED-DF7EE04B1CC7")]
-    public class CReminderClass : _CReminder, CReminder {
     }
     
     [Guid("CA24D204-9956-4A84-BC4E-5F0DBB35668B")]
@@ -944,6 +734,7 @@ namespace idms20 {
     public interface _CReminder {
     }
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// The class name CReminderEntityClass differs from its interfaces _CReminderEntityLink and
     /// CReminderEntityLink. Callers create it under this class name.
@@ -953,12 +744,15 @@ namespace idms20 {
     [TypeLibType(((short)2))]
     [Guid("45791A0A-1CEE-41D4-846A-3B41CE29DFB8")]
     public class CReminderEntityClass : _CReminderEntityLink, CReminderEntityLink {
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern _IEntity get_Entity();
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void set_Entity([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref _IEntity poEntity);
     }
-    
-    [TypeLibType(((short)2))]
-    [Guid("3AD87DAF-0BCA-4C64-AD5F-E46011EA0A07")]
-    public interface _CReminderEntityLink {
-    }
+#endif
     
     /// <summary>
     /// Each interface exposes a single Invoke method with the sender and the event-info object.
@@ -980,96 +774,33 @@ namespace idms20 {
         void Invoke([In()] [MarshalAs(UnmanagedType.Interface)] CReminderEntityLink piSender, [In()] [MarshalAs(UnmanagedType.Interface)] dmsHelper.IPostLoadEventInfo pIEventInfo);
     }
     
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("9789EEA9-510A-4135-88A9-7F965294EF7C")]
-    public interface _CReminderEntityList {
-    }
-    
-    [ComImport()]
-    [ClassInterface(ClassInterfaceType.None)]
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("9EE79107-F376-4B41-B920-F22940078EBF")]
-    public class CReminderEntityListClass : _CReminderEntityList, CReminderEntityList {
-    }
-    
-    /// <summary>
-    /// Unlike the cache and enum item collections, this collection exposes only the
-    /// IVBEnumerable-style GetNext, Reset and Skip, which return int. It has no cursor-style IsDone
-    /// or CurrentItem.
-    /// </summary>
-    [DefaultMember("Item")]
-    [TypeLibType(((short)2))]
-    [Guid("F34DA29A-2119-437D-9938-056E9305B264")]
-    public interface _CReminders {
-        
-        void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IQuery get_Filter();
-        
-        void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        int Reset();
-        
-        int Skip([In()] int plSkipItemCount);
-    }
-    
-    [ComImport()]
-    [Guid("819D44C6-AFA2-4417-8301-E3E3D1835E8F")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)2))]
-    [DefaultMember("Item")]
-    public class CRemindersClass : _CReminders, CReminders, IObjectRepository, IVBEnumerable {
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Init([In()] [MarshalAs(UnmanagedType.Interface)] IPersistContext poPersistContext, [In()] DependencyTypeEnum peDependencyType, [In()] int plReferenceID = -1, [In()] bool CacheObject = false, [In()] [MarshalAs(UnmanagedType.BStr)] string psObjectSpaceID = "");
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [SpecialName]
-        public virtual extern IQuery get_Filter();
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [SpecialName]
-        public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int GetNext([In()] [Out()] [MarshalAs(UnmanagedType.Struct)] ref object NextItem);
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Reset();
-        
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int Skip([In()] int plSkipItemCount);
-    }
-    
     [TypeLibType(((short)2))]
     [Guid("FC1E5AE1-4E83-465F-A3DC-478E687BA67E")]
     public interface _COLEDBDostuff {
     }
     
+#if !IDMS20_ENGINE
     [Guid("E1C00D6D-1109-42BF-8AF2-F7E7D85BC17E")]
     [TypeLibType(((short)2))]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class COLEDBDostuffClass : _COLEDBDostuff, COLEDBDostuff {
     }
+#endif
     
     [Guid("6018EA31-6828-4BC0-97EF-7B74F7DD0BAF")]
     [TypeLibType(((short)2))]
     public interface _CPersistContext {
     }
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     [Guid("FEE863F2-FA57-4E6F-B764-004AC92D6F34")]
     [TypeLibType(((short)2))]
     public class CPersistContextClass : _CPersistContext, CPersistContext {
     }
+#endif
     
     /// <summary>
     /// The component calls DllMain on a plug-in and passes the plug-in server. The method name is
@@ -1083,19 +814,27 @@ namespace idms20 {
         void DllMain([In()] [MarshalAs(UnmanagedType.Interface)] CPlugInServer poPlugInSvr);
     }
     
+#if !IDMS20_ENGINE
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     [Guid("0A5F0334-67AF-4CB7-9328-5EBEEED5FF0B")]
     [ComImport()]
     public class CPlugInClass : _CPlugIn, CPlugIn {
+        
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(1610809344)]
+        public virtual extern void DllMain([In()] [MarshalAs(UnmanagedType.Interface)] CPlugInServer poPlugInSvr);
     }
+#endif
     
+#if !IDMS20_ENGINE
     [Guid("1F1733F3-CC5B-4364-9FF8-B8C655AB2046")]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
     public class CPlugInServerClass : _CPlugInServer, CPlugInServer {
     }
+#endif
     
     [Guid("694A6A08-07E8-4847-BEF9-03C69AD4B6AD")]
     [TypeLibType(((short)2))]
@@ -1105,13 +844,8 @@ namespace idms20 {
     [Guid("693930C0-B44E-4A6E-94F5-8C2AAF9E669E")]
     [TypeLibType(((short)2))]
     public interface _CPrivilege {
-    }
-    
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport()]
-    [Guid("14299158-B985-4671-89BE-501286B1DAE6")]
-    public class CPrivilegeClass : _CPrivilege, CPrivilege {
+        [DispId(1610809600)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     [TypeLibType(((short)2))]
@@ -1119,125 +853,56 @@ namespace idms20 {
     public interface _CPrivilegesClaim {
     }
     
+#if !IDMS20_ENGINE
     [Guid("B5ED4BA1-77CD-4C4A-9929-907851F4754A")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     [TypeLibType(((short)2))]
     public class CPrivilegesClaimClass : _CPrivilegesClaim, CPrivilegesClaim {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("4F9C18E9-9E2C-4203-82AC-86CAEFCF31D5")]
     public interface _CRepositoryLocator {
     }
     
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [Guid("5FC0AC49-B651-4A9F-84F3-F67428258E44")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class CRepositoryLocatorClass : _CRepositoryLocator, CRepositoryLocator {
     }
+#endif
     
     [TypeLibType(((short)2))]
     [Guid("70181F5F-D60B-47CB-A97A-FAA8E4F7AE8C")]
     public interface _CRole {
+        [DispId(1610809600)]
+        DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
-    [Guid("21B1970E-AFCD-4A4F-8C6D-0C16DAC38A3A")]
-    [TypeLibType(((short)2))]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComImport()]
-    public class CRoleClass : _CRole, CRole {
-    }
-    
+#if !IDMS20_ENGINE
     [TypeLibType(((short)2))]
     [Guid("058DF09C-D13F-419A-B9A2-B0388DEA9965")]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     public class CSchemaDefLoaderClass : _CSchemaDefLoader, CSchemaDefLoader {
     }
+#endif
     
     [Guid("F14EA48A-8BA5-422C-AA87-F2A3014614AA")]
     [TypeLibType(((short)2))]
     public interface _CSchemaDefLoader {
-    }
-    
-    /// <summary>
-    /// These numbers cross to the component as plain ints, so each value must stay exactly as
-    /// written. Each value is a single bit. Read | Write gives 3, and adding AccessAsAdministrator
-    /// gives 67.
-    /// </summary>
-    public enum AccessTypeEnum {
-        
-        Undetermined = 0,
-        
-        Read = 1,
-        
-        Write = 2,
-        
-        AccessAsAdministrator = 64,
-    }
-    
-    /// <summary>
-    /// Every level is a single bit, from Denied = 0 up to HierarchyFilter = 32. A returned value
-    /// can therefore be tested with a mask, for example (level &amp; FullControl) != 0.
-    /// </summary>
-    public enum PrivilegeLevelEnum {
-        
-        Denied = 0,
-        
-        ReadOnly = 1,
-        
-        OwnerAndAbove = 2,
-        
-        CreateAndAbove = 4,
-        
-        FullControl = 8,
-        
-        Undetermined = 16,
-        
-        HierarchyFilter = 32,
-    }
-    
-    /// <summary>
-    /// Privilege groups are ordinal codes, not bits, and 15 is not assigned. Do not renumber them
-    /// to close the gap, because the component matches the numbers exactly.
-    /// </summary>
-    public enum PrivilegeGroupEnum {
-        
-        ObjectAccess = 1,
-        
-        CreateEditObject = 2,
-        
-        DeleteObject = 3,
-        
-        AddLibItem = 4,
-        
-        VersionItem = 5,
-        
-        SetItemStatus = 6,
-        
-        CheckOutCheckIn = 7,
-        
-        PublishItem = 8,
-        
-        CreateKeyword = 9,
-        
-        MapKeywords = 10,
-        
-        AttachContent = 11,
-        
-        ViewOwnerDetails = 12,
-        
-        ViewDeletedItems = 13,
-        
-        AttachReminder = 14,
-        
-        ViewPrivileges = 16,
-        
-        AddRootFolders = 17,
-        
-        BrowseRootFolders = 18,
     }
     
     public enum dmsReminderAssociationEnum {

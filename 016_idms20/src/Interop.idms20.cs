@@ -1,7 +1,11 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 #pragma warning disable 1591
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification="Required to match COM's notion of IEnumerable")]
     [System.Runtime.InteropServices.GuidAttribute("4D1B5B6B-36FE-4184-AC51-E1509477AFC7")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -108,8 +112,12 @@ namespace idms20
         // Properties
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("4FD8704A-BF4E-4E74-BE6E-B83F39E4903E")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -147,7 +155,9 @@ namespace idms20
         public extern virtual bool SecurityFileExist();
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("8859B99E-0C57-4700-B98C-2A2688ADB36D")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -203,8 +213,22 @@ namespace idms20
 
         public extern virtual dmsHelper.ObjectStatus Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string DisplayName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern bool IsAudited { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification="Required to match COM's notion of IEnumerable")]
     [System.Runtime.InteropServices.GuidAttribute("138A5EF0-0189-45B4-B8A0-2F035D0085DF")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -293,7 +317,9 @@ namespace idms20
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("53384AEA-006A-4919-A86B-10A5F24601C8")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -356,7 +382,9 @@ namespace idms20
         public virtual extern CAuditRecord RetriveAuditRecord([System.Runtime.InteropServices.InAttribute()] int plAuditRecordID);
 
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Runtime.InteropServices.GuidAttribute("F1E4A052-50BA-47B3-9B0B-F2E5D49836BD")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
@@ -431,8 +459,26 @@ namespace idms20
 
         public extern virtual dmsHelper.ObjectStatus Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1011:ConsiderPassingBaseTypesAsParameters", Justification="Required to match COM's notion of IEnumerable")]
     [System.Runtime.InteropServices.GuidAttribute("0CD373AA-4409-4EF7-820E-BA7711FBB87C")]
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -506,7 +552,10 @@ namespace idms20
         // Properties
         public extern virtual dmsHelper.IQuery Filter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
 
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
 }
 #pragma warning restore 1591

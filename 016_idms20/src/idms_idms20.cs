@@ -1,3 +1,4 @@
+using System;
 namespace idms20
 {
     using System.Collections;
@@ -7,6 +8,7 @@ namespace idms20
     using VBEnumerable20;
     using dmsHelper;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Runtime callable wrapper for a COM coclass: ComImport with extern InternalCall members means
     /// every call goes through COM, and the method order must match the vtable.
@@ -76,8 +78,12 @@ namespace idms20
         extern int IVBEnumerable.Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern int IVBEnumerable.Skip([In, MarshalAs(UnmanagedType.I4)] int plSkipItemCount);
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This coclass has no DefaultMember and no enumerator. It is a single persisted object with
     /// the same Insert, Update, Delete and Load surface as the entity classes below.
@@ -131,8 +137,16 @@ namespace idms20
         public virtual extern ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        [DispId(1610809600)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string PrimaryEntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern string RelatedEntityName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// The reminder is both a persisted object (IPersist) and an _IEntity, so it can be returned as
     /// CurrentItem from reminder iterators.
@@ -166,8 +180,14 @@ namespace idms20
         public virtual extern ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This is a link between a reminder and another record. The linked record is exposed only as
     /// _IEntity, so its concrete type must be found by cast or by query.
@@ -214,8 +234,14 @@ namespace idms20
         public virtual extern ObjectStatus get_Status();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// This list's iterator surface is declared before Init and the Filter property, unlike
     /// CRelatedDocumentListClass. Keep this order, because the extern order follows the COM vtable
@@ -274,7 +300,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     [Guid("C02FFF95-0532-442B-9DB1-B832A46A0F6A"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport, DefaultMember("Item")]
     public class CRemindersClass : _CReminders, CReminders, _IEntityIterator, IVBEnumerable, IObjectRepository, IEnumerable
     {
@@ -316,7 +344,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
     }
+#endif
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Besides IPersist and _IEntity, a role also implements _ISecurityPrincipal, so it can be
     /// passed wherever a security principal is expected.
@@ -357,5 +387,23 @@ namespace idms20
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Validate();
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        extern int _ISecurityPrincipal.ID { get; }
+        extern string _ISecurityPrincipal.Name { get; }
+        extern SecurityPrincipalTypeEnum _ISecurityPrincipal.PrincipalType { get; }
+        [DispId(1610809600)]
+        public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

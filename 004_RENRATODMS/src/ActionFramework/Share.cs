@@ -9,8 +9,6 @@ using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.UIFilterFramework;
 using RENRATO.DMS.UtilityDialogs;
 
-using idms20 = RENRATO.GD2004.IDMS20;
-using dmsHelper = RENRATO.GD2004.DMSHelper;
 
 namespace RENRATO.DMS.ActionFramework
 {
@@ -260,7 +258,7 @@ namespace RENRATO.DMS.ActionFramework
 				ulsvItem.Tag = poAce;
 				ulsvUserList.Items.Add(ulsvItem);
 
-				if (poAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.etUser)
+				if (poAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.User)
 					ulsvItem.Group = mfrmShare.ulsvUserList.Groups["Users"];
 				else
 					ulsvItem.Group = mfrmShare.ulsvUserList.Groups["Groups"];
@@ -382,10 +380,10 @@ namespace RENRATO.DMS.ActionFramework
 				idms20.CAce oAce = (idms20.CAce)item.Tag;
 				UIEntityItem oItem = new UIEntityItem();
 
-				if (oAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.etGroup)
-					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.fmGroup);
+				if (oAce.SecurityPrincipal.PrincipalType == idms20.SecurityPrincipalTypeEnum.Group)
+					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode);
 				else
-					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.fmPerson);
+					oItem.EntityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode);
 
 				oItem.EntityItemID = oAce.SecurityPrincipal.ID;
 
@@ -396,9 +394,9 @@ namespace RENRATO.DMS.ActionFramework
 			{
 				foreach (UIEntityItem item in oLookupDlg.SelectedItems)
 				{
-					idms20.SecurityPrincipalTypeEnum peType = idms20.SecurityPrincipalTypeEnum.etUser;
-					if (item.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.fmGroup))
-						peType = idms20.SecurityPrincipalTypeEnum.etGroup;
+					idms20.SecurityPrincipalTypeEnum peType = idms20.SecurityPrincipalTypeEnum.User;
+					if (item.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode))
+						peType = idms20.SecurityPrincipalTypeEnum.Group;
 
 					AddPrincipal(item.EntityItemID, item.EntityItemIDName, peType);
 				}
