@@ -83,7 +83,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTabControl TabControl { get; internal set; }
         public string Key { get; set; }
         public object Tag { get; set; }
-        public bool AllowMoving { get; set; }
+        public DefaultableBoolean AllowMoving { get; set; }
         public Appearance Appearance { get; set; }
         public int Index { get { return TabControl != null ? TabControl.Tabs.IndexOf(this) : -1; } }
 
