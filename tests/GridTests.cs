@@ -31,17 +31,22 @@ namespace RENRATO.DMS.Tests
             {
                 string lsFile = Path.Combine(lsDir, "people.xls");
                 IWriter loWriter = new EXCELWriter();
-                loWriter.Options.DataPageCSSOptions.DataRowFontWeight = "bold";
+                loWriter.Options.DataPageCSSOptions.DataRowFontWeight = "bolditalic";
                 loWriter.Write(People(), true, "People", lsFile);
 
                 using (FileStream loStream = File.OpenRead(lsFile))
                 {
-                    ISheet loSheet = new HSSFWorkbook(loStream).GetSheetAt(0);
+                    HSSFWorkbook loBook = new HSSFWorkbook(loStream);
+                    ISheet loSheet = loBook.GetSheetAt(0);
                     Assert.Equal("Full name", loSheet.GetRow(0).GetCell(1).StringCellValue);
                     Assert.Equal(2.0, loSheet.GetRow(2).GetCell(0).NumericCellValue);
                     Assert.Equal("Alan", loSheet.GetRow(2).GetCell(1).StringCellValue);
                     Assert.Equal(new DateTime(1995, 12, 10), loSheet.GetRow(1).GetCell(2).DateCellValue);
                     Assert.Equal(3, loSheet.PhysicalNumberOfRows);
+                    // "bolditalic" sets both; the header weight left empty is neither.
+                    IFont loRowFont = loSheet.GetRow(2).GetCell(1).CellStyle.GetFont(loBook);
+                    Assert.True(loRowFont.IsBold && loRowFont.IsItalic);
+                    Assert.False(loSheet.GetRow(0).GetCell(1).CellStyle.GetFont(loBook).IsBold);
                 }
             }
             finally
