@@ -248,14 +248,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                     SelectedGroupChanging(this, loArgs);
                     if (loArgs.Cancel) return;
                 }
-                if (moSelected != null) Controls.Remove(moSelected.Container);
-                moSelected = value;
-                if (moSelected != null)
-                {
-                    Controls.Add(moSelected.Container);
-                    moSelected.Container.BringToFront();
-                }
-                foreach (UltraExplorerBarGroup lo in moGroups) lo.HeaderButton.Font = new Font(Font, lo == moSelected ? FontStyle.Bold : FontStyle.Regular);
+                Select(value);
                 if (moSelected != null && SelectedGroupChanged != null) SelectedGroupChanged(this, new GroupEventArgs(moSelected));
             }
         }
@@ -265,7 +258,20 @@ namespace Infragistics.Win.UltraWinExplorerBar
             Controls.Add(poGroup.HeaderButton);
             poGroup.HeaderButton.SendToBack();
             poGroup.RefreshHeader();
-            if (moSelected == null && miUpdating == 0) SelectedGroup = poGroup;
+            // The first group comes in selected, without the selection events.
+            if (moSelected == null) Select(poGroup);
+        }
+
+        private void Select(UltraExplorerBarGroup poGroup)
+        {
+            if (moSelected != null) Controls.Remove(moSelected.Container);
+            moSelected = poGroup;
+            if (moSelected != null)
+            {
+                Controls.Add(moSelected.Container);
+                moSelected.Container.BringToFront();
+            }
+            foreach (UltraExplorerBarGroup lo in moGroups) lo.HeaderButton.Font = new Font(Font, lo == moSelected ? FontStyle.Bold : FontStyle.Regular);
         }
 
         internal void GroupRemoved(UltraExplorerBarGroup poGroup)
@@ -275,7 +281,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
             {
                 Controls.Remove(poGroup.Container);
                 moSelected = null;
-                if (moGroups.Count > 0 && miUpdating == 0) SelectedGroup = moGroups[0];
+                if (moGroups.Count > 0) Select(moGroups[0]);
             }
         }
 
