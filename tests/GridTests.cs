@@ -3,7 +3,13 @@ using System.Data;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinListView;
 using RENRATO.DMS.ExportGlobals;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SingleItemView;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
@@ -91,6 +97,59 @@ namespace RENRATO.DMS.Tests
             finally
             {
                 Directory.Delete(lsDir, true);
+            }
+        }
+
+        private static T Find<T>(Control poParent) where T : Control
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                T loFound = lo as T ?? Find<T>(lo);
+                if (loFound != null) return loFound;
+            }
+            return null;
+        }
+
+        private static UIFieldPickList Pick(int piID, string psLabel, int piValue, ItemState peState)
+        {
+            UIFieldPickList lo = new UIFieldPickList();
+            lo.ID = piID;
+            lo.Label = psLabel;
+            lo.Value = piValue;
+            lo.PickListItemState = peState;
+            return lo;
+        }
+
+        [Fact]
+        public void PickListFormListsValuesAndMarksDeletions()
+        {
+            Dictionary<int, UIFieldPickList> loPickList = new Dictionary<int, UIFieldPickList>();
+            loPickList.Add(3, Pick(10, "Red", 3, ItemState.Existing));
+            loPickList.Add(7, Pick(11, "Blue", 7, ItemState.Deleted));
+            using (frmFieldPickList loForm = new frmFieldPickList(loPickList))
+            {
+                loForm.Show();
+                UltraListView loList = Find<UltraListView>(loForm);
+                Assert.Equal(1, loList.Items.Count);
+                Assert.Equal("Red", loList.Items[0].Text);
+                Assert.Equal(10, loList.Items[0].Tag);
+
+                // A new value takes the key after the deleted one's.
+                UltraTextEditor loNewValue = Find<UltraTextEditor>(loForm);
+                loNewValue.Text = " Green ";
+                loForm.ubtnAdd.PerformClick();
+                Assert.Equal(2, loList.Items.Count);
+                Assert.Equal("8", loList.SelectedItems[0].Key);
+                Assert.Equal(ItemState.New, loPickList[8].PickListItemState);
+
+                // Deleting drops the new value and marks the stored one.
+                loList.SelectedItems.Add(loList.Items[0]);
+                loList.SelectedItems.Add(loList.Items[1]);
+                loForm.ubtnDelete.PerformClick();
+                Assert.Equal(0, loList.Items.Count);
+                Assert.False(loPickList.ContainsKey(8));
+                Assert.Equal(ItemState.Deleted, loPickList[3].PickListItemState);
+                loForm.Close();
             }
         }
     }
