@@ -95,7 +95,7 @@ namespace idms20
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]
         public virtual extern string Source { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
-        [DispId(1610809600)]
+        [DispId(1610809608)]
         public virtual extern int EntityID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
@@ -226,7 +226,7 @@ namespace idms20
         extern DateTime _IDocument.CreatedDate { get; }
         extern CUser _IDocument.Creator { get; }
         extern CDocImage _IDocument.CurrentVersion { get; }
-        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEntityProxy _IDocument.DataEntity { get; }
         extern CEnumValue _IDocument.DocumentState { get; }
         extern string _IDocument.DocumentTitle { get; }
         extern CEnumValue _IDocument.DocumentTypeCode { get; }
@@ -298,7 +298,7 @@ namespace idms20
         extern DateTime _IDocument.CreatedDate { get; }
         extern CUser _IDocument.Creator { get; }
         extern CDocImage _IDocument.CurrentVersion { get; }
-        extern _IEntity _IDocument.DataEntity { get; }
+        extern CEntityProxy _IDocument.DataEntity { get; }
         extern CEnumValue _IDocument.DocumentState { get; }
         extern string _IDocument.DocumentTitle { get; }
         extern CEnumValue _IDocument.DocumentTypeCode { get; }
