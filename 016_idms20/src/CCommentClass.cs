@@ -4,6 +4,7 @@ namespace idms20
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// ClassInterface 0 means no class interface is generated, so callers reach members only
     /// through the listed interfaces. TypeLibType 2 marks the coclass as creatable. ComImport makes
@@ -47,5 +48,18 @@ namespace idms20
         public virtual extern bool Validate();
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Update([In] bool pbValidate = true);
+        extern int _IEntity.EntityID { get; }
+        extern string _IEntity.EntityIDName { get; }
+        extern int _IEntity.EntityTypeCode { get; }
+        extern string _IEntity.EntityTypeName { get; }
+        [DispId(1610809600)]
+        public virtual extern string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809601)]
+        public virtual extern object CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -9,6 +9,7 @@ namespace idms20
     using dmsHelper;
     using VBEnumerable20;
 
+#if !IDMS20_ENGINE
     /// <summary>
     /// Same collection pattern as the connector list, but items are CEntity; DefaultMember("Item")
     /// makes Item the indexer.
@@ -76,5 +77,8 @@ namespace idms20
 
         // Properties
         public virtual extern IQuery Filter { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(1610809600)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace idms20
 {
+#if !IDMS20_ENGINE
     /// <summary>
     /// COM coclass for a single file; its serialized form is a BSTR produced and read by the native
     /// object.
@@ -23,5 +24,12 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string Serialize();
+        [DispId(1610809600)]
+        public virtual extern string AbsoluteFilePath { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        public virtual extern string FileName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        public virtual extern long FileSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+#endif
 }

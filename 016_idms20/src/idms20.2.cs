@@ -9,6 +9,7 @@ namespace idms20 {
     
     
     
+#if !IDMS20_ENGINE
     /// <summary>
     /// Coclass for the stream object. The interop layer binds the extern methods below to the COM
     /// object, so each DispId must match the type library entry. The ordinal ids run from
@@ -58,6 +59,7 @@ namespace idms20 {
                     [In()]
                     int plByteCount);
     }
+#endif
     
     [GuidAttribute("65B05829-4BEA-4585-A18B-D34174D39A10")]
     public enum LogicalOperatorEnum {
@@ -69,6 +71,8 @@ namespace idms20 {
         dloOr = 2,
         
         dloNot = 3,
+
+        loXor = 4,
     }
     
     [GuidAttribute("83DC2CBD-9240-4E08-A37D-8F191C32DB3B")]
@@ -97,6 +101,8 @@ namespace idms20 {
         npSPXIPX = 3,
         
         npWinRPC = 4,
+
+        VIAProtocol = 5,
     }
     
     /// <summary>
@@ -149,6 +155,26 @@ namespace idms20 {
         pSetfolder = 8192,
         
         pSetType = 16384,
+
+        ListContentsBit = 32768,
+        
+        ReadPermissionsBit = 65536,
+        
+        WritePermissionsBit = 131072,
+        
+        LaunchBit = 262144,
+        
+        TransferBit = 524288,
+        
+        FullTransferBit = 1048576,
+        
+        ReadHistoryBit = 2097152,
+        
+        ChangeOwnerBit = 4194304,
+        
+        DeleteHistoryBit = 8388608,
+        
+        etPeek = 16777216,
     }
     
     [GuidAttribute("E8E04EE7-8B59-4D78-A03E-C92D5D9A9025")]
@@ -297,6 +323,56 @@ namespace idms20 {
         pSetType = 50,
         
         pSelectiveEncrypt = 51,
+
+        pgRead = 52,
+        
+        pgWrite = 53,
+        
+        pgCreate = 54,
+        
+        pgDelete = 55,
+        
+        pgLink = 56,
+        
+        pgLaunch = 57,
+        
+        pgTransfer = 58,
+        
+        pgFullTransfer = 59,
+        
+        pgChangeOwner = 60,
+        
+        pgReadPermissions = 61,
+        
+        pgWritePermissions = 62,
+        
+        pgReadHistory = 63,
+        
+        pgDeleteHistory = 64,
+        
+        pgApplyAnnotation = 65,
+        
+        pgListContents = 66,
+        
+        pgListCabinet = 67,
+        
+        pgListDrawer = 68,
+        
+        pgListFolder = 69,
+        
+        pgListQuery = 70,
+        
+        pgViewDocument = 71,
+        
+        pgViewFolder = 72,
+        
+        pgModifyDocument = 73,
+        
+        pgModifyFolder = 74,
+        
+        pgAddDocument = 75,
+        
+        pgAddFolder = 76,
     }
     
     /// <summary>
@@ -321,6 +397,10 @@ namespace idms20 {
         plRestrictedOrganization = 60,
         
         plOrganization = 70,
+
+        PrivEnabledEx = 71,
+        
+        PL_UserPermission = 72,
     }
     
     [GuidAttribute("268178DC-3009-45F2-AE36-8A2A7C760AD0")]
@@ -377,6 +457,8 @@ namespace idms20 {
         stApproved = 2,
         
         stRejected = 3,
+
+        IMAGE = 4,
     }
     
     [GuidAttribute("75074B0F-42AD-4578-8D32-E0BC0212E124")]
@@ -395,6 +477,8 @@ namespace idms20 {
         vaOverrideSecurityOfNewLinkedEntity = 1,
         
         vaNewChildFoldersInheritSecurity = 2,
+
+        EDMS_PRIVATE_FOLDER = 4,
     }
     
     [GuidAttribute("07952659-6FB4-43F5-AD7C-A2CE63701B41")]
@@ -425,6 +509,10 @@ namespace idms20 {
         ltDocument = 0,
         
         ltNonDocument = 1,
+
+        LabelOnAnnotation = 2,
+        
+        LANROMEX_CLASSIFICATION = 3,
     }
     
     /// <summary>
@@ -444,6 +532,10 @@ namespace idms20 {
         ltAddonFullaccess = 5,
         
         ltAddOnViewOnly = 6,
+
+        FullAccessAnonymous = 7,
+        
+        ViewOnlyAnonymous = 8,
     }
     
     [GuidAttribute("75728BB0-7809-4027-B364-2382637C2B31")]
@@ -466,6 +558,14 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809350)]
         bool HasPermission([In()] PermissionEnum pePermission);
+        [DispId(1610809600)]
+        int PermissionBitMask { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        PermissionEnum ResetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809602)]
+        _ISecurityPrincipal SecurityPrincipal { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809603)]
+        PermissionEnum SetPermissionBit { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("67E4A0E5-6B65-4D07-AEE7-167E7FB40CA4")]
@@ -479,6 +579,28 @@ namespace idms20 {
                     [In()]
                     [MarshalAs(UnmanagedType.Interface)]
                     _IEntity poDocImage);
+        [DispId(1610809600)]
+        AnnotationTypeEnum AnnotationType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        _ISecurityPrincipal Creator { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        CDocImage DocImage { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        CImage Image { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809606)]
+        _ISecurityPrincipal Owner { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809607)]
+        int PageNumber { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809608)]
+        CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809609)]
+        string Text { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809610)]
+        int Zorder { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
     
     [GuidAttribute("94DB5587-7A26-4315-9EA2-0C0500A0CFE5")]
@@ -599,6 +721,8 @@ namespace idms20 {
             "ustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a" +
             "3a")]
         new System.Collections.IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     [GuidAttribute("D2B76565-B396-47FA-8FA6-ABF871F9B46B")]
@@ -817,6 +941,18 @@ namespace idms20 {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809369)]
         void SetEventResult([In] EventResultEnum peEventResult);
+        [DispId(1610809600)]
+        object AuditUser { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809601)]
+        string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809602)]
+        int EventCode { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809603)]
+        DateTime EventDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809604)]
+        object EventResult { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809605)]
+        int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     [TypeLibType((short)4304)]
     [ComImport]
@@ -848,5 +984,7 @@ namespace idms20 {
             "shalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d" +
             "50a3a")]
         new IEnumerator GetEnumerator();
+        [DispId(1610809600)]
+        int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }
