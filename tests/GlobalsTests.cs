@@ -48,7 +48,8 @@ namespace RENRATO.DMS.Tests
             loDropped.SetData("FileGroupDescriptorW", new MemoryStream(laBlock));
             Assert.Empty((string[])new OleDataObject(loDropped).GetData("FileGroupDescriptorW"));
         }
-            [Fact]
+
+        [Fact]
         public void MultiSelectComboListsTheCheckedValuesAndKeepsAllInStep()
         {
             ucMultiSelectCombo loCombo = new ucMultiSelectCombo();
@@ -70,6 +71,13 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(CheckState.Unchecked, loCombo.TreeView.Nodes[2].CheckedState);
             Assert.Equal(4, liChanged);
             loCombo.Dispose();
+        }
+
+        [Fact]
+        public void StringResValueTakesItsArgumentsThroughR1()
+        {
+            Assert.Equal("Field \"Title\" can't be blank.", Global.R1(StringRes.FieldCannotBeBlank1, "Title"));
+            Assert.Equal(" Specified value \"abc\" for column \"Amount\" is invalid", Global.R1(StringRes.InvalidImportValue12, "abc", "Amount"));
         }
     }
 }
