@@ -13,6 +13,10 @@ using RENRATO.DMS.SingleItemView;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
+// WinForms and GDI+ under Mono are not safe to use from several threads at once: test classes that
+// show forms crash the runner when they run side by side, so the test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RENRATO.DMS.Tests
 {
     public class GridTests
