@@ -31,18 +31,62 @@ namespace RENRATO.DMS.Tests
             {
                 string lsFile = Path.Combine(lsDir, "people.xls");
                 IWriter loWriter = new EXCELWriter();
-                loWriter.Options.DataPageCSSOptions.DataRowFontWeight = "bold";
+                loWriter.Options.DataPageCSSOptions.DataRowFontWeight = "bolditalic";
                 loWriter.Write(People(), true, "People", lsFile);
 
                 using (FileStream loStream = File.OpenRead(lsFile))
                 {
-                    ISheet loSheet = new HSSFWorkbook(loStream).GetSheetAt(0);
+                    HSSFWorkbook loBook = new HSSFWorkbook(loStream);
+                    ISheet loSheet = loBook.GetSheetAt(0);
                     Assert.Equal("Full name", loSheet.GetRow(0).GetCell(1).StringCellValue);
                     Assert.Equal(2.0, loSheet.GetRow(2).GetCell(0).NumericCellValue);
                     Assert.Equal("Alan", loSheet.GetRow(2).GetCell(1).StringCellValue);
                     Assert.Equal(new DateTime(1995, 12, 10), loSheet.GetRow(1).GetCell(2).DateCellValue);
                     Assert.Equal(3, loSheet.PhysicalNumberOfRows);
+                    // "bolditalic" sets both; the header weight left empty is neither.
+                    IFont loRowFont = loSheet.GetRow(2).GetCell(1).CellStyle.GetFont(loBook);
+                    Assert.True(loRowFont.IsBold && loRowFont.IsItalic);
+                    Assert.False(loSheet.GetRow(0).GetCell(1).CellStyle.GetFont(loBook).IsBold);
                 }
+            }
+            finally
+            {
+                Directory.Delete(lsDir, true);
+            }
+        }
+
+        [Fact]
+        public void CsvWriterReadsItsSeparatorBackAndQuotesValues()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "gridtests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lsDir);
+            try
+            {
+                CSVWriter loWriter = (CSVWriter)WriterClassFactory.CreateWriter(ExportFormat.CSV);
+                loWriter.Separator = "\t";
+                string lsSettings = Path.Combine(lsDir, "csv.xml");
+                using (System.Xml.XmlTextWriter loXml = new System.Xml.XmlTextWriter(lsSettings, System.Text.Encoding.UTF8))
+                {
+                    loXml.WriteStartDocument();
+                    loXml.WriteStartElement("Settings");
+                    loWriter.SaveWriterSettings(loXml);
+                    loXml.WriteEndElement();
+                }
+
+                CSVWriter loBack = (CSVWriter)WriterClassFactory.CreateWriter(ExportFormat.CSV);
+                loBack.ReadWriterSettings(lsSettings);
+                Assert.Equal("\t", loBack.Separator);
+
+                DataTable loTable = new DataTable();
+                loTable.Columns.Add("Name", typeof(string)).Caption = "Full name";
+                loTable.Columns.Add("Active", typeof(bool));
+                loTable.Rows.Add("Ada", true);
+                loTable.Rows.Add(DBNull.Value, false);
+                string lsFile = Path.Combine(lsDir, "out.csv");
+                loBack.Write(loTable, true, "People", lsFile);
+
+                string[] lsLines = File.ReadAllLines(lsFile);
+                Assert.Equal(new[] { "Full name\tActive", "\"Ada\"\t\"1\"", "\"\"\t\"0\"" }, lsLines);
             }
             finally
             {
