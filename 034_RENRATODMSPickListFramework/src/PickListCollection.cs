@@ -97,8 +97,7 @@ namespace RENRATO.DMS.PickListFramework
                     // one Items node, unlike AddText which skips duplicates.
                     loPickList.Add(lsItemValue, lsItemValue);
                 }
-                // Reads the "ID" attribute, while SaveRecentlyTypedPickList writes "id"; an ID
-                // already in the collection makes Add throw.
+                // An ID already in the collection makes Add throw.
                 moPickListCollection.Add(loNode.Attributes["ID"].Value, loPickList);
             }
         }
@@ -119,7 +118,7 @@ namespace RENRATO.DMS.PickListFramework
                 if (loPickList.ItemLevel == peItemLevel)
                 {
                     poWriter.WriteStartElement("Items");
-                    poWriter.WriteAttributeString("id", pair.Key);
+                    poWriter.WriteAttributeString("ID", pair.Key);
                     foreach (DictionaryEntry lsItemValue in loPickList)
                     {
                         poWriter.WriteStartElement("Item");
