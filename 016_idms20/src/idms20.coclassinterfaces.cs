@@ -526,7 +526,7 @@ namespace idms20
     }
 
     [ComVisible(true), CoClass(typeof(CMasterDBClass)), ComImport, Guid("93034F86-1C1F-567B-AF11-1B8D0E41369D")]
-    public interface CMasterDB : _CMasterDB
+    public interface CMasterDB : _CMasterDB, IDB
     {
     }
 
