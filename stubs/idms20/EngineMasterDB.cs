@@ -149,7 +149,7 @@ namespace idms20
         public CEntity GetEntityByKey(string psKey, string psValue) { throw new NotSupportedException(); }
     }
 
-    public partial class CEntityClass : CEntity, dmsHelper.IPersist, _IEntity
+    public partial class CEntityClass : CEntity, dmsHelper.IPersist, IEntity
     {
         private int miEntityTypeCode;
         private string msSchemaName;
@@ -254,7 +254,7 @@ namespace idms20
     {
     }
 
-    public partial class CDBConnectorClass : CDBConnector, _IEntity, dmsHelper.IPersist, _IDBConnector
+    public partial class CDBConnectorClass : CDBConnector, IEntity, dmsHelper.IPersist, IDBConnector
     {
         private int miOID;
         private string msDBGUID;
@@ -415,7 +415,7 @@ namespace idms20
     {
     }
 
-    public partial class CCacheItemClass : CCacheItem, dmsHelper.IPersist, _IEntity
+    public partial class CCacheItemClass : CCacheItem, dmsHelper.IPersist, IEntity
     {
         private int miOID;
 
@@ -451,6 +451,43 @@ namespace idms20
         public void Load(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
         public void ResetDirty() { }
         public bool Validate() { return true; }
+    }
+
+    #endregion
+
+    #region Registry
+
+    /// <summary>
+    /// The registry of a database (tblRegistry): the feature switches of the database, one value
+    /// for each key of DBRegKeysEnum. A key never set reads as empty.
+    /// </summary>
+    public partial class CDBRegistryClass : CDBRegistry
+    {
+        private const string TABLE_SQL = "CREATE TABLE IF NOT EXISTS tblRegistry (RegistryKey INTEGER PRIMARY KEY, RegistryValue TEXT, ModifiedDate TEXT)";
+
+        public CDB DB { get; set; }
+
+        private EngineDatabase Database
+        {
+            get
+            {
+                IEngineDatabase o = DB as IEngineDatabase;
+                if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "The registry has no database.");
+                o.Database.Exec(TABLE_SQL);
+                return o.Database;
+            }
+        }
+
+        public string GetDBRegistryKey(DBRegKeysEnum peRegKey)
+        {
+            object o = Database.Scalar("SELECT RegistryValue FROM tblRegistry WHERE RegistryKey = @p0", (int)peRegKey);
+            return (o == null) ? string.Empty : Convert.ToString(o);
+        }
+
+        public bool SetDBRegistryKey(DBRegKeysEnum peRegKey, string psKeyValue)
+        {
+            return Database.Exec("INSERT OR REPLACE INTO tblRegistry (RegistryKey, RegistryValue, ModifiedDate) VALUES (@p0, @p1, @p2)", (int)peRegKey, psKeyValue, DateTime.Now) > 0;
+        }
     }
 
     #endregion
