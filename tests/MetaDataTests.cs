@@ -3,15 +3,138 @@ using System.IO;
 using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.FileTypeFramework;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.NavigationFramework;
+using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.RolesFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.ThemesFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
+// The stand-in engine keeps one configuration folder (its master database) per process, as a
+// program has; test classes that each make their own master database must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RENRATO.DMS.Tests
 {
-    public class MetaDataTests
+    /// <summary>
+    /// The metadata that the programs read from the system cache of a new master database, and a
+    /// user's settings saved to it and read back.
+    /// </summary>
+    public class MetaDataTests : IDisposable
     {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "MetaDataTests_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>The collections read as 008 Program.CreateMetaDataCollections reads them.</summary>
+        private static MetaDataManager BuildAsConnectionManager(SDKWrapper poSDKWrapper)
+        {
+            MetaDataManager loMgr = new MetaDataManager(poSDKWrapper);
+            NavigationItemMetaDataCollection loNavItems = new NavigationItemMetaDataCollection();
+            ActionMetaDataCollection loActions = new ActionMetaDataCollection();
+            ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
+            Roles loRoles = new Roles();
+            RoleUserMap loRoleUserMap = new RoleUserMap();
+            DefaultFilterCollection loFilters = new DefaultFilterCollection();
+            ScanFileTypes loScanFileTypes = new ScanFileTypes();
+
+            poSDKWrapper.ServiceLogin();
+            loNavItems.Load(poSDKWrapper.GetSystemCacheValue("NavigationItemMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.NavigationItemMetaDataCollection = loNavItems;
+            loActions.Load(poSDKWrapper.GetSystemCacheValue("ActionMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ActionMetaDataCollection = loActions;
+            loItemTypes.Load(poSDKWrapper.GetSystemCacheValue("ItemTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ItemTypeCollection = loItemTypes;
+            loRoles.Load(poSDKWrapper.GetSystemCacheValue("UIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.Roles = loRoles;
+            loRoleUserMap.Load(poSDKWrapper.GetSystemCacheValue("UserUIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.RoleUserMap = loRoleUserMap;
+            loFilters.Load(poSDKWrapper.GetSystemCacheValue("DefaultFilters", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.DefaultFilterCollection = loFilters;
+            loScanFileTypes.Load(poSDKWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ScanFileTypes = loScanFileTypes;
+            loMgr.PickListCollection = new PickListCollection(poSDKWrapper);
+            poSDKWrapper.Logout();
+
+            loMgr.NavigationManager = new NavigationManager();
+            loMgr.ActionListManager = new ActionListManager();
+            loMgr.GridColumnsManager = new GridColumnsManager();
+            loMgr.QuickFilterColumnCollection = new QuickFilterColumnCollection();
+            return loMgr;
+        }
+
+        private SDKWrapper NewWrapper()
+        {
+            return new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+        }
+
+        [Fact]
+        public void ConnectionManagerFindsItsMetaDataInANewMasterDatabase()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
+
+            ItemTypeMetadata loConnectedUser = loMgr.ItemTypeCollection[ItemTypeConstants.ConnectedUser];
+            Assert.NotNull(loConnectedUser);
+            Assert.NotNull(loMgr.Roles.Items[1]);
+
+            // as frmConnectionManager does once the user has logged in
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            NewActionList loList = loMgr.ActionListManager.ActionLists[ActionListConstants.UserConnections];
+            Assert.Contains(loList.ActionListItems, i => loMgr.ActionMetaDataCollection[i.ID].ActionID == ActionConstants.DisconnectUser);
+            Assert.Contains(loList.ActionListItems, i => loMgr.ActionMetaDataCollection[i.ID].ActionID == ActionConstants.Refresh);
+            Assert.True(loMgr.ActionListManager.ActionLists.ContainsKey(ActionListConstants.ContextUserConnections));
+            Assert.True(loMgr.GridColumnsManager.GridColumnsCollection[loConnectedUser.GridColumnsID].Columns.Contains("TicketID"));
+            loSDK.Logout();
+        }
+
+        [Fact]
+        public void UsersThemeAndGridColumnsAreSavedAndReadBack()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            string lsGridID = loMgr.ItemTypeCollection[ItemTypeConstants.ConnectedUser].GridColumnsID;
+            GridColumns loColumns = loMgr.GridColumnsManager.GridColumnsCollection[lsGridID];
+            ((GridColumnMetaData)loColumns.Columns["User"]).Width = 250;
+            ((GridColumnMetaData)loColumns.Columns["MachineName"]).IsVisible = false;
+            loColumns.SortedColumns.Add("LogonDateTime", UIColumnSortOrder.Descending);
+            loMgr.SaveUserSystemSettings();
+
+            // the theme as the themes editor saves a new one
+            Theme loTheme = new Theme(string.Empty);
+            loTheme.Name = "Night";
+            loTheme.HeaderBackColor = System.Drawing.Color.Navy;
+            loTheme.ShowColumnLines = true;
+            int liThemeID = loSDK.SetSystemCacheValue(loTheme.Name, "0", CacheItemTypeConstants.Theme, loTheme.SaveProfile());
+            Assert.True(liThemeID > 0);
+            loSDK.Logout();
+
+            SDKWrapper loOther = NewWrapper();
+            MetaDataManager loBack = BuildAsConnectionManager(loOther);
+            loOther.Login("superadmin", "superadmin", false);
+            loBack.LoadUserSystemSettings(loOther.LoggedInUser.UserID);
+            GridColumns loRead = loBack.GridColumnsManager.GridColumnsCollection[lsGridID];
+            Assert.Equal(250, ((GridColumnMetaData)loRead.Columns["User"]).Width);
+            Assert.False(((GridColumnMetaData)loRead.Columns["MachineName"]).IsVisible);
+            Assert.True(((GridColumnMetaData)loRead.Columns["AppName"]).IsVisible);
+            Assert.Equal(UIColumnSortOrder.Descending, loRead.SortedColumns["LogonDateTime"]);
+
+            Theme loThemeBack = new Theme(loOther.GetSystemCacheValue(liThemeID));
+            Assert.Equal("Night", loThemeBack.Name);
+            Assert.Equal(System.Drawing.Color.Navy.ToArgb(), loThemeBack.HeaderBackColor.ToArgb());
+            Assert.True(loThemeBack.ShowColumnLines);
+            loOther.Logout();
+        }
+
         static string Row(string psFile)
         {
             return File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(MetaDataTests).Assembly.Location), "metadata", psFile));

@@ -95,12 +95,12 @@ namespace RENRATO.DMS.Tests
             SDKWrapper oWrapper = NewWrapper();
             oWrapper.ServiceLogin();
 
-            Assert.Equal(string.Empty, oWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
-            oWrapper.SetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData, "<ScanFileTypes />");
-            oWrapper.SetSystemCacheValue("ScanFileTypes", "1", CacheItemTypeConstants.MetaData, "<other />");
+            Assert.Equal(string.Empty, oWrapper.GetSystemCacheValue("FileTypeList", "0", CacheItemTypeConstants.MetaData));
+            oWrapper.SetSystemCacheValue("FileTypeList", "0", CacheItemTypeConstants.MetaData, "<ScanFileTypes />");
+            oWrapper.SetSystemCacheValue("FileTypeList", "1", CacheItemTypeConstants.MetaData, "<other />");
 
-            Assert.Equal("<ScanFileTypes />", oWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
-            Assert.Equal(string.Empty, oWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.UserUISettings));
+            Assert.Equal("<ScanFileTypes />", oWrapper.GetSystemCacheValue("FileTypeList", "0", CacheItemTypeConstants.MetaData));
+            Assert.Equal(string.Empty, oWrapper.GetSystemCacheValue("FileTypeList", "0", CacheItemTypeConstants.UserUISettings));
             oWrapper.Logout();
         }
 

@@ -304,6 +304,7 @@ namespace idms20
         /// </summary>
         private static void SeedClientCache(SqliteConnection c, DateTime pdNow)
         {
+            foreach (var r in MetaDataSeed.Rows()) Run(c, "INSERT INTO tblClientCache (ItemType, ItemID, ItemKey, ItemValue, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4)", r.ItemType, r.ItemID, r.ItemKey, r.ItemValue, pdNow);
         }
 
         #endregion
