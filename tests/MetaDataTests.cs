@@ -1,7 +1,12 @@
 using System;
 using System.IO;
 using RENRATO.DMS.ActionMetaFramework;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinToolbars;
 using RENRATO.DMS.FileTypeFramework;
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.NavigationFramework;
@@ -91,6 +96,35 @@ namespace RENRATO.DMS.Tests
             Assert.Contains(loList.ActionListItems, i => loMgr.ActionMetaDataCollection[i.ID].ActionID == ActionConstants.Refresh);
             Assert.True(loMgr.ActionListManager.ActionLists.ContainsKey(ActionListConstants.ContextUserConnections));
             Assert.True(loMgr.GridColumnsManager.GridColumnsCollection[loConnectedUser.GridColumnsID].Columns.Contains("TicketID"));
+            loSDK.Logout();
+        }
+
+        [Fact]
+        public void ConnectionManagersToolbarIsPaintedFromTheMetaDataAndItsButtonsGiveTheirActions()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            using (Form loForm = new Form())
+            using (UltraToolbarsManager loToolbars = new UltraToolbarsManager())
+            {
+                loToolbars.DockWithinContainer = loForm;
+                // as frmConnectionManager paints its toolbar and context menu
+                IMainToolbarController loController = ToolbarControllerClassFactory.CreateMainToolbarController();
+                loController.Initialize(loMgr, loToolbars);
+                string lsClicked = null;
+                loController.ItemClicked += (s, e) => lsClicked = e.ActionID;
+                loController.Paint(new string[] { ActionListConstants.UserConnections, ActionListConstants.ContextUserConnections }, string.Empty);
+                loForm.Show();
+
+                ToolStripItem loButton = loForm.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<ToolStrip>())
+                    .Concat(loForm.Controls.OfType<ToolStrip>()).SelectMany(s => s.Items.OfType<ToolStripItem>())
+                    .First(i => i.Text == loMgr.ActionMetaDataCollection["amiDisconnectUser"].Caption);
+                loButton.PerformClick();
+                Assert.Equal(ActionConstants.DisconnectUser, lsClicked);
+            }
             loSDK.Logout();
         }
 
