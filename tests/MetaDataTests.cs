@@ -96,6 +96,8 @@ namespace RENRATO.DMS.Tests
             Assert.Contains(loList.ActionListItems, i => loMgr.ActionMetaDataCollection[i.ID].ActionID == ActionConstants.Refresh);
             Assert.True(loMgr.ActionListManager.ActionLists.ContainsKey(ActionListConstants.ContextUserConnections));
             Assert.True(loMgr.GridColumnsManager.GridColumnsCollection[loConnectedUser.GridColumnsID].Columns.Contains("TicketID"));
+            Assert.NotNull(loMgr.QuickFilterColumnCollection[loConnectedUser.QuickFilterColumnsID]);
+            Assert.Equal(UIConditionOperator.LastXMonths, loMgr.DefaultFilterCollection.DefaultFilters[DefaultFilterConstants.CreatedLast3Months].ConditionExpression.Conditions[0].Operator);
             loSDK.Logout();
         }
 
