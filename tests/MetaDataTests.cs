@@ -18,8 +18,8 @@ using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
 // The stand-in engine keeps one configuration folder (its master database) per process, as a
-// program has; test classes that each make their own master database must not run side by side.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+// program has; test classes that each make their own master database must not run side by side
+// (GridTests.cs turns parallel test runs off for the whole assembly).
 
 namespace RENRATO.DMS.Tests
 {
