@@ -131,7 +131,29 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void UsersThemeAndGridColumnsAreSavedAndReadBack()
+        public void EveryActionListOfTheRoleTemplatePaints()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            using (Form loForm = new Form())
+            using (UltraToolbarsManager loToolbars = new UltraToolbarsManager())
+            {
+                loToolbars.DockWithinContainer = loForm;
+                IMainToolbarController loController = ToolbarControllerClassFactory.CreateMainToolbarController();
+                loController.Initialize(loMgr, loToolbars);
+                loController.Paint(loMgr.ActionListManager.ActionLists.Keys.ToArray(), string.Empty);
+                foreach (NewActionList loList in loMgr.ActionListManager.ActionLists.Values)
+                    foreach (ActionListItem loItem in loList.ActionListItems)
+                        Assert.True(loToolbars.Tools.Exists(loItem.ID), loList.ID + ": " + loItem.ID);
+            }
+            loSDK.Logout();
+        }
+
+        [Fact]
+        public void UsersThemeGridColumnsAndOptionsAreSavedAndReadBack()
         {
             SDKWrapper loSDK = NewWrapper();
             MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
@@ -144,6 +166,9 @@ namespace RENRATO.DMS.Tests
             ((GridColumnMetaData)loColumns.Columns["MachineName"]).IsVisible = false;
             loColumns.SortedColumns.Add("LogonDateTime", UIColumnSortOrder.Descending);
             loMgr.SaveUserSystemSettings();
+            loMgr.LoggedInUserSystemOptions.ItemsPerPage = 25;
+            loMgr.LoggedInUserSystemOptions.ShowDetailsPane = false;
+            loMgr.SaveUserSystemOptions();
 
             // the theme as the themes editor saves a new one
             Theme loTheme = new Theme(string.Empty);
@@ -163,6 +188,9 @@ namespace RENRATO.DMS.Tests
             Assert.False(((GridColumnMetaData)loRead.Columns["MachineName"]).IsVisible);
             Assert.True(((GridColumnMetaData)loRead.Columns["AppName"]).IsVisible);
             Assert.Equal(UIColumnSortOrder.Descending, loRead.SortedColumns["LogonDateTime"]);
+            Assert.Equal(25, loBack.LoggedInUserSystemOptions.ItemsPerPage);
+            Assert.False(loBack.LoggedInUserSystemOptions.ShowDetailsPane);
+            Assert.True(loBack.LoggedInUserSystemOptions.AutoPreviewDocuments);
 
             Theme loThemeBack = new Theme(loOther.GetSystemCacheValue(liThemeID));
             Assert.Equal("Night", loThemeBack.Name);
