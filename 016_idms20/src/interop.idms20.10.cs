@@ -447,16 +447,16 @@ namespace idms20
         [DispId(1610809600)]
         CDBConnector DBConnector { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809600)]
+        [DispId(1610809601)]
         string GUID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809601)]
+        [DispId(1610809602)]
         bool IsReadonly { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809602)]
+        [DispId(1610809603)]
         CDBSchemaManager Schema { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-        [DispId(1610809603)]
+        [DispId(1610809604)]
         DBStateEnum State { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
