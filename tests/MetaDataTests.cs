@@ -164,6 +164,7 @@ namespace RENRATO.DMS.Tests
             loMgr.SaveUserSystemSettings();
             loMgr.LoggedInUserSystemOptions.ItemsPerPage = 25;
             loMgr.LoggedInUserSystemOptions.ShowDetailsPane = false;
+            loMgr.LoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
             loMgr.SaveUserSystemOptions();
 
             // the theme as the themes editor saves a new one
@@ -186,6 +187,7 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(UIColumnSortOrder.Descending, loRead.SortedColumns["LogonDateTime"]);
             Assert.Equal(25, loBack.LoggedInUserSystemOptions.ItemsPerPage);
             Assert.False(loBack.LoggedInUserSystemOptions.ShowDetailsPane);
+            Assert.Equal(OCREngine.OfficeOCR, loBack.LoggedInUserSystemOptions.OCREngineToUse);
             Assert.True(loBack.LoggedInUserSystemOptions.AutoPreviewDocuments);
 
             Theme loThemeBack = new Theme(loOther.GetSystemCacheValue(liThemeID));

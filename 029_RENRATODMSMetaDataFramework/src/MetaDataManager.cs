@@ -533,14 +533,15 @@ namespace RENRATO.DMS.MetaDataFramework
                 lsValue = "0";
             }
 
-            // Only "1" selects TESSERACT; an empty, "0" or any other value selects RICOH.
+            // Only "1" (the number SaveUserSystemOptions writes for OfficeOCR) selects OfficeOCR;
+            // an empty, "0" or any other value selects BuiltIn.
             switch (lsValue)
             {
                 case "1":
-                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.BuiltIn;
+                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
                     break;
                 default:
-                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
+                    moLoggedInUserSystemOptions.OCREngineToUse = OCREngine.BuiltIn;
                     break;
             }
 
