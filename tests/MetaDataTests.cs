@@ -206,15 +206,15 @@ namespace RENRATO.DMS.Tests
         public void ShippedMetaDataLoadsAndEveryListedActionHasMetaData()
         {
             ActionMetaDataCollection loActions = new ActionMetaDataCollection();
-            loActions.Load(Row("ActionMetaData.0.MetaData.xml"));
+            loActions.Load(Row("MetaData.0.ActionMetaData.xml"));
             ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
-            loItemTypes.Load(Row("ItemTypes.0.MetaData.xml"));
-            new NavigationItemMetaDataCollection().Load(Row("NavigationItemMetaData.0.MetaData.xml"));
-            new ScanFileTypes().Load(Row("ScanFileTypes.0.MetaData.xml"));
-            new RoleUserMap().Load(Row("UserUIRoles.0.UserUISettings.xml"));
-            new DefaultFilterCollection().Load(Row("DefaultFilters.0.UserUISettings.xml"));
+            loItemTypes.Load(Row("MetaData.0.ItemTypes.xml"));
+            new NavigationItemMetaDataCollection().Load(Row("MetaData.0.NavigationItemMetaData.xml"));
+            new ScanFileTypes().Load(Row("MetaData.0.ScanFileTypes.xml"));
+            new RoleUserMap().Load(Row("UserUISettings.0.UserUIRoles.xml"));
+            new DefaultFilterCollection().Load(Row("UserUISettings.0.DefaultFilters.xml"));
 
-            string lsRoleXml = Row("rolesysxml-0.0.UserUISettings.xml");
+            string lsRoleXml = Row("UserUISettings.0.rolesysxml-0.xml");
             ActionListManager loLists = new ActionListManager();
             loLists.LoadUserActionListCollection(lsRoleXml);
             new NavigationManager().LoadNavigationItems(lsRoleXml);

@@ -1,7 +1,7 @@
 // Part of the stand-in engine: the metadata rows that go into tblClientCache of each new master
 // database. They are the XML files of 029_RENRATODMSMetaDataFramework/metadata, which the build
 // copies into a "metadata" folder beside the program; each file is one cache row, named
-// <ItemKey>.<ItemID>.<ItemType>.xml.
+// <ItemType>.<ItemID>.<ItemKey>.xml.
 using System.Collections.Generic;
 using System.IO;
 
@@ -26,15 +26,14 @@ namespace idms20
             System.Array.Sort(laFiles, System.StringComparer.Ordinal);
             foreach (string lsFile in laFiles)
             {
-                // The key may hold dots of its own; the item ID and the item type are the last two
-                // parts of the name.
-                string[] laParts = Path.GetFileNameWithoutExtension(lsFile).Split('.');
+                // The item type and the item ID are the first two parts of the name; the key, which
+                // may hold dots of its own, is the rest.
+                string[] laParts = Path.GetFileNameWithoutExtension(lsFile).Split(new char[] { '.' }, 3);
                 if (laParts.Length < 3)
                 {
                     continue;
                 }
-                string lsKey = string.Join(".", laParts, 0, laParts.Length - 2);
-                loRows.Add((lsKey, laParts[laParts.Length - 2], laParts[laParts.Length - 1], File.ReadAllText(lsFile)));
+                loRows.Add((laParts[2], laParts[1], laParts[0], File.ReadAllText(lsFile)));
             }
             return loRows;
         }
