@@ -203,6 +203,23 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void RecentlyTypedPickListIsReadBackFromWhatItSaves()
+        {
+            PickListCollection loLists = new PickListCollection(null);
+            loLists.AddToRecentlyTypedPickList("Invoice;Receipt", "plDocumentTitle");
+            loLists["plDocumentTitle"].ItemLevel = ItemLevel.System;
+            StringWriter loText = new StringWriter();
+            System.Xml.XmlTextWriter loWriter = new System.Xml.XmlTextWriter(loText);
+            loLists.SaveRecentlyTypedPickList(loWriter, ItemLevel.System);
+            loWriter.Flush();
+
+            PickListCollection loBack = new PickListCollection(null);
+            loBack.LoadRecentlyTypedPickList(loText.ToString(), ItemLevel.System);
+            Assert.Equal(2, loBack["plDocumentTitle"].Count);
+            Assert.True(loBack["plDocumentTitle"].Contains("receipt"));
+        }
+
+        [Fact]
         public void ShippedMetaDataLoadsAndEveryListedActionHasMetaData()
         {
             ActionMetaDataCollection loActions = new ActionMetaDataCollection();
