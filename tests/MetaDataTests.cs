@@ -1,19 +1,19 @@
 using System;
 using System.IO;
-using RENRATO.DMS.ActionMetaFramework;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
+using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.FileTypeFramework;
-using RENRATO.DMS.InterfaceManager;
-using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.NavigationFramework;
 using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.RolesFramework;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.ThemesFramework;
+using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
