@@ -8,11 +8,12 @@ namespace RENRATO.DMS.SDK
 
         /// <summary>
         /// The current (user) database, null while none is open. Its callers read IsReadonly and
-        /// DBConnector.
+        /// DBConnector. Setting it points the database level managers at the database.
         /// </summary>
         public CDB DB
         {
             get { return this.moDB; }
+            set { this.SetCurrentDB(value); }
         }
 
         #endregion

@@ -11,7 +11,7 @@ namespace idms20
     using System.Text;
     using Mono.Data.Sqlite;
 
-    internal sealed class EngineDatabase
+    internal sealed partial class EngineDatabase
     {
         /// <summary>File name of the master database in the configuration folder.</summary>
         internal const string FILE_NAME = "master.db3";
@@ -77,8 +77,8 @@ namespace idms20
         /// <summary>Runs a query; the arguments are the parameters @p0, @p1 ...</summary>
         internal DataTable Query(string psSql, params object[] paArgs)
         {
-            using (SqliteConnection c = Connect())
-            using (SqliteCommand cmd = Command(c, psSql, paArgs))
+            using (Lease l = Use())
+            using (SqliteCommand cmd = Command(l.Connection, psSql, paArgs))
             using (SqliteDataReader r = cmd.ExecuteReader())
             {
                 // Filled by hand: DataTable.Load would take the tables' keys as constraints.
@@ -96,15 +96,15 @@ namespace idms20
 
         internal int Exec(string psSql, params object[] paArgs)
         {
-            using (SqliteConnection c = Connect())
-            using (SqliteCommand cmd = Command(c, psSql, paArgs))
+            using (Lease l = Use())
+            using (SqliteCommand cmd = Command(l.Connection, psSql, paArgs))
                 return cmd.ExecuteNonQuery();
         }
 
         internal object Scalar(string psSql, params object[] paArgs)
         {
-            using (SqliteConnection c = Connect())
-            using (SqliteCommand cmd = Command(c, psSql, paArgs))
+            using (Lease l = Use())
+            using (SqliteCommand cmd = Command(l.Connection, psSql, paArgs))
             {
                 object o = cmd.ExecuteScalar();
                 return (o == DBNull.Value) ? null : o;
@@ -114,10 +114,10 @@ namespace idms20
         /// <summary>Runs an INSERT and gives the new row's ID.</summary>
         internal int Insert(string psSql, params object[] paArgs)
         {
-            using (SqliteConnection c = Connect())
+            using (Lease l = Use())
             {
-                using (SqliteCommand cmd = Command(c, psSql, paArgs)) cmd.ExecuteNonQuery();
-                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", c))
+                using (SqliteCommand cmd = Command(l.Connection, psSql, paArgs)) cmd.ExecuteNonQuery();
+                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", l.Connection))
                     return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }

@@ -19,12 +19,14 @@ namespace idms20
 
         /// <summary>
         /// Reads the registration of the configuration folder. The folder is also where the
-        /// engine keeps its master database. No key is read: the copy is an unregistered one.
+        /// engine keeps its master database and the template data databases. No key is read: the
+        /// copy is an unregistered one.
         /// </summary>
         public void Read(string psConfigFolderPath)
         {
             EngineDatabase.ConfigFolder = psConfigFolderPath;
             EngineDatabase oDB = EngineDatabase.OpenMaster();
+            EngineDatabase.CreateDataTemplates(psConfigFolderPath);
             object o = oDB.Scalar("SELECT Value FROM tblFileHeader WHERE Name = @p0", "EvaluationStart");
             DateTime d;
             if (o != null && DateTime.TryParse(Convert.ToString(o), out d)) mdEvaluationStart = d.Date;

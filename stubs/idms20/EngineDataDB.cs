@@ -1,0 +1,358 @@
+// Stand-in engine (idms20): the data databases. A data database is one SQLite file, found by its
+// connector's location and name with the mrg stand-in's rule (mrg.DbFiles.PathOf), whatever type
+// the connector names (Access, SQL Server, MySQL). New databases are copies of the template
+// databases (datadb.dqt, datadb_cache.dqt) that the engine makes in its configuration folder on
+// first start, with the tables of 038's DataDBTables. Also the database object (CDB) with its
+// schema and transactions, the upgrade manager, entity proxies and enumerated values.
+namespace idms20
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.IO;
+    using Mono.Data.Sqlite;
+
+    internal sealed partial class EngineDatabase
+    {
+        /// <summary>File names of the template data database and its cache database.</summary>
+        internal const string DATA_TEMPLATE_NAME = "datadb.dqt";
+        internal const string DATA_CACHE_TEMPLATE_NAME = "datadb_cache.dqt";
+
+        // The connection of the open transaction; null outside one.
+        private SqliteConnection moTransaction;
+
+        /// <summary>A connection for one statement: the transaction's, or a new one closed after it.</summary>
+        private sealed class Lease : IDisposable
+        {
+            internal SqliteConnection Connection;
+            internal bool Owned;
+
+            public void Dispose()
+            {
+                if (Owned) Connection.Dispose();
+            }
+        }
+
+        private Lease Use()
+        {
+            Lease l = new Lease();
+            l.Connection = moTransaction ?? Connect();
+            l.Owned = (moTransaction == null);
+            return l;
+        }
+
+        internal bool InTransaction { get { return moTransaction != null; } }
+
+        internal void BeginTransaction()
+        {
+            if (moTransaction != null) throw Error(E_INVALID, "A transaction is already open on the database.");
+            moTransaction = Connect();
+            using (SqliteCommand cmd = new SqliteCommand("BEGIN IMMEDIATE", moTransaction)) cmd.ExecuteNonQuery();
+        }
+
+        internal void EndTransaction(bool pbCommit)
+        {
+            if (moTransaction == null) return;
+            try
+            {
+                using (SqliteCommand cmd = new SqliteCommand(pbCommit ? "COMMIT" : "ROLLBACK", moTransaction)) cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                moTransaction.Dispose();
+                moTransaction = null;
+            }
+        }
+
+        /// <summary>The data database of a file; an error when there is no such file.</summary>
+        internal static EngineDatabase OpenData(string psFile)
+        {
+            if (!File.Exists(psFile)) throw Error(E_NOT_FOUND, "The database '" + psFile + "' does not exist.");
+            return new EngineDatabase(psFile);
+        }
+
+        /// <summary>
+        /// Makes the template data databases in the configuration folder when they are not there:
+        /// the New Database form copies them into each new database.
+        /// </summary>
+        internal static void CreateDataTemplates(string psFolder)
+        {
+            string sFolder = String.IsNullOrEmpty(psFolder) ? AppDomain.CurrentDomain.BaseDirectory : psFolder;
+            CreateDataFile(Path.Combine(sFolder, DATA_TEMPLATE_NAME), EngineDataSchema.TABLES);
+            CreateDataFile(Path.Combine(sFolder, DATA_CACHE_TEMPLATE_NAME), EngineDataSchema.CACHE_TABLES);
+        }
+
+        private static void CreateDataFile(string psFile, string[] paTables)
+        {
+            if (File.Exists(psFile)) return;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(psFile)));
+            string sTemp = psFile + "." + Guid.NewGuid().ToString("N") + ".tmp";
+            EngineDatabase oTemp = new EngineDatabase(sTemp);
+            using (SqliteConnection c = oTemp.Connect())
+            using (SqliteTransaction tx = c.BeginTransaction())
+            {
+                foreach (string sSql in paTables) Run(c, sSql);
+                if (paTables == EngineDataSchema.TABLES) EngineDataSchema.Seed(c);
+                tx.Commit();
+            }
+            SqliteConnection.ClearAllPools();
+            try
+            {
+                File.Move(sTemp, psFile);
+            }
+            catch (IOException)
+            {
+                File.Delete(sTemp);
+            }
+        }
+
+        internal static void RunSeed(SqliteConnection c, string psSql, params object[] paArgs)
+        {
+            Run(c, psSql, paArgs);
+        }
+    }
+
+    /// <summary>The tables and entities of a data database.</summary>
+    internal static class EngineDataSchema
+    {
+        internal static readonly string[] TABLES = new string[]
+        {
+            "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, MajorVersion INTEGER, MinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, Comment TEXT, Source TEXT, CreatorID INTEGER, CreatedDate TEXT)",
+            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, Location TEXT NOT NULL, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblFolder (FolderID INTEGER PRIMARY KEY AUTOINCREMENT, FolderName TEXT NOT NULL, FolderParentID INTEGER, DisplayMask INTEGER DEFAULT 0, FolderAttribute INTEGER DEFAULT 0, OwnerID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblFolderDocLink (FolderDocLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FolderID INTEGER NOT NULL, DocumentID INTEGER NOT NULL, CreatedDate TEXT, UNIQUE (FolderID, DocumentID))",
+            "CREATE TABLE tblTag (TagID INTEGER PRIMARY KEY AUTOINCREMENT, TagName TEXT NOT NULL UNIQUE COLLATE NOCASE, CreatedDate TEXT)",
+            "CREATE TABLE tblEntityTagLink (EntityTagLinkID INTEGER PRIMARY KEY AUTOINCREMENT, TagID INTEGER NOT NULL, EntityTypeCode INTEGER NOT NULL, EntityID INTEGER NOT NULL, UNIQUE (TagID, EntityTypeCode, EntityID))",
+            "CREATE TABLE tblEntityLink (EntityLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FromEntityTypeCode INTEGER, FromEntityID INTEGER, ToEntityTypeCode INTEGER, ToEntityID INTEGER, CreatedDate TEXT)",
+            "CREATE TABLE tblEntity (EntityID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, SchemaName TEXT, Name TEXT, IsCustomEntity INTEGER DEFAULT 0, IsHidden INTEGER DEFAULT 0)",
+            "CREATE TABLE tblRegistry (RegistryKey INTEGER PRIMARY KEY, RegistryValue TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
+            "CREATE TABLE tblSystemDirectory (SystemDirectoryID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreID INTEGER, Path TEXT)",
+            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblAuditEvent (AuditEventID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblAuditTrail (AuditTrailID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblDirectory (DirectoryID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEntityProcessLink (EntityProcessLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEntityReminderLink (EntityReminderLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblExtLabelAce (ExtLabelAceID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblExtraJoinCondition (ExtraJoinConditionID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblFieldGroup (FieldGroupID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblFieldGroupLink (FieldGroupLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblFieldList (FieldListID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblFolderMap (FolderMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblListData (ListDataID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblQueries (QueryID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblRelationship (RelationshipID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblReplicationLog (ReplicationLogID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblStamp (StampID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblStringData (StringDataID INTEGER PRIMARY KEY AUTOINCREMENT)",
+        };
+
+        /// <summary>The cache (thumbnails) database: its one table.</summary>
+        internal static readonly string[] CACHE_TABLES = new string[]
+        {
+            "CREATE TABLE tblThumbnail (ThumbnailID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER, PageNumber INTEGER, Thumbnail BLOB)",
+        };
+
+        /// <summary>The built-in entities of a data database: type code, table and name.</summary>
+        private static readonly object[][] ENTITIES = new object[][]
+        {
+            new object[] { dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, "tblDocument", "Document" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.FolderTypeCode, "tblFolder", "Folder" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.TAGENTITY, "tblTag", "Tag" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.DocumentImageAnnotation, "tblAnnotation", "Annotation" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.edocNoteTypeID, "tblComment", "Note" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.StampDefinition, "tblStamp", "Stamp" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.QueryDefinition, "tblQueries", "Query" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, "tblDocVersions", "Document Version" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.ENTITYLINKENTITY, "tblEntityLink", "Link" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.FILESTOREENTITY, "tblFileStore", "File Store" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.etcEncryptionSetting, "tblEncryption", "Encryption Setting" },
+        };
+
+        internal static void Seed(SqliteConnection c)
+        {
+            foreach (object[] a in ENTITIES)
+                EngineDatabase.RunSeed(c, "INSERT INTO tblEntity (EntityTypeCode, SchemaName, Name) VALUES (@p0, @p1, @p2)", (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2]);
+        }
+
+        /// <summary>The entities of a data database, as its tblEntity lists them.</summary>
+        internal static List<CEntityClass> Entities(EngineDatabase poDB)
+        {
+            List<CEntityClass> o = new List<CEntityClass>();
+            foreach (DataRow r in poDB.Query("SELECT * FROM tblEntity ORDER BY EntityTypeCode").Rows)
+                o.Add(new CEntityClass(EngineDatabase.Int(r, "EntityTypeCode"), EngineDatabase.Str(r, "SchemaName"), EngineDatabase.Str(r, "Name")));
+            return o;
+        }
+
+        /// <summary>The ORDER BY clause of a query: its order expressions over columns of the table.</summary>
+        internal static string OrderBy(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psDefault)
+        {
+            CQuery oQuery = poQuery as CQuery;
+            List<string> oParts = new List<string>();
+            if (oQuery != null && oQuery.OrderBy != null)
+            {
+                HashSet<string> oColumns = EngineQuery.Columns(poDB, psTable);
+                foreach (COrderExpression o in oQuery.OrderBy)
+                {
+                    if (o.AttributeName == null || !oColumns.Contains(o.AttributeName))
+                        throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown attribute '" + o.AttributeName + "'.");
+                    oParts.Add(o.AttributeName + (o.SortOrder == SortOrderEnum.dsDescending ? " DESC" : " ASC"));
+                }
+            }
+            oParts.Add(psDefault);
+            return " ORDER BY " + String.Join(", ", oParts.ToArray());
+        }
+
+        /// <summary>SELECT of the rows of a table that match the query, sorted and limited as it says.</summary>
+        internal static DataTable Select(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psKey)
+        {
+            List<object> oArgs = new List<object>();
+            string sSql = "SELECT * FROM " + psTable + EngineQuery.Where(poDB, psTable, poQuery, oArgs) + OrderBy(poDB, psTable, poQuery, psKey) + EngineQuery.Limit(poQuery);
+            return poDB.Query(sSql, oArgs.ToArray());
+        }
+    }
+
+    #region Database
+
+    public partial class CDBClass : CDB, dmsHelper.IPersistContext, IEngineDatabase
+    {
+        private EngineDatabase moDatabase;
+        private CDBConnector moConnector;
+        private CSessionContextClass moSession;
+        private CDBSchemaManagerClass moSchema;
+
+        public CDBClass()
+        {
+        }
+
+        internal EngineDatabase Database
+        {
+            get
+            {
+                if (moDatabase == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The database is not mounted.");
+                return moDatabase;
+            }
+        }
+
+        EngineDatabase IEngineDatabase.Database { get { return Database; } }
+
+        /// <summary>The master database of the session that mounted this one (users' names).</summary>
+        internal EngineDatabase MasterDatabase { get { return moSession.Database; } }
+
+        /// <summary>The logged-in user of the session that mounted the database.</summary>
+        internal int UserID { get { return moSession.WhoAmI.UserID; } }
+
+        /// <summary>Opens the database file of the connector for the session.</summary>
+        public void Mount(_IDBConnector poConnector, CSessionContext poSessionCtx)
+        {
+            CDBConnector oConnector = poConnector as CDBConnector;
+            CSessionContextClass oSession = poSessionCtx as CSessionContextClass;
+            if (oConnector == null || oSession == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A connector and a session are needed to mount a database.");
+
+            moDatabase = EngineDatabase.OpenData(mrg.DbFiles.PathOf(oConnector.DBLocation, oConnector.DBName));
+            moConnector = oConnector;
+            moSession = oSession;
+            moSchema = new CDBSchemaManagerClass(EngineDataSchema.Entities(moDatabase));
+        }
+
+        public void Unmount()
+        {
+            if (moDatabase != null) moDatabase.EndTransaction(false);
+            moDatabase = null;
+        }
+
+        public CDBConnector DBConnector { get { return moConnector; } }
+        public string GUID { get { return moConnector.DBGUID; } }
+        public bool IsReadonly { get { return (File.GetAttributes(Database.FilePath) & FileAttributes.ReadOnly) != 0; } }
+        public CDBSchemaManager Schema { get { return moSchema; } }
+        public DBStateEnum State { get { return (moDatabase == null) ? default(DBStateEnum) : DBStateEnum.Connected; } }
+
+        /// <summary>The stand-in's databases are always of the current version: no upgrade is due.</summary>
+        public string CheckDBVersion() { return string.Empty; }
+
+        /// <summary>Rebuilds the database file.</summary>
+        public void Compact() { Database.Exec("VACUUM"); }
+
+        public bool IsFeatureEnabled(FeatureTypeEnum peFeature) { return false; }
+        public int IsEventAudited(string psEventCode) { return 0; }
+
+        public void BeginTrans() { Database.BeginTransaction(); }
+
+        public void EndTrans(dmsHelper.TransactionEnum peTransState)
+        {
+            Database.EndTransaction(peTransState == dmsHelper.TransactionEnum.CommitTransaction);
+        }
+
+        public void Open() { }
+        public void Close() { Unmount(); }
+    }
+
+    public partial class CDBUpgradeManagerClass : CDBUpgradeManager
+    {
+        /// <summary>The stand-in's data databases need no upgrade: nothing to report.</summary>
+        public string UpgradeDataDB(CDBConnector poDataDBConnector, CSessionContext poSessionCtx) { return string.Empty; }
+
+        public string UpgradeMasterDB(CDBConnector poMasterDBConnector) { return string.Empty; }
+    }
+
+    #endregion
+
+    #region Entity proxies and values
+
+    public partial class CEntityProxyClass : CEntityProxy, IEntity, dmsHelper.ISerializable
+    {
+        public int EntityID { get; set; }
+        public string EntityIDName { get; set; }
+        public int EntityTypeCode { get; set; }
+        public string EntityTypeCodeName { get; set; }
+        public string EntityTypeName { get { return EntityTypeCodeName; } }
+
+        /// <summary>Loads the entity of the proxy from the database its type lives in.</summary>
+        public _IEntity GetEntity(_IDB poDB)
+        {
+            CDBClass oDB = poDB as CDBClass;
+            if (oDB == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The entity's database is not open.");
+            switch ((dmsHelper.EntityTypeCodeEnum)EntityTypeCode)
+            {
+                case dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY: return (_IEntity)EngineDocuments.Load(oDB, EntityID);
+                case dmsHelper.EntityTypeCodeEnum.FolderTypeCode: return (_IEntity)EngineFolders.Load(oDB, EntityID);
+                case dmsHelper.EntityTypeCodeEnum.TAGENTITY: return EngineFolders.LoadTag(oDB, EntityID);
+                case dmsHelper.EntityTypeCodeEnum.FILESTOREENTITY: return EngineFileStores.Load(oDB, EntityID);
+                case dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode: return EngineDocuments.LoadVersion(oDB, EntityID);
+                default: throw new NotSupportedException();
+            }
+        }
+
+        public string Serialize() { throw new NotSupportedException(); }
+        public void Deserialize(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
+    }
+
+    public partial class CEnumValueClass : CEnumValue
+    {
+        private int miValue;
+        private string msLabel;
+
+        public CEnumValueClass()
+        {
+        }
+
+        internal CEnumValueClass(int piValue, string psLabel)
+        {
+            miValue = piValue;
+            msLabel = psLabel;
+        }
+
+        public string Label { get { return msLabel; } }
+        public int Value { get { return miValue; } }
+    }
+
+    #endregion
+}
