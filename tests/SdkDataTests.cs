@@ -99,11 +99,12 @@ namespace RENRATO.DMS.Tests
             Assert.Equal((int)DocState.DocImageStored, oFirst.DocumentState.Value);
             Assert.Equal(2, oFirst.MajorVersion);
             Assert.Equal("second offer", File.ReadAllText(moWrapper.GetFileInFileStore(iFirst)));
+            Assert.Equal("offer2.txt", oFirst.CurrentVersion.File.FileName);
 
             Assert.True(moWrapper.DeleteDocument(iSecond, string.Empty));
             Assert.Equal(new[] { "offer.txt" }, Titles(moWrapper.GetFolder(iFolderID).LinkedDocuments));
             Assert.Throws<lanromexException>(() => moWrapper.GetDocument(iSecond));
-            Assert.Equal(2, Directory.GetFiles(sStore).Length);
+            Assert.Equal(2, Directory.GetFiles(sStore, "*", SearchOption.AllDirectories).Length);
         }
 
         [Fact]

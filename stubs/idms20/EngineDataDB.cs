@@ -117,9 +117,9 @@ namespace idms20
     {
         internal static readonly string[] TABLES = new string[]
         {
-            "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
-            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, MajorVersion INTEGER, MinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, Comment TEXT, Source TEXT, CreatorID INTEGER, CreatedDate TEXT)",
-            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, Location TEXT NOT NULL, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, FileName TEXT, VersionComment TEXT, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, FileMajorVersion INTEGER, FileMinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, VersionComment TEXT, Source TEXT, VersionCreatorID INTEGER, CreatedDate TEXT)",
+            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, FileStorePath TEXT NOT NULL, IsActive INTEGER DEFAULT 1, IsReadOnly INTEGER DEFAULT 0, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolder (FolderID INTEGER PRIMARY KEY AUTOINCREMENT, FolderName TEXT NOT NULL, FolderParentID INTEGER, DisplayMask INTEGER DEFAULT 0, FolderAttribute INTEGER DEFAULT 0, OwnerID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolderDocLink (FolderDocLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FolderID INTEGER NOT NULL, DocumentID INTEGER NOT NULL, CreatedDate TEXT, UNIQUE (FolderID, DocumentID))",
             "CREATE TABLE tblTag (TagID INTEGER PRIMARY KEY AUTOINCREMENT, TagName TEXT NOT NULL UNIQUE COLLATE NOCASE, CreatedDate TEXT)",
@@ -192,7 +192,7 @@ namespace idms20
             return o;
         }
 
-        /// <summary>The ORDER BY clause of a query: its order expressions over columns of the table.</summary>
+        /// <summary>The ORDER BY clause of a query: its order expressions over columns of the table, then the key.</summary>
         internal static string OrderBy(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psDefault)
         {
             CQuery oQuery = poQuery as CQuery;
@@ -202,8 +202,8 @@ namespace idms20
                 HashSet<string> oColumns = EngineQuery.Columns(poDB, psTable);
                 foreach (COrderExpression o in oQuery.OrderBy)
                 {
-                    if (o.AttributeName == null || !oColumns.Contains(o.AttributeName))
-                        throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown attribute '" + o.AttributeName + "'.");
+                    // A grid column that is no attribute of the table (an icon, a status) does not sort.
+                    if (o.AttributeName == null || !oColumns.Contains(o.AttributeName)) continue;
                     oParts.Add(o.AttributeName + (o.SortOrder == SortOrderEnum.dsDescending ? " DESC" : " ASC"));
                 }
             }

@@ -192,15 +192,27 @@ namespace idms20
             return new CFileStoreClass(t.Rows[0]);
         }
 
-        /// <summary>Writes the image's bytes into the store's folder under a new name.</summary>
+        /// <summary>
+        /// Writes the image's bytes into a new folder of the store, under the file's own name
+        /// ("Document" and the extension for bytes that came with an extension only).
+        /// </summary>
         internal static CFileClass Put(CFileStoreClass poStore, CImageClass poImage)
         {
-            string sFolder = poStore.Location;
+            string sFolder = Path.Combine(poStore.Location, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sFolder);
-            string sName = Guid.NewGuid().ToString("N") + Path.GetExtension(poImage.FileName);
+            string sName = poImage.FileName;
+            if (sName.Length == 0 || sName.StartsWith(".")) sName = "Document" + sName;
             string sPath = Path.Combine(sFolder, sName);
             poImage.ToDisk(sPath);
             return new CFileClass(poStore.OID, sFolder, sName, poImage.FileName, new FileInfo(sPath).Length);
+        }
+
+        /// <summary>Deletes a stored file and its folder.</summary>
+        internal static void Delete(string psPath)
+        {
+            if (File.Exists(psPath)) File.Delete(psPath);
+            string sFolder = Path.GetDirectoryName(psPath);
+            if (Directory.Exists(sFolder) && Directory.GetFileSystemEntries(sFolder).Length == 0) Directory.Delete(sFolder);
         }
     }
 
@@ -238,9 +250,9 @@ namespace idms20
             Directory.CreateDirectory(o.Location);
             object[] a = new object[] { o.FileStoreName, o.Location, o.IsDefaultFileStore, o.AutoCreateSubDirectories, (int)o.AutoCreateDirectoryTypeMask, o.AutoCreateDirectoryThreshold, DateTime.Now, o.OID };
             if (o.OID == 0)
-                o.SetOID(oDB.Insert("INSERT INTO tblFileStore (FileStoreName, Location, IsDefaultFileStore, AutoCreateSubDirectories, AutoCreateDirectoryTypeMask, AutoCreateDirectoryThreshold, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p6)", a));
+                o.SetOID(oDB.Insert("INSERT INTO tblFileStore (FileStoreName, FileStorePath, IsDefaultFileStore, AutoCreateSubDirectories, AutoCreateDirectoryTypeMask, AutoCreateDirectoryThreshold, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p6)", a));
             else
-                oDB.Exec("UPDATE tblFileStore SET FileStoreName = @p0, Location = @p1, IsDefaultFileStore = @p2, AutoCreateSubDirectories = @p3, AutoCreateDirectoryTypeMask = @p4, AutoCreateDirectoryThreshold = @p5, ModifiedDate = @p6 WHERE FileStoreID = @p7", a);
+                oDB.Exec("UPDATE tblFileStore SET FileStoreName = @p0, FileStorePath = @p1, IsDefaultFileStore = @p2, AutoCreateSubDirectories = @p3, AutoCreateDirectoryTypeMask = @p4, AutoCreateDirectoryThreshold = @p5, ModifiedDate = @p6 WHERE FileStoreID = @p7", a);
             if (o.IsDefaultFileStore) oDB.Exec("UPDATE tblFileStore SET IsDefaultFileStore = 0 WHERE FileStoreID <> @p0", o.OID);
             return o.OID;
         }
@@ -273,7 +285,7 @@ namespace idms20
         {
             miOID = EngineDatabase.Int(r, "FileStoreID");
             FileStoreName = EngineDatabase.Str(r, "FileStoreName");
-            Location = EngineDatabase.Str(r, "Location");
+            Location = EngineDatabase.Str(r, "FileStorePath");
             IsDefaultFileStore = EngineDatabase.Bool(r, "IsDefaultFileStore");
             AutoCreateSubDirectories = EngineDatabase.Bool(r, "AutoCreateSubDirectories");
             AutoCreateDirectoryTypeMask = (AutoCreateDirectoryTypeMaskEnum)EngineDatabase.Int(r, "AutoCreateDirectoryTypeMask");
@@ -313,7 +325,7 @@ namespace idms20
         {
             string sPath = Path.Combine(poFile.AbsoluteFilePath, poFile.FileName);
             if (!File.Exists(sPath)) return false;
-            File.Delete(sPath);
+            EngineFileStores.Delete(sPath);
             return true;
         }
 
@@ -398,10 +410,10 @@ namespace idms20
         {
             EngineDatabase oDB = poDB.Database;
             DateTime dNow = DateTime.Now;
-            int iVersionID = oDB.Insert("INSERT INTO tblDocVersions (DocumentID, MajorVersion, MinorVersion, FileStoreID, FilePath, FileName, OriginalFileName, FileSize, Comment, Source, CreatorID, CreatedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
+            int iVersionID = oDB.Insert("INSERT INTO tblDocVersions (DocumentID, FileMajorVersion, FileMinorVersion, FileStoreID, FilePath, FileName, OriginalFileName, FileSize, VersionComment, Source, VersionCreatorID, CreatedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
                 piDocumentID, piMajor, piMinor, poFile.FileStoreID, poFile.AbsoluteFilePath, poFile.FileName, poFile.OriginalFileName, poFile.FileSize, psComment, psSource, poDB.UserID, dNow);
-            oDB.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, ModifiedByUserID = @p3, ModifiedDate = @p4 WHERE DocumentID = @p5",
-                iVersionID, piMajor, piMinor, poDB.UserID, dNow, piDocumentID);
+            oDB.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4, ModifiedByUserID = @p5, ModifiedDate = @p6 WHERE DocumentID = @p7",
+                iVersionID, piMajor, piMinor, poFile.FileName, psComment, poDB.UserID, dNow, piDocumentID);
             return iVersionID;
         }
 
@@ -412,7 +424,7 @@ namespace idms20
             CFileClass oFile = poVersion.File as CFileClass;
             if (oFile == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The version has no file.");
             Load(poDB, poVersion.DocumentID);
-            int iMajor = Convert.ToInt32(poDB.Database.Scalar("SELECT COALESCE(MAX(MajorVersion), 0) FROM tblDocVersions WHERE DocumentID = @p0", poVersion.DocumentID)) + 1;
+            int iMajor = Convert.ToInt32(poDB.Database.Scalar("SELECT COALESCE(MAX(FileMajorVersion), 0) FROM tblDocVersions WHERE DocumentID = @p0", poVersion.DocumentID)) + 1;
             poVersion.SetOID(AddVersion(poDB, poVersion.DocumentID, oFile, poVersion.Comment, poVersion.Source, iMajor, 0));
             return true;
         }
@@ -509,7 +521,7 @@ namespace idms20
             oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE EntityTypeCode = @p0 AND EntityID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
             bool bDeleted = oDB.Database.Exec("DELETE FROM tblDocument WHERE DocumentID = @p0", oDocument.OID) > 0;
-            foreach (string s in oFiles) if (File.Exists(s)) File.Delete(s);
+            foreach (string s in oFiles) EngineFileStores.Delete(s);
             return bDeleted;
         }
 
@@ -555,11 +567,10 @@ namespace idms20
             if (Convert.ToInt32(oDB.Database.Scalar("SELECT COUNT(*) FROM tblDocVersions WHERE DocumentID = @p0", oVersion.DocumentID)) < 2)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The only version of a document cannot be deleted.");
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocVersionID = @p0", oVersion.OID);
-            DataRow r = oDB.Database.Query("SELECT DocVersionID, MajorVersion, MinorVersion FROM tblDocVersions WHERE DocumentID = @p0 ORDER BY MajorVersion DESC, MinorVersion DESC, DocVersionID DESC LIMIT 1", oVersion.DocumentID).Rows[0];
-            oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2 WHERE DocumentID = @p3",
-                EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "MajorVersion"), EngineDatabase.Int(r, "MinorVersion"), oVersion.DocumentID);
-            CFileClass oFile = (CFileClass)oVersion.File;
-            if (File.Exists(oFile.FullPath)) File.Delete(oFile.FullPath);
+            DataRow r = oDB.Database.Query("SELECT * FROM tblDocVersions WHERE DocumentID = @p0 ORDER BY FileMajorVersion DESC, FileMinorVersion DESC, DocVersionID DESC LIMIT 1", oVersion.DocumentID).Rows[0];
+            oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4 WHERE DocumentID = @p5",
+                EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "FileMajorVersion"), EngineDatabase.Int(r, "FileMinorVersion"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "VersionComment"), oVersion.DocumentID);
+            EngineFileStores.Delete(((CFileClass)oVersion.File).FullPath);
             return true;
         }
 
@@ -770,11 +781,11 @@ namespace idms20
             moDB = poDB;
             miOID = EngineDatabase.Int(r, "DocVersionID");
             miDocumentID = EngineDatabase.Int(r, "DocumentID");
-            miMajorVersion = EngineDatabase.Int(r, "MajorVersion");
-            miMinorVersion = EngineDatabase.Int(r, "MinorVersion");
-            miCreatorID = EngineDatabase.Int(r, "CreatorID");
+            miMajorVersion = EngineDatabase.Int(r, "FileMajorVersion");
+            miMinorVersion = EngineDatabase.Int(r, "FileMinorVersion");
+            miCreatorID = EngineDatabase.Int(r, "VersionCreatorID");
             mdCreatedOn = EngineDatabase.Date(r, "CreatedDate");
-            Comment = EngineDatabase.Str(r, "Comment");
+            Comment = EngineDatabase.Str(r, "VersionComment");
             Source = EngineDatabase.Str(r, "Source");
             File = new CFileClass(EngineDatabase.Int(r, "FileStoreID"), EngineDatabase.Str(r, "FilePath"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "OriginalFileName"), Convert.ToInt64(r["FileSize"] == DBNull.Value ? 0 : r["FileSize"]));
         }

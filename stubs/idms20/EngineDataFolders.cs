@@ -112,6 +112,7 @@ namespace idms20
         private int miOwnerID;
         private int miModifiedByID;
         private DateTime mdModifiedDate;
+        private CVirtualFoldersClass moSubFolders;
 
         public CVirtualFolderClass()
         {
@@ -159,13 +160,19 @@ namespace idms20
             get { return miOID != 0 && Convert.ToInt32(moDB.Database.Scalar("SELECT COUNT(*) FROM tblFolder WHERE FolderParentID = @p0", miOID)) > 0; }
         }
 
+        /// <summary>
+        /// The sub-folders by name, as they were at the first read: a caller that deletes them one
+        /// by one walks the list it read.
+        /// </summary>
         public CVirtualFolders SubFolders
         {
             get
             {
+                if (moSubFolders != null) return moSubFolders;
                 CVirtualFoldersClass oList = new CVirtualFoldersClass();
                 if (miOID == 0) return oList;
                 foreach (DataRow r in moDB.Database.Query("SELECT * FROM tblFolder WHERE FolderParentID = @p0 ORDER BY FolderName", miOID).Rows) oList.Add(new CVirtualFolderClass(moDB, r));
+                moSubFolders = oList;
                 return oList;
             }
         }
