@@ -108,6 +108,30 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void PromotedVersionBecomesCurrentAndDeletingItBringsBackThePrevious()
+        {
+            NewDatabaseWithFileStore();
+            int iDocumentID = moWrapper.AddDocument(NewFile("plan.txt", "one"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.AddNewVersion(iDocumentID, NewFile("plan2.txt", "two"), "second draft"));
+            IDocument oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal("second draft", oDocument.CurrentVersion.Comment);
+            int iFirstVersionID = oDocument.Versions.Item(0).OID;
+
+            Assert.True(moWrapper.PromoteVersion(iDocumentID, iFirstVersionID, "back to one"));
+            oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal(3, oDocument.MajorVersion);
+            Assert.Equal("one", File.ReadAllText(moWrapper.GetFileInFileStore(iDocumentID)));
+
+            Assert.True(moWrapper.DeleteDocVersion(oDocument.CurrentVersion.OID, string.Empty));
+            oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal(2, oDocument.MajorVersion);
+            Assert.Equal("two", File.ReadAllText(moWrapper.GetFileInFileStore(iDocumentID)));
+
+            int iSingleID = moWrapper.AddDocument(NewFile("single.txt", "only"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.Throws<lanromexException>(() => moWrapper.DeleteDocVersion(moWrapper.GetDocument(iSingleID).CurrentVersion.OID, string.Empty));
+        }
+
+        [Fact]
         public void AddingAFileThatDoesNotExistFails()
         {
             NewDatabaseWithFileStore();
