@@ -65,6 +65,25 @@ namespace RENRATO.DMS.Tests
             return sPath;
         }
 
+        /// <summary>The documents of a related item, as the data fetcher's CreateJoin asks for them.</summary>
+        private CQuery DocumentsJoinedTo(string psRelatedEntityName, string psAttributeName, object poValue)
+        {
+            CQuery oQuery = new CQuery();
+            oQuery.EntityName = moWrapper.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+            oQuery.MaxRows = -1;
+            CJoinExpression oJoin = new CJoinExpression();
+            oJoin.PrimaryEntityName = "Document";
+            oJoin.RelatedEntityName = psRelatedEntityName;
+            oJoin.Criteria = new ConditionExpression();
+            Condition oCondition = new Condition();
+            oCondition.AttributeName = psAttributeName;
+            oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
+            oCondition.Value = poValue;
+            oJoin.Criteria.Conditions.Add(oCondition);
+            oQuery.Join.Add(oJoin);
+            return oQuery;
+        }
+
         private static List<string> Titles(CDocumentList poDocuments)
         {
             List<string> oTitles = new List<string>();
@@ -83,9 +102,7 @@ namespace RENRATO.DMS.Tests
             Assert.True(moWrapper.MoveDocumentToFolder(iSecond, iFolderID) > 0);
 
             Assert.Equal(new[] { "letter.txt", "offer.txt" }, Titles(moWrapper.GetFolder(iFolderID).LinkedDocuments));
-            CQuery oQuery = new CQuery();
-            oQuery.EntityName = moWrapper.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
-            oQuery.MaxRows = -1;
+            CQuery oQuery = DocumentsJoinedTo("Folder", "FolderID", iFolderID);
             COrderExpression oOrder = new COrderExpression();
             oOrder.AttributeName = "DocumentTitle";
             oOrder.SortOrder = SortOrderEnum.dsDescending;
@@ -129,6 +146,21 @@ namespace RENRATO.DMS.Tests
 
             int iSingleID = moWrapper.AddDocument(NewFile("single.txt", "only"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
             Assert.Throws<lanromexException>(() => moWrapper.DeleteDocVersion(moWrapper.GetDocument(iSingleID).CurrentVersion.OID, string.Empty));
+        }
+
+        [Fact]
+        public void TagsOfADocumentFollowItsTagList()
+        {
+            NewDatabaseWithFileStore();
+            int iFirst = moWrapper.AddDocument(NewFile("invoice.txt", "1"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            int iSecond = moWrapper.AddDocument(NewFile("receipt.txt", "2"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.UpdateDocumentTags(iFirst, "tax; 2024"));
+            Assert.True(moWrapper.LinkDocumentToTag(iSecond, "Tax"));
+
+            Assert.Equal(new[] { "invoice.txt", "receipt.txt" }, Titles(moWrapper.GetDocuments(DocumentsJoinedTo("Tag", "TagName", "tax"))));
+            Assert.True(moWrapper.UpdateDocumentTags(iFirst, "2024"));
+            Assert.Equal(new[] { "receipt.txt" }, Titles(moWrapper.GetDocuments(DocumentsJoinedTo("Tag", "TagName", "tax"))));
+            Assert.Equal(2, moWrapper.GetTags().Count);
         }
 
         [Fact]

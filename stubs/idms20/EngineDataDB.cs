@@ -214,13 +214,62 @@ namespace idms20
         /// <summary>SELECT of the rows of a table that match the query, sorted and limited as it says.</summary>
         internal static DataTable Select(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psKey)
         {
+            return Select(poDB, psTable, poQuery, psKey, null);
+        }
+
+        /// <summary>
+        /// The same, with the query's joins to entities of the schema: a row is kept when it is
+        /// linked to a row of the related entity that matches the join's criteria (documents to
+        /// folders through tblFolderDocLink, to tags through tblEntityTagLink).
+        /// </summary>
+        internal static DataTable Select(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psKey, CDBSchemaManager poSchema)
+        {
             List<object> oArgs = new List<object>();
-            string sSql = "SELECT * FROM " + psTable + EngineQuery.Where(poDB, psTable, poQuery, oArgs) + OrderBy(poDB, psTable, poQuery, psKey) + EngineQuery.Limit(poQuery);
+            string sWhere = EngineQuery.Where(poDB, psTable, poQuery, oArgs);
+            CQuery oQuery = poQuery as CQuery;
+            if (oQuery != null && oQuery.Join != null && poSchema != null)
+            {
+                foreach (CJoinExpression oJoin in oQuery.Join)
+                {
+                    if (oJoin == null) continue;
+                    string sJoin = Join(poDB, psTable, oJoin, poSchema, oArgs);
+                    sWhere += ((sWhere.Length == 0) ? " WHERE " : " AND ") + sJoin;
+                }
+            }
+            string sSql = "SELECT * FROM " + psTable + sWhere + OrderBy(poDB, psTable, poQuery, psKey) + EngineQuery.Limit(poQuery);
             return poDB.Query(sSql, oArgs.ToArray());
+        }
+
+        private static string Join(EngineDatabase poDB, string psTable, CJoinExpression poJoin, CDBSchemaManager poSchema, List<object> poArgs)
+        {
+            CEntity oRelated = poSchema.Entities.GetEntityByName(poJoin.RelatedEntityName) ?? poSchema.Entities.GetEntityBySchemaName(poJoin.RelatedEntityName);
+            string sRelated = (oRelated == null) ? poJoin.RelatedEntityName : oRelated.SchemaName;
+            CQueryClass oCriteria = new CQueryClass();
+            if (poJoin.Criteria != null) oCriteria.Criteria = poJoin.Criteria;
+            string sWhere = EngineQuery.Where(poDB, sRelated, oCriteria, poArgs);
+
+            if (psTable == "tblDocument" && String.Compare(sRelated, "tblFolder", true) == 0)
+                return "DocumentID IN (SELECT DocumentID FROM tblFolderDocLink WHERE FolderID IN (SELECT FolderID FROM tblFolder" + sWhere + "))";
+            if (psTable == "tblDocument" && String.Compare(sRelated, "tblTag", true) == 0)
+                return "DocumentID IN (SELECT EntityID FROM tblEntityTagLink WHERE EntityTypeCode = " + (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY + " AND TagID IN (SELECT TagID FROM tblTag" + sWhere + "))";
+            throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No link between " + psTable + " and " + sRelated + ".");
         }
     }
 
     #region Database
+
+    public partial class CJoinExpressionClass : CJoinExpression
+    {
+        public ConditionExpression Criteria { get; set; }
+        public string PrimaryAttributeName { get; set; }
+        public string PrimaryEntityName { get; set; }
+        public string RelatedAttributeName { get; set; }
+        public string RelatedEntityName { get; set; }
+    }
+
+    public partial class CJoinExpressionsClass : EngineCollection<CJoinExpression>, CJoinExpressions
+    {
+    }
 
     public partial class CDBClass : CDB, dmsHelper.IPersistContext, IEngineDatabase
     {

@@ -497,12 +497,12 @@ namespace idms20
 
         public CDocument RetriveDocument(int plDocumentID) { return EngineDocuments.Load(Open, plDocumentID); }
 
-        /// <summary>The documents that match the query, sorted as it says (by ID otherwise).</summary>
+        /// <summary>The documents that match the query and its joins (to folders, tags), sorted as it says (by ID otherwise).</summary>
         public CDocumentList BulkRetriveDocument(dmsHelper.IQuery poQuery)
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID").Rows) oList.Add(new CDocumentClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows) oList.Add(new CDocumentClass(oDB, r));
             return oList;
         }
 

@@ -160,12 +160,13 @@ namespace idms20
     {
         private ConditionExpression moCriteria = new ConditionExpressionClass();
         private COrderExpressionListClass moOrderBy = new COrderExpressionListClass();
+        private CJoinExpressionsClass moJoin = new CJoinExpressionsClass();
 
         public int EntityTypeCode { get { return 0; } }
         public ColumnSetEnum ColumnSet { get; set; }
         public ConditionExpression Criteria { get { return moCriteria; } set { moCriteria = value; } }
         public string EntityName { get; set; }
-        public CJoinExpressions Join { get { throw new NotSupportedException(); } }
+        public CJoinExpressions Join { get { return moJoin; } }
         public int MaxRows { get; set; }
         public COrderExpressionList OrderBy { get { return moOrderBy; } }
 
