@@ -164,6 +164,36 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void FolderIsNotMovedIntoItsOwnSubFolder()
+        {
+            NewDatabaseWithFileStore();
+            int iParentID = moWrapper.AddVirtualFolder(0, "Projects");
+            int iChildID = moWrapper.AddVirtualFolder(iParentID, "Alpha");
+            Assert.Equal("Alpha (2)", moWrapper.GetFolderName(moWrapper.AddVirtualFolder(iParentID, "Alpha")));
+
+            Assert.Throws<lanromexException>(() => moWrapper.MoveFolder(iParentID, iChildID));
+            Assert.True(moWrapper.MoveFolder(iChildID, 0));
+            Assert.Equal(2, moWrapper.GetVirtualFolders(0).Count);
+            Assert.Equal(1, moWrapper.GetSubFolders(iParentID).Count);
+        }
+
+        [Fact]
+        public void CancelledCheckOutKeepsTheVersion()
+        {
+            NewDatabaseWithFileStore();
+            int iDocumentID = moWrapper.AddDocument(NewFile("draft.txt", "draft"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.CheckoutDocument(iDocumentID));
+            Assert.False(moWrapper.CheckoutDocument(iDocumentID));
+
+            Assert.True(moWrapper.CancelCheckout(iDocumentID, string.Empty));
+            IDocument oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal((int)DocState.DocImageStored, oDocument.DocumentState.Value);
+            Assert.Equal(1, oDocument.MajorVersion);
+            Assert.True(moWrapper.CheckInDocument(iDocumentID, NewFile("draft2.txt", "new")));
+            Assert.Equal(1, moWrapper.GetDocument(iDocumentID).MajorVersion);
+        }
+
+        [Fact]
         public void AddingAFileThatDoesNotExistFails()
         {
             NewDatabaseWithFileStore();
