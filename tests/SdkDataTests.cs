@@ -194,6 +194,24 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void TextOfATextFileIsIndexedAndOcrTextReplacesIt()
+        {
+            NewDatabaseWithFileStore();
+            int iTextID = moWrapper.AddDocument(NewFile("minutes.txt", "minutes of the meeting"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            int iScanID = moWrapper.AddDocument(NewFile("scan.tif", "not text"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Scanner");
+            int iTextVersionID = moWrapper.GetDocument(iTextID).CurrentVersion.OID;
+            int iScanVersionID = moWrapper.GetDocument(iScanID).CurrentVersion.OID;
+
+            Assert.True(moWrapper.ExtractDocumentTextAndIndex(iTextID));
+            Assert.Equal("minutes of the meeting", moWrapper.GetDocumentText(iTextVersionID));
+            Assert.False(moWrapper.ExtractDocumentTextAndIndex(iScanID));
+            Assert.Equal(string.Empty, moWrapper.GetDocumentText(iScanVersionID));
+
+            Assert.True(moWrapper.SetOCRText(iScanVersionID, "recognised words"));
+            Assert.Equal("recognised words", moWrapper.GetDocumentText(iScanVersionID));
+        }
+
+        [Fact]
         public void AddingAFileThatDoesNotExistFails()
         {
             NewDatabaseWithFileStore();

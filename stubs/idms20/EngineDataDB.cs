@@ -136,7 +136,7 @@ namespace idms20
             "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblDirectory (DirectoryID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL UNIQUE, IndexText TEXT)",
             "CREATE TABLE tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityProcessLink (EntityProcessLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityReminderLink (EntityReminderLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",

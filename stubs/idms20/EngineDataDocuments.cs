@@ -429,6 +429,19 @@ namespace idms20
             return true;
         }
 
+        /// <summary>Extensions of the files whose bytes are their text.</summary>
+        private static readonly string[] TEXT_EXTENSIONS = new string[] { ".txt", ".text", ".csv", ".xml", ".htm", ".html", ".log", ".ini" };
+
+        internal static bool IsTextFile(string psFileName)
+        {
+            return Array.IndexOf(TEXT_EXTENSIONS, Path.GetExtension(psFileName ?? string.Empty).ToLowerInvariant()) >= 0;
+        }
+
+        internal static bool SaveText(CDBClass poDB, int piDocVersionID, string psText)
+        {
+            return poDB.Database.Exec("INSERT OR REPLACE INTO tblEntityIndex (DocVersionID, IndexText) VALUES (@p0, @p1)", piDocVersionID, psText) > 0;
+        }
+
         internal static CUser User(CDBClass poDB, int piUserID)
         {
             try
@@ -517,6 +530,7 @@ namespace idms20
             foreach (DataRow r in oDB.Database.Query("SELECT FilePath, FileName FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID).Rows)
                 oFiles.Add(Path.Combine(EngineDatabase.Str(r, "FilePath"), EngineDatabase.Str(r, "FileName")));
 
+            oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID IN (SELECT DocVersionID FROM tblDocVersions WHERE DocumentID = @p0)", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE EntityTypeCode = @p0 AND EntityID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
@@ -567,6 +581,7 @@ namespace idms20
             if (Convert.ToInt32(oDB.Database.Scalar("SELECT COUNT(*) FROM tblDocVersions WHERE DocumentID = @p0", oVersion.DocumentID)) < 2)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The only version of a document cannot be deleted.");
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocVersionID = @p0", oVersion.OID);
+            oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID = @p0", oVersion.OID);
             DataRow r = oDB.Database.Query("SELECT * FROM tblDocVersions WHERE DocumentID = @p0 ORDER BY FileMajorVersion DESC, FileMinorVersion DESC, DocVersionID DESC LIMIT 1", oVersion.DocumentID).Rows[0];
             oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4 WHERE DocumentID = @p5",
                 EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "FileMajorVersion"), EngineDatabase.Int(r, "FileMinorVersion"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "VersionComment"), oVersion.DocumentID);
@@ -583,6 +598,21 @@ namespace idms20
             CDocImageListClass oList = new CDocImageListClass();
             foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocVersions", poQuery, "DocVersionID").Rows) oList.Add(new CDocImageClass(oDB, r));
             return oList;
+        }
+
+        /// <summary>Keeps the text (OCR text, say) of a version for its full text index.</summary>
+        public bool SaveDocumentText(CImage poImage, ref int plDocVerID)
+        {
+            CDBClass oDB = Open;
+            EngineDocuments.LoadVersion(oDB, plDocVerID);
+            return EngineDocuments.SaveText(oDB, plDocVerID, poImage.ToText());
+        }
+
+        /// <summary>The text kept for a version; null when it has none.</summary>
+        public CImage RetriveDocumentText(int poDocVerID)
+        {
+            object o = Open.Database.Scalar("SELECT IndexText FROM tblEntityIndex WHERE DocVersionID = @p0", poDocVerID);
+            return (o == null) ? null : CImageClass.Of(Encoding.UTF8.GetBytes(Convert.ToString(o)), ".txt");
         }
 
         public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
@@ -605,8 +635,6 @@ namespace idms20
         public CImage DistributeVersion(CDocImage poDocVersion, string psModeOfDistribution, string psReason) { throw new NotSupportedException(); }
         public bool MoveVersion(CDocImage poDocVersion, _IEntity poFilestore) { throw new NotSupportedException(); }
         public bool ReplaceVersion(CDocImage poDocVersion, string psReason) { throw new NotSupportedException(); }
-        public bool SaveDocumentText(CImage poImage, ref int plDocVerID) { throw new NotSupportedException(); }
-        public CImage RetriveDocumentText(int poDocVerID) { throw new NotSupportedException(); }
     }
 
     public partial class CDocumentClass : CDocument, IDocument, IEntity, dmsHelper.IPersist
@@ -820,7 +848,17 @@ namespace idms20
         public bool RemoveAnnotation(CAnnotation poAnnotation) { throw new NotSupportedException(); }
         public int SaveAnnotation(CAnnotation poAnnotation) { throw new NotSupportedException(); }
         public bool Decrypt(CDB poDB) { throw new NotSupportedException(); }
-        public bool Index(CDB poDB) { throw new NotSupportedException(); }
+        /// <summary>
+        /// Extracts the version's text into the full text index. The stand-in reads the text of
+        /// text files; other files have no text extractor and are left out (false).
+        /// </summary>
+        public bool Index(CDB poDB)
+        {
+            CDBClass oDB = EngineFolders.Open(poDB);
+            CFileClass oFile = File as CFileClass;
+            if (oFile == null || !EngineDocuments.IsTextFile(oFile.FileName)) return false;
+            return EngineDocuments.SaveText(oDB, miOID, System.IO.File.ReadAllText(oFile.FullPath));
+        }
         public bool Encrypt(CDB poDB, CEncryption poEncryptionCertificate) { throw new NotSupportedException(); }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }
