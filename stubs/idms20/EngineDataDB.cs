@@ -367,6 +367,10 @@ namespace idms20
         /// <summary>Loads the entity of the proxy from the database its type lives in.</summary>
         public _IEntity GetEntity(_IDB poDB)
         {
+            CMasterDBClass oMasterDB = poDB as CMasterDBClass;
+            if (oMasterDB != null && EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode)
+                return (_IEntity)EngineUsers.Load(oMasterDB.Database, EntityID);
+
             CDBClass oDB = poDB as CDBClass;
             if (oDB == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The entity's database is not open.");
             switch ((dmsHelper.EntityTypeCodeEnum)EntityTypeCode)
