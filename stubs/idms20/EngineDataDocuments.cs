@@ -131,9 +131,59 @@ namespace idms20
             File.WriteAllBytes(psFullPath, mabData ?? new byte[0]);
         }
 
-        public object ToStream() { return new MemoryStream(mabData ?? new byte[0], false); }
+        /// <summary>The bytes as a COM stream (IStream), as the callers read it.</summary>
+        public object ToStream() { return new EngineStream(mabData ?? new byte[0]); }
 
         public string ToText() { return Encoding.UTF8.GetString(mabData ?? new byte[0]); }
+    }
+
+    /// <summary>A read-only COM stream (IStream) over a file's bytes.</summary>
+    internal sealed class EngineStream : System.Runtime.InteropServices.ComTypes.IStream
+    {
+        private readonly byte[] mabData;
+        private long miPosition;
+
+        internal EngineStream(byte[] pabData)
+        {
+            mabData = pabData;
+        }
+
+        public void Read(byte[] pv, int cb, IntPtr pcbRead)
+        {
+            int iRead = (int)Math.Max(0, Math.Min(cb, mabData.Length - miPosition));
+            Array.Copy(mabData, miPosition, pv, 0, iRead);
+            miPosition += iRead;
+            if (pcbRead != IntPtr.Zero) System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, iRead);
+        }
+
+        public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition)
+        {
+            long iBase = (dwOrigin == 1) ? miPosition : (dwOrigin == 2) ? mabData.Length : 0;
+            miPosition = Math.Max(0, iBase + dlibMove);
+            if (plibNewPosition != IntPtr.Zero) System.Runtime.InteropServices.Marshal.WriteInt64(plibNewPosition, miPosition);
+        }
+
+        public void Stat(out System.Runtime.InteropServices.ComTypes.STATSTG pstatstg, int grfStatFlag)
+        {
+            pstatstg = new System.Runtime.InteropServices.ComTypes.STATSTG();
+            pstatstg.type = 2;
+            pstatstg.cbSize = mabData.Length;
+        }
+
+        public void Clone(out System.Runtime.InteropServices.ComTypes.IStream ppstm)
+        {
+            EngineStream o = new EngineStream(mabData);
+            o.miPosition = miPosition;
+            ppstm = o;
+        }
+
+        public void Write(byte[] pv, int cb, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void SetSize(long libNewSize) { throw new NotSupportedException(); }
+        public void CopyTo(System.Runtime.InteropServices.ComTypes.IStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void Commit(int grfCommitFlags) { }
+        public void Revert() { }
+        public void LockRegion(long libOffset, long cb, int dwLockType) { throw new NotSupportedException(); }
+        public void UnlockRegion(long libOffset, long cb, int dwLockType) { throw new NotSupportedException(); }
     }
 
     /// <summary>A file kept in a file store's folder.</summary>
