@@ -212,6 +212,27 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void FileFetcherFetchesTheCurrentVersionAsFileAndStream()
+        {
+            NewDatabaseWithFileStore();
+            int iDocumentID = moWrapper.AddDocument(NewFile("report.txt", "quarterly report"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            string sTarget = Path.Combine(msFolder, "Fetched");
+            Directory.CreateDirectory(sTarget);
+
+            using (RENRATO.DMS.FileManager.FileFetcher oFetcher = new RENRATO.DMS.FileManager.FileFetcher(moWrapper))
+            {
+                string sFile = oFetcher.FetchFile(iDocumentID, sTarget, false, string.Empty, string.Empty);
+                Assert.Equal("report.txt", Path.GetFileName(sFile));
+                Assert.Equal("quarterly report", File.ReadAllText(sFile));
+
+                ComStream oStream = oFetcher.FetchFileStream(iDocumentID, false, string.Empty);
+                Assert.Equal(16, oStream.Length);
+                Assert.Equal("quarterly report", new StreamReader(oStream).ReadToEnd());
+                oStream.Close();
+            }
+        }
+
+        [Fact]
         public void AddingAFileThatDoesNotExistFails()
         {
             NewDatabaseWithFileStore();
