@@ -79,7 +79,7 @@ namespace idms20
     }
 
     [ComVisible(true), Guid("BDF10234-D04F-40FF-B5B0-E7E84325A49F"), CoClass(typeof(CDBClass)), ComImport]
-    public interface CDB : _CDB
+    public interface CDB : _CDB, IDB
     {
     }
 
@@ -282,6 +282,9 @@ namespace idms20
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809349)]
         [return: MarshalAs(UnmanagedType.Interface)]
         CCacheItems BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
+
+        [DispId(1610809350)]
+        object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("9303EE15-C16E-403D-BDB1-83C89FA9F812")]
