@@ -283,7 +283,7 @@ namespace idms20
         [return: MarshalAs(UnmanagedType.Interface)]
         CCacheItems BulkRetrive([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
 
-        [DispId(1610809350)]
+        [DispId(1610809600)]
         object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
@@ -300,7 +300,7 @@ namespace idms20
         [DispId(1610809600)]
         string Comment { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809601)]
-        object CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        _ISecurityPrincipal CommentBy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
