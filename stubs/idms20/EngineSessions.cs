@@ -229,7 +229,7 @@ namespace idms20
 
         public CUserAccount WhoAmI { get { return moWhoAmI; } }
 
-        public object Ticket { get { return moTicket; } }
+        public CTicket Ticket { get { return moTicket; } }
 
         public int Add(dmsHelper.ICacheItem poCacheItem)
         {
@@ -270,6 +270,17 @@ namespace idms20
 
         /// <summary>The ticket; null for a service session.</summary>
         public string TicketID { get { return msTicketID; } }
+
+        /// <summary>The access the session was given: view-only when its licence is; full for a service session.</summary>
+        public AccessTypeEnum AccessType
+        {
+            get
+            {
+                if (msTicketID == null) return AccessTypeEnum.atFullAccess;
+                object o = moDatabase.Scalar("SELECT LicenseType FROM tblLogonSession WHERE TicketID = @p0", msTicketID);
+                return (o != null && Convert.ToInt32(o) == (int)LicenseTypeEnum.ltViewOnly) ? AccessTypeEnum.atViewOnly : AccessTypeEnum.atFullAccess;
+            }
+        }
 
         /// <summary>Marks the session as used now; false when it has been disconnected.</summary>
         public bool RenewTicket()

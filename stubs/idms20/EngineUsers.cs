@@ -417,7 +417,7 @@ namespace idms20
 
         public string FullName { get { return msFullName; } }
         public bool Deactivated { get { return mbDeactivated; } }
-        public object Locked { get { return mbLocked; } }
+        public bool Locked { get { return mbLocked; } }
         public bool IsSystemDefined { get { return mbIsSystemDefined; } }
         public int EmailID { get { throw new NotSupportedException(); } }
         public ISecurityPrincipal PrimaryGroup { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
@@ -448,7 +448,7 @@ namespace idms20
         public int OID { get { return miOID; } }
         public string Name { get { return msName; } }
         public string Description { get { return msDescription; } }
-        public object Deactivated { get { return mbDeactivated; } }
+        public bool Deactivated { get { return mbDeactivated; } }
     }
 
     public partial class CSpecialGroupClass : EnginePrincipal, CSpecialGroup
