@@ -688,11 +688,11 @@ namespace RENRATO.DMS.DataFramework
             {
                 loConditionExpression = new ConditionExpressionClass();
 
-                if (poUIConditionExpression.LogicalOperator == UILogicalOperator.And)
+                if (poUIConditionExpression.LogicalOperator == UILogicalOperator.ftAnd)
                 {
                     loConditionExpression.LogicalOperator = LogicalOperatorEnum.dloAnd;
                 }
-                else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.Or)
+                else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.ftOr)
                 {
                     loConditionExpression.LogicalOperator = LogicalOperatorEnum.dloOr;
                 }
@@ -714,13 +714,13 @@ namespace RENRATO.DMS.DataFramework
 
                         // For user-reference columns, "it's me" and "it's not me" compare against
                         // the logged-in user's ID instead of a typed value.
-                        if (loUIFilterCondition.ColumnType == dmsHelper.AttributeTypeEnum.idmsttUserRefID &&
-                            ((loUIFilterCondition.ConditionOperator == UIConditionOperator.ItsMe) || (loUIFilterCondition.ConditionOperator == UIConditionOperator.ItsNotMe)))
+                        if (loUIFilterCondition.ColumnType == UIFieldTypes.User &&
+                            ((loUIFilterCondition.ConditionOperator == UIConditionOperator.Me) || (loUIFilterCondition.ConditionOperator == UIConditionOperator.NotMe)))
                         {
                             loCondition.Value = ((CUserAccount)moSDKWrapper.LoggedInUser).UserID;
                         }
-                        else if(loUIFilterCondition.ConditionOperator != UIConditionOperator.IsNull && 
-                            loUIFilterCondition.ConditionOperator != UIConditionOperator.IsNotNull)
+                        else if(loUIFilterCondition.ConditionOperator != UIConditionOperator.Null && 
+                            loUIFilterCondition.ConditionOperator != UIConditionOperator.NotNull)
                         {
                             IList lsValues = loUIFilterCondition.GetFilterValuesList();
                             if (lsValues != null)
@@ -769,14 +769,14 @@ namespace RENRATO.DMS.DataFramework
             loSDKCondition.AttributeName = poUICondition.ColumnID;
             loSDKCondition.Operator = GetSDKOperatorForUIOperator(poUICondition);
 
-            if (poUICondition.ColumnType == dmsHelper.AttributeTypeEnum.idmsttUserRefID &&
-                ((poUICondition.ConditionOperator == UIConditionOperator.ItsMe) ||
-                (poUICondition.ConditionOperator == UIConditionOperator.ItsNotMe)))
+            if (poUICondition.ColumnType == UIFieldTypes.User &&
+                ((poUICondition.ConditionOperator == UIConditionOperator.Me) ||
+                (poUICondition.ConditionOperator == UIConditionOperator.NotMe)))
             {
                 loSDKCondition.Value = ((CUserAccount)moSDKWrapper.LoggedInUser).UserID;
             }
-            else if(poUICondition.ConditionOperator != UIConditionOperator.IsNull &&
-                    poUICondition.ConditionOperator != UIConditionOperator.IsNotNull)
+            else if(poUICondition.ConditionOperator != UIConditionOperator.Null &&
+                    poUICondition.ConditionOperator != UIConditionOperator.NotNull)
             {
                 IList lsValues = poUICondition.GetFilterValuesList();
                 if (lsValues != null)
@@ -856,11 +856,11 @@ namespace RENRATO.DMS.DataFramework
                     if (loUIFilterCondition.ColumnID == "TagName")
                     {
                         //For TagName the query should be  Document __'_'__ <and/or> Tag Name __'_'__ operator
-                        if (poUIConditionExpression.LogicalOperator == UILogicalOperator.And)
+                        if (poUIConditionExpression.LogicalOperator == UILogicalOperator.ftAnd)
                         {
                             loTagCondExpn.LogicalOperator = LogicalOperatorEnum.dloAnd;
                         }
-                        else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.Or)
+                        else if (poUIConditionExpression.LogicalOperator == UILogicalOperator.ftOr)
                         {
                             loTagCondExpn.LogicalOperator = LogicalOperatorEnum.dloOr;
                         }
@@ -885,11 +885,11 @@ namespace RENRATO.DMS.DataFramework
                                 if (lolowestChildlevelcnd == null)
                                 {
                                     lolowestChildlevelcnd = new ConditionExpressionClass();
-                                    if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.And)
+                                    if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.ftAnd)
                                     {
                                         lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.dloAnd;
                                     }
-                                    else if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.Or)
+                                    else if (loUIChildConditionExpn.LogicalOperator == UILogicalOperator.ftOr)
                                     {
                                         lolowestChildlevelcnd.LogicalOperator = LogicalOperatorEnum.dloOr;
                                     }
@@ -922,10 +922,10 @@ namespace RENRATO.DMS.DataFramework
             return loTDJoinExp;
         }
 
-        private COrderExpression CreateSortOrderExpression(string psFieldSchemaName, SortOrderEnum peSortOrder)
+        private COrderExpression CreateSortOrderExpression(string psFieldSchemaName, UIColumnSortOrder peSortOrder)
         {
             COrderExpression loSortOrderExp = new COrderExpressionClass();
-            loSortOrderExp.SortOrder = peSortOrder;
+            loSortOrderExp.SortOrder = (SortOrderEnum)peSortOrder;
             loSortOrderExp.AttributeName = psFieldSchemaName;
 
             return loSortOrderExp;
@@ -945,7 +945,7 @@ namespace RENRATO.DMS.DataFramework
 
             switch (poFilterCondition.Operator)
             {
-                case UIConditionOperator.Equal:
+                case UIConditionOperator.EqualTo:
                     loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
@@ -953,7 +953,7 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.coGreaterThan;
                     break;
 
-                case UIConditionOperator.GreaterThanOrEqual:
+                case UIConditionOperator.GreaterThanEqualTo:
                     loSDKOperator = ConditionOperatorEnum.coGreaterThanOrEqual;
                     break;
 
@@ -965,7 +965,7 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.loeIDBeforeThis;
                     break;
 
-                case UIConditionOperator.InList:
+                case UIConditionOperator.InRange:
                     loSDKOperator = ConditionOperatorEnum.coInRange;
                     break;
 
@@ -977,15 +977,15 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.coLike;
                     break;
 
-                case UIConditionOperator.LessThanOrEqual:
+                case UIConditionOperator.LessThanEqualTo:
                     loSDKOperator = ConditionOperatorEnum.coLessThanOrEqual;
                     break;
 
-                case UIConditionOperator.NotEqual:
+                case UIConditionOperator.NotEqualTo:
                     loSDKOperator = ConditionOperatorEnum.coNotEqual;
                     break;
 
-                case UIConditionOperator.NotInList:
+                case UIConditionOperator.NotInRange:
                     loSDKOperator = ConditionOperatorEnum.coNotInRange;
                     break;
 
@@ -993,39 +993,39 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.coNotLike;
                     break;
 
-                case UIConditionOperator.DateWithinLastDays:
+                case UIConditionOperator.LastXDays:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinLastDays;
                     break;
 
-                case UIConditionOperator.DateWithinLastMonths:
+                case UIConditionOperator.LastXMonths:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinLastMonths;                    
                     break;
 
-                case UIConditionOperator.DateWithinLastWeeks:
+                case UIConditionOperator.LastXWeeks:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinLastWeeks;
                     break;
 
-                case UIConditionOperator.DateWithinLastYears:
+                case UIConditionOperator.LastXYears:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinLastYears;
                     break;
 
-                case UIConditionOperator.DateWithinNextDays:
+                case UIConditionOperator.NextXDays:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinNextDays;
                     break;
 
-                case UIConditionOperator.DateWithinNextMonths:
+                case UIConditionOperator.NextXMonths:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinNextMonths;
                     break;
 
-                case UIConditionOperator.DateWithinNextWeeks:
+                case UIConditionOperator.NextXWeeks:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinNextWeeks;
                     break;
 
-                case UIConditionOperator.DateWithinNextYears:
+                case UIConditionOperator.NextXYears:
                     loSDKOperator = ConditionOperatorEnum.loeDateWithinNextYears;
                     break;
 
-                case UIConditionOperator.TimeWithinLastHours:
+                case UIConditionOperator.LastXHours:
                     loSDKOperator = ConditionOperatorEnum.loeTimeWithinLastHours;
                     break;
 
@@ -1037,7 +1037,7 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.loeTimeWithinLastSeconds;
                     break;
 
-                case UIConditionOperator.TimeWithinNextHours:
+                case UIConditionOperator.NextXHours:
                     loSDKOperator = ConditionOperatorEnum.loeTimeWithinNextHours;
                     break;
 
@@ -1137,20 +1137,20 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.loeDateTimeWithinNextYears;
                     break;
 
-                case UIConditionOperator.ItsMe:
+                case UIConditionOperator.Me:
                     loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
-                case UIConditionOperator.ItsNotMe:
+                case UIConditionOperator.NotMe:
                     loSDKOperator = ConditionOperatorEnum.coNotEqual;
                     break;
 
                 // Null checks are sent as IN and NOTIN with no value set.
-                case UIConditionOperator.IsNull:
+                case UIConditionOperator.Null:
                     loSDKOperator = ConditionOperatorEnum.coInRange;
                     break;
 
-                case UIConditionOperator.IsNotNull:
+                case UIConditionOperator.NotNull:
                     loSDKOperator = ConditionOperatorEnum.coNotInRange;
                     break;
             }
@@ -1159,8 +1159,8 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Maps a UI field type to the .NET type of a table column. Anything not listed, and
-        /// Numeric, becomes string.
+        /// Maps a UI field type to the .NET type of a table column. Anything not listed becomes
+        /// string.
         /// </summary>
         private Type GetDataTypeForFieldType(ColumnMetaData poColumn)
         {
@@ -1176,9 +1176,6 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.YesNo:
                     loDataType = typeof(bool);
                     break;
-                case UIFieldTypes.Numeric:
-                    loDataType = typeof(string);
-                    break;
                 case UIFieldTypes.Decimal:
                     loDataType = typeof(decimal);
                     break;
@@ -1191,9 +1188,6 @@ namespace RENRATO.DMS.DataFramework
 		        case UIFieldTypes.Lookup:
                 case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
-                    break;
-                case UIFieldTypes.Float:
-                    loDataType = typeof(double);
                     break;
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.

@@ -27,6 +27,8 @@ namespace idms20
         public virtual extern IEnumerator GetEnumerator();
         [DispId(1610809600)]
         public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0)]
+        public virtual extern _IFieldValue this[[In, MarshalAs(UnmanagedType.Struct)] object pvIndex] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 }

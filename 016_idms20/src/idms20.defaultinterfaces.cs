@@ -333,6 +333,9 @@ namespace idms20
 
         [DispId(1610809346)]
         int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(0)]
+        _IFieldValue this[[In, MarshalAs(UnmanagedType.Struct)] object pvIndex] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("1A66CC25-3EEB-5C5B-9085-E82BADF59EA4")]
