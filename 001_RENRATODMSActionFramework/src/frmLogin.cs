@@ -35,7 +35,7 @@ namespace RENRATO.DMS.ActionFramework
             InitializeComponent();
 
             this.BackgroundImageLayout = ImageLayout.Center;
-            this.BackgroundImage = Image.FromFile(Global.AppImagesFolder + @"\_other\login.png");
+            this.BackgroundImage = Image.FromStream(System.IO.File.OpenRead(Global.AppImagesFolder + @"\_other\login.png"));
 
             moSDKWrapper = poSDKWrapper;
 

@@ -181,7 +181,8 @@ namespace RENRATO.DMS.MultiItemView
 
         /// <summary>
         /// Fetches again with the parameters of the last Load: DataOnly requeries the rows,
-        /// ColumnsOnly and ColumnAndData lay out the columns again too. All rows come on one page.
+        /// ColumnsOnly and ColumnAndData lay out the columns again too. All rows come on one page
+        /// (page 1, -1 rows a page).
         /// </summary>
         public void LoadData(LoadMode peLoadMode)
         {
@@ -195,7 +196,7 @@ namespace RENRATO.DMS.MultiItemView
 
                 int liPreviousPage = miCurrentPage;
                 mbSelecting = true;
-                mdtData = moDataFetcher.FetchData(msPrimaryItemTypeID, msGridColumnsID, msRelatedItemTypeID, miRelatedItemID, moUIMainFilter, 0, 0, peLoadMode);
+                mdtData = moDataFetcher.FetchData(msPrimaryItemTypeID, msGridColumnsID, msRelatedItemTypeID, miRelatedItemID, moUIMainFilter, 1, -1, peLoadMode);
 
                 if (peLoadMode != LoadMode.DataOnly || mugGrid.DataSource != mdtData)
                 {
