@@ -142,8 +142,9 @@ namespace RENRATO.DMS.ActionFramework
 
         private void ubtnLogin_Click(object sender, EventArgs e)
         {
-            // The Login button's DialogResult is OK, which would close the form on any click.
-            // Resetting it keeps the form open on validation or login failure.
+            // The Login button carries no DialogResult: a modal form whose result was set closes
+            // under Mono even when the click handler resets it. The form stays open on validation
+            // or login failure and closes with OK only below.
             this.DialogResult = DialogResult.None;
 
             // Blank or whitespace-only names are rejected here, but the untrimmed text is what
@@ -261,7 +262,6 @@ namespace RENRATO.DMS.ActionFramework
             // 
             appearance4.BackColor = System.Drawing.Color.Transparent;
             this.ubtnLogin.Appearance = appearance4;
-            this.ubtnLogin.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ubtnLogin.Location = new System.Drawing.Point(383, 156);
             this.ubtnLogin.Margin = new System.Windows.Forms.Padding(0);
             this.ubtnLogin.Name = "ubtnLogin";
