@@ -164,6 +164,7 @@ namespace RENRATO.DMS.Tests
             loMgr.SaveUserSystemSettings();
             loMgr.LoggedInUserSystemOptions.ItemsPerPage = 25;
             loMgr.LoggedInUserSystemOptions.ShowDetailsPane = false;
+            loMgr.LoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
             loMgr.SaveUserSystemOptions();
 
             // the theme as the themes editor saves a new one
@@ -186,6 +187,7 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(UIColumnSortOrder.Descending, loRead.SortedColumns["LogonDateTime"]);
             Assert.Equal(25, loBack.LoggedInUserSystemOptions.ItemsPerPage);
             Assert.False(loBack.LoggedInUserSystemOptions.ShowDetailsPane);
+            Assert.Equal(OCREngine.OfficeOCR, loBack.LoggedInUserSystemOptions.OCREngineToUse);
             Assert.True(loBack.LoggedInUserSystemOptions.AutoPreviewDocuments);
 
             Theme loThemeBack = new Theme(loOther.GetSystemCacheValue(liThemeID));
@@ -201,18 +203,35 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void RecentlyTypedPickListIsReadBackFromWhatItSaves()
+        {
+            PickListCollection loLists = new PickListCollection(null);
+            loLists.AddToRecentlyTypedPickList("Invoice;Receipt", "plDocumentTitle");
+            loLists["plDocumentTitle"].ItemLevel = ItemLevel.System;
+            StringWriter loText = new StringWriter();
+            System.Xml.XmlTextWriter loWriter = new System.Xml.XmlTextWriter(loText);
+            loLists.SaveRecentlyTypedPickList(loWriter, ItemLevel.System);
+            loWriter.Flush();
+
+            PickListCollection loBack = new PickListCollection(null);
+            loBack.LoadRecentlyTypedPickList(loText.ToString(), ItemLevel.System);
+            Assert.Equal(2, loBack["plDocumentTitle"].Count);
+            Assert.True(loBack["plDocumentTitle"].Contains("receipt"));
+        }
+
+        [Fact]
         public void ShippedMetaDataLoadsAndEveryListedActionHasMetaData()
         {
             ActionMetaDataCollection loActions = new ActionMetaDataCollection();
-            loActions.Load(Row("ActionMetaData.0.MetaData.xml"));
+            loActions.Load(Row("MetaData.0.ActionMetaData.xml"));
             ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
-            loItemTypes.Load(Row("ItemTypes.0.MetaData.xml"));
-            new NavigationItemMetaDataCollection().Load(Row("NavigationItemMetaData.0.MetaData.xml"));
-            new ScanFileTypes().Load(Row("ScanFileTypes.0.MetaData.xml"));
-            new RoleUserMap().Load(Row("UserUIRoles.0.UserUISettings.xml"));
-            new DefaultFilterCollection().Load(Row("DefaultFilters.0.UserUISettings.xml"));
+            loItemTypes.Load(Row("MetaData.0.ItemTypes.xml"));
+            new NavigationItemMetaDataCollection().Load(Row("MetaData.0.NavigationItemMetaData.xml"));
+            new ScanFileTypes().Load(Row("MetaData.0.ScanFileTypes.xml"));
+            new RoleUserMap().Load(Row("UserUISettings.0.UserUIRoles.xml"));
+            new DefaultFilterCollection().Load(Row("UserUISettings.0.DefaultFilters.xml"));
 
-            string lsRoleXml = Row("rolesysxml-0.0.UserUISettings.xml");
+            string lsRoleXml = Row("UserUISettings.0.rolesysxml-0.xml");
             ActionListManager loLists = new ActionListManager();
             loLists.LoadUserActionListCollection(lsRoleXml);
             new NavigationManager().LoadNavigationItems(lsRoleXml);
