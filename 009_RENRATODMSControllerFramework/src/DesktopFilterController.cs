@@ -240,7 +240,7 @@ namespace RENRATO.DMS.ControllerFramework
 
       moFieldCaptions = new Dictionary<string, string>();
       moLastAppliedUIFilter = new UIFilter();
-      meLogicalOperator = UILogicalOperator.And;
+      meLogicalOperator = UILogicalOperator.ftAnd;
       mbAdvancedButtonClicked = false;
       // The operator templates are built once. Each combo later receives copies made by
       // GetOperatorsArray.
@@ -512,44 +512,44 @@ namespace RENRATO.DMS.ControllerFramework
       // Text Operators
       // ======================
       moTextOperators = new ValueListItem[10];
-      moTextOperators[0] = new ValueListItem((Int32)UIConditionOperator.Equal, StringRes.EqualTo);
-      moTextOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqual, StringRes.NotEqualTo);
-      moTextOperators[2] = new ValueListItem((Int32)UIConditionOperator.Begins, StringRes.BeginsWith);
-      moTextOperators[3] = new ValueListItem((Int32)UIConditionOperator.Ends, StringRes.EndsWith);
+      moTextOperators[0] = new ValueListItem((Int32)UIConditionOperator.EqualTo, StringRes.EqualTo);
+      moTextOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqualTo, StringRes.NotEqualTo);
+      moTextOperators[2] = new ValueListItem((Int32)UIConditionOperator.BeginsWith, StringRes.BeginsWith);
+      moTextOperators[3] = new ValueListItem((Int32)UIConditionOperator.EndsWith, StringRes.EndsWith);
       moTextOperators[4] = new ValueListItem((Int32)UIConditionOperator.Contains, StringRes.Contains);
-      moTextOperators[5] = new ValueListItem((Int32)UIConditionOperator.NotBegins, StringRes.DoesNotBeginWith);
-      moTextOperators[6] = new ValueListItem((Int32)UIConditionOperator.NotEnds, StringRes.DoesNotEndWith);
-      moTextOperators[7] = new ValueListItem((Int32)UIConditionOperator.NotContains, StringRes.DoesNotContain);
-      moTextOperators[8] = new ValueListItem((Int32)UIConditionOperator.IsNull, StringRes.IsEmpty);
-      moTextOperators[9] = new ValueListItem((Int32)UIConditionOperator.IsNotNull, StringRes.IsNotEmpty);
+      moTextOperators[5] = new ValueListItem((Int32)UIConditionOperator.DoesNotBeginWith, StringRes.DoesNotBeginWith);
+      moTextOperators[6] = new ValueListItem((Int32)UIConditionOperator.DoesNotEndWith, StringRes.DoesNotEndWith);
+      moTextOperators[7] = new ValueListItem((Int32)UIConditionOperator.DoesNotContain, StringRes.DoesNotContain);
+      moTextOperators[8] = new ValueListItem((Int32)UIConditionOperator.Null, StringRes.IsEmpty);
+      moTextOperators[9] = new ValueListItem((Int32)UIConditionOperator.NotNull, StringRes.IsNotEmpty);
 
       moMemoOperators = new ValueListItem[4];
       moMemoOperators[0] = new ValueListItem((Int32)UIConditionOperator.Contains, StringRes.Contains);
-      moMemoOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotContains, StringRes.DoesNotContain);
-      moMemoOperators[2] = new ValueListItem((Int32)UIConditionOperator.IsNull, StringRes.IsEmpty);
-      moMemoOperators[3] = new ValueListItem((Int32)UIConditionOperator.IsNotNull, StringRes.IsNotEmpty);
+      moMemoOperators[1] = new ValueListItem((Int32)UIConditionOperator.DoesNotContain, StringRes.DoesNotContain);
+      moMemoOperators[2] = new ValueListItem((Int32)UIConditionOperator.Null, StringRes.IsEmpty);
+      moMemoOperators[3] = new ValueListItem((Int32)UIConditionOperator.NotNull, StringRes.IsNotEmpty);
 
       moPickListOperators = new ValueListItem[2];
       moPickListOperators[0] = new ValueListItem((Int32)UIConditionOperator.Contains, StringRes.Contains);
-      moPickListOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotContains, StringRes.DoesNotContain);
+      moPickListOperators[1] = new ValueListItem((Int32)UIConditionOperator.DoesNotContain, StringRes.DoesNotContain);
 
       // Numeric Operators
       // ======================
       moNumericOperators = new ValueListItem[8];
-      moNumericOperators[0] = new ValueListItem((Int32)UIConditionOperator.Equal, StringRes.EqualTo);
-      moNumericOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqual, StringRes.NotEqualTo);
+      moNumericOperators[0] = new ValueListItem((Int32)UIConditionOperator.EqualTo, StringRes.EqualTo);
+      moNumericOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqualTo, StringRes.NotEqualTo);
       moNumericOperators[2] = new ValueListItem((Int32)UIConditionOperator.LessThan, StringRes.LessThan);
       moNumericOperators[3] = new ValueListItem((Int32)UIConditionOperator.GreaterThan, StringRes.GreaterThan);
-      moNumericOperators[4] = new ValueListItem((Int32)UIConditionOperator.LessThanOrEqualsTo, StringRes.LessThanEqualTo);
-      moNumericOperators[5] = new ValueListItem((Int32)UIConditionOperator.GreaterThanOrEqualsTo, StringRes.GreaterThanEqualTo);
-      moNumericOperators[6] = new ValueListItem((Int32)UIConditionOperator.IsNull, StringRes.IsEmpty);
-      moNumericOperators[7] = new ValueListItem((Int32)UIConditionOperator.IsNotNull, StringRes.IsNotEmpty);
+      moNumericOperators[4] = new ValueListItem((Int32)UIConditionOperator.LessThanEqualTo, StringRes.LessThanEqualTo);
+      moNumericOperators[5] = new ValueListItem((Int32)UIConditionOperator.GreaterThanEqualTo, StringRes.GreaterThanEqualTo);
+      moNumericOperators[6] = new ValueListItem((Int32)UIConditionOperator.Null, StringRes.IsEmpty);
+      moNumericOperators[7] = new ValueListItem((Int32)UIConditionOperator.NotNull, StringRes.IsNotEmpty);
 
       // Boolean Operators
       // ======================
       moBooleanOperators = new ValueListItem[2];
-      moBooleanOperators[0] = new ValueListItem((Int32)UIConditionOperator.Equal, StringRes.EqualTo);
-      moBooleanOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqual, StringRes.NotEqualTo);
+      moBooleanOperators[0] = new ValueListItem((Int32)UIConditionOperator.EqualTo, StringRes.EqualTo);
+      moBooleanOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqualTo, StringRes.NotEqualTo);
 
       // Date Operators
       // ======================
@@ -580,8 +580,8 @@ namespace RENRATO.DMS.ControllerFramework
       moDateOperators[22] = new ValueListItem((Int32)UIConditionOperator.NextXMonths, StringRes.NextXMonths);
       moDateOperators[23] = new ValueListItem((Int32)UIConditionOperator.LastXYears, StringRes.LastXYears);
       moDateOperators[24] = new ValueListItem((Int32)UIConditionOperator.NextXYears, StringRes.NextXYears);
-      moDateOperators[25] = new ValueListItem((Int32)UIConditionOperator.IsNull, StringRes.IsEmpty);
-      moDateOperators[26] = new ValueListItem((Int32)UIConditionOperator.IsNotNull, StringRes.IsNotEmpty);
+      moDateOperators[25] = new ValueListItem((Int32)UIConditionOperator.Null, StringRes.IsEmpty);
+      moDateOperators[26] = new ValueListItem((Int32)UIConditionOperator.NotNull, StringRes.IsNotEmpty);
 
       // DateTime Operators
       // ======================
@@ -613,8 +613,8 @@ namespace RENRATO.DMS.ControllerFramework
       moDateTimeOperators[24] = new ValueListItem((Int32)UIConditionOperator.NextXMonths, StringRes.NextXMonths);
       moDateTimeOperators[25] = new ValueListItem((Int32)UIConditionOperator.LastXYears, StringRes.LastXYears);
       moDateTimeOperators[26] = new ValueListItem((Int32)UIConditionOperator.NextXYears, StringRes.NextXYears);
-      moDateTimeOperators[27] = new ValueListItem((Int32)UIConditionOperator.IsNull, StringRes.IsEmpty);
-      moDateTimeOperators[28] = new ValueListItem((Int32)UIConditionOperator.IsNotNull, StringRes.IsNotEmpty);
+      moDateTimeOperators[27] = new ValueListItem((Int32)UIConditionOperator.Null, StringRes.IsEmpty);
+      moDateTimeOperators[28] = new ValueListItem((Int32)UIConditionOperator.NotNull, StringRes.IsNotEmpty);
 
       // Time Operators
       // ======================
@@ -624,16 +624,16 @@ namespace RENRATO.DMS.ControllerFramework
       moTimeOperators[2] = new ValueListItem((Int32)UIConditionOperator.OnorBefore, StringRes.OnorBefore);
       moTimeOperators[3] = new ValueListItem((Int32)UIConditionOperator.LastXHours, StringRes.LastXHours);
       moTimeOperators[4] = new ValueListItem((Int32)UIConditionOperator.NextXHours, StringRes.NextXHours);
-      moTimeOperators[5] = new ValueListItem((Int32)UIConditionOperator.IsNull, StringRes.IsEmpty);
-      moTimeOperators[6] = new ValueListItem((Int32)UIConditionOperator.IsNotNull, StringRes.IsNotEmpty);
+      moTimeOperators[5] = new ValueListItem((Int32)UIConditionOperator.Null, StringRes.IsEmpty);
+      moTimeOperators[6] = new ValueListItem((Int32)UIConditionOperator.NotNull, StringRes.IsNotEmpty);
 
       // User
       // ====================
       moUserOperators = new ValueListItem[4];
-      moUserOperators[0] = new ValueListItem((Int32)UIConditionOperator.Equal, StringRes.EqualTo);
-      moUserOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqual, StringRes.NotEqualTo);
-      moUserOperators[2] = new ValueListItem((Int32)UIConditionOperator.CreatedByMe, StringRes.CreatedByMe);
-      moUserOperators[3] = new ValueListItem((Int32)UIConditionOperator.NotCreatedByMe, StringRes.NotCreatedByMe);
+      moUserOperators[0] = new ValueListItem((Int32)UIConditionOperator.EqualTo, StringRes.EqualTo);
+      moUserOperators[1] = new ValueListItem((Int32)UIConditionOperator.NotEqualTo, StringRes.NotEqualTo);
+      moUserOperators[2] = new ValueListItem((Int32)UIConditionOperator.Me, StringRes.CreatedByMe);
+      moUserOperators[3] = new ValueListItem((Int32)UIConditionOperator.NotMe, StringRes.NotCreatedByMe);
 
       // Boolean Values
       // =======================
@@ -647,7 +647,7 @@ namespace RENRATO.DMS.ControllerFramework
       UIConditionExpression ce = new UIConditionExpression();
       // Quick search matches when any included column matches, so the conditions are joined with
       // Or. The advanced panel uses the user's And/Or choice instead.
-      ce.LogicalOperator = UILogicalOperator.Or;
+      ce.LogicalOperator = UILogicalOperator.ftOr;
 
       // Ensure there is input in the text box.
       if (mtxbSearch.Text.Length > 0)
@@ -1070,8 +1070,8 @@ namespace RENRATO.DMS.ControllerFramework
 
       // Is Empty and Is Not Empty take no value, so no editor is added. ValidateConditions and
       // ProcessConditionRow must therefore not read column 2 for these operators.
-      if (peOperator == UIConditionOperator.IsNull ||
-          peOperator == UIConditionOperator.IsNotNull)
+      if (peOperator == UIConditionOperator.Null ||
+          peOperator == UIConditionOperator.NotNull)
       {
         // Do nothing.
         return;
@@ -1318,8 +1318,8 @@ namespace RENRATO.DMS.ControllerFramework
           break;
 
         case UIFieldTypes.User:
-          if (peOperator != UIConditionOperator.CreatedByMe && 
-              peOperator != UIConditionOperator.NotCreatedByMe)
+          if (peOperator != UIConditionOperator.Me && 
+              peOperator != UIConditionOperator.NotMe)
           {
             lucmbValues = new UltraComboEditor();
             PopulateUserFieldValues(lucmbValues);
@@ -1475,12 +1475,12 @@ namespace RENRATO.DMS.ControllerFramework
         case UIFieldTypes.YesNo:
         case UIFieldTypes.PickListSingle:
         case UIFieldTypes.Lookup:
-          operatorType = UIConditionOperator.Equal;
+          operatorType = UIConditionOperator.EqualTo;
           break;
         case UIFieldTypes.Integer:
         case UIFieldTypes.Currency:
         case UIFieldTypes.Decimal:
-          operatorType = UIConditionOperator.Equal;
+          operatorType = UIConditionOperator.EqualTo;
           break;
         case UIFieldTypes.Date:
         case UIFieldTypes.Time:
@@ -1488,7 +1488,7 @@ namespace RENRATO.DMS.ControllerFramework
           operatorType = UIConditionOperator.On;
           break;
         default:
-          operatorType = UIConditionOperator.Equal;
+          operatorType = UIConditionOperator.EqualTo;
           break;
       }
       return operatorType;
@@ -1630,9 +1630,9 @@ namespace RENRATO.DMS.ControllerFramework
             // Skip the Created By Me/Not Created By Me rows
             switch (poOperator)
             {
-              case UIConditionOperator.CreatedByMe:
+              case UIConditionOperator.Me:
                 continue;
-              case UIConditionOperator.NotCreatedByMe:
+              case UIConditionOperator.NotMe:
                 continue;
             }
             lucmbEditor = (UltraComboEditor)tblpnlConditions.GetControlFromPosition(2, i);
@@ -1785,8 +1785,8 @@ namespace RENRATO.DMS.ControllerFramework
 
       // Fetch the value depending on operator selected.
       // No Is Empty/Is NOT Empty
-      if (poOperator != UIConditionOperator.IsNull &&
-          poOperator != UIConditionOperator.IsNotNull)
+      if (poOperator != UIConditionOperator.Null &&
+          poOperator != UIConditionOperator.NotNull)
       {
         switch (loColumn.ColumnType)
         {
@@ -1870,8 +1870,8 @@ namespace RENRATO.DMS.ControllerFramework
               condition.AddNumericValue(Convert.ToInt32(lucmbValue.SelectedItem.DataValue));
             break;
           case UIFieldTypes.User:
-            if (poOperator != UIConditionOperator.CreatedByMe && 
-                poOperator != UIConditionOperator.NotCreatedByMe)
+            if (poOperator != UIConditionOperator.Me && 
+                poOperator != UIConditionOperator.NotMe)
             {
               lucmbValue = (UltraComboEditor)tblpnlConditions.GetControlFromPosition(2, piRow);
               if (lucmbValue.SelectedIndex >= 0)
@@ -2132,9 +2132,9 @@ namespace RENRATO.DMS.ControllerFramework
         // The indices follow the item order set in PopulateFilterPanel. Any other index leaves the
         // operator unchanged.
         if (mucmbLogicalOperator.SelectedIndex == 0)
-          meLogicalOperator = UILogicalOperator.And;
+          meLogicalOperator = UILogicalOperator.ftAnd;
         else if (mucmbLogicalOperator.SelectedIndex == 1)
-          meLogicalOperator = UILogicalOperator.Or;
+          meLogicalOperator = UILogicalOperator.ftOr;
       }
       catch (Exception ex)
       {

@@ -9,14 +9,11 @@ using System.Xml;
 using System.Xml.XPath;
 using Infragistics.Win.UltraWinToolbars;
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.LookupFramework;
 using ActionMeta = RENRATO.DMS.ActionMetaFramework;
-using EntityMeta = RENRATO.DMS.EntityMetaFramework;
 
 using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using SDK = RENRATO.DMS.SDK;
-using UILib;
 using idms20;
 
 namespace RENRATO.DMS.ControllerFramework

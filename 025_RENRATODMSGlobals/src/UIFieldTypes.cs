@@ -27,6 +27,9 @@ namespace RENRATO.DMS.Globals
         Enum=15,
         Phone = 16,
         FixedText = 17,
+        BuiltInDate = 18,
+        RTF = 19,
+        AmountOfTime = 20,
         //do not Change the order of following enum
         Identity = -1,//used in qryStmnts only
         //do not Change the order of following enum
