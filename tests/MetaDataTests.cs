@@ -17,10 +17,6 @@ using RENRATO.DMS.ThemesFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
-// The stand-in engine keeps one configuration folder (its master database) per process, as a
-// program has; test classes that each make their own master database must not run side by side.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
