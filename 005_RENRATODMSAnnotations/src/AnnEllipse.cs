@@ -12,7 +12,7 @@ namespace RENRATO.DMS.Annotations
 
 		public override UIAnnotationType Type
 		{
-			get { return UIAnnotationType.AnnEllipse; }
+			get { return UIAnnotationType.Ellipse; }
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace RENRATO.DMS.Annotations
 
 		public override UIAnnotationType Type
 		{
-			get { return UIAnnotationType.AnnHilite; }
+			get { return UIAnnotationType.Highlight; }
 		}
 
 		public override void PaintFrame(int piHandleID, Size poChangedSize, bool pbEraseOnly)

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.Globals.Plugins;
-using RENRATO.DMS.Globals.WinControls;
 
 namespace RENRATO.DMS.Annotations
 {

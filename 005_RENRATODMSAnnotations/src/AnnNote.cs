@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Text;
 
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.Globals.Plugins;
 
 namespace RENRATO.DMS.Annotations
 {

@@ -23,7 +23,7 @@ namespace RENRATO.DMS.Annotations
 
         public override UIAnnotationType Type
         {
-            get { return UIAnnotationType.AnnRectangle; }
+            get { return UIAnnotationType.Rectangle; }
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace RENRATO.DMS.Annotations
         /// </summary>
         public override UIAnnotationType Type
         {
-            get { return UIAnnotationType.REDACT; }
+            get { return UIAnnotationType.Redact; }
         }
 
         /// <summary>

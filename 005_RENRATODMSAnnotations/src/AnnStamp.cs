@@ -44,14 +44,14 @@ namespace RENRATO.DMS.Annotations
         {
             get
             {
-                // Only DOCUMENT maps to DOCSTAMP; every other stamp type, including any added
-                // later, reports PAGESTAMP.
+                // Only a Signature stamp reports Signature; every other stamp type, including any
+                // added later, reports Stamp.
                 switch (this.meUIStampType)
                 {
-                    case UIStampType.DOCUMENT:
-                        return UIAnnotationType.DOCSTAMP;
+                    case UIStampType.Signature:
+                        return UIAnnotationType.Signature;
                     default:
-                        return UIAnnotationType.PAGESTAMP;
+                        return UIAnnotationType.Stamp;
                 }
             }
         }

@@ -175,30 +175,30 @@ namespace RENRATO.DMS.Annotations
 
             switch (peAnnType)
             {
-                case UIAnnotationType.AnnRectangle:
+                case UIAnnotationType.Rectangle:
                     loReturnObj = new AnnRectangle(poInitialRect, this);
                     break;
-                case UIAnnotationType.AnnEllipse:
+                case UIAnnotationType.Ellipse:
                     loReturnObj = new AnnEllipse(poInitialRect, this);
                     break;
-                case UIAnnotationType.AnnHilite:
+                case UIAnnotationType.Highlight:
                     loReturnObj = new AnnHilite(poInitialRect, this);
                     break;
-                case UIAnnotationType.AnnRedact:
+                case UIAnnotationType.Redact:
                     loAnnRedact = new AnnRedact(poInitialRect, this);
                     loAnnRedact.ShowRedactContent = ShowRedactContent;
                     loReturnObj = loAnnRedact;
                     break;
-                case UIAnnotationType.AnnNote:
+                case UIAnnotationType.Note:
                     loReturnObj = new AnnNote(poInitialRect, this);
                     break;
-                case UIAnnotationType.AnnBookmark:
+                case UIAnnotationType.Bookmark:
                     loReturnObj = new AnnBookmark(poInitialRect, this);
                     break;
-                case UIAnnotationType.AnnStamp:
+                case UIAnnotationType.Stamp:
                     loReturnObj = new AnnStamp(poInitialRect, this);
                     break;
-                case UIAnnotationType.AnnSignature:
+                case UIAnnotationType.Signature:
                     loAnnStamp = new AnnStamp(poInitialRect, this);
                     loAnnStamp.StampType = UIStampType.Signature;
                     loReturnObj = loAnnStamp;
@@ -219,7 +219,7 @@ namespace RENRATO.DMS.Annotations
 
             switch (peAnnType)
             {
-                case UIAnnotationType.AnnLine:
+                case UIAnnotationType.Line:
                     loReturnObj = new AnnLine(poInitialPoint, this);
                     loReturnObj.AnnotationManager = this;
                     break;
@@ -440,7 +440,7 @@ namespace RENRATO.DMS.Annotations
                         {
                             lsStampType = loAnn.Properties.GetValue("StampType");
                         }
-                        UIStampType leUIStampType = UIStampType.Annotation;
+                        UIStampType leUIStampType = UIStampType.General;
                         if (Enum.IsDefined(typeof(UIStampType), lsStampType))
                         {
                             leUIStampType = (UIStampType)Enum.Parse(typeof(UIStampType), lsStampType);
@@ -519,7 +519,7 @@ namespace RENRATO.DMS.Annotations
 
             foreach (KeyValuePair<Int32, IAnnotation> loItem in moAnnotations)
             {
-                if (loItem.Value.Type == UIAnnotationType.AnnBookmark &&
+                if (loItem.Value.Type == UIAnnotationType.Bookmark &&
                     loItem.Key != piAnnID &&
                     string.Compare(loItem.Value.Text, psLabel, true) == 0)
                 {
@@ -728,7 +728,7 @@ namespace RENRATO.DMS.Annotations
         {
             foreach (KeyValuePair<Int32, IAnnotation> loItem in moAnnotations)
             {
-                if (loItem.Value.Type == UIAnnotationType.AnnRedact)
+                if (loItem.Value.Type == UIAnnotationType.Redact)
                 {
                     AnnRedact loAnnRedact = ((AnnRedact)loItem.Value);
                     loAnnRedact.ShowRedactContent = mbShowRedactContent;

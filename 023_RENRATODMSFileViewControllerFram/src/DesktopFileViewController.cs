@@ -189,7 +189,7 @@ namespace RENRATO.DMS.FileViewControllerFramework
                 {
                     lsFileName = psDocIDFileName;
                 }
-                else if (peViewerMode == ViewerMode.AddDocument)
+                else if (peViewerMode == ViewerMode.Special)
                 {
                     // AddDocument overwrites the argument itself, so the viewer loads this
                     // placeholder image instead of the caller's value. Any other mode leaves

@@ -235,7 +235,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 			PaintToolbar();
 
-			meImageViewMode = ImageViewMode.Panning;
+			meImageViewMode = ImageViewMode.Pan;
 
 			//***** Annotation Textbox *****
 			mutxtAnnText = new UltraTextEditor();
@@ -517,8 +517,8 @@ namespace RENRATO.DMS.FileViewerFramework
 				moAnnotationMgr.LoadAnnotations(moSDKWrapper, moDocument.CurrentVersion.OID);
 
 				FileFetcher loFetcher = new FileFetcher(moSDKWrapper);
-				msImageFileName = loFetcher.FetchFile(piDocumentID, false, String.Empty);
-			} else if (meViewerMode == ViewerMode.ScanFile) {
+				msImageFileName = loFetcher.FetchFile(piDocumentID, false, String.Empty, String.Empty);
+			} else if (meViewerMode == ViewerMode.Special) {
 				// Scan mode draws the image unscaled from the top-left corner, so the fixed client
 				// rectangles used for hit testing fall on the same spot whatever the window size.
 				miivImage.SizeMode = RasterPaintSizeMode.Normal;
@@ -798,15 +798,15 @@ namespace RENRATO.DMS.FileViewerFramework
 		private void SetToolbarButtons()
 		{
 			for (int liCount = 0; liCount < mfrmViewer.utmManager.Toolbars.Count; liCount++) {
-				mfrmViewer.utmManager.Toolbars[liCount].Visible = (meViewerMode != ViewerMode.ScanFile);
+				mfrmViewer.utmManager.Toolbars[liCount].Visible = (meViewerMode != ViewerMode.Special);
 			}
 
-			if (meViewerMode == ViewerMode.ScanFile) {
+			if (meViewerMode == ViewerMode.Special) {
 				return;
 			}
 
 			if (mfrmViewer.utmManager.Toolbars.Exists("alImageViewerAnnotation")) {
-				if (meViewerMode == ViewerMode.Preview) {
+				if (meViewerMode == ViewerMode.File) {
 					mfrmViewer.utmManager.Toolbars["alImageViewerAnnotation"].Visible = false;
 				} else {
 					mfrmViewer.utmManager.Toolbars["alImageViewerAnnotation"].Visible = true ;
@@ -1004,32 +1004,32 @@ namespace RENRATO.DMS.FileViewerFramework
 			meImageViewMode = peImageViewMode;
 
 			// A selection region is kept only in Select mode.
-			if (meImageViewMode != ImageViewMode.Select && miivImage.Image != null && miivImage.Image.HasRegion) {
+			if (meImageViewMode != ImageViewMode.RegionSelect && miivImage.Image != null && miivImage.Image.HasRegion) {
 				miivImage.Image.MakeRegionEmpty();
 			}
 
 			switch (meImageViewMode) {
-				case ImageViewMode.Scrolling:
+				case ImageViewMode.None:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.None;
 					miivImage.Cursor = Cursors.Default;
 					break;
-				case ImageViewMode.Panning:
+				case ImageViewMode.Pan:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.Pan;
 					miivImage.Cursor = Desktop.CursorFlatHand;
 					break;
-				case ImageViewMode.Zooming:
+				case ImageViewMode.Zoom:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.Scale;
 					miivImage.Cursor = Cursors.NoMoveVert;
 					break;
-				case ImageViewMode.Select:
+				case ImageViewMode.RegionSelect:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.Region;
 					miivImage.Cursor = Cursors.Cross;
 					break;
-				case ImageViewMode.Magnify:
+				case ImageViewMode.MagnifyingGlass:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.MagnifyGlass;
 					miivImage.Cursor = Cursors.Default;
 					break;
-				case ImageViewMode.AnnotationCreate:
+				case ImageViewMode.DrawAnnotation:
 					if (miivImage.InteractiveMode != RasterViewerInteractiveMode.None) {
 						miivImage.InteractiveMode = RasterViewerInteractiveMode.None;
 					}
@@ -1037,7 +1037,7 @@ namespace RENRATO.DMS.FileViewerFramework
 						miivImage.Cursor = Cursors.Cross;
 					}
 					break;
-				case ImageViewMode.AnnotationSelect:
+				case ImageViewMode.SelectAnnotation:
 					if (miivImage.InteractiveMode != RasterViewerInteractiveMode.None) {
 						miivImage.InteractiveMode = RasterViewerInteractiveMode.None;
 					}
@@ -1052,7 +1052,7 @@ namespace RENRATO.DMS.FileViewerFramework
 		private void SetAnnotationType(UIAnnotationType peAnnotationType)
 		{
 			meAnnotationType = peAnnotationType;
-			ChangeViewMode(ImageViewMode.AnnotationCreate);
+			ChangeViewMode(ImageViewMode.DrawAnnotation);
 		}
 		#endregion
 
@@ -1083,7 +1083,7 @@ namespace RENRATO.DMS.FileViewerFramework
 			AnnStamp loAnnStamp;
 
 			switch (peAnnType) {
-				case UIAnnotationType.Pen:
+				case UIAnnotationType.Line:
 				case UIAnnotationType.Arrow:
 					loAnnotation = moAnnotationMgr.CreateUnBoundedAnnotation(peAnnType, poStartPoint);
 					miSelectedHandleID = 2;
@@ -1091,13 +1091,13 @@ namespace RENRATO.DMS.FileViewerFramework
 				case UIAnnotationType.Rectangle:
 				case UIAnnotationType.Ellipse:
 				case UIAnnotationType.Highlight:
-				case UIAnnotationType.RedactionArea:
+				case UIAnnotationType.Redact:
 				case UIAnnotationType.Note:
 					loAnnotation = moAnnotationMgr.CreateBoundedAnnotation(peAnnType, new Rectangle(poStartPoint, new Size(0, 0)));
 					miSelectedHandleID = 3;
 					break;
 				case UIAnnotationType.Stamp:
-				case UIAnnotationType.Sign:
+				case UIAnnotationType.Signature:
 					loAnnotation = moAnnotationMgr.CreateBoundedAnnotation(peAnnType, new Rectangle(poStartPoint, new Size(0, 0)));
 					miSelectedHandleID = 3;
 					loAnnStamp = (AnnStamp) loAnnotation;
@@ -1207,7 +1207,7 @@ namespace RENRATO.DMS.FileViewerFramework
 		{
 			Graphics loGraphics = miivImage.Image.CreateGdiPlusGraphics().Graphics;
 			switch (poAnnotation.Type) {
-				case UIAnnotationType.Pen:
+				case UIAnnotationType.Line:
 					// The burn helpers get the screen Graphics' horizontal DPI along with the
 					// annotation.
 					AnnotationHelper.BurnLine(loGraphics, moGraphics.DpiX, poAnnotation, moAnnotationMgr.ShowUserInfo);
@@ -1221,7 +1221,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				case UIAnnotationType.Highlight:
 					AnnotationHelper.BurnHilite(loGraphics, moGraphics.DpiX, poAnnotation, moAnnotationMgr.ShowUserInfo);
 					break;
-				case UIAnnotationType.RedactionArea:
+				case UIAnnotationType.Redact:
 					AnnotationHelper.BurnRedact(loGraphics, moGraphics.DpiX, poAnnotation, moAnnotationMgr.ShowUserInfo);
 					break;
 				case UIAnnotationType.Note:
@@ -1231,7 +1231,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					AnnotationHelper.BurnBookmark(loGraphics, moGraphics.DpiX, poAnnotation, moAnnotationMgr.ShowUserInfo);
 					break;
 				case UIAnnotationType.Stamp:
-				case UIAnnotationType.Sign:
+				case UIAnnotationType.Signature:
 					AnnStamp loAnnStamp = (AnnStamp) poAnnotation;
 					ComStream loStampStream = AnnotationHelper.FetchStampImage(moSDKWrapper, loAnnStamp.ID);
 					if (loStampStream != null) {
@@ -1282,7 +1282,7 @@ namespace RENRATO.DMS.FileViewerFramework
 			loPoint.Offset(0, -(mutmToolbarMgr.MiniToolbar.Height + 10));
 
 			switch (poAnn.Type) {
-				case UIAnnotationType.Pen:
+				case UIAnnotationType.Line:
 					moMainTLBController.ChangeVisibility("amiAnnotationColor", true);
 					moMainTLBController.ChangeVisibility("amiThickness", true);
 					moMainTLBController.ChangeVisibility("amiEditText", false);
@@ -1338,7 +1338,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					break;
 				// Redaction areas offer "allow redact content" in place of share, restrict and
 				// security label.
-				case UIAnnotationType.RedactionArea:
+				case UIAnnotationType.Redact:
 					moMainTLBController.ChangeVisibility("amiAnnotationColor", true);
 					moMainTLBController.ChangeVisibility("amiThickness", false);
 					moMainTLBController.ChangeVisibility("amiEditText", false);
@@ -1385,7 +1385,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					moMainTLBController.ChangeVisibility("amiSetSecurityLabel", true);
 					moMainTLBController.ChangeVisibility("amiAllowRedactContent", false);
 					break;
-				case UIAnnotationType.Sign:
+				case UIAnnotationType.Signature:
 					moMainTLBController.ChangeVisibility("amiAnnotationColor", false);
 					moMainTLBController.ChangeVisibility("amiThickness", false);
 					moMainTLBController.ChangeVisibility("amiEditText", false);
@@ -1434,7 +1434,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				PopupColorPickerTool loColorPickerTool = (PopupColorPickerTool) mutmToolbarMgr.MiniToolbar.Tools["amiAnnotationColor"];
 
 				switch (poAnn.Type) {
-					case UIAnnotationType.Pen:
+					case UIAnnotationType.Line:
 					case UIAnnotationType.Arrow:
 						loAnnUnBounded = (AnnUnBounded) poAnn;
 						loAnnUnBounded.Color = loColorPickerTool.SelectedColor;
@@ -1443,7 +1443,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					case UIAnnotationType.Rectangle:
 					case UIAnnotationType.Ellipse:
 					case UIAnnotationType.Highlight:
-					case UIAnnotationType.RedactionArea:
+					case UIAnnotationType.Redact:
 						loAnnBounded = (AnnBounded) poAnn;
 						loAnnBounded.Color = loColorPickerTool.SelectedColor;
 						UpdateAnnotation(loAnnBounded);
@@ -1463,7 +1463,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				AnnUnBounded loAnnUnBounded = null;
 
 				switch (poAnn.Type) {
-					case UIAnnotationType.Pen:
+					case UIAnnotationType.Line:
 					case UIAnnotationType.Arrow:
 						loAnnUnBounded = (AnnUnBounded) poAnn;
 						loAnnUnBounded.BorderWidth = piThickness;
@@ -1646,7 +1646,7 @@ namespace RENRATO.DMS.FileViewerFramework
 		/// </summary>
 		private void DoShare()
 		{
-			if (moCurrAnnotation.Type == UIAnnotationType.Sign) {
+			if (moCurrAnnotation.Type == UIAnnotationType.Signature) {
 				if (!AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID)) {
 					MessageBox.Show(Global.R1(StringRes.NoPermission1, new object[] { StringRes.ShareSignOwnedByAnotherUser }),
 						Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1663,7 +1663,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 		private void DoRestrict()
 		{
-			if (moCurrAnnotation.Type == UIAnnotationType.Sign) {
+			if (moCurrAnnotation.Type == UIAnnotationType.Signature) {
 				if (!AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID)) {
 					MessageBox.Show(Global.R1(StringRes.NoPermission1, new object[] { StringRes.RestrictSignOwnedByAnotherUser }),
 						Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1689,7 +1689,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 		private void DoSetSecurityLabel()
 		{
-			if (moCurrAnnotation.Type == UIAnnotationType.Sign) {
+			if (moCurrAnnotation.Type == UIAnnotationType.Signature) {
 				if (!AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID)) {
 					MessageBox.Show(Global.R1(StringRes.NoPermission1, new object[] { StringRes.SetSecurityLabelSignOwnedByAnotherUser }),
 						Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1754,7 +1754,7 @@ namespace RENRATO.DMS.FileViewerFramework
 			lsFileLocation = String.Empty;
 
 			if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus) {
-				if (moDocument.DocumentState.Value == (int) ItemState.isCheckedIn) {
+				if (moDocument.DocumentState.Value == (int) DocState.DocImageStored) {
 					SelectedItems loSelItems = new SelectedItems();
 					loSelItems.ContentEntityTypeCode = moDocument.DocumentTypeCode.Value;
 					loSelItems.Add(moDocument.DocumentTypeCode.Value, moDocument.OID);
@@ -1803,16 +1803,16 @@ namespace RENRATO.DMS.FileViewerFramework
 			try {
 				switch (e.ActionID) {
 					case "acIVScrollMode":
-						ChangeViewMode(ImageViewMode.Scrolling);
+						ChangeViewMode(ImageViewMode.None);
 						break;
 					case "acIVMagnifyMode":
-						ChangeViewMode(ImageViewMode.Magnify);
+						ChangeViewMode(ImageViewMode.MagnifyingGlass);
 						break;
 					case "acIVZoomMode":
-						ChangeViewMode(ImageViewMode.Zooming);
+						ChangeViewMode(ImageViewMode.Zoom);
 						break;
 					case "acIVSelectMode":
-						ChangeViewMode(ImageViewMode.Select);
+						ChangeViewMode(ImageViewMode.RegionSelect);
 						break;
 					case "acIVZoomln":
 						Zoom(true);
@@ -1877,10 +1877,10 @@ namespace RENRATO.DMS.FileViewerFramework
 						DoPrintDocument();
 						break;
 					case "acAnnSelect":
-						ChangeViewMode(ImageViewMode.AnnotationSelect);
+						ChangeViewMode(ImageViewMode.SelectAnnotation);
 						break;
 					case "acAnnLine":
-						SetAnnotationType(UIAnnotationType.Pen);
+						SetAnnotationType(UIAnnotationType.Line);
 						break;
 					case "acAnnArrow":
 						SetAnnotationType(UIAnnotationType.Arrow);
@@ -1892,7 +1892,7 @@ namespace RENRATO.DMS.FileViewerFramework
 						SetAnnotationType(UIAnnotationType.Ellipse);
 						break;
 					case "acAnnRedact":
-						SetAnnotationType(UIAnnotationType.RedactionArea);
+						SetAnnotationType(UIAnnotationType.Redact);
 						break;
 					case "acAnnHilite":
 						SetAnnotationType(UIAnnotationType.Highlight);
@@ -1925,7 +1925,7 @@ namespace RENRATO.DMS.FileViewerFramework
 						}
 
 						msAnnText = liUserSignatureStampID.ToString();
-						SetAnnotationType(UIAnnotationType.Sign);
+						SetAnnotationType(UIAnnotationType.Signature);
 						break;
 					case "acAnnShowHideUserInfo":
 						StateButtonTool loStateButtonTool1 = (StateButtonTool) mutmToolbarMgr.Toolbars["alImageViewerAnnotation"].Tools["amiAnnShowHideUserInfo"];
@@ -2195,7 +2195,7 @@ namespace RENRATO.DMS.FileViewerFramework
 			moStartPoint = e.Location;
 
 			// ***** For ScanFile Mode *****
-			if (meViewerMode == ViewerMode.ScanFile) {
+			if (meViewerMode == ViewerMode.Special) {
 				// The three rectangles do not overlap (X 8–144 and 150–286; Y 5–109 and 112–216),
 				// so at most one event fires.
 				if (moScanRect.Contains(moStartPoint)) {
@@ -2216,7 +2216,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				}
 			} else {
 				// ***** If doing Annotation stuff *****
-				if (meImageViewMode == ImageViewMode.AnnotationCreate) {
+				if (meImageViewMode == ImageViewMode.DrawAnnotation) {
 					Rectangle loRect = miivImage.PhysicalViewRectangle;
 
 					// Drawing may only start on the visible image.
@@ -2227,7 +2227,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 					moCurrAnnotation = GetNewAnnotation(meAnnotationType, moStartPoint);
 					mbNewAnnotation = true;
-				} else if (meImageViewMode == ImageViewMode.Panning || meImageViewMode == ImageViewMode.AnnotationSelect) {
+				} else if (meImageViewMode == ImageViewMode.Pan || meImageViewMode == ImageViewMode.SelectAnnotation) {
 					if (meViewerMode == ViewerMode.Document) {
 						int liHandleID = -1;
 						miSelectedHandleID = -1;
@@ -2248,7 +2248,7 @@ namespace RENRATO.DMS.FileViewerFramework
 								miivImage.Invalidate();
 								mbAnnSelected = true;
 								miSelectedHandleID = 0;
-								ChangeViewMode(ImageViewMode.AnnotationSelect);
+								ChangeViewMode(ImageViewMode.SelectAnnotation);
 							}
 						}
 
@@ -2259,7 +2259,7 @@ namespace RENRATO.DMS.FileViewerFramework
 								miivImage.Invalidate();
 							}
 							moCurrAnnotation = null;
-							ChangeViewMode(ImageViewMode.Panning);
+							ChangeViewMode(ImageViewMode.Pan);
 						}
 					}
 				}
@@ -2275,13 +2275,13 @@ namespace RENRATO.DMS.FileViewerFramework
 			if (e.Button == MouseButtons.None) {
 				Point loPoint = e.Location;
 
-				if (meViewerMode == ViewerMode.ScanFile) {
+				if (meViewerMode == ViewerMode.Special) {
 					if (moScanRect.Contains(loPoint) || moAddFileRect.Contains(loPoint) || moPastRect.Contains(loPoint)) {
 						miivImage.Cursor = Cursors.Hand;
 					} else {
 						miivImage.Cursor = Cursors.Default;
 					}
-				} else if (meImageViewMode == ImageViewMode.AnnotationCreate) {
+				} else if (meImageViewMode == ImageViewMode.DrawAnnotation) {
 					Rectangle loRect = miivImage.PhysicalViewRectangle;
 
 					if (!loRect.Contains(e.Location)) {
@@ -2289,7 +2289,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					} else {
 						miivImage.Cursor = Cursors.Cross;
 					}
-				} else if (meImageViewMode == ImageViewMode.AnnotationSelect) {
+				} else if (meImageViewMode == ImageViewMode.SelectAnnotation) {
 					Rectangle loRect = miivImage.PhysicalViewRectangle;
 
 					if (!loRect.Contains(loPoint)) {
@@ -2331,7 +2331,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				// frame; moves that arrive in that window are dropped.
 				if (mbProcessingMouseMove) { return; }
 
-				if (meImageViewMode == ImageViewMode.AnnotationSelect || meImageViewMode == ImageViewMode.AnnotationCreate) {
+				if (meImageViewMode == ImageViewMode.SelectAnnotation || meImageViewMode == ImageViewMode.DrawAnnotation) {
 					Size loNewSize = Size.Empty;
 
 					if (miSelectedHandleID >= 0) {
@@ -2352,7 +2352,7 @@ namespace RENRATO.DMS.FileViewerFramework
 							bool lbOKToPaint = true;
 							// A redaction area that may not be moved gets no drag frame; MouseUp
 							// makes the same check before saving, so the two stay in agreement.
-							if (moCurrAnnotation.Type == UIAnnotationType.RedactionArea) {
+							if (moCurrAnnotation.Type == UIAnnotationType.Redact) {
 								if (!AnnotationManager.AllowRedactMove(moSDKWrapper, moCurrAnnotation.ID)) {
 									lbOKToPaint = false;
 								}
@@ -2388,10 +2388,10 @@ namespace RENRATO.DMS.FileViewerFramework
 			if (miSelectedHandleID == 0) {
 				Rectangle loRect = Rectangle.Empty;
 
-				if (moCurrAnnotation.Type != UIAnnotationType.Pen) {
+				if (moCurrAnnotation.Type != UIAnnotationType.Line) {
 					AnnBounded loAnnBounded = (AnnBounded) moCurrAnnotation;
 					loRect = loAnnBounded.AnnRect;
-				} else if (moCurrAnnotation.Type == UIAnnotationType.Pen) {
+				} else if (moCurrAnnotation.Type == UIAnnotationType.Line) {
 					// A Pen annotation has no stored rectangle, so the bounds of its path stand in
 					// for it.
 					AnnUnBounded loAnnUnBounded = (AnnUnBounded) moCurrAnnotation;
@@ -2533,7 +2533,7 @@ namespace RENRATO.DMS.FileViewerFramework
 						moCurrAnnotation = moAnnotationMgr.SelectAnnotation(liAnnID);
 						moCurrAnnotation.PaintAnn();
 
-						ChangeViewMode(ImageViewMode.AnnotationSelect);
+						ChangeViewMode(ImageViewMode.SelectAnnotation);
 						// A new note or bookmark opens its text box at once so its default text
 						// can be replaced.
 						if (moCurrAnnotation.Type == UIAnnotationType.Bookmark || moCurrAnnotation.Type == UIAnnotationType.Note) {
@@ -2543,13 +2543,13 @@ namespace RENRATO.DMS.FileViewerFramework
 				}
 			} else {
 				if (mbAnnSelected || mbHandleSelected) {
-					if (meImageViewMode == ImageViewMode.AnnotationCreate || meImageViewMode == ImageViewMode.AnnotationSelect) {
+					if (meImageViewMode == ImageViewMode.DrawAnnotation || meImageViewMode == ImageViewMode.SelectAnnotation) {
 						if (moCurrAnnotation != null) {
 							liAnnID = moCurrAnnotation.ID;
 							bool lbOKToMove = true;
 							// Redaction areas can be locked against moving; in that case the
 							// change is neither applied nor saved.
-							if (moCurrAnnotation.Type == UIAnnotationType.RedactionArea) {
+							if (moCurrAnnotation.Type == UIAnnotationType.Redact) {
 								if (!AnnotationManager.AllowRedactMove(moSDKWrapper, liAnnID)) {
 									lbOKToMove = false;
 								}
@@ -2575,7 +2575,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 			// Reached in create mode only when no annotation was made, since a successful add
 			// switches to select mode; this puts the toolbar back on the select tool.
-			if (meImageViewMode == ImageViewMode.AnnotationCreate) {
+			if (meImageViewMode == ImageViewMode.DrawAnnotation) {
 				moMainTLBController.ChangeStateButtonState("amiAnnSelect", true);
 			}
 		}

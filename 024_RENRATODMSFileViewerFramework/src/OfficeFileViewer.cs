@@ -14,7 +14,6 @@ using RENRATO.DMS.FileManager;
 using SDK = RENRATO.DMS.SDK;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.ToolbarControllerFramework;
-using RENRATO.DMS.ActionUIFramework;
 using RENRATO.DMS.InterfaceManager;
 
 namespace RENRATO.DMS.FileViewerFramework
@@ -168,7 +167,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
             // The document ID is updated only in Production mode. In other modes the link keeps
             // using the last production ID, or 0 if there was none.
-            if (peViewerMode == Globals.ViewerMode.Production)
+            if (peViewerMode == Globals.ViewerMode.Document)
             {
                 // fetch the file
                 miDocumentID = Convert.ToInt32(psDocIDFileName);

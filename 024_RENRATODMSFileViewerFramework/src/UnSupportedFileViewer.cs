@@ -12,7 +12,6 @@ using RENRATO.DMS.FileManager;
 using SDK = RENRATO.DMS.SDK;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.ToolbarControllerFramework;
-using RENRATO.DMS.ActionUIFramework;
 using RENRATO.DMS.InterfaceManager;
 
 namespace RENRATO.DMS.FileViewerFramework

@@ -12,7 +12,6 @@ using RENRATO.DMS.FileManager;
 using SDK = RENRATO.DMS.SDK;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.ToolbarControllerFramework;
-using RENRATO.DMS.ActionUIFramework;
 using RENRATO.DMS.InterfaceManager;
 
 namespace RENRATO.DMS.FileViewerFramework
@@ -138,7 +137,7 @@ namespace RENRATO.DMS.FileViewerFramework
             // In Production mode the argument is a numeric document ID and the fetched local file
             // is shown. Otherwise the argument itself is navigated to. Fetch errors and
             // FormatException reach the caller.
-            if (peViewerMode == Globals.ViewerMode.Production)
+            if (peViewerMode == Globals.ViewerMode.Document)
             {
                 // fetch the file
                 FileFetcher loFileFetcher = new FileFetcher(moSDKWrapper);

@@ -614,7 +614,7 @@ namespace RENRATO.DMS.Imaging
 					moMainTLBController.ChangeVisibility("amiAllowRedactContent", false);
 					break;
 
-                case UIAnnotationType.Sign:
+                case UIAnnotationType.Signature:
                     moMainTLBController.ChangeVisibility("amiAnnotationColor", false);
                     moMainTLBController.ChangeVisibility("amiThickness", false);
                     moMainTLBController.ChangeVisibility("amiEditText", false);
@@ -699,11 +699,11 @@ namespace RENRATO.DMS.Imaging
 
             if (this.meFileSource == FileSource.DMSDocument)
             {
-                loThumbs = loThumbCache.GetThumbnail(miDocumentID, 1, -1, ThumbnailSizeEum.Medium, ref liTotalPages);
+                loThumbs = loThumbCache.GetThumbnail(miDocumentID, 1, -1, ThumbnailSizeEum.Medium, out liTotalPages);
             }
             else
             {
-                loThumbs = loThumbCache.GetThumbnail(msImageFileName, 1, -1, ThumbnailSizeEum.Medium, ref liTotalPages);
+                loThumbs = loThumbCache.GetThumbnail(msImageFileName, 1, -1, ThumbnailSizeEum.Medium, out liTotalPages);
             }
 
 			// Clearing the list fires SizeChanged and Scroll. The flag makes those handlers return
@@ -1344,7 +1344,7 @@ namespace RENRATO.DMS.Imaging
 			meImageViewMode = peImageViewMode;
 			
 			// A region left over from Crop mode is cleared whenever another mode is chosen.
-			if (meImageViewMode != ImageViewMode.Crop && miivImage.Image != null)
+			if (meImageViewMode != ImageViewMode.RegionSelect && miivImage.Image != null)
 			{
 				if (miivImage.Image.HasRegion)
 					miivImage.Image.MakeRegionEmpty();
@@ -1362,22 +1362,22 @@ namespace RENRATO.DMS.Imaging
 					miivImage.Cursor = Desktop.CursorFlatHand;
 					break;
 
-				case ImageViewMode.ZoomIn:
+				case ImageViewMode.Zoom:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.Scale;
 					miivImage.Cursor = Cursors.NoMoveVert;
 					break;
 
-				case ImageViewMode.Crop:					
+				case ImageViewMode.RegionSelect:					
                     miivImage.InteractiveMode = RasterViewerInteractiveMode.Region;
 		            miivImage.Cursor = Cursors.Cross;
 					break;
 
-				case ImageViewMode.Magnify:
+				case ImageViewMode.MagnifyingGlass:
 					miivImage.InteractiveMode = RasterViewerInteractiveMode.MagnifyGlass;
 					miivImage.Cursor = Cursors.Default;
 					break;
 
-				case ImageViewMode.AnnView:
+				case ImageViewMode.DrawAnnotation:
 					if (miivImage.InteractiveMode != RasterViewerInteractiveMode.None)
 						miivImage.InteractiveMode = RasterViewerInteractiveMode.None;
 
@@ -1385,7 +1385,7 @@ namespace RENRATO.DMS.Imaging
 						miivImage.Cursor = Cursors.Cross;
 					break;
 
-				case ImageViewMode.AnnModify:
+				case ImageViewMode.SelectAnnotation:
 					if (miivImage.InteractiveMode != RasterViewerInteractiveMode.None)
 						miivImage.InteractiveMode = RasterViewerInteractiveMode.None;
 
@@ -1401,7 +1401,7 @@ namespace RENRATO.DMS.Imaging
 		private void SetAnnotationType(UIAnnotationType peAnnotationType)
 		{
 			meAnnotationType = peAnnotationType;
-			ChangeViewMode(ImageViewMode.AnnView);
+			ChangeViewMode(ImageViewMode.DrawAnnotation);
 		}
 
 		/// <summary>
@@ -1433,7 +1433,7 @@ namespace RENRATO.DMS.Imaging
 					break;
 
 				case UIAnnotationType.Stamp:
-				case UIAnnotationType.Sign:
+				case UIAnnotationType.Signature:
 					loAnn = moAnnotationMgr.CreateBoundedAnnotation(peAnnType, new Rectangle(poStartPoint, new Size(0, 0)));
 					miSelectedHandleID = 3;
 
@@ -1617,7 +1617,7 @@ namespace RENRATO.DMS.Imaging
 					break;
 
                 case UIAnnotationType.Stamp:
-                case UIAnnotationType.Sign:
+                case UIAnnotationType.Signature:
 					AnnStamp loAnn = (AnnStamp)poAnnotation;
                     // Stamps are burned from their template image, looked up again by the ID kept
                     // in the annotation text.
@@ -1901,7 +1901,7 @@ namespace RENRATO.DMS.Imaging
 			
 			// Share, restrict and security label are refused for a signature owned by another
 			// user.
-			if (moCurrAnnotation.Type == UIAnnotationType.Sign && !AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID))
+			if (moCurrAnnotation.Type == UIAnnotationType.Signature && !AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID))
 			{
 				string lsDescription = RENRATO.DMS.Globals.Global.R1(RENRATO.DMS.Globals.StringRes.NoPermission1, RENRATO.DMS.Globals.StringRes.ShareSignOwnedByAnotherUser);
                 MessageBox.Show(lsDescription, Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1921,7 +1921,7 @@ namespace RENRATO.DMS.Imaging
             SelectedItems loSelectedItems;
             ActionRestrict oActionRestrict;
 			
-			if (moCurrAnnotation.Type == UIAnnotationType.Sign && !AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID))
+			if (moCurrAnnotation.Type == UIAnnotationType.Signature && !AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID))
 			{
 				string lsDescription = RENRATO.DMS.Globals.Global.R1(RENRATO.DMS.Globals.StringRes.NoPermission1, RENRATO.DMS.Globals.StringRes.RestrictSignOwnedByAnotherUser);
                 MessageBox.Show(lsDescription, Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1951,7 +1951,7 @@ namespace RENRATO.DMS.Imaging
             SelectedItems loSelectedItems;
             ActionSetSecurityLabel oActionSetSecurityLabel;
 			
-			if (moCurrAnnotation.Type == UIAnnotationType.Sign && !AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID))
+			if (moCurrAnnotation.Type == UIAnnotationType.Signature && !AnnotationManager.IsUserOwner(moSDKWrapper, moCurrAnnotation.ID, moSDKWrapper.LoggedInUser.UserID))
 			{
 				string lsDescription = RENRATO.DMS.Globals.Global.R1(RENRATO.DMS.Globals.StringRes.NoPermission1, RENRATO.DMS.Globals.StringRes.SetSecurityLabelSignOwnedByAnotherUser);
                 MessageBox.Show(lsDescription, Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2094,15 +2094,15 @@ namespace RENRATO.DMS.Imaging
 						break;
 
 					case "acIVZoomMode":
-						ChangeViewMode(ImageViewMode.ZoomIn);
+						ChangeViewMode(ImageViewMode.Zoom);
 						break;
 
 					case "acIVSelectMode":
-						ChangeViewMode(ImageViewMode.Crop);
+						ChangeViewMode(ImageViewMode.RegionSelect);
 						break;
 
 					case "acIVMagnifyMode":
-						ChangeViewMode(ImageViewMode.Magnify);
+						ChangeViewMode(ImageViewMode.MagnifyingGlass);
 						break;
 
 					case "acIVZoomln":
@@ -2259,7 +2259,7 @@ namespace RENRATO.DMS.Imaging
 
                         msAnnText = loSignTemplateID.ToString();
 
-						SetAnnotationType(UIAnnotationType.Sign);
+						SetAnnotationType(UIAnnotationType.Signature);
 						break;
 
 					case "acAnnShowHideUserInfo":
@@ -2600,7 +2600,7 @@ namespace RENRATO.DMS.Imaging
 			// point.
 			moStartPoint = e.Location;
 
-			if (meImageViewMode == ImageViewMode.AnnView)
+			if (meImageViewMode == ImageViewMode.DrawAnnotation)
 			{
 				// New annotations may only start on the painted image, not on the empty margin
 				// around it.
@@ -2615,7 +2615,7 @@ namespace RENRATO.DMS.Imaging
 				moCurrAnnotation = GetNewAnnotation(meAnnotationType, moStartPoint);
 				mbNewAnnotation = true;
 			}
-			else if (meImageViewMode == ImageViewMode.Pan || meImageViewMode == ImageViewMode.AnnModify)
+			else if (meImageViewMode == ImageViewMode.Pan || meImageViewMode == ImageViewMode.SelectAnnotation)
 			{
 				int liHandleID = -1;
 				mbHandleSelected = false;
@@ -2645,7 +2645,7 @@ namespace RENRATO.DMS.Imaging
 						miivImage.Invalidate();
 						mbAnnSelected = true;
 						miSelectedHandleID = 0;
-						ChangeViewMode(ImageViewMode.AnnModify);
+						ChangeViewMode(ImageViewMode.SelectAnnotation);
 					}
 				}
 
@@ -2680,7 +2680,7 @@ namespace RENRATO.DMS.Imaging
 			{
 				loMouseLocation = e.Location;
 
-				if (meImageViewMode == ImageViewMode.AnnView)
+				if (meImageViewMode == ImageViewMode.DrawAnnotation)
 				{
 					Rectangle loPhyViewRect = miivImage.PhysicalViewRectangle;
 
@@ -2689,7 +2689,7 @@ namespace RENRATO.DMS.Imaging
 					else
 						miivImage.Cursor = Cursors.Cross;
 				}
-				if (meImageViewMode == ImageViewMode.AnnModify)
+				if (meImageViewMode == ImageViewMode.SelectAnnotation)
 				{
 					if (!(miivImage.PhysicalViewRectangle.Contains(loMouseLocation)))
 					{
@@ -2736,7 +2736,7 @@ namespace RENRATO.DMS.Imaging
 					}
 				}
 			}
-			else if (meImageViewMode == ImageViewMode.AnnModify || meImageViewMode == ImageViewMode.AnnView)
+			else if (meImageViewMode == ImageViewMode.SelectAnnotation || meImageViewMode == ImageViewMode.DrawAnnotation)
 			{
 				// Guards against re-entry while a frame is being repainted for the previous move.
 				if (mbProcessingMouseMove)
@@ -2976,7 +2976,7 @@ namespace RENRATO.DMS.Imaging
 					{
 						moCurrAnnotation = moAnnotationMgr.SelectAnnotation(liAnnID);
 						moCurrAnnotation.PaintAnn();
-						ChangeViewMode(ImageViewMode.AnnModify);
+						ChangeViewMode(ImageViewMode.SelectAnnotation);
 
 						// New notes and bookmarks open the text editor at once, so the default
 						// label can be typed over right away.
@@ -2989,7 +2989,7 @@ namespace RENRATO.DMS.Imaging
 			}
 			else if (mbAnnSelected || mbHandleSelected)
 			{
-				if (meImageViewMode == ImageViewMode.AnnView || meImageViewMode == ImageViewMode.AnnModify)
+				if (meImageViewMode == ImageViewMode.DrawAnnotation || meImageViewMode == ImageViewMode.SelectAnnotation)
 				{
 					if (moCurrAnnotation != null)
 					{
@@ -3034,7 +3034,7 @@ namespace RENRATO.DMS.Imaging
 			mbAnnSelected = false;
 			miSelectedHandleID = -1;
 
-			if (meImageViewMode == ImageViewMode.AnnView)
+			if (meImageViewMode == ImageViewMode.DrawAnnotation)
 			{
 				moMainTLBController.ChangeStateButtonState("amiAnnSelect", true);
 			}
