@@ -156,6 +156,8 @@ namespace RENRATO.DMS.Annotations
 
         /// <summary>
         /// Draws the frame with a pen of DrawAPI; a brush of zero leaves the inside unfilled.
+        /// GDI+ has no raster operations, so piRop is not applied: drawing a frame again does not
+        /// erase it, and old frames go at the viewer's next repaint.
         /// </summary>
         public static void DrawRectangle(IntPtr piDC, Rectangle poRect, IntPtr piPen, IntPtr piBrush, int piRop)
         {

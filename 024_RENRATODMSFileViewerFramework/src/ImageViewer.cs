@@ -603,7 +603,7 @@ namespace RENRATO.DMS.FileViewerFramework
 				miCurrentPageNumber = -1;
 
 				for (int liCount=0; liCount<loThumbnails.Length; liCount++) {
-					RasterImage loImage = moCodecs.Load(loThumbnails[liCount], 0, CodecsLoadByteOrder.BgrOrGray, liCount + 1, liCount + 1);
+					RasterImage loImage = moCodecs.Load(loThumbnails[liCount], 0, CodecsLoadByteOrder.BgrOrGray, 1, 1);
 					RasterImageListItem loItem = new RasterImageListItem(loImage, 1, "");
 					// Tag holds the 1-based page number that SelectedIndexChanged passes to
 					// PaintPage. ThumbsInfo gets one entry per item in the same order, because the

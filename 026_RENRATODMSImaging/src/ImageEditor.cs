@@ -718,9 +718,9 @@ namespace RENRATO.DMS.Imaging
 
 			for (int i = 0; i < loThumbs.Length; i++)
 			{
-				// Each thumbnail stream is loaded at the index of its page, and the item Tag keeps
+				// Each thumbnail stream holds the one page of its index, and the item Tag keeps
 				// that 1-based page number.
-				RasterImage loRasterTemp = moCodecs.Load(loThumbs[i], 0, CodecsLoadByteOrder.BgrOrGray, i + 1, i + 1);
+				RasterImage loRasterTemp = moCodecs.Load(loThumbs[i], 0, CodecsLoadByteOrder.BgrOrGray, 1, 1);
 				RasterImageListItem loRasterItem = new RasterImageListItem(loRasterTemp, 1, "");
 				loRasterItem.Tag = i + 1;
 				mrilThumbs.Items.Add(loRasterItem);
