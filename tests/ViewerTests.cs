@@ -1,13 +1,35 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using dmsHelper;
+using idms20;
+using Leadtools;
+using Leadtools.Codecs;
 using RENRATO.DMS.Annotations;
+using RENRATO.DMS.FileManager;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.SDK;
 using Xunit;
 
 namespace RENRATO.DMS.Tests
 {
-    public class ViewerTests
+    /// <summary>
+    /// Annotations of the viewers: drawn through the annotation manager on a drawing surface, saved
+    /// per page through the SDK on the stand-in engine and read back.
+    /// </summary>
+    public class ViewerTests : IDisposable
     {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "ViewerTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moWrapper;
+
+        public void Dispose()
+        {
+            if (moWrapper != null) moWrapper.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
         [Fact]
         public void RectangleDrawnAtZoomTwoIsKeptInPagePixelsAndFollowsTheZoom()
         {
@@ -21,17 +43,12 @@ namespace RENRATO.DMS.Tests
                 loMgr.UpdateScaleFactor(2, 2);
                 loMgr.UpdateOffsets(10, 20);
 
-                // Mouse down at screen (30, 40), dragged by (40, 20) on the bottom-right handle.
-                AnnBounded loAnn = loMgr.CreateBoundedAnnotation(UIAnnotationType.Rectangle, new Rectangle(30, 40, 0, 0));
-                loAnn.PaintFrame(AnnotationHelper.BottomRight, new Size(40, 20), false);
-                loAnn.PaintFrame(AnnotationHelper.BottomRight, new Size(40, 20), true);
-                loAnn.UpdateSize(AnnotationHelper.BottomRight, new Size(40, 20));
+                AnnBounded loAnn = Drag(loMgr, UIAnnotationType.Rectangle, new Point(30, 40), new Size(40, 20));
                 Assert.Equal(Rectangle.FromLTRB(10, 10, 30, 20), loAnn.AnnRect);
 
                 loAnn.ID = 7;
                 loAnn.PageNumber = 1;
                 loAnn.Color = Color.Red;
-                loAnn.BorderWidth = 1;
                 loMgr.AddAnnotation(loAnn);
                 loGraphics.Clear(Color.White);
                 loMgr.Repaint();
@@ -52,6 +69,104 @@ namespace RENRATO.DMS.Tests
                 loMgr.CurrentPageNumber = 2;
                 Assert.Equal(-1, loMgr.IsPointInAnnotation(new Point(20, 15)));
             }
+        }
+
+        [Fact]
+        public void RectangleAndNoteOnPageOneAreSavedAndReadBackForTheVersion()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            IDocument loDocument = moWrapper.GetDocument(liDocumentID);
+            int liVersionID = loDocument.CurrentVersion.OID;
+            // The viewer's own fetch gives the stored file.
+            string lsLocal = new FileFetcher(moWrapper).FetchFile(liDocumentID, false, String.Empty, String.Empty);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(msFolder, "two.tif")), File.ReadAllBytes(lsLocal));
+
+            using (Bitmap loSurface = new Bitmap(300, 300))
+            using (Graphics loGraphics = Graphics.FromImage(loSurface))
+            {
+                AnnotationManager loMgr = new AnnotationManager(loGraphics);
+                loMgr.UpdateScaleFactor(0.5, 0.5);
+                AnnBounded loRect = Drag(loMgr, UIAnnotationType.Rectangle, new Point(10, 10), new Size(50, 25));
+                loRect.Color = Color.Blue;
+                loRect.BorderWidth = 3;
+                AnnNote loNote = (AnnNote)Drag(loMgr, UIAnnotationType.Note, new Point(100, 100), new Size(60, 30));
+                loNote.Text = "check the total";
+                loNote.AnnFont = new Font("Arial", 10, FontStyle.Bold);
+                foreach (IAnnotation loAnn in new IAnnotation[] { loRect, loNote })
+                {
+                    loAnn.PageNumber = 1;
+                    loAnn.DocVersionID = liVersionID;
+                    int liID = AnnotationHelper.SaveAnnotationToDB(moWrapper, loAnn);
+                    Assert.True(liID > 0);
+                    loAnn.ID = liID;
+                }
+
+                // Moved after saving: the second save updates the same annotation.
+                loRect.AnnRect = new Rectangle(40, 40, 100, 50);
+                Assert.Equal(loRect.ID, AnnotationHelper.SaveAnnotationToDB(moWrapper, loRect));
+
+                AnnotationManager loReopened = new AnnotationManager(loGraphics);
+                loReopened.LoadAnnotations(moWrapper, liVersionID);
+                Assert.Equal(2, loReopened.Annotations.Count);
+                AnnRectangle loRect2 = (AnnRectangle)loReopened.Annotations[loRect.ID];
+                Assert.Equal(new Rectangle(40, 40, 100, 50), loRect2.AnnRect);
+                Assert.Equal(Color.Blue.ToArgb(), loRect2.Color.ToArgb());
+                Assert.Equal(3, loRect2.BorderWidth);
+                Assert.Equal(1, loRect2.PageNumber);
+                Assert.Equal(liVersionID, loRect2.DocVersionID);
+                Assert.Equal("superadmin", loRect2.Creator);
+                AnnNote loNote2 = (AnnNote)loReopened.Annotations[loNote.ID];
+                Assert.Equal(Rectangle.FromLTRB(200, 200, 320, 260), loNote2.AnnRect);
+                Assert.Equal("check the total", loNote2.Text);
+                Assert.True(loNote2.AnnFont.Bold);
+                Assert.Equal(10f, loNote2.AnnFont.Size);
+
+                // Another version of the document has none.
+                loReopened.LoadAnnotations(moWrapper, liVersionID + 1000);
+                Assert.Empty(loReopened.Annotations);
+            }
+        }
+
+        /// <summary>Mouse down at a screen point, dragged by a size on the bottom-right handle, released.</summary>
+        private static AnnBounded Drag(AnnotationManager poMgr, UIAnnotationType peType, Point poStart, Size poDrag)
+        {
+            AnnBounded loAnn = poMgr.CreateBoundedAnnotation(peType, new Rectangle(poStart, Size.Empty));
+            loAnn.PaintFrame(AnnotationHelper.BottomRight, poDrag, false);
+            loAnn.PaintFrame(AnnotationHelper.BottomRight, poDrag, true);
+            loAnn.UpdateSize(AnnotationHelper.BottomRight, poDrag);
+            return loAnn;
+        }
+
+        /// <summary>Logs in, makes a data database with a file store and adds a two-page TIFF to it.</summary>
+        private int NewTwoPageTiffDocument()
+        {
+            moWrapper = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moWrapper.Login("superadmin", "superadmin", false);
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            CDBConnector loNew = new CDBConnector();
+            loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Scans.gxdb";
+            loNew.DisplayName = "Scans";
+            Assert.True(moWrapper.MigrationWrapper.MigrateDB(moWrapper.GenerateConnectionString(loTemplate), moWrapper.GenerateConnectionString(loNew), true));
+            moWrapper.OpenDB(moWrapper.SaveDB(loNew));
+            CFileStore loStore = moWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            loStore.FileStoreName = "Store";
+            loStore.IsDefaultFileStore = true;
+            Assert.True(moWrapper.SaveFileStore(loStore) > 0);
+
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            RasterCodecs.Startup();
+            RasterCodecs loCodecs = new RasterCodecs();
+            RasterImage loImage = new RasterImage(RasterMemoryFlags.Conventional, 400, 300, 24, RasterByteOrder.Bgr, RasterViewPerspective.TopLeft, null, IntPtr.Zero, 0);
+            loImage.AddPage(new RasterImage(RasterMemoryFlags.Conventional, 300, 400, 24, RasterByteOrder.Bgr, RasterViewPerspective.TopLeft, null, IntPtr.Zero, 0));
+            loCodecs.Save(loImage, lsFile, RasterImageFormat.TifLzw, 0);
+            loCodecs.Dispose();
+            RasterCodecs.Shutdown();
+            return moWrapper.AddDocument(lsFile, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
         }
     }
 }

@@ -130,7 +130,7 @@ namespace idms20
             "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
             "CREATE TABLE tblSystemDirectory (SystemDirectoryID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreID INTEGER, Path TEXT)",
-            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL, PageNumber INTEGER, AnnotationType INTEGER, Zorder INTEGER DEFAULT 0, Text TEXT, Properties TEXT, CreatorID INTEGER, OwnerID INTEGER, CreatedDate TEXT)",
             "CREATE TABLE tblAuditEvent (AuditEventID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblAuditTrail (AuditTrailID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT)",
