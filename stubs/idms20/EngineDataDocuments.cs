@@ -131,7 +131,8 @@ namespace idms20
             File.WriteAllBytes(psFullPath, mabData ?? new byte[0]);
         }
 
-        public object ToStream() { return new MemoryStream(mabData ?? new byte[0], false); }
+        /// <summary>A COM stream (IStream) over the bytes, as the program casts it.</summary>
+        public object ToStream() { return new EngineStream(mabData); }
 
         public string ToText() { return Encoding.UTF8.GetString(mabData ?? new byte[0]); }
     }
