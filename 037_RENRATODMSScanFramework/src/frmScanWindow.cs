@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.DesktopGlobal;
 namespace RENRATO.DMS.ScanFramework
 {
     /// <summary>

@@ -1,6 +1,8 @@
 // Stands in for EZTwain (Dosadi.EZTwain), the TWAIN scanning library; 004's frmOptions lists its
-// sources. A device: a plain stand-in with one TWAIN source. Only the members the code calls
-// (the source list); the code scans through no member of it.
+// sources and 037's ScanWindow scans through it. A device: a plain stand-in with one TWAIN source,
+// which gives a blank (white) page for each page scanned. Only the members the code calls.
+using System;
+using System.Drawing;
 using System.Text;
 
 namespace Dosadi.EZTwain
@@ -9,6 +11,7 @@ namespace Dosadi.EZTwain
     {
         private static readonly string[] maSources = { "Stand-in scanner" };
         private static int miNext = -1;
+        private static string msOpenSource;
 
         public static void SetVendorKey(string VendorName, int Key) { }
 
@@ -29,5 +32,25 @@ namespace Dosadi.EZTwain
             Name.Append(maSources[miNext++]);
             return true;
         }
+
+        /// <summary>Opens the named source for scanning; false when there is no source of that name.</summary>
+        public static bool OpenSource(string SourceName)
+        {
+            msOpenSource = Array.IndexOf(maSources, SourceName) >= 0 ? SourceName : null;
+            return msOpenSource != null;
+        }
+
+        /// <summary>Scans one page of the given size (inches) at the given resolution from the open
+        /// source: a white page, as from an empty scanner glass. Null when no source is open.</summary>
+        public static Bitmap AcquirePage(int Resolution, float WidthInches, float HeightInches)
+        {
+            if (msOpenSource == null) return null;
+            Bitmap oPage = new Bitmap(Math.Max(1, (int)(WidthInches * Resolution)), Math.Max(1, (int)(HeightInches * Resolution)));
+            oPage.SetResolution(Resolution, Resolution);
+            using (Graphics oGraphics = Graphics.FromImage(oPage)) { oGraphics.Clear(Color.White); }
+            return oPage;
+        }
+
+        public static void CloseSource() { msOpenSource = null; }
     }
 }
