@@ -119,11 +119,11 @@ namespace idms20
         {
             "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, FileName TEXT, VersionComment TEXT, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, FileMajorVersion INTEGER, FileMinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, VersionComment TEXT, Source TEXT, VersionCreatorID INTEGER, CreatedDate TEXT)",
-            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, FileStorePath TEXT NOT NULL, IsActive INTEGER DEFAULT 1, IsReadOnly INTEGER DEFAULT 0, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, FileStorePath TEXT NOT NULL, IsActive INTEGER DEFAULT 1, IsReadOnly INTEGER DEFAULT 0, IsAssociated INTEGER DEFAULT 0, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolder (FolderID INTEGER PRIMARY KEY AUTOINCREMENT, FolderName TEXT NOT NULL, FolderParentID INTEGER, DisplayMask INTEGER DEFAULT 0, FolderAttribute INTEGER DEFAULT 0, OwnerID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolderDocLink (FolderDocLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FolderID INTEGER NOT NULL, DocumentID INTEGER NOT NULL, CreatedDate TEXT, UNIQUE (FolderID, DocumentID))",
             "CREATE TABLE tblTag (TagID INTEGER PRIMARY KEY AUTOINCREMENT, TagName TEXT NOT NULL UNIQUE COLLATE NOCASE, CreatedDate TEXT)",
-            "CREATE TABLE tblEntityTagLink (EntityTagLinkID INTEGER PRIMARY KEY AUTOINCREMENT, TagID INTEGER NOT NULL, EntityTypeCode INTEGER NOT NULL, EntityID INTEGER NOT NULL, UNIQUE (TagID, EntityTypeCode, EntityID))",
+            "CREATE TABLE tblEntityTagLink (EntityTagLinkID INTEGER PRIMARY KEY AUTOINCREMENT, TagID INTEGER NOT NULL, BaseEntityTypeCode INTEGER NOT NULL, EntityObjectID INTEGER NOT NULL, UNIQUE (TagID, BaseEntityTypeCode, EntityObjectID))",
             "CREATE TABLE tblEntityLink (EntityLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FromEntityTypeCode INTEGER, FromEntityID INTEGER, ToEntityTypeCode INTEGER, ToEntityID INTEGER, CreatedDate TEXT)",
             "CREATE TABLE tblEntity (EntityID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, SchemaName TEXT, Name TEXT, IsCustomEntity INTEGER DEFAULT 0, IsHidden INTEGER DEFAULT 0)",
             "CREATE TABLE tblRegistry (RegistryKey INTEGER PRIMARY KEY, RegistryValue TEXT, ModifiedDate TEXT)",
@@ -251,7 +251,7 @@ namespace idms20
             if (psTable == "tblDocument" && String.Compare(sRelated, "tblFolder", true) == 0)
                 return "DocumentID IN (SELECT DocumentID FROM tblFolderDocLink WHERE FolderID IN (SELECT FolderID FROM tblFolder" + sWhere + "))";
             if (psTable == "tblDocument" && String.Compare(sRelated, "tblTag", true) == 0)
-                return "DocumentID IN (SELECT EntityID FROM tblEntityTagLink WHERE EntityTypeCode = " + (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY + " AND TagID IN (SELECT TagID FROM tblTag" + sWhere + "))";
+                return "DocumentID IN (SELECT EntityObjectID FROM tblEntityTagLink WHERE BaseEntityTypeCode = " + (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY + " AND TagID IN (SELECT TagID FROM tblTag" + sWhere + "))";
             throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No link between " + psTable + " and " + sRelated + ".");
         }
     }

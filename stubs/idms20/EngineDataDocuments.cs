@@ -583,7 +583,7 @@ namespace idms20
             oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID IN (SELECT DocVersionID FROM tblDocVersions WHERE DocumentID = @p0)", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE DocumentID = @p0", oDocument.OID);
-            oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE EntityTypeCode = @p0 AND EntityID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
+            oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE BaseEntityTypeCode = @p0 AND EntityObjectID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
             bool bDeleted = oDB.Database.Exec("DELETE FROM tblDocument WHERE DocumentID = @p0", oDocument.OID) > 0;
             foreach (string s in oFiles) EngineFileStores.Delete(s);
             return bDeleted;
@@ -817,7 +817,7 @@ namespace idms20
             {
                 CTagsClass oTags = new CTagsClass();
                 if (miOID == 0) return oTags;
-                foreach (DataRow r in Database.Query("SELECT t.* FROM tblTag t JOIN tblEntityTagLink l ON l.TagID = t.TagID WHERE l.EntityTypeCode = @p0 AND l.EntityID = @p1 ORDER BY t.TagName", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, miOID).Rows)
+                foreach (DataRow r in Database.Query("SELECT t.* FROM tblTag t JOIN tblEntityTagLink l ON l.TagID = t.TagID WHERE l.BaseEntityTypeCode = @p0 AND l.EntityObjectID = @p1 ORDER BY t.TagName", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, miOID).Rows)
                     oTags.Add(new CTagClass(r));
                 return oTags;
             }

@@ -265,7 +265,7 @@ namespace idms20
                 Save(oNew);
                 oTag = oNew;
             }
-            EngineFolders.Open(DB).Database.Exec("INSERT OR IGNORE INTO tblEntityTagLink (TagID, EntityTypeCode, EntityID) VALUES (@p0, @p1, @p2)", oTag.OID, poEntity.EntityTypeCode, poEntity.EntityID);
+            EngineFolders.Open(DB).Database.Exec("INSERT OR IGNORE INTO tblEntityTagLink (TagID, BaseEntityTypeCode, EntityObjectID) VALUES (@p0, @p1, @p2)", oTag.OID, poEntity.EntityTypeCode, poEntity.EntityID);
             return oTag;
         }
 
@@ -273,7 +273,7 @@ namespace idms20
         {
             CTag oTag = RetriveByName(psTag);
             if (oTag == null) return false;
-            return EngineFolders.Open(DB).Database.Exec("DELETE FROM tblEntityTagLink WHERE TagID = @p0 AND EntityTypeCode = @p1 AND EntityID = @p2", oTag.OID, poEntity.EntityTypeCode, poEntity.EntityID) > 0;
+            return EngineFolders.Open(DB).Database.Exec("DELETE FROM tblEntityTagLink WHERE TagID = @p0 AND BaseEntityTypeCode = @p1 AND EntityObjectID = @p2", oTag.OID, poEntity.EntityTypeCode, poEntity.EntityID) > 0;
         }
 
         public bool MergeTags(string psSrcTag, string psDestTag) { throw new NotSupportedException(); }
