@@ -8,8 +8,10 @@ using idms20;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.UltraWinGrid;
 using RENRATO.DMS.ActionFramework;
+using RENRATO.DMS.ClassFactory;
 using RENRATO.DMS.ConnectionManager;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.SDK;
 using Xunit;
@@ -249,6 +251,33 @@ namespace RENRATO.DMS.Tests
                 loForm.Close();
                 loForm.Dispose();
             }
+        }
+        [Fact]
+        public void GridLoadedAgainKeepsOneRowASessionAndSelectedItemsCarryTheTicket()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            MetaDataManager loMgr = CreateMetaData(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            using (Panel loPanel = new Panel())
+            {
+                IMultiItemView loView = MIViewClassFactory.CreateMultiItemView("mivGrid");
+                loView.Initialize(loMgr, loSDK, loPanel, null, false);
+                loView.Load(ItemTypeConstants.ConnectedUser, string.Empty, null, string.Empty, 0, LoadMode.ColumnAndData);
+                loView.Load(ItemTypeConstants.ConnectedUser, string.Empty, null, string.Empty, 0, LoadMode.ColumnAndData);
+
+                Assert.Equal(new List<int> { 1 }, loView.ItemIDList);
+                Assert.Empty(loView.GetSelectedItems());
+                loView.SelectItem(0);
+                SelectedItems loSelected = loView.GetSelectedItems();
+                Assert.Single(loSelected);
+                Assert.Equal(TicketOf(loSDK), loSelected[0].EntityItemIDName);
+
+                loView.Clear(ClearMode.ContentOnly);
+                Assert.Empty(loView.GetSelectedItems());
+            }
+            loSDK.Logout();
         }
     }
 }

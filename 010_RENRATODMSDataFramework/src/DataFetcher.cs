@@ -1305,7 +1305,7 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Rows are always cleared, and columns only on ClearColumns. The ID list is cleared with
+        /// Rows are always cleared, and columns only on All. The ID list is cleared with
         /// the rows so that it stays aligned with them.
         /// </summary>
         private void ClearData(ClearMode peClearmode)
@@ -1314,6 +1314,8 @@ namespace RENRATO.DMS.DataFramework
 
 			if (peClearmode == ClearMode.All)
 			{
+				// Mono refuses to remove a key column, so the key goes first.
+				mdtData.PrimaryKey = null;
 				mdtData.Columns.Clear();
 			}
 
