@@ -1,7 +1,6 @@
 namespace RENRATO.DMS.SDK
 {
     using System.Collections.Generic;
-    using idms20;
 
     public partial class SDKWrapper
     {
