@@ -439,7 +439,7 @@ namespace RENRATO.DMS.ControllerFramework
         loSelectNode = loTreeNode.Parent;
       }
 
-      if (((NavigationNode)loSelectNode.Tag).NodeType == NavigationItemNodeType.Single)
+      if (((NavigationNode)loSelectNode.Tag).NodeType == NavigationItemNodeType.CreateNew)
       {
         loSelectNode = null;
       }
@@ -627,7 +627,7 @@ namespace RENRATO.DMS.ControllerFramework
 
         loTreeNode.Expanded = loNavItem.Expanded;
 
-        if (loNavigationNode.NodeType == NavigationItemNodeType.Single)
+        if (loNavigationNode.NodeType == NavigationItemNodeType.CreateNew)
         {
           loTreeNode.Override.HotTrackingNodeAppearance.Cursor = Cursors.Hand;
           loTreeNode.Override.HotTrackingNodeAppearance.ForeColor = SystemColors.HotTrack;
@@ -792,7 +792,7 @@ namespace RENRATO.DMS.ControllerFramework
       // A NormalNodeWithNoChildren node at index 0 is the "Create New" placeholder. With
       // pbRespectCreateNew set, every node after it is removed and the placeholder stays. For
       // example, 5 children leave only index 0.
-      if (((NavigationNode)poNode.Nodes[0].Tag).NodeType == NavigationItemNodeType.Single)
+      if (((NavigationNode)poNode.Nodes[0].Tag).NodeType == NavigationItemNodeType.CreateNew)
       {
         if (pbRespectCreateNew)
         {
@@ -821,7 +821,7 @@ namespace RENRATO.DMS.ControllerFramework
       if (poParentNode.Nodes.Count > 0)
       {
         NavigationNode loTempNavigationNode = (NavigationNode)poParentNode.Nodes[0].Tag;
-        if (loTempNavigationNode.NodeType == NavigationItemNodeType.Single)
+        if (loTempNavigationNode.NodeType == NavigationItemNodeType.CreateNew)
         {
           return;
         }
@@ -837,7 +837,7 @@ namespace RENRATO.DMS.ControllerFramework
       loNavigationNode.RequiredAppState = loMetaData.RequiredStatus;
       loNavigationNode.GroupingType = "";
       loNavigationNode.IsDefault = false;
-      loNavigationNode.NodeType = NavigationItemNodeType.Single;
+      loNavigationNode.NodeType = NavigationItemNodeType.CreateNew;
 
       UltraTreeNode loNewTreeNode = new UltraTreeNode("", loMetaData.Caption);
       loNewTreeNode.Override.ShowExpansionIndicator = ShowExpansionIndicator.Never;
@@ -951,7 +951,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         UltraTreeNode loNode = poParentNode.Nodes[i];
 
-        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.Single)
+        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.CreateNew)
         {
           continue;
         }
@@ -974,7 +974,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         UltraTreeNode loNode = poParentNode.Nodes[i];
 
-        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.Single)
+        if (((NavigationNode)loNode.Tag).NodeType == NavigationItemNodeType.CreateNew)
         {
           continue;
         }
@@ -1187,7 +1187,7 @@ namespace RENRATO.DMS.ControllerFramework
       if (mutreeNavigation.SelectedNodes.Count > 0)
       {
         NavigationNode loNavNode = (NavigationNode)mutreeNavigation.SelectedNodes[0].Tag;
-        if (loNavNode.NodeType == NavigationItemNodeType.Single)
+        if (loNavNode.NodeType == NavigationItemNodeType.CreateNew)
         {
           if (((NavigationNode)mutreeNavigation.SelectedNodes[0].Parent.Tag).ItemTypeID == "itFolder")
           {
@@ -1817,7 +1817,7 @@ namespace RENRATO.DMS.ControllerFramework
       }
 
       NavigationNode loDropNavigationNode = (NavigationNode)moDropHighlightNode.Tag;
-      if (loDropNavigationNode.NodeType == NavigationItemNodeType.Single)
+      if (loDropNavigationNode.NodeType == NavigationItemNodeType.CreateNew)
       {
         return DragDropEffects.None;
       }
@@ -1874,7 +1874,7 @@ namespace RENRATO.DMS.ControllerFramework
 
       NavigationNode loNavNode = (NavigationNode)moDropHighlightNode.Tag;
 
-      if (loNavNode.NodeType == NavigationItemNodeType.Single)
+      if (loNavNode.NodeType == NavigationItemNodeType.CreateNew)
       {
         return DragDropEffects.None;
       }
@@ -2671,7 +2671,7 @@ namespace RENRATO.DMS.ControllerFramework
         {
           // View-only users may not select the "Create New" placeholder, because selecting it
           // starts an edit.
-          if (loNavodNode.NodeType == NavigationItemNodeType.Single)
+          if (loNavodNode.NodeType == NavigationItemNodeType.CreateNew)
           {
             if (Global.LoggedinUserIsViewOnly)
             {
@@ -2701,7 +2701,7 @@ namespace RENRATO.DMS.ControllerFramework
         NavigationNode loSelNavigationNode = (NavigationNode)e.NewSelections[0].Tag;
         // Selecting the placeholder starts an inline create and does not change the current item,
         // so moSelectedNavNode and the related item fields keep their previous values.
-        if (loSelNavigationNode.NodeType == NavigationItemNodeType.Single)
+        if (loSelNavigationNode.NodeType == NavigationItemNodeType.CreateNew)
         {
           InitializeCreateNew(e.NewSelections[0]);
         }
@@ -2779,7 +2779,7 @@ namespace RENRATO.DMS.ControllerFramework
       // A placeholder node that is edited creates a new folder or tag as a sibling. The
       // placeholder itself keeps its caption, which AfterLabelEdit puts back. If the create fails,
       // the editor stays open so the user can correct the name.
-      if (loNavigationNode.NodeType == NavigationItemNodeType.Single)
+      if (loNavigationNode.NodeType == NavigationItemNodeType.CreateNew)
       {
         UltraTreeNode loNewNode = PerformCreateNew(e.Node.Parent, e.LabelEditText);
         if (loNewNode != null)
@@ -2863,7 +2863,7 @@ namespace RENRATO.DMS.ControllerFramework
       {
         UltraTree loTreeCol = (UltraTree)sender;
         NavigationNode oNavNode = (NavigationNode)e.TreeNode.Tag;
-        if (oNavNode.NodeType == NavigationItemNodeType.Single)
+        if (oNavNode.NodeType == NavigationItemNodeType.CreateNew)
         {
           e.TreeNode.Text = moMetaDataMgr.NavigationItemMetaDataCollection["niCreateNew"].Caption;
 

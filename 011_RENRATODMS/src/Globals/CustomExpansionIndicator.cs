@@ -16,9 +16,10 @@ namespace RENRATO.DMS.Globals
         public CustomExpansionIndicator()
         {
             // Both images load when the filter is constructed and stay open for the filter's whole
-            // lifetime; Image.FromFile throws if either file is missing.
-            moImageExpanded = Image.FromFile(Global.AppImagesFolder + "\\_other\\icTreeNodeExpanded.png", true);
-            moImageCollapsed = Image.FromFile(Global.AppImagesFolder + "\\_other\\icTreeNodeCollapsed.png", true);
+            // lifetime; opening throws if either file is missing. Read through a managed stream, as
+            // libgdiplus does not map the backslash paths.
+            moImageExpanded = Image.FromStream(System.IO.File.OpenRead(Global.AppImagesFolder + "\\_other\\icTreeNodeExpanded.png"), true);
+            moImageCollapsed = Image.FromStream(System.IO.File.OpenRead(Global.AppImagesFolder + "\\_other\\icTreeNodeCollapsed.png"), true);
         }
 
         public Infragistics.Win.DrawPhase GetPhasesToFilter(ref Infragistics.Win.UIElementDrawParams poDrawParams)

@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using dmsHelper;
+using idms20;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using RENRATO.DMS.ActionFramework;
+using RENRATO.DMS.ActionMetaFramework;
+using RENRATO.DMS.ClassFactory;
+using RENRATO.DMS.FileTypeFramework;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.MIViewControllerFramework;
+using RENRATO.DMS.NavigationFramework;
+using RENRATO.DMS.PickListFramework;
+using RENRATO.DMS.RolesFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.ToolbarControllerFramework;
+using RENRATO.DMS.UIFilterFramework;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The main window's controllers made and joined as frmMain (045) makes them: the ribbon on a
+    /// toolbars manager of its own, the navigation and main toolbar controllers sharing one, the
+    /// filter on a third, the multi-item view controller in a panel. The Observer that joins them
+    /// in the program is not built yet (its actions are not), so the tests pass each event on as
+    /// its handlers do.
+    /// </summary>
+    public class DesktopTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "DesktopTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moSDK;
+        private MetaDataManager moMgr;
+        private Form moForm;
+        private UltraToolbarsManager moRibbonBar;
+        private UltraToolbarsManager moToolbars;
+        private UltraToolbarsManager moFilterBar;
+        private UltraExplorerBar moExplorerBar;
+        private IRibbonBarController moRibbon;
+        private INavigationController moNavigation;
+        private IFilterController moFilter;
+        private IMultiItemViewController moList;
+
+        public void Dispose()
+        {
+            Global.AppState = AppState.None;
+            if (moForm != null) moForm.Dispose();
+            if (moSDK != null) moSDK.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>The metadata read as Program.CreateMetaDataCollections (045, as 008) reads it.</summary>
+        private MetaDataManager ReadMetaData()
+        {
+            MetaDataManager loMgr = new MetaDataManager(moSDK);
+            moSDK.ServiceLogin();
+            NavigationItemMetaDataCollection loNavItems = new NavigationItemMetaDataCollection();
+            loNavItems.Load(moSDK.GetSystemCacheValue("NavigationItemMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.NavigationItemMetaDataCollection = loNavItems;
+            ActionMetaDataCollection loActions = new ActionMetaDataCollection();
+            loActions.Load(moSDK.GetSystemCacheValue("ActionMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ActionMetaDataCollection = loActions;
+            ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
+            loItemTypes.Load(moSDK.GetSystemCacheValue("ItemTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ItemTypeCollection = loItemTypes;
+            Roles loRoles = new Roles();
+            loRoles.Load(moSDK.GetSystemCacheValue("UIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.Roles = loRoles;
+            RoleUserMap loRoleUserMap = new RoleUserMap();
+            loRoleUserMap.Load(moSDK.GetSystemCacheValue("UserUIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.RoleUserMap = loRoleUserMap;
+            DefaultFilterCollection loFilters = new DefaultFilterCollection();
+            loFilters.Load(moSDK.GetSystemCacheValue("DefaultFilters", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.DefaultFilterCollection = loFilters;
+            ScanFileTypes loScanFileTypes = new ScanFileTypes();
+            loScanFileTypes.Load(moSDK.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ScanFileTypes = loScanFileTypes;
+            loMgr.PickListCollection = new PickListCollection(moSDK);
+            moSDK.Logout();
+            loMgr.NavigationManager = new NavigationManager();
+            loMgr.ActionListManager = new ActionListManager();
+            loMgr.GridColumnsManager = new GridColumnsManager();
+            loMgr.QuickFilterColumnCollection = new QuickFilterColumnCollection();
+            return loMgr;
+        }
+
+        /// <summary>
+        /// Logs in as superadmin, makes a data database with a file store, a folder and two
+        /// documents in it, and opens it; gives the folder's ID.
+        /// </summary>
+        private int LogInWithADatabase()
+        {
+            Global.AppImagesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "_img");
+            moSDK = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moMgr = ReadMetaData();
+            moSDK.Login("superadmin", "superadmin", false);
+            moMgr.LoadUserSystemSettings(moSDK.LoggedInUser.UserID);
+
+            CDBConnector oTemplate = new CDBConnector();
+            oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            oTemplate.DBLocation = msFolder;
+            oTemplate.DBName = "datadb.dqt";
+            CDBConnector oNew = new CDBConnector();
+            oNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            oNew.DBLocation = Path.Combine(msFolder, "Data");
+            oNew.DBName = "Sales.gxdb";
+            oNew.DisplayName = "Sales";
+            Assert.True(moSDK.MigrationWrapper.MigrateDB(moSDK.GenerateConnectionString(oTemplate), moSDK.GenerateConnectionString(oNew), true));
+            moSDK.OpenDB(moSDK.SaveDB(oNew));
+            CFileStore oStore = moSDK.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            oStore.FileStoreName = "Store";
+            oStore.IsDefaultFileStore = true;
+            moSDK.SaveFileStore(oStore);
+
+            int iFolderID = moSDK.AddVirtualFolder(0, "Contracts");
+            foreach (string sName in new string[] { "offer.txt", "invoice.txt" })
+            {
+                string sPath = Path.Combine(msFolder, sName);
+                File.WriteAllText(sPath, sName);
+                int iDocID = moSDK.AddDocument(sPath, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+                moSDK.MoveDocumentToFolder(iDocID, iFolderID);
+            }
+            return iFolderID;
+        }
+
+        /// <summary>The window's managers, explorer bar and panels, and its controllers on them.</summary>
+        private void MakeWindow()
+        {
+            moForm = new Form();
+            moForm.Size = new System.Drawing.Size(1000, 700);
+            SplitContainer lsplMain = new SplitContainer();
+            lsplMain.Dock = DockStyle.Fill;
+            moForm.Controls.Add(lsplMain);
+            moExplorerBar = new UltraExplorerBar();
+            moExplorerBar.Dock = DockStyle.Fill;
+            lsplMain.Panel1.Controls.Add(moExplorerBar);
+            Panel lpnlList = new Panel();
+            lpnlList.Dock = DockStyle.Fill;
+            lsplMain.Panel2.Controls.Add(lpnlList);
+            Panel lpnlFilter = new Panel();
+            lpnlFilter.Dock = DockStyle.Top;
+            lsplMain.Panel2.Controls.Add(lpnlFilter);
+
+            moRibbonBar = new UltraToolbarsManager();
+            moRibbonBar.DockWithinContainer = moForm;
+            moToolbars = new UltraToolbarsManager();
+            moToolbars.DockWithinContainer = moForm;
+            moFilterBar = new UltraToolbarsManager();
+            moFilterBar.DockWithinContainer = lsplMain.Panel2;
+
+            moRibbon = ControllerClassFactory.CreateRibbonBarController();
+            moRibbon.Initialize(moMgr, moSDK, moRibbonBar);
+            IMainToolbarController loMainToolbar = ToolbarControllerClassFactory.CreateMainToolbarController();
+            loMainToolbar.Initialize(moMgr, moToolbars);
+            moNavigation = ControllerClassFactory.CreateNavigationController();
+            moNavigation.Initialize(moMgr, moSDK, moToolbars, moExplorerBar);
+            moFilter = ControllerClassFactory.CreateUIFilterController();
+            moFilter.Initialize(moMgr, moSDK, moFilterBar, lpnlFilter);
+            moList = new MultiItemViewController();
+            moList.Initialize(moMgr, moSDK, lpnlList, loMainToolbar);
+            moForm.Show();
+        }
+
+        private static T Find<T>(Control poParent) where T : Control
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                T loFound = lo as T ?? Find<T>(lo);
+                if (loFound != null) return loFound;
+            }
+            return null;
+        }
+
+        private static void Dump(TreeNodesCollection poNodes, string psIndent)
+        {
+            foreach (UltraTreeNode loNode in poNodes)
+            {
+                loNode.Expanded = true;
+                Console.WriteLine(psIndent + loNode.Key + " | " + loNode.Text);
+                Dump(loNode.Nodes, psIndent + "  ");
+            }
+        }
+
+        [Fact]
+        public void Explore()
+        {
+            int iFolderID = LogInWithADatabase();
+            MakeWindow();
+            moRibbon.Load(moSDK.GetSystemCacheValue("RibbonBars", "0", "UserUISettings"));
+            moRibbon.Paint("ribMainForm", false);
+            moRibbon.PaintDBList();
+            // as the Observer's DoLogin and DoOpenDB set it
+            Global.AppState = AppState.LoggedIn | AppState.DBOpened;
+            moNavigation.ItemExpanding += delegate(object sender, NavigationItemBeforeExpandEventArgs e) { e.Cancel = false; };
+            moNavigation.Load("ngcMainForm");
+            moNavigation.Paint();
+            moFilter.Paint();
+            foreach (UltraExplorerBarGroup g in moExplorerBar.Groups) Console.WriteLine("group " + g.Key + " " + g.Text);
+            Console.WriteLine("folder " + iFolderID);
+            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
+            Dump(loTree.Nodes, "");
+        }
+    }
+}
