@@ -29,7 +29,7 @@ namespace idms20
         {
             moDatabase = poDB;
             Session = poSession;
-            moSchema = new CDBSchemaManagerClass(EngineMasterSchema.Entities());
+            moSchema = new CDBSchemaManagerClass(poDB, EngineMasterSchema.Entities());
         }
 
         internal EngineDatabase Database { get { return moDatabase; } }
@@ -101,101 +101,6 @@ namespace idms20
             o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.dmSecurityLabelAceEntityTypeCode, "tblSecurityLabelAce", "Security Label Access"));
             return o;
         }
-    }
-
-    public partial class CDBSchemaManagerClass : CDBSchemaManager
-    {
-        private readonly CDBEntityListClass moEntities = new CDBEntityListClass();
-
-        public CDBSchemaManagerClass()
-        {
-        }
-
-        internal CDBSchemaManagerClass(IEnumerable<CEntityClass> poEntities)
-        {
-            foreach (CEntityClass o in poEntities) moEntities.Add(o);
-        }
-
-        public CDBEntityList Entities { get { return moEntities; } }
-
-        public CEntity RetriveEntity(int plEntityID) { return moEntities.GetEntityByTypeCode(plEntityID); }
-
-        public bool DeleteEntity(CEntity poEntity, string psReason) { throw new NotSupportedException(); }
-        public int SaveEntity(CEntity poEntity) { throw new NotSupportedException(); }
-        public bool DeleteRelationship(CRelationship poRelationship) { throw new NotSupportedException(); }
-        public int SaveRelationship(CRelationship poRelationship) { throw new NotSupportedException(); }
-        public CDBEntityList BulkRetriveEntity(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public _IField RetriveAttribute(int plAttributeID) { throw new NotSupportedException(); }
-        public CFieldList BulkRetriveAttribute(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CEnum BulkRetriveEnumElements(string psEnumTypeName) { throw new NotSupportedException(); }
-        public CElement RetriveEnumElement(int plElementID) { throw new NotSupportedException(); }
-        public int SaveEnumElement(CElement poElement) { throw new NotSupportedException(); }
-    }
-
-    public partial class CDBEntityListClass : EngineCollection<CEntity>, CDBEntityList
-    {
-        private CEntity Find(Predicate<CEntity> poMatch)
-        {
-            foreach (CEntity o in moItems) if (poMatch(o)) return o;
-            return null;
-        }
-
-        public CEntity GetEntityByTypeCode(int plEntityTypeCode) { return Find(o => o.EntityTypeCode == plEntityTypeCode); }
-
-        public CEntity GetEntityBySchemaName(string psSchemaName) { return Find(o => String.Compare(o.SchemaName, psSchemaName, true) == 0); }
-
-        public CEntity GetEntityByName(string psName) { return Find(o => String.Compare(o.Name, psName, true) == 0); }
-
-        public CEntity GetEntityByKey(string psKey, string psValue) { throw new NotSupportedException(); }
-    }
-
-    public partial class CEntityClass : CEntity, dmsHelper.IPersist, IEntity
-    {
-        private int miEntityTypeCode;
-        private string msSchemaName;
-
-        public CEntityClass()
-        {
-        }
-
-        internal CEntityClass(int piEntityTypeCode, string psSchemaName, string psName)
-        {
-            miEntityTypeCode = piEntityTypeCode;
-            msSchemaName = psSchemaName;
-            Name = psName;
-            Alias = psName;
-            CollectionName = psName;
-            Description = psName;
-        }
-
-        public string Alias { get; set; }
-        public string CollectionName { get; set; }
-        public string Description { get; set; }
-        public EntityTypeEnum EntityType { get; set; }
-        public int EntityTypeCode { get { return miEntityTypeCode; } }
-        public bool IsCustomEntity { get { return false; } }
-        public bool IsHidden { get { return false; } }
-        public bool IsSecured { get; set; }
-        public string Name { get; set; }
-        public int OID { get { return miEntityTypeCode; } }
-        public string SchemaName { get { return msSchemaName; } }
-        public int EntityID { get { return miEntityTypeCode; } }
-        public string EntityIDName { get { return msSchemaName; } }
-        public string EntityTypeName { get { return Name; } }
-
-        public CFieldList Attributes { get { throw new NotSupportedException(); } }
-        public CEntityRelationshipList Relationship { get { throw new NotSupportedException(); } }
-        public AssociatedEntityLinkMaskEnum SetAssociatedEntityLinkBit { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
-        public void ResetAssociatedEntityLinkMask() { throw new NotSupportedException(); }
-        public bool IsLinked(AssociatedEntityLinkMaskEnum peAssociatedEntityLink) { return false; }
-        public bool DeleteAttribute(int plAttributeID, string psReason) { throw new NotSupportedException(); }
-        public int SaveAttribute(_IField poAttribute) { throw new NotSupportedException(); }
-        public void Insert(bool pbValidate) { throw new NotSupportedException(); }
-        public void Update(bool pbValidate) { throw new NotSupportedException(); }
-        public void Delete() { throw new NotSupportedException(); }
-        public void Load(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
-        public void ResetDirty() { }
-        public bool Validate() { return true; }
     }
 
     #endregion
