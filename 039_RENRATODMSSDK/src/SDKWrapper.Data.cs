@@ -320,6 +320,7 @@ namespace RENRATO.DMS.SDK
             if (poDB == null)
             {
                 this.ResetFeatureFlags();
+                this.LoadDBSchemaLists();
                 return;
             }
 
@@ -335,6 +336,7 @@ namespace RENRATO.DMS.SDK
             }
             this.AssignDBToDBLevelManagers(poDB);
             this.LoadDBEntitySchemaNameList(poDB.Schema.Entities);
+            this.LoadDBSchemaLists();
             this.SetFeatureFlags();
         }
 

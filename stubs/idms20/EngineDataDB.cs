@@ -125,7 +125,6 @@ namespace idms20
             "CREATE TABLE tblTag (TagID INTEGER PRIMARY KEY AUTOINCREMENT, TagName TEXT NOT NULL UNIQUE COLLATE NOCASE, CreatedDate TEXT)",
             "CREATE TABLE tblEntityTagLink (EntityTagLinkID INTEGER PRIMARY KEY AUTOINCREMENT, TagID INTEGER NOT NULL, EntityTypeCode INTEGER NOT NULL, EntityID INTEGER NOT NULL, UNIQUE (TagID, EntityTypeCode, EntityID))",
             "CREATE TABLE tblEntityLink (EntityLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FromEntityTypeCode INTEGER, FromEntityID INTEGER, ToEntityTypeCode INTEGER, ToEntityID INTEGER, CreatedDate TEXT)",
-            "CREATE TABLE tblEntity (EntityID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, SchemaName TEXT, Name TEXT, IsCustomEntity INTEGER DEFAULT 0, IsHidden INTEGER DEFAULT 0)",
             "CREATE TABLE tblRegistry (RegistryKey INTEGER PRIMARY KEY, RegistryValue TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
@@ -137,21 +136,13 @@ namespace idms20
             "CREATE TABLE tblDirectory (DirectoryID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityProcessLink (EntityProcessLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityReminderLink (EntityReminderLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblExtLabelAce (ExtLabelAceID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblExtraJoinCondition (ExtraJoinConditionID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblFieldGroup (FieldGroupID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblFieldGroupLink (FieldGroupLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblFieldList (FieldListID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblFolderMap (FolderMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblListData (ListDataID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblQueries (QueryID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblRelationship (RelationshipID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblReplicationLog (ReplicationLogID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblStamp (StampID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblStringData (StringDataID INTEGER PRIMARY KEY AUTOINCREMENT)",
         };
 
         /// <summary>The cache (thumbnails) database: its one table.</summary>
@@ -160,36 +151,10 @@ namespace idms20
             "CREATE TABLE tblThumbnail (ThumbnailID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER, PageNumber INTEGER, Thumbnail BLOB)",
         };
 
-        /// <summary>The built-in entities of a data database: type code, table and name.</summary>
-        private static readonly object[][] ENTITIES = new object[][]
-        {
-            new object[] { dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, "tblDocument", "Document" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.FolderTypeCode, "tblFolder", "Folder" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.TAGENTITY, "tblTag", "Tag" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.DocumentImageAnnotation, "tblAnnotation", "Annotation" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.edocNoteTypeID, "tblComment", "Note" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.StampDefinition, "tblStamp", "Stamp" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.QueryDefinition, "tblQueries", "Query" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, "tblDocVersions", "Document Version" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.ENTITYLINKENTITY, "tblEntityLink", "Link" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.FILESTOREENTITY, "tblFileStore", "File Store" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.etcEncryptionSetting, "tblEncryption", "Encryption Setting" },
-        };
-
+        /// <summary>The schema's tables and built-in entities (EngineSchema).</summary>
         internal static void Seed(SqliteConnection c)
         {
-            foreach (object[] a in ENTITIES)
-                EngineDatabase.RunSeed(c, "INSERT INTO tblEntity (EntityTypeCode, SchemaName, Name) VALUES (@p0, @p1, @p2)", (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2]);
-        }
-
-        /// <summary>The entities of a data database, as its tblEntity lists them.</summary>
-        internal static List<CEntityClass> Entities(EngineDatabase poDB)
-        {
-            List<CEntityClass> o = new List<CEntityClass>();
-            foreach (DataRow r in poDB.Query("SELECT * FROM tblEntity ORDER BY EntityTypeCode").Rows)
-                o.Add(new CEntityClass(EngineDatabase.Int(r, "EntityTypeCode"), EngineDatabase.Str(r, "SchemaName"), EngineDatabase.Str(r, "Name")));
-            return o;
+            EngineSchema.Seed(c);
         }
 
         /// <summary>The ORDER BY clause of a query: its order expressions over columns of the table.</summary>
@@ -197,18 +162,8 @@ namespace idms20
         {
             CQuery oQuery = poQuery as CQuery;
             List<string> oParts = new List<string>();
-            if (oQuery != null && oQuery.OrderBy != null)
-            {
-                HashSet<string> oColumns = EngineQuery.Columns(poDB, psTable);
-                foreach (COrderExpression o in oQuery.OrderBy)
-                {
-                    if (o.AttributeName == null || !oColumns.Contains(o.AttributeName))
-                        throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown attribute '" + o.AttributeName + "'.");
-                    oParts.Add(o.AttributeName + (o.SortOrder == SortOrderEnum.dsDescending ? " DESC" : " ASC"));
-                }
-            }
-            oParts.Add(psDefault);
-            return " ORDER BY " + String.Join(", ", oParts.ToArray());
+            string sOrder = EngineQuery.OrderBy(poDB, psTable, poQuery, null);
+            return (sOrder.Length == 0) ? " ORDER BY " + psDefault : sOrder + ", " + psDefault;
         }
 
         /// <summary>SELECT of the rows of a table that match the query, sorted and limited as it says.</summary>
@@ -260,7 +215,7 @@ namespace idms20
             moDatabase = EngineDatabase.OpenData(mrg.DbFiles.PathOf(oConnector.DBLocation, oConnector.DBName));
             moConnector = oConnector;
             moSession = oSession;
-            moSchema = new CDBSchemaManagerClass(EngineDataSchema.Entities(moDatabase));
+            moSchema = new CDBSchemaManagerClass(moDatabase);
         }
 
         public void Unmount()
@@ -327,7 +282,7 @@ namespace idms20
                 case dmsHelper.EntityTypeCodeEnum.TAGENTITY: return EngineFolders.LoadTag(oDB, EntityID);
                 case dmsHelper.EntityTypeCodeEnum.FILESTOREENTITY: return EngineFileStores.Load(oDB, EntityID);
                 case dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode: return EngineDocuments.LoadVersion(oDB, EntityID);
-                default: throw new NotSupportedException();
+                default: return EngineValues.LoadItem(oDB, EntityTypeCode, EntityID);
             }
         }
 

@@ -383,7 +383,7 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", piDocumentID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The document does not exist.");
-            return new CDocumentClass(poDB, t.Rows[0]);
+            return CDocTypeClass.Of(poDB, t.Rows[0]);
         }
 
         internal static CDocImageClass LoadVersion(CDBClass poDB, int piDocVersionID)
@@ -466,12 +466,14 @@ namespace idms20
             CDocumentClass o = poDocument as CDocumentClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a document of this engine.");
             CDBClass oDB = Open;
+            CDocTypeClass.Validate(oDB, o);
             DateTime dNow = DateTime.Now;
             CEntityProxy oData = o.DataEntity;
             object[] a = new object[] { o.DocumentTitle, (oData == null) ? (object)null : oData.EntityTypeCode, (oData == null) ? (object)null : oData.EntityID, (oData == null) ? null : oData.EntityIDName, oDB.UserID, dNow, o.OID };
             if (o.OID != 0)
             {
                 oDB.Database.Exec("UPDATE tblDocument SET DocumentTitle = @p0, DataEntityTypeCode = @p1, DataEntityID = @p2, DataEntityIDName = @p3, ModifiedByUserID = @p4, ModifiedDate = @p5 WHERE DocumentID = @p6", a);
+                CDocTypeClass.Saved(oDB, o, o.OID);
                 return o.OID;
             }
 
@@ -479,6 +481,7 @@ namespace idms20
             if (oFile == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The new document has no file.");
             int iID = oDB.Database.Insert("INSERT INTO tblDocument (DocumentTitle, DataEntityTypeCode, DataEntityID, DataEntityIDName, OwnerID, CreatorID, ModifiedByUserID, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p4, @p5, @p5)", a);
             EngineDocuments.AddVersion(oDB, iID, oFile, o.CurrentVersion.Comment, o.CurrentVersion.Source, 1, 0);
+            CDocTypeClass.Saved(oDB, o, iID);
             o.Reload(EngineDocuments.Load(oDB, iID));
             return iID;
         }
@@ -490,7 +493,7 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID").Rows) oList.Add(new CDocumentClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID").Rows) oList.Add(CDocTypeClass.Of(oDB, r));
             return oList;
         }
 
@@ -576,15 +579,6 @@ namespace idms20
 
         public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
         public bool DecryptVersion(CDocImage poDocVersion) { throw new NotSupportedException(); }
-        public CDocType SetDocType(_IDocument poDocument, int plEntityTypeCode) { throw new NotSupportedException(); }
-        public CDocType CreateTypedDocument(int plEntityTypeCode) { throw new NotSupportedException(); }
-        public bool RemoveDocumentLink(_IEntity poEntityLink) { throw new NotSupportedException(); }
-        public int SaveDocumentLink(CEntityLink poEntityLink) { throw new NotSupportedException(); }
-        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { throw new NotSupportedException(); }
-        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { throw new NotSupportedException(); }
-        public CRelatedDocumentList BulkRetriveRelatedDocumentLink(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CDocType RetriveTypedDocument(int plDocTypeCode, int plDocumentID) { throw new NotSupportedException(); }
-        public CRelatedDocument RetriveRelatedDocumentLink(int plRElatedDocumentID) { throw new NotSupportedException(); }
         public bool ReleaseDocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool DocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool ArchiveDocument(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
@@ -679,6 +673,7 @@ namespace idms20
 
         public void BindToDataEntity(_IEntity poDataEntity)
         {
+            if (poDataEntity == null) { moDataEntity = null; return; }
             CEntityProxyClass o = new CEntityProxyClass();
             o.EntityTypeCode = poDataEntity.EntityTypeCode;
             o.EntityID = poDataEntity.EntityID;

@@ -1,28 +1,8 @@
 // Stand-in engine (idms20): the database level managers that the SDK points at each data database
-// it opens (AssignDBToDBLevelManagers) but whose work (stacks, annotations and stamps, saved
-// queries, audit records) the stand-in does not do: they hold their database and nothing else.
+// it opens (AssignDBToDBLevelManagers) but whose work (annotations and stamps, audit records) the stand-in does not do: they hold their database and nothing else.
 namespace idms20
 {
     using System;
-
-    public partial class CDataManagerClass : CDataManager
-    {
-        public event __CDataManager_CompletedEventHandler Completed;
-
-        public CDB DB { get; set; }
-
-        public int SaveRelatedDocumentLink(CRelatedDocument poRelatedDocument) { throw new NotSupportedException(); }
-        public bool RemoveRelatedDocumentLink(int plRElatedDocumentID) { throw new NotSupportedException(); }
-        public CDataList BulkRetriveDataListItem(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CDataListItem RetriveDataListItem(int plEntityTypeCode, int plDoataListItemID) { throw new NotSupportedException(); }
-        public CDataListItem CreateDataListItem(int plDataTypeCode) { throw new NotSupportedException(); }
-        public int SaveDataListItem(CDataListItem poDataListItem) { throw new NotSupportedException(); }
-        public bool DeleteDataListItem(_IEntity poDataListItem, string psReason) { throw new NotSupportedException(); }
-        public bool RemoveDataListItemLink(_IEntity poEntityLink) { throw new NotSupportedException(); }
-        public int SaveDataListItemLink(CEntityLink poEntityLink) { throw new NotSupportedException(); }
-        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { throw new NotSupportedException(); }
-        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { throw new NotSupportedException(); }
-    }
 
     public partial class CAnnotationManagerClass : CAnnotationManager
     {
@@ -36,17 +16,5 @@ namespace idms20
         public CAnnotation RetriveAnnotation(int plAnnotationID) { throw new NotSupportedException(); }
         public CStamps BulkRetriveStamps(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
         public CStamp RetriveStamp(int plStampID) { throw new NotSupportedException(); }
-    }
-
-    public partial class CQueryManagerClass : CQueryManager
-    {
-        public object DB { get; set; }
-
-        public int SaveQuery(CQueryListItem poQueryList) { throw new NotSupportedException(); }
-        public bool DeleteQuery(_IEntity poQueryList, string psReason) { throw new NotSupportedException(); }
-        public CQueryList BulkRetriveQueries(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CQueryListItem RetriveQuery(int plQueryID) { throw new NotSupportedException(); }
-        public object ExecuteQuery(CQuery poQuery) { throw new NotSupportedException(); }
-        public string ExecuteScalarQuery(CQuery poQuery) { throw new NotSupportedException(); }
     }
 }

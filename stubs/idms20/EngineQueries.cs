@@ -1,31 +1,10 @@
 // Stand-in engine (idms20): saved queries (tblQueries: a name and the query as XML) and the query
-// manager that saves, lists, reads and deletes them; the iteration (IEntityIterator) of the lists
-// the engine hands out.
+// manager that saves, lists, reads and deletes them.
 namespace idms20
 {
     using System;
     using System.Collections.Generic;
     using System.Data;
-
-    /// <summary>A list of entities that can also be walked with GetNext, IsDone and CurrentItem.</summary>
-    public abstract class EngineEntityList<T> : EngineCollection<T>, IEntityIterator
-    {
-        private int miCurrent;
-
-        public void GetNext() { miCurrent++; }
-
-        public bool IsDone() { return miCurrent >= moItems.Count; }
-
-        public _IEntity CurrentItem()
-        {
-            if (IsDone()) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The list has no more items.");
-            return (_IEntity)(object)moItems[miCurrent];
-        }
-
-        public void Reset() { miCurrent = 0; }
-
-        public void Skip(int plSkipCount) { miCurrent += Math.Max(0, plSkipCount); }
-    }
 
     /// <summary>Look-ups of the data database that several managers share.</summary>
     internal static class EngineQueries
@@ -42,9 +21,7 @@ namespace idms20
         /// <summary>The number of documents of a document type.</summary>
         internal static int DocumentsOfType(EngineDatabase poDB, int piEntityTypeCode)
         {
-            DataRow r = EngineSchema.CustomEntity(poDB, piEntityTypeCode);
-            if (r == null) return 0;
-            return Convert.ToInt32(poDB.Scalar("SELECT COUNT(*) FROM " + EngineDatabase.Str(r, "SchemaName")));
+            return Convert.ToInt32(poDB.Scalar("SELECT COUNT(*) FROM tblDocument WHERE DocTypeCode = @p0", piEntityTypeCode));
         }
     }
 
@@ -114,7 +91,7 @@ namespace idms20
         public string ExecuteScalarQuery(CQuery poQuery) { throw new NotSupportedException(); }
     }
 
-    public partial class CQueryListClass : EngineEntityList<CQueryListItem>, CQueryList
+    public partial class CQueryListClass : EngineList<CQueryListItem>, CQueryList
     {
         protected override int IndexOfKey(string psKey)
         {

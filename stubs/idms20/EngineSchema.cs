@@ -33,7 +33,7 @@ namespace idms20
             "CREATE TABLE IF NOT EXISTS tblStringData (StringDataID INTEGER PRIMARY KEY AUTOINCREMENT, FieldID INTEGER NOT NULL, ItemID INTEGER NOT NULL, ListValue INTEGER NOT NULL)",
             "CREATE TABLE IF NOT EXISTS tblRelationship (RelationshipID INTEGER PRIMARY KEY AUTOINCREMENT, PrimaryEntityTypeCode INTEGER NOT NULL, PrimaryAttributeName TEXT, RelatedEntityTypeCode INTEGER NOT NULL, RelatedAttributeName TEXT)",
             "CREATE TABLE IF NOT EXISTS tblQueries (QueryID INTEGER PRIMARY KEY AUTOINCREMENT, QueryName TEXT NOT NULL, EntityName TEXT, QueryXML TEXT, OwnerID INTEGER, CreatorID INTEGER, ModifiedByID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
-            "CREATE TABLE IF NOT EXISTS tblEntityLink (EntityLinkID INTEGER PRIMARY KEY AUTOINCREMENT, LinkTypeCode INTEGER NOT NULL, FromEntityTypeCode INTEGER NOT NULL, FromEntityID INTEGER NOT NULL, ToEntityTypeCode INTEGER NOT NULL, ToEntityID INTEGER NOT NULL, CreatedDate TEXT)",
+            "CREATE TABLE IF NOT EXISTS tblEntityLink (EntityLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FromEntityTypeCode INTEGER, FromEntityID INTEGER, ToEntityTypeCode INTEGER, ToEntityID INTEGER, CreatedDate TEXT)",
             "CREATE TABLE IF NOT EXISTS tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT, ParentDataEntityTypeCode INTEGER NOT NULL, ParentDataEntityObjectID INTEGER NOT NULL, DocumentEntityTypeCode INTEGER, DocumentID INTEGER NOT NULL, CreatedDate TEXT)",
         };
 
@@ -41,7 +41,7 @@ namespace idms20
         private static readonly object[][] BUILT_IN = new object[][]
         {
             new object[] { dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, "tblDocument", "Document", "Documents" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.FolderTypeCode, "tblFolder", "VirtualFolder", "Folders" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.FolderTypeCode, "tblFolder", "Folder", "Folders" },
             new object[] { dmsHelper.EntityTypeCodeEnum.TAGENTITY, "tblTag", "Tag", "Tags" },
             new object[] { dmsHelper.EntityTypeCodeEnum.DocumentImageAnnotation, "tblAnnotation", "Annotation", "Annotations" },
             new object[] { dmsHelper.EntityTypeCodeEnum.edocNoteTypeID, "tblComment", "Note", "Notes" },
@@ -49,15 +49,26 @@ namespace idms20
             new object[] { dmsHelper.EntityTypeCodeEnum.StampDefinition, "tblStamp", "Stamp", "Stamps" },
             new object[] { dmsHelper.EntityTypeCodeEnum.QueryDefinition, "tblQueries", "Query", "Queries" },
             new object[] { dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, "tblDocVersions", "Document Version", "Document Versions" },
-            new object[] { dmsHelper.EntityTypeCodeEnum.ENTITYLINKENTITY, "tblEntityLink", "Entity Link", "Entity Links" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.ENTITYLINKENTITY, "tblEntityLink", "Link", "Links" },
             new object[] { dmsHelper.EntityTypeCodeEnum.FILESTOREENTITY, "tblFileStore", "File Store", "File Stores" },
             new object[] { dmsHelper.EntityTypeCodeEnum.WordListTypeCode, "tblFieldList", "Field", "Fields" },
+            new object[] { dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache", "Cache" },
             new object[] { dmsHelper.EntityTypeCodeEnum.etcEncryptionSetting, "tblEncryption", "Encryption Setting", "Encryption Settings" },
         };
 
         private static readonly HashSet<string> moReady = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        /// <summary>Makes the schema tables of a data database and its built-in entities, once a file.</summary>
+        private const string BUILT_IN_SQL = "INSERT OR IGNORE INTO tblEntity (EntityTypeCode, SchemaName, Name, CollectionName, Alias, Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4)";
+
+        /// <summary>Makes the schema tables and the built-in entities in a new data database.</summary>
+        internal static void Seed(Mono.Data.Sqlite.SqliteConnection c)
+        {
+            foreach (string sSql in TABLES) EngineDatabase.RunSeed(c, sSql);
+            DateTime dNow = DateTime.Now;
+            foreach (object[] a in BUILT_IN) EngineDatabase.RunSeed(c, BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
+        }
+
+        /// <summary>Makes the schema tables of a data database and its built-in entities when missing, once a file.</summary>
         internal static void Ensure(EngineDatabase poDB)
         {
             lock (moReady)
@@ -65,11 +76,7 @@ namespace idms20
                 if (moReady.Contains(poDB.FilePath)) return;
                 foreach (string sSql in TABLES) poDB.Exec(sSql);
                 DateTime dNow = DateTime.Now;
-                foreach (object[] a in BUILT_IN)
-                {
-                    poDB.Exec("INSERT OR IGNORE INTO tblEntity (EntityTypeCode, SchemaName, Name, CollectionName, Alias, Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4)",
-                        (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
-                }
+                foreach (object[] a in BUILT_IN) poDB.Exec(BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
                 moReady.Add(poDB.FilePath);
             }
         }
@@ -564,6 +571,29 @@ namespace idms20
             else
                 poDB.Exec("UPDATE tblRelationship SET PrimaryEntityTypeCode = @p0, PrimaryAttributeName = @p1, RelatedEntityTypeCode = @p2, RelatedAttributeName = @p3 WHERE RelationshipID = @p4", PrimaryEntityTypeCode, PrimaryAttributeName, RelatedEntityTypeCode, RelatedAttributeName, miOID);
             return miOID;
+        }
+    }
+
+    #endregion
+
+    #region Privileges of custom entities
+
+    public partial class CSecurityManagerClass
+    {
+        /// <summary>Privilege IDs of custom entities start here, above the privilege groups.</summary>
+        private const int SECURE_ENTITY_PRIVILEGE_BASE = 10000;
+
+        /// <summary>
+        /// The privilege of a custom entity of a database, which roles are given at a level: the
+        /// entity is registered as a secure entity (tblSecureEntity) on first use.
+        /// </summary>
+        public CPrivileges SecureEntityPrivileges(string psDBGUID, int plEntityTypeCode)
+        {
+            object o = Database.Scalar("SELECT SecureEntityID FROM tblSecureEntity WHERE EntityTypeCode = @p0 AND DBGUID = @p1", plEntityTypeCode, psDBGUID);
+            int iID = (o != null) ? Convert.ToInt32(o) : Database.Insert("INSERT INTO tblSecureEntity (EntityTypeCode, DBGUID) VALUES (@p0, @p1)", plEntityTypeCode, psDBGUID);
+            CPrivilegesClass oList = new CPrivilegesClass();
+            oList.Add(new CPrivilegeClass(SECURE_ENTITY_PRIVILEGE_BASE + iID));
+            return oList;
         }
     }
 

@@ -251,7 +251,6 @@ namespace idms20
             return Database.Exec("DELETE FROM tblRolePrivilegeLink WHERE RolePrivilegeLinkID = @p0", poRolePrivilege.EntityID) > 0;
         }
         public CPrivileges CoreEntityPrivileges(CoreEntityTypeCodeEnum peCoreEntityTypeCode) { throw new NotSupportedException(); }
-        public CPrivileges SecureEntityPrivileges(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public CSecureEntities SecureCustomEntities(string psDBGUID) { throw new NotSupportedException(); }
         public CSecureEntities SecureCoreEntities() { throw new NotSupportedException(); }
         public CSecureEntity RetriveSecureEntity(int plSecureEntityID) { throw new NotSupportedException(); }

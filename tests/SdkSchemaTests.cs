@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using dmsHelper;
+using idms20;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SDK;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The SDK wrapper's schema members on the stand-in engine: document and stack types with
+    /// their fields, the values of their items, queries on those fields and saved queries, in a
+    /// data database made from the template in a temporary configuration folder.
+    /// </summary>
+    public class SdkSchemaTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "SdkSchemaTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moWrapper;
+
+        public void Dispose()
+        {
+            if (moWrapper != null) moWrapper.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>Logs in and opens a new data database with a default file store.</summary>
+        private void OpenNewDatabase()
+        {
+            moWrapper = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moWrapper.Login("superadmin", "superadmin", false);
+
+            CDBConnector oTemplate = new CDBConnector();
+            oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            oTemplate.DBLocation = msFolder;
+            oTemplate.DBName = "datadb.dqt";
+            CDBConnector oNew = new CDBConnector();
+            oNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            oNew.DBLocation = Path.Combine(msFolder, "Data");
+            oNew.DBName = "Archive.gxdb";
+            oNew.DisplayName = "Archive";
+            Assert.True(moWrapper.MigrationWrapper.MigrateDB(moWrapper.GenerateConnectionString(oTemplate), moWrapper.GenerateConnectionString(oNew), true));
+            moWrapper.OpenDB(moWrapper.SaveDB(oNew));
+
+            CFileStore oStore = moWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            oStore.FileStoreName = "Store";
+            oStore.IsDefaultFileStore = true;
+            moWrapper.SaveFileStore(oStore);
+        }
+
+        private static UIFieldInfo Field(string psName, UIFieldTypes peType)
+        {
+            UIFieldInfo o = new UIFieldInfo(psName);
+            o.FieldType = peType;
+            return o;
+        }
+
+        private static IFieldValue Value(CFieldValueList poValues, string psSchemaName)
+        {
+            foreach (IFieldValue o in poValues) if (o.SchemaName == psSchemaName) return o;
+            throw new KeyNotFoundException(psSchemaName);
+        }
+
+        /// <summary>Adds a document of the type from a new file and gives it its values as the indexing form does.</summary>
+        private int AddInvoice(int piType, string psSupplier, DateTime pdDate, int piStatus)
+        {
+            string sFile = Path.Combine(msFolder, psSupplier + ".txt");
+            File.WriteAllText(sFile, psSupplier);
+            int iID = moWrapper.AddDocument(sFile, piType, "Disk");
+            CDocType oDoc = moWrapper.GetDocumentTypeItem(piType, iID);
+            ((CStringValue)Value(oDoc.Columns, "Supplier")).Value = psSupplier;
+            ((CDateValue)Value(oDoc.Columns, "InvoiceDate")).Value = pdDate;
+            ((CPickListValue)Value(oDoc.Columns, "Status")).Value = piStatus.ToString();
+            Assert.Equal(iID, moWrapper.SaveDocumentTypeItem(oDoc));
+            return iID;
+        }
+
+        private CQuery Query(int piType, string psAttribute, ConditionOperatorEnum peOperator, object poValue)
+        {
+            CQuery oQuery = new CQueryClass();
+            oQuery.EntityName = moWrapper.GetEntitySchemaName(piType);
+            oQuery.MaxRows = -1;
+            Condition oCondition = new ConditionClass();
+            oCondition.AttributeName = psAttribute;
+            oCondition.Operator = peOperator;
+            oCondition.Value = poValue;
+            oQuery.Criteria.Conditions.Add(oCondition);
+            return oQuery;
+        }
+
+        private List<int> Found(CQuery poQuery)
+        {
+            List<int> oIDs = new List<int>();
+            CDocumentList oList = moWrapper.GetDocuments(poQuery);
+            for (int i = 0; i < oList.Count; i++) oIDs.Add(oList.Item(i).OID);
+            return oIDs;
+        }
+
+        [Fact]
+        public void DocumentTypeFieldsAreQueriedSavedAsQueryAndTheTypeDeleted()
+        {
+            OpenNewDatabase();
+            int iType = moWrapper.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Invoice", "Invoices", "Invoice", "Invoices received", AssociatedEntityLinkMaskEnum.lmNone);
+            Assert.True(iType > 0);
+            Assert.Equal("Invoice", moWrapper.DocTypeEntityList[iType]);
+
+            Assert.Equal("Supplier", moWrapper.AddField(Field("Supplier", UIFieldTypes.Text), iType).SchemaName);
+            Assert.Equal("InvoiceDate", moWrapper.AddField(Field("Invoice Date", UIFieldTypes.Date), iType).SchemaName);
+            UIFieldInfo oStatus = Field("Status", UIFieldTypes.PickListSingle);
+            oStatus.PickList.Add(1, new UIFieldPickList { Label = "Open", Value = 1, PickListItemState = ItemState.New });
+            oStatus.PickList.Add(2, new UIFieldPickList { Label = "Paid", Value = 2, PickListItemState = ItemState.New });
+            CFieldPicklist oStatusField = (CFieldPicklist)moWrapper.AddPickListField(oStatus, iType);
+            Assert.Equal("Paid", ((CFieldPicklist)moWrapper.GetField(iType, "Status")).Options().GetLabel(2));
+
+            int iAcme = AddInvoice(iType, "Acme Trading", new DateTime(2026, 3, 14), 2);
+            int iBolt = AddInvoice(iType, "Bolt Supplies", new DateTime(2026, 5, 2), 1);
+            moWrapper.AddDocument(Path.Combine(msFolder, "Acme Trading.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+
+            Assert.Equal(new List<int> { iAcme }, Found(Query(iType, "Supplier", ConditionOperatorEnum.ConditionOperatorEqualTo, "Acme Trading")));
+            Assert.Equal(new List<int> { iBolt }, Found(Query(iType, "Supplier", ConditionOperatorEnum.coContains, "Suppl")));
+            Assert.Equal(new List<int> { iBolt }, Found(Query(iType, "Status", ConditionOperatorEnum.ConditionOperatorEqualTo, 1)));
+            CQuery oMarch = Query(iType, "InvoiceDate", ConditionOperatorEnum.coBetween, new object[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 31) });
+            Assert.Equal(new List<int> { iAcme }, Found(oMarch));
+
+            int iQueryID = moWrapper.SaveQuery(0, oMarch, "March invoices");
+            Assert.True(moWrapper.QueryNameExists("March invoices"));
+            Assert.Equal(new List<int> { iAcme }, Found(moWrapper.GetSavedQueryItem(iQueryID).Query));
+            Assert.True(moWrapper.DeleteSavedQuery(iQueryID));
+            Assert.Null(moWrapper.GetSavedQueryItem(iQueryID));
+
+            // A type that still has documents stays.
+            Assert.Equal("The document type 'Invoice' still has documents.", Assert.Throws<lanromexException>(() => moWrapper.DeleteEntity(iType)).Message);
+            Assert.True(moWrapper.DeleteDocument(iAcme, string.Empty));
+            Assert.True(moWrapper.DeleteDocument(iBolt, string.Empty));
+            Assert.True(moWrapper.DeleteEntity(iType));
+            Assert.False(moWrapper.DocTypeEntityList.ContainsKey(iType));
+            Assert.Null(moWrapper.GetEntityByTypeCode(iType));
+        }
+
+        [Fact]
+        public void QueryOnAFieldTheTypeDoesNotHaveFails()
+        {
+            OpenNewDatabase();
+            int iType = moWrapper.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Receipt", "Receipts", "Receipt", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            moWrapper.AddField(Field("Shop", UIFieldTypes.Text), iType);
+
+            lanromexException oError = Assert.Throws<lanromexException>(() => moWrapper.GetDocuments(Query(iType, "Amount", ConditionOperatorEnum.coGreaterThan, 10)));
+            Assert.Equal("Unknown attribute 'Amount'.", oError.Message);
+            Assert.Throws<lanromexException>(() => moWrapper.SaveQuery(0, Query(iType, "Amount", ConditionOperatorEnum.coGreaterThan, 10), "Large receipts"));
+            Assert.False(moWrapper.QueryNameExists("Large receipts"));
+        }
+    }
+}
