@@ -309,7 +309,16 @@ namespace idms20
             return DataDatabase.Exec("DELETE FROM tblRelationship WHERE RelationshipID = @p0", poRelationship.OID) > 0;
         }
 
-        public CEnum BulkRetriveEnumElements(string psEnumTypeName) { throw new NotSupportedException(); }
+        /// <summary>The elements of one of the engine's enumerations, by its name; null when it has none of that name.</summary>
+        public CEnum BulkRetriveEnumElements(string psEnumTypeName)
+        {
+            Type t = String.IsNullOrEmpty(psEnumTypeName) ? null : typeof(CDBSchemaManagerClass).Assembly.GetType("idms20." + psEnumTypeName, false, true);
+            if (t == null || !t.IsEnum) return null;
+            CEnumClass oEnum = new CEnumClass();
+            foreach (object o in Enum.GetValues(t)) oEnum.Add(new CElementClass(o.ToString(), Convert.ToInt32(o).ToString()));
+            return oEnum;
+        }
+
         public CElement RetriveEnumElement(int plElementID) { throw new NotSupportedException(); }
         public int SaveEnumElement(CElement poElement) { throw new NotSupportedException(); }
     }
@@ -595,6 +604,45 @@ namespace idms20
             oList.Add(new CPrivilegeClass(SECURE_ENTITY_PRIVILEGE_BASE + iID));
             return oList;
         }
+    }
+
+    #endregion
+
+    #region Enumerations
+
+    public partial class CEnumClass : EngineCollection<CElement>, CEnum
+    {
+        public int GetValue(string psLabel)
+        {
+            CElement o = moItems.Find(x => String.Compare(x.Label, psLabel, true) == 0);
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "No element is labelled '" + psLabel + "'.");
+            return Int32.Parse(o.Value);
+        }
+
+        public string GetLabel(int plValue)
+        {
+            CElement o = moItems.Find(x => x.Value == plValue.ToString());
+            return (o == null) ? string.Empty : o.Label;
+        }
+    }
+
+    public partial class CElementClass : CElement
+    {
+        private readonly string msLabel;
+        private readonly string msValue;
+
+        public CElementClass()
+        {
+        }
+
+        internal CElementClass(string psLabel, string psValue)
+        {
+            msLabel = psLabel;
+            msValue = psValue;
+        }
+
+        public string Label { get { return msLabel; } }
+        public string Value { get { return msValue; } }
     }
 
     #endregion

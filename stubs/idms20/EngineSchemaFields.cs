@@ -244,12 +244,13 @@ namespace idms20
         #endregion
     }
 
-    /// <summary>The fields of an entity, by position, schema name or name.</summary>
+    /// <summary>The fields of an entity, by position, ID, schema name or name.</summary>
     public partial class CFieldListClass : EngineCollection<_IField>, CFieldList
     {
+        /// <summary>The list is keyed by the field's ID as text.</summary>
         protected override int IndexOfKey(string psKey)
         {
-            return moItems.FindIndex(o => String.Compare(o.SchemaName, psKey, true) == 0);
+            return moItems.FindIndex(o => ((EngineField)o).FieldID.ToString() == psKey);
         }
 
         public _IField GetAttributeBySchemaName(string psSchemaName)
