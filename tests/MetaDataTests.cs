@@ -1,19 +1,19 @@
 using System;
 using System.IO;
-using RENRATO.DMS.ActionMetaFramework;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
+using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.FileTypeFramework;
-using RENRATO.DMS.InterfaceManager;
-using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.NavigationFramework;
 using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.RolesFramework;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.ThemesFramework;
+using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
@@ -127,7 +127,29 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void UsersThemeAndGridColumnsAreSavedAndReadBack()
+        public void EveryActionListOfTheRoleTemplatePaints()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            using (Form loForm = new Form())
+            using (UltraToolbarsManager loToolbars = new UltraToolbarsManager())
+            {
+                loToolbars.DockWithinContainer = loForm;
+                IMainToolbarController loController = ToolbarControllerClassFactory.CreateMainToolbarController();
+                loController.Initialize(loMgr, loToolbars);
+                loController.Paint(loMgr.ActionListManager.ActionLists.Keys.ToArray(), string.Empty);
+                foreach (NewActionList loList in loMgr.ActionListManager.ActionLists.Values)
+                    foreach (ActionListItem loItem in loList.ActionListItems)
+                        Assert.True(loToolbars.Tools.Exists(loItem.ID), loList.ID + ": " + loItem.ID);
+            }
+            loSDK.Logout();
+        }
+
+        [Fact]
+        public void UsersThemeGridColumnsAndOptionsAreSavedAndReadBack()
         {
             SDKWrapper loSDK = NewWrapper();
             MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
@@ -140,6 +162,10 @@ namespace RENRATO.DMS.Tests
             ((GridColumnMetaData)loColumns.Columns["MachineName"]).IsVisible = false;
             loColumns.SortedColumns.Add("LogonDateTime", UIColumnSortOrder.Descending);
             loMgr.SaveUserSystemSettings();
+            loMgr.LoggedInUserSystemOptions.ItemsPerPage = 25;
+            loMgr.LoggedInUserSystemOptions.ShowDetailsPane = false;
+            loMgr.LoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
+            loMgr.SaveUserSystemOptions();
 
             // the theme as the themes editor saves a new one
             Theme loTheme = new Theme(string.Empty);
@@ -159,6 +185,10 @@ namespace RENRATO.DMS.Tests
             Assert.False(((GridColumnMetaData)loRead.Columns["MachineName"]).IsVisible);
             Assert.True(((GridColumnMetaData)loRead.Columns["AppName"]).IsVisible);
             Assert.Equal(UIColumnSortOrder.Descending, loRead.SortedColumns["LogonDateTime"]);
+            Assert.Equal(25, loBack.LoggedInUserSystemOptions.ItemsPerPage);
+            Assert.False(loBack.LoggedInUserSystemOptions.ShowDetailsPane);
+            Assert.Equal(OCREngine.OfficeOCR, loBack.LoggedInUserSystemOptions.OCREngineToUse);
+            Assert.True(loBack.LoggedInUserSystemOptions.AutoPreviewDocuments);
 
             Theme loThemeBack = new Theme(loOther.GetSystemCacheValue(liThemeID));
             Assert.Equal("Night", loThemeBack.Name);
@@ -173,18 +203,35 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void RecentlyTypedPickListIsReadBackFromWhatItSaves()
+        {
+            PickListCollection loLists = new PickListCollection(null);
+            loLists.AddToRecentlyTypedPickList("Invoice;Receipt", "plDocumentTitle");
+            loLists["plDocumentTitle"].ItemLevel = ItemLevel.System;
+            StringWriter loText = new StringWriter();
+            System.Xml.XmlTextWriter loWriter = new System.Xml.XmlTextWriter(loText);
+            loLists.SaveRecentlyTypedPickList(loWriter, ItemLevel.System);
+            loWriter.Flush();
+
+            PickListCollection loBack = new PickListCollection(null);
+            loBack.LoadRecentlyTypedPickList(loText.ToString(), ItemLevel.System);
+            Assert.Equal(2, loBack["plDocumentTitle"].Count);
+            Assert.True(loBack["plDocumentTitle"].Contains("receipt"));
+        }
+
+        [Fact]
         public void ShippedMetaDataLoadsAndEveryListedActionHasMetaData()
         {
             ActionMetaDataCollection loActions = new ActionMetaDataCollection();
-            loActions.Load(Row("ActionMetaData.0.MetaData.xml"));
+            loActions.Load(Row("MetaData.0.ActionMetaData.xml"));
             ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
-            loItemTypes.Load(Row("ItemTypes.0.MetaData.xml"));
-            new NavigationItemMetaDataCollection().Load(Row("NavigationItemMetaData.0.MetaData.xml"));
-            new ScanFileTypes().Load(Row("ScanFileTypes.0.MetaData.xml"));
-            new RoleUserMap().Load(Row("UserUIRoles.0.UserUISettings.xml"));
-            new DefaultFilterCollection().Load(Row("DefaultFilters.0.UserUISettings.xml"));
+            loItemTypes.Load(Row("MetaData.0.ItemTypes.xml"));
+            new NavigationItemMetaDataCollection().Load(Row("MetaData.0.NavigationItemMetaData.xml"));
+            new ScanFileTypes().Load(Row("MetaData.0.ScanFileTypes.xml"));
+            new RoleUserMap().Load(Row("UserUISettings.0.UserUIRoles.xml"));
+            new DefaultFilterCollection().Load(Row("UserUISettings.0.DefaultFilters.xml"));
 
-            string lsRoleXml = Row("rolesysxml-0.0.UserUISettings.xml");
+            string lsRoleXml = Row("UserUISettings.0.rolesysxml-0.xml");
             ActionListManager loLists = new ActionListManager();
             loLists.LoadUserActionListCollection(lsRoleXml);
             new NavigationManager().LoadNavigationItems(lsRoleXml);
