@@ -65,6 +65,25 @@ namespace RENRATO.DMS.Tests
             return sPath;
         }
 
+        /// <summary>The documents of a related item, as the data fetcher's CreateJoin asks for them.</summary>
+        private CQuery DocumentsJoinedTo(string psRelatedEntityName, string psAttributeName, object poValue)
+        {
+            CQuery oQuery = new CQuery();
+            oQuery.EntityName = moWrapper.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+            oQuery.MaxRows = -1;
+            CJoinExpression oJoin = new CJoinExpression();
+            oJoin.PrimaryEntityName = "Document";
+            oJoin.RelatedEntityName = psRelatedEntityName;
+            oJoin.Criteria = new ConditionExpression();
+            Condition oCondition = new Condition();
+            oCondition.AttributeName = psAttributeName;
+            oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
+            oCondition.Value = poValue;
+            oJoin.Criteria.Conditions.Add(oCondition);
+            oQuery.Join.Add(oJoin);
+            return oQuery;
+        }
+
         private static List<string> Titles(CDocumentList poDocuments)
         {
             List<string> oTitles = new List<string>();
@@ -83,9 +102,7 @@ namespace RENRATO.DMS.Tests
             Assert.True(moWrapper.MoveDocumentToFolder(iSecond, iFolderID) > 0);
 
             Assert.Equal(new[] { "letter.txt", "offer.txt" }, Titles(moWrapper.GetFolder(iFolderID).LinkedDocuments));
-            CQuery oQuery = new CQuery();
-            oQuery.EntityName = moWrapper.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
-            oQuery.MaxRows = -1;
+            CQuery oQuery = DocumentsJoinedTo("Folder", "FolderID", iFolderID);
             COrderExpression oOrder = new COrderExpression();
             oOrder.AttributeName = "DocumentTitle";
             oOrder.SortOrder = SortOrderEnum.dsDescending;
@@ -99,11 +116,99 @@ namespace RENRATO.DMS.Tests
             Assert.Equal((int)DocState.DocImageStored, oFirst.DocumentState.Value);
             Assert.Equal(2, oFirst.MajorVersion);
             Assert.Equal("second offer", File.ReadAllText(moWrapper.GetFileInFileStore(iFirst)));
+            Assert.Equal("offer2.txt", oFirst.CurrentVersion.File.FileName);
 
             Assert.True(moWrapper.DeleteDocument(iSecond, string.Empty));
             Assert.Equal(new[] { "offer.txt" }, Titles(moWrapper.GetFolder(iFolderID).LinkedDocuments));
             Assert.Throws<lanromexException>(() => moWrapper.GetDocument(iSecond));
-            Assert.Equal(2, Directory.GetFiles(sStore).Length);
+            Assert.Equal(2, Directory.GetFiles(sStore, "*", SearchOption.AllDirectories).Length);
+        }
+
+        [Fact]
+        public void PromotedVersionBecomesCurrentAndDeletingItBringsBackThePrevious()
+        {
+            NewDatabaseWithFileStore();
+            int iDocumentID = moWrapper.AddDocument(NewFile("plan.txt", "one"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.AddNewVersion(iDocumentID, NewFile("plan2.txt", "two"), "second draft"));
+            IDocument oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal("second draft", oDocument.CurrentVersion.Comment);
+            int iFirstVersionID = oDocument.Versions.Item(0).OID;
+
+            Assert.True(moWrapper.PromoteVersion(iDocumentID, iFirstVersionID, "back to one"));
+            oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal(3, oDocument.MajorVersion);
+            Assert.Equal("one", File.ReadAllText(moWrapper.GetFileInFileStore(iDocumentID)));
+
+            Assert.True(moWrapper.DeleteDocVersion(oDocument.CurrentVersion.OID, string.Empty));
+            oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal(2, oDocument.MajorVersion);
+            Assert.Equal("two", File.ReadAllText(moWrapper.GetFileInFileStore(iDocumentID)));
+
+            int iSingleID = moWrapper.AddDocument(NewFile("single.txt", "only"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.Throws<lanromexException>(() => moWrapper.DeleteDocVersion(moWrapper.GetDocument(iSingleID).CurrentVersion.OID, string.Empty));
+        }
+
+        [Fact]
+        public void TagsOfADocumentFollowItsTagList()
+        {
+            NewDatabaseWithFileStore();
+            int iFirst = moWrapper.AddDocument(NewFile("invoice.txt", "1"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            int iSecond = moWrapper.AddDocument(NewFile("receipt.txt", "2"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.UpdateDocumentTags(iFirst, "tax; 2024"));
+            Assert.True(moWrapper.LinkDocumentToTag(iSecond, "Tax"));
+
+            Assert.Equal(new[] { "invoice.txt", "receipt.txt" }, Titles(moWrapper.GetDocuments(DocumentsJoinedTo("Tag", "TagName", "tax"))));
+            Assert.True(moWrapper.UpdateDocumentTags(iFirst, "2024"));
+            Assert.Equal(new[] { "receipt.txt" }, Titles(moWrapper.GetDocuments(DocumentsJoinedTo("Tag", "TagName", "tax"))));
+            Assert.Equal(2, moWrapper.GetTags().Count);
+        }
+
+        [Fact]
+        public void FolderIsNotMovedIntoItsOwnSubFolder()
+        {
+            NewDatabaseWithFileStore();
+            int iParentID = moWrapper.AddVirtualFolder(0, "Projects");
+            int iChildID = moWrapper.AddVirtualFolder(iParentID, "Alpha");
+            Assert.Equal("Alpha (2)", moWrapper.GetFolderName(moWrapper.AddVirtualFolder(iParentID, "Alpha")));
+
+            Assert.Throws<lanromexException>(() => moWrapper.MoveFolder(iParentID, iChildID));
+            Assert.True(moWrapper.MoveFolder(iChildID, 0));
+            Assert.Equal(2, moWrapper.GetVirtualFolders(0).Count);
+            Assert.Equal(1, moWrapper.GetSubFolders(iParentID).Count);
+        }
+
+        [Fact]
+        public void CancelledCheckOutKeepsTheVersion()
+        {
+            NewDatabaseWithFileStore();
+            int iDocumentID = moWrapper.AddDocument(NewFile("draft.txt", "draft"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.CheckoutDocument(iDocumentID));
+            Assert.False(moWrapper.CheckoutDocument(iDocumentID));
+
+            Assert.True(moWrapper.CancelCheckout(iDocumentID, string.Empty));
+            IDocument oDocument = moWrapper.GetDocument(iDocumentID);
+            Assert.Equal((int)DocState.DocImageStored, oDocument.DocumentState.Value);
+            Assert.Equal(1, oDocument.MajorVersion);
+            Assert.True(moWrapper.CheckInDocument(iDocumentID, NewFile("draft2.txt", "new")));
+            Assert.Equal(1, moWrapper.GetDocument(iDocumentID).MajorVersion);
+        }
+
+        [Fact]
+        public void TextOfATextFileIsIndexedAndOcrTextReplacesIt()
+        {
+            NewDatabaseWithFileStore();
+            int iTextID = moWrapper.AddDocument(NewFile("minutes.txt", "minutes of the meeting"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            int iScanID = moWrapper.AddDocument(NewFile("scan.tif", "not text"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Scanner");
+            int iTextVersionID = moWrapper.GetDocument(iTextID).CurrentVersion.OID;
+            int iScanVersionID = moWrapper.GetDocument(iScanID).CurrentVersion.OID;
+
+            Assert.True(moWrapper.ExtractDocumentTextAndIndex(iTextID));
+            Assert.Equal("minutes of the meeting", moWrapper.GetDocumentText(iTextVersionID));
+            Assert.False(moWrapper.ExtractDocumentTextAndIndex(iScanID));
+            Assert.Equal(string.Empty, moWrapper.GetDocumentText(iScanVersionID));
+
+            Assert.True(moWrapper.SetOCRText(iScanVersionID, "recognised words"));
+            Assert.Equal("recognised words", moWrapper.GetDocumentText(iScanVersionID));
         }
 
         [Fact]

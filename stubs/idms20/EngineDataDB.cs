@@ -117,9 +117,9 @@ namespace idms20
     {
         internal static readonly string[] TABLES = new string[]
         {
-            "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
-            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, MajorVersion INTEGER, MinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, Comment TEXT, Source TEXT, CreatorID INTEGER, CreatedDate TEXT)",
-            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, Location TEXT NOT NULL, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, FileName TEXT, VersionComment TEXT, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, FileMajorVersion INTEGER, FileMinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, VersionComment TEXT, Source TEXT, VersionCreatorID INTEGER, CreatedDate TEXT)",
+            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, FileStorePath TEXT NOT NULL, IsActive INTEGER DEFAULT 1, IsReadOnly INTEGER DEFAULT 0, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolder (FolderID INTEGER PRIMARY KEY AUTOINCREMENT, FolderName TEXT NOT NULL, FolderParentID INTEGER, DisplayMask INTEGER DEFAULT 0, FolderAttribute INTEGER DEFAULT 0, OwnerID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolderDocLink (FolderDocLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FolderID INTEGER NOT NULL, DocumentID INTEGER NOT NULL, CreatedDate TEXT, UNIQUE (FolderID, DocumentID))",
             "CREATE TABLE tblTag (TagID INTEGER PRIMARY KEY AUTOINCREMENT, TagName TEXT NOT NULL UNIQUE COLLATE NOCASE, CreatedDate TEXT)",
@@ -135,7 +135,7 @@ namespace idms20
             "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblDirectory (DirectoryID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL UNIQUE, IndexText TEXT)",
             "CREATE TABLE tblEntityProcessLink (EntityProcessLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityReminderLink (EntityReminderLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblExtLabelAce (ExtLabelAceID INTEGER PRIMARY KEY AUTOINCREMENT)",
@@ -157,11 +157,9 @@ namespace idms20
             EngineSchema.Seed(c);
         }
 
-        /// <summary>The ORDER BY clause of a query: its order expressions over columns of the table.</summary>
+        /// <summary>The ORDER BY clause of a query: its order expressions over columns of the table, then the key.</summary>
         internal static string OrderBy(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psDefault)
         {
-            CQuery oQuery = poQuery as CQuery;
-            List<string> oParts = new List<string>();
             string sOrder = EngineQuery.OrderBy(poDB, psTable, poQuery, null);
             return (sOrder.Length == 0) ? " ORDER BY " + psDefault : sOrder + ", " + psDefault;
         }
@@ -169,13 +167,62 @@ namespace idms20
         /// <summary>SELECT of the rows of a table that match the query, sorted and limited as it says.</summary>
         internal static DataTable Select(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psKey)
         {
+            return Select(poDB, psTable, poQuery, psKey, null);
+        }
+
+        /// <summary>
+        /// The same, with the query's joins to entities of the schema: a row is kept when it is
+        /// linked to a row of the related entity that matches the join's criteria (documents to
+        /// folders through tblFolderDocLink, to tags through tblEntityTagLink).
+        /// </summary>
+        internal static DataTable Select(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psKey, CDBSchemaManager poSchema)
+        {
             List<object> oArgs = new List<object>();
-            string sSql = "SELECT * FROM " + psTable + EngineQuery.Where(poDB, psTable, poQuery, oArgs) + OrderBy(poDB, psTable, poQuery, psKey) + EngineQuery.Limit(poQuery);
+            string sWhere = EngineQuery.Where(poDB, psTable, poQuery, oArgs);
+            CQuery oQuery = poQuery as CQuery;
+            if (oQuery != null && oQuery.Join != null && poSchema != null)
+            {
+                foreach (CJoinExpression oJoin in oQuery.Join)
+                {
+                    if (oJoin == null) continue;
+                    string sJoin = Join(poDB, psTable, oJoin, poSchema, oArgs);
+                    sWhere += ((sWhere.Length == 0) ? " WHERE " : " AND ") + sJoin;
+                }
+            }
+            string sSql = "SELECT * FROM " + psTable + sWhere + OrderBy(poDB, psTable, poQuery, psKey) + EngineQuery.Limit(poQuery);
             return poDB.Query(sSql, oArgs.ToArray());
+        }
+
+        private static string Join(EngineDatabase poDB, string psTable, CJoinExpression poJoin, CDBSchemaManager poSchema, List<object> poArgs)
+        {
+            CEntity oRelated = poSchema.Entities.GetEntityByName(poJoin.RelatedEntityName) ?? poSchema.Entities.GetEntityBySchemaName(poJoin.RelatedEntityName);
+            string sRelated = (oRelated == null) ? poJoin.RelatedEntityName : oRelated.SchemaName;
+            CQueryClass oCriteria = new CQueryClass();
+            if (poJoin.Criteria != null) oCriteria.Criteria = poJoin.Criteria;
+            string sWhere = EngineQuery.Where(poDB, sRelated, oCriteria, poArgs);
+
+            if (psTable == "tblDocument" && String.Compare(sRelated, "tblFolder", true) == 0)
+                return "DocumentID IN (SELECT DocumentID FROM tblFolderDocLink WHERE FolderID IN (SELECT FolderID FROM tblFolder" + sWhere + "))";
+            if (psTable == "tblDocument" && String.Compare(sRelated, "tblTag", true) == 0)
+                return "DocumentID IN (SELECT EntityID FROM tblEntityTagLink WHERE EntityTypeCode = " + (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY + " AND TagID IN (SELECT TagID FROM tblTag" + sWhere + "))";
+            throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No link between " + psTable + " and " + sRelated + ".");
         }
     }
 
     #region Database
+
+    public partial class CJoinExpressionClass : CJoinExpression
+    {
+        public ConditionExpression Criteria { get; set; }
+        public string PrimaryAttributeName { get; set; }
+        public string PrimaryEntityName { get; set; }
+        public string RelatedAttributeName { get; set; }
+        public string RelatedEntityName { get; set; }
+    }
+
+    public partial class CJoinExpressionsClass : EngineCollection<CJoinExpression>, CJoinExpressions
+    {
+    }
 
     public partial class CDBClass : CDB, dmsHelper.IPersistContext, IEngineDatabase
     {
@@ -273,6 +320,10 @@ namespace idms20
         /// <summary>Loads the entity of the proxy from the database its type lives in.</summary>
         public _IEntity GetEntity(_IDB poDB)
         {
+            CMasterDBClass oMasterDB = poDB as CMasterDBClass;
+            if (oMasterDB != null && EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode)
+                return (_IEntity)EngineUsers.Load(oMasterDB.Database, EntityID);
+
             CDBClass oDB = poDB as CDBClass;
             if (oDB == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The entity's database is not open.");
             switch ((dmsHelper.EntityTypeCodeEnum)EntityTypeCode)

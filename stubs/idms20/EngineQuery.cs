@@ -89,7 +89,7 @@ namespace idms20
             return (oParts.Count == 0) ? string.Empty : " WHERE " + String.Join(" AND ", oParts.ToArray());
         }
 
-        /// <summary>The ORDER BY clause of the query's order expressions, or of the default order when it has none.</summary>
+        /// <summary>The ORDER BY clause of the query's order expressions on attributes, or of the default order when it has none.</summary>
         internal static string OrderBy(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psDefaultOrder)
         {
             CQuery oQuery = poQuery as CQuery;
@@ -104,8 +104,7 @@ namespace idms20
                         oParts.Add(o.AttributeName + sDirection);
                     else if (oScope.TypedColumns != null && oScope.TypedColumns.Contains(o.AttributeName ?? string.Empty))
                         oParts.Add("(SELECT " + o.AttributeName + " FROM " + oScope.TypedTable + " WHERE " + oScope.TypedKey + " = " + psTable + "." + oScope.Key + ")" + sDirection);
-                    else
-                        throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown attribute '" + o.AttributeName + "'.");
+                    // A grid column that is no attribute of the entity (an icon, a status) does not sort.
                 }
             }
             if (oParts.Count == 0 && !String.IsNullOrEmpty(psDefaultOrder))
@@ -334,12 +333,13 @@ namespace idms20
     {
         private ConditionExpression moCriteria = new ConditionExpressionClass();
         private COrderExpressionListClass moOrderBy = new COrderExpressionListClass();
+        private CJoinExpressionsClass moJoin = new CJoinExpressionsClass();
 
         public int EntityTypeCode { get { return 0; } }
         public ColumnSetEnum ColumnSet { get; set; }
         public ConditionExpression Criteria { get { return moCriteria; } set { moCriteria = value; } }
         public string EntityName { get; set; }
-        public CJoinExpressions Join { get { throw new NotSupportedException(); } }
+        public CJoinExpressions Join { get { return moJoin; } }
         public int MaxRows { get; set; }
         public COrderExpressionList OrderBy { get { return moOrderBy; } }
 
