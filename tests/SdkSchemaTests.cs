@@ -150,5 +150,45 @@ namespace RENRATO.DMS.Tests
             Assert.Throws<lanromexException>(() => moWrapper.SaveQuery(0, Query(iType, "Amount", ConditionOperatorEnum.coGreaterThan, 10), "Large receipts"));
             Assert.False(moWrapper.QueryNameExists("Large receipts"));
         }
+    
+        [Fact]
+        public void StackItemsNeedTheirRequiredValueGetGeneratedNumbersAndGroupDocuments()
+        {
+            OpenNewDatabase();
+            int iType = moWrapper.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Project", "Projects", "Project", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument);
+            UIFieldInfo oName = Field("Name", UIFieldTypes.Text);
+            oName.ValueRequired = true;
+            oName.IsPrimaryField = true;
+            moWrapper.AddField(oName, iType);
+            UIFieldInfo oNumber = Field("Number", UIFieldTypes.Integer);
+            oNumber.AutoGenerateValues = true;
+            oNumber.AGStartValue = "100";
+            oNumber.AGIncrement = 5;
+            moWrapper.AddField(oNumber, iType);
+            Assert.Equal("Project", moWrapper.StackEntityList[iType]);
+            Assert.Contains(iType, moWrapper.EntitiesWithRequiredFields);
+
+            CDataListItem oFirst = moWrapper.CreateNewStack(iType);
+            lanromexException oError = Assert.Throws<lanromexException>(() => moWrapper.SaveStack(oFirst));
+            Assert.Equal("A value is required for the field 'Name'.", oError.Message);
+            ((CStringValue)Value(oFirst.Columns, "Name")).Value = "Harbour";
+            int iFirst = moWrapper.SaveStack(oFirst);
+            CDataListItem oSecond = moWrapper.CreateNewStack(iType);
+            ((CStringValue)Value(oSecond.Columns, "Name")).Value = "Bridge";
+            int iSecond = moWrapper.SaveStack(oSecond);
+            Assert.Equal(100, ((CIntegerValue)Value(moWrapper.GetStack(iType, iFirst).Columns, "Number")).Value);
+            Assert.Equal(105, ((CIntegerValue)Value(moWrapper.GetStack(iType, iSecond).Columns, "Number")).Value);
+
+            string sFile = Path.Combine(msFolder, "plan.txt");
+            File.WriteAllText(sFile, "plan");
+            int iDocument = moWrapper.AddDocument(sFile, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.RelateDocumentToStack(iType, iFirst, (int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocument) > 0);
+            CRelatedDocumentList oRelated = moWrapper.GetDocumentsRelatedToStack(iType, iFirst);
+            Assert.Equal(1, oRelated.Count);
+            Assert.Equal(iDocument, oRelated.Item(0).RelatedDocument.EntityID);
+            Assert.Equal(0, moWrapper.GetDocumentsRelatedToStack(iType, iSecond).Count);
+            Assert.True(moWrapper.RemoveDocumentFromStack(iDocument));
+            Assert.Equal(0, moWrapper.GetDocumentsRelatedToStack(iType, iFirst).Count);
+        }
     }
 }

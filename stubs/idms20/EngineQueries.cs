@@ -9,15 +9,6 @@ namespace idms20
     /// <summary>Look-ups of the data database that several managers share.</summary>
     internal static class EngineQueries
     {
-        /// <summary>The engine database of a manager's DB property (a CDB or CMasterDB).</summary>
-        internal static EngineDatabase Of(object poDB)
-        {
-            IEngineDatabase o = poDB as IEngineDatabase;
-            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "No database is open.");
-            EngineSchema.Ensure(o.Database);
-            return o.Database;
-        }
-
         /// <summary>The number of documents of a document type.</summary>
         internal static int DocumentsOfType(EngineDatabase poDB, int piEntityTypeCode)
         {
@@ -32,10 +23,21 @@ namespace idms20
         /// <summary>The data database whose saved queries are read and written.</summary>
         public object DB { get; set; }
 
+        private CDBClass Open
+        {
+            get
+            {
+                CDBClass o = DB as CDBClass;
+                if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No database is open.");
+                EngineSchema.Ensure(o.Database);
+                return o;
+            }
+        }
+
         /// <summary>Saves a new query or the query and name of a read one; gives its ID.</summary>
         public int SaveQuery(CQueryListItem poQueryList)
         {
-            EngineDatabase oDB = EngineQueries.Of(DB);
+            EngineDatabase oDB = Open.Database;
             CQueryListItemClass o = poQueryList as CQueryListItemClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a saved query of this engine.");
             if (String.IsNullOrEmpty(o.QueryName) || o.QueryName.Trim().Length == 0) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The query has no name.");
@@ -46,10 +48,12 @@ namespace idms20
             EngineQuery.Where(oDB, sTable, oQuery, new List<object>());
 
             DateTime dNow = DateTime.Now;
+            int iUserID = Open.UserID;
+            object oType = oDB.Scalar("SELECT EntityTypeCode FROM tblEntity WHERE EntitySchemaName = @p0", oQuery.EntityName ?? string.Empty);
             if (o.OID == 0)
-                o.Stored(oDB.Insert("INSERT INTO tblQueries (QueryName, EntityName, QueryXML, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p3)", o.QueryName, oQuery.EntityName, oQuery.Serialize(), dNow), dNow);
+                o.Stored(oDB.Insert("INSERT INTO tblQueries (QueryName, EntityName, EntityTypeCode, QueryXML, OwnerID, CreatorID, ModifiedByUserID, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p4, @p5, @p5)", o.QueryName, oQuery.EntityName, oType, oQuery.Serialize(), iUserID, dNow), dNow);
             else
-                oDB.Exec("UPDATE tblQueries SET QueryName = @p0, EntityName = @p1, QueryXML = @p2, ModifiedDate = @p3 WHERE QueryID = @p4", o.QueryName, oQuery.EntityName, oQuery.Serialize(), dNow, o.OID);
+                oDB.Exec("UPDATE tblQueries SET QueryName = @p0, EntityName = @p1, EntityTypeCode = @p2, QueryXML = @p3, ModifiedByUserID = @p4, ModifiedDate = @p5 WHERE QueryID = @p6", o.QueryName, oQuery.EntityName, oType, oQuery.Serialize(), iUserID, dNow, o.OID);
             return o.OID;
         }
 
@@ -58,7 +62,7 @@ namespace idms20
         {
             DataRow r = EngineSchema.CustomEntity(poDB, psEntityName);
             if (r != null && EngineDatabase.Int(r, "EntityType") == (int)EntityTypeEnum.esdkDocTypeID) return "tblDocument";
-            if (r != null) return EngineDatabase.Str(r, "SchemaName");
+            if (r != null) return EngineDatabase.Str(r, "EntitySchemaName");
             if (poDB.Scalar("SELECT name FROM sqlite_master WHERE type = 'table' AND name = @p0", psEntityName ?? string.Empty) == null)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown entity '" + psEntityName + "'.");
             return psEntityName;
@@ -66,25 +70,25 @@ namespace idms20
 
         public bool DeleteQuery(_IEntity poQueryList, string psReason)
         {
-            return EngineQueries.Of(DB).Exec("DELETE FROM tblQueries WHERE QueryID = @p0", poQueryList.EntityID) > 0;
+            return Open.Database.Exec("DELETE FROM tblQueries WHERE QueryID = @p0", poQueryList.EntityID) > 0;
         }
 
         /// <summary>The saved queries that match the query, by name.</summary>
         public CQueryList BulkRetriveQueries(dmsHelper.IQuery poQuery)
         {
-            EngineDatabase oDB = EngineQueries.Of(DB);
+            EngineDatabase oDB = Open.Database;
             List<object> oArgs = new List<object>();
             string sSql = "SELECT * FROM tblQueries" + EngineQuery.Where(oDB, "tblQueries", poQuery, oArgs) + EngineQuery.OrderBy(oDB, "tblQueries", poQuery, "QueryName") + EngineQuery.Limit(poQuery);
             CQueryListClass oList = new CQueryListClass();
-            foreach (DataRow r in oDB.Query(sSql, oArgs.ToArray()).Rows) oList.Add(new CQueryListItemClass(r));
+            foreach (DataRow r in oDB.Query(sSql, oArgs.ToArray()).Rows) oList.Add(new CQueryListItemClass(Open, r));
             return oList;
         }
 
         /// <summary>The saved query of an ID, null when there is none.</summary>
         public CQueryListItem RetriveQuery(int plQueryID)
         {
-            DataTable t = EngineQueries.Of(DB).Query("SELECT * FROM tblQueries WHERE QueryID = @p0", plQueryID);
-            return (t.Rows.Count == 0) ? null : new CQueryListItemClass(t.Rows[0]);
+            DataTable t = Open.Database.Query("SELECT * FROM tblQueries WHERE QueryID = @p0", plQueryID);
+            return (t.Rows.Count == 0) ? null : new CQueryListItemClass(Open, t.Rows[0]);
         }
 
         public object ExecuteQuery(CQuery poQuery) { throw new NotSupportedException(); }
@@ -101,7 +105,12 @@ namespace idms20
 
     public partial class CQueryListItemClass : CQueryListItem, dmsHelper.IPersist, IEntity
     {
+        private CDBClass moDB;
         private int miOID;
+        private int miEntityTypeCode;
+        private int miOwnerID;
+        private int miCreatorID;
+        private int miModifiedByID;
         private DateTime mdCreated;
         private DateTime mdModified;
 
@@ -109,9 +118,14 @@ namespace idms20
         {
         }
 
-        internal CQueryListItemClass(DataRow r)
+        internal CQueryListItemClass(CDBClass poDB, DataRow r)
         {
+            moDB = poDB;
             miOID = EngineDatabase.Int(r, "QueryID");
+            miEntityTypeCode = EngineDatabase.Int(r, "EntityTypeCode");
+            miOwnerID = EngineDatabase.Int(r, "OwnerID");
+            miCreatorID = EngineDatabase.Int(r, "CreatorID");
+            miModifiedByID = EngineDatabase.Int(r, "ModifiedByUserID");
             QueryName = EngineDatabase.Str(r, "QueryName");
             mdCreated = EngineDatabase.Date(r, "CreatedDate");
             mdModified = EngineDatabase.Date(r, "ModifiedDate");
@@ -132,14 +146,21 @@ namespace idms20
         public int OID { get { return miOID; } }
         public CQuery Query { get; set; }
         public string QueryName { get; set; }
-        public int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.QueryDefinition; } }
+        /// <summary>Type code of the entity the query is on.</summary>
+        public int EntityTypeCode { get { return miEntityTypeCode; } }
 
-        public _ISecurityPrincipal Creator { get { throw new NotSupportedException(); } }
-        public _ISecurityPrincipal ModifiedBy { get { throw new NotSupportedException(); } }
-        public _ISecurityPrincipal Owner { get { throw new NotSupportedException(); } }
+        public _ISecurityPrincipal Creator { get { return User(miCreatorID); } }
+        public _ISecurityPrincipal ModifiedBy { get { return User(miModifiedByID); } }
+        public _ISecurityPrincipal Owner { get { return User(miOwnerID); } }
+
+        private _ISecurityPrincipal User(int piUserID)
+        {
+            return (moDB == null) ? null : EngineDocuments.User(moDB, piUserID) as _ISecurityPrincipal;
+        }
 
         public int EntityID { get { return miOID; } }
         public string EntityIDName { get { return QueryName; } }
+        int _IEntity.EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.QueryDefinition; } }
         public string EntityTypeName { get { return "Query"; } }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }

@@ -144,7 +144,7 @@ namespace idms20
                 DataRow r = EngineSchema.CustomEntity(poDB, psEntityName);
                 if (r == null) return;
                 Key = EngineSchema.KeyColumn(poDB, psTable);
-                TypedTable = EngineDatabase.Str(r, "SchemaName");
+                TypedTable = EngineDatabase.Str(r, "EntitySchemaName");
                 TypedKey = EngineSchema.CustomKey(r);
                 TypedColumns = EngineQuery.Columns(poDB, TypedTable);
             }

@@ -14,8 +14,8 @@ namespace idms20
     /// <summary>The tables of the data database's schema, made on first use of a database.</summary>
     internal static class EngineSchema
     {
-        /// <summary>Type code of the first custom entity.</summary>
-        internal const int FIRST_CUSTOM_TYPE_CODE = 1001;
+        /// <summary>Type code of the first custom entity (the migration hides entities from this code on).</summary>
+        internal const int FIRST_CUSTOM_TYPE_CODE = 1000;
 
         /// <summary>Key column of a document type's table: the ID of the document whose values it holds.</summary>
         internal const string DOCUMENT_KEY = "DocumentID";
@@ -25,14 +25,14 @@ namespace idms20
 
         private static readonly string[] TABLES = new string[]
         {
-            "CREATE TABLE IF NOT EXISTS tblEntity (EntityTypeCode INTEGER PRIMARY KEY, SchemaName TEXT NOT NULL UNIQUE COLLATE NOCASE, Name TEXT NOT NULL, CollectionName TEXT, Alias TEXT, Description TEXT, EntityType INTEGER DEFAULT 0, IsCustomEntity INTEGER DEFAULT 0, IsHidden INTEGER DEFAULT 0, IsSecured INTEGER DEFAULT 0, AssociatedEntityLinkMask INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE IF NOT EXISTS tblEntity (EntityTypeCode INTEGER PRIMARY KEY, EntitySchemaName TEXT NOT NULL UNIQUE COLLATE NOCASE, EntityName TEXT NOT NULL, CollectionName TEXT, Alias TEXT, Description TEXT, EntityType INTEGER DEFAULT 0, IsCustomEntity INTEGER DEFAULT 0, IsHidden INTEGER DEFAULT 0, IsSecured INTEGER DEFAULT 0, AssociatedEntityLinkMask INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE IF NOT EXISTS tblFieldList (FieldID INTEGER PRIMARY KEY AUTOINCREMENT, EntityID INTEGER NOT NULL, SchemaName TEXT NOT NULL COLLATE NOCASE, FieldName TEXT NOT NULL, Description TEXT, FieldType INTEGER NOT NULL, DisplayMask INTEGER DEFAULT 0, FieldPosition INTEGER DEFAULT 0, IsRequired INTEGER DEFAULT 0, IsRecommended INTEGER DEFAULT 0, IsUnique INTEGER DEFAULT 0, IsSearchable INTEGER DEFAULT 0, IsPrimaryNameKey INTEGER DEFAULT 0, Properties TEXT, CreatedDate TEXT, ModifiedDate TEXT, UNIQUE (EntityID, SchemaName))",
             "CREATE TABLE IF NOT EXISTS tblFieldGroup (FieldGroupID INTEGER PRIMARY KEY AUTOINCREMENT, EntityID INTEGER, GroupName TEXT)",
             "CREATE TABLE IF NOT EXISTS tblFieldGroupLink (FieldGroupLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FieldGroupID INTEGER, FieldID INTEGER)",
             "CREATE TABLE IF NOT EXISTS tblListData (ListDataID INTEGER PRIMARY KEY AUTOINCREMENT, FieldID INTEGER NOT NULL, ListValue INTEGER NOT NULL, ListLabel TEXT NOT NULL, UNIQUE (FieldID, ListValue))",
             "CREATE TABLE IF NOT EXISTS tblStringData (StringDataID INTEGER PRIMARY KEY AUTOINCREMENT, FieldID INTEGER NOT NULL, ItemID INTEGER NOT NULL, ListValue INTEGER NOT NULL)",
             "CREATE TABLE IF NOT EXISTS tblRelationship (RelationshipID INTEGER PRIMARY KEY AUTOINCREMENT, PrimaryEntityTypeCode INTEGER NOT NULL, PrimaryAttributeName TEXT, RelatedEntityTypeCode INTEGER NOT NULL, RelatedAttributeName TEXT)",
-            "CREATE TABLE IF NOT EXISTS tblQueries (QueryID INTEGER PRIMARY KEY AUTOINCREMENT, QueryName TEXT NOT NULL, EntityName TEXT, QueryXML TEXT, OwnerID INTEGER, CreatorID INTEGER, ModifiedByID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
+            "CREATE TABLE IF NOT EXISTS tblQueries (QueryID INTEGER PRIMARY KEY AUTOINCREMENT, QueryName TEXT NOT NULL, EntityName TEXT, EntityTypeCode INTEGER, QueryXML TEXT, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE IF NOT EXISTS tblEntityLink (EntityLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FromEntityTypeCode INTEGER, FromEntityID INTEGER, ToEntityTypeCode INTEGER, ToEntityID INTEGER, CreatedDate TEXT)",
             "CREATE TABLE IF NOT EXISTS tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT, ParentDataEntityTypeCode INTEGER NOT NULL, ParentDataEntityObjectID INTEGER NOT NULL, DocumentEntityTypeCode INTEGER, DocumentID INTEGER NOT NULL, CreatedDate TEXT)",
         };
@@ -58,7 +58,7 @@ namespace idms20
 
         private static readonly HashSet<string> moReady = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        private const string BUILT_IN_SQL = "INSERT OR IGNORE INTO tblEntity (EntityTypeCode, SchemaName, Name, CollectionName, Alias, Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4)";
+        private const string BUILT_IN_SQL = "INSERT OR IGNORE INTO tblEntity (EntityTypeCode, EntitySchemaName, EntityName, CollectionName, Alias, Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4)";
 
         /// <summary>Makes the schema tables and the built-in entities in a new data database.</summary>
         internal static void Seed(Mono.Data.Sqlite.SqliteConnection c)
@@ -130,7 +130,7 @@ namespace idms20
         internal static DataRow CustomEntity(EngineDatabase poDB, string psSchemaName)
         {
             if (String.IsNullOrEmpty(psSchemaName) || !IsDataDatabase(poDB)) return null;
-            DataTable t = poDB.Query("SELECT * FROM tblEntity WHERE SchemaName = @p0 AND IsCustomEntity <> 0", psSchemaName);
+            DataTable t = poDB.Query("SELECT * FROM tblEntity WHERE EntitySchemaName = @p0 AND IsCustomEntity <> 0", psSchemaName);
             return (t.Rows.Count == 0) ? null : t.Rows[0];
         }
 
@@ -154,7 +154,7 @@ namespace idms20
             if (peType == EntityTypeEnum.esdkDocTypeID)
                 poDB.Exec("CREATE TABLE " + psTable + " (" + DOCUMENT_KEY + " INTEGER PRIMARY KEY)");
             else
-                poDB.Exec("CREATE TABLE " + psTable + " (" + ITEM_KEY + " INTEGER PRIMARY KEY AUTOINCREMENT, OwnerID INTEGER, CreatorID INTEGER, ModifiedByID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)");
+                poDB.Exec("CREATE TABLE " + psTable + " (" + ITEM_KEY + " INTEGER PRIMARY KEY AUTOINCREMENT, OwnerID INTEGER, CreatorID INTEGER, RecModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)");
         }
     }
 
@@ -220,7 +220,7 @@ namespace idms20
             CEntityClass o = poEntity as CEntityClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not an entity of this engine.");
             if (String.IsNullOrEmpty(o.Name) || o.Name.Trim().Length == 0) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The entity has no name.");
-            if (oDB.Scalar("SELECT EntityTypeCode FROM tblEntity WHERE Name = @p0 COLLATE NOCASE AND EntityTypeCode <> @p1", o.Name, o.EntityTypeCode) != null)
+            if (oDB.Scalar("SELECT EntityTypeCode FROM tblEntity WHERE EntityName = @p0 COLLATE NOCASE AND EntityTypeCode <> @p1", o.Name, o.EntityTypeCode) != null)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "An entity named '" + o.Name + "' already exists.");
 
             DateTime dNow = DateTime.Now;
@@ -230,13 +230,13 @@ namespace idms20
                 int iCode = Math.Max(EngineSchema.FIRST_CUSTOM_TYPE_CODE, (oMax == null ? 0 : Convert.ToInt32(oMax)) + 1);
                 string sTable = "tblCustom" + iCode.ToString();
                 EngineSchema.CreateEntityTable(oDB, sTable, o.EntityType);
-                oDB.Exec("INSERT INTO tblEntity (EntityTypeCode, SchemaName, Name, CollectionName, Alias, Description, EntityType, IsCustomEntity, IsSecured, AssociatedEntityLinkMask, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 1, @p7, @p8, @p9, @p9)",
+                oDB.Exec("INSERT INTO tblEntity (EntityTypeCode, EntitySchemaName, EntityName, CollectionName, Alias, Description, EntityType, IsCustomEntity, IsSecured, AssociatedEntityLinkMask, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 1, @p7, @p8, @p9, @p9)",
                     iCode, sTable, o.Name, o.CollectionName, o.Alias, o.Description, (int)o.EntityType, o.IsSecured, (int)o.SetAssociatedEntityLinkBit, dNow);
                 o.Stored(oDB, iCode, sTable);
             }
             else
             {
-                oDB.Exec("UPDATE tblEntity SET Name = @p0, CollectionName = @p1, Alias = @p2, Description = @p3, IsSecured = @p4, AssociatedEntityLinkMask = @p5, ModifiedDate = @p6 WHERE EntityTypeCode = @p7",
+                oDB.Exec("UPDATE tblEntity SET EntityName = @p0, CollectionName = @p1, Alias = @p2, Description = @p3, IsSecured = @p4, AssociatedEntityLinkMask = @p5, ModifiedDate = @p6 WHERE EntityTypeCode = @p7",
                     o.Name, o.CollectionName, o.Alias, o.Description, o.IsSecured, (int)o.SetAssociatedEntityLinkBit, dNow, o.EntityTypeCode);
             }
             Reload();
@@ -262,7 +262,7 @@ namespace idms20
             oDB.Exec("DELETE FROM tblEntityLink WHERE FromEntityTypeCode = @p0 OR ToEntityTypeCode = @p0", iCode);
             oDB.Exec("DELETE FROM tblEntityMap WHERE ParentDataEntityTypeCode = @p0", iCode);
             oDB.Exec("DELETE FROM tblEntity WHERE EntityTypeCode = @p0", iCode);
-            oDB.Exec("DROP TABLE IF EXISTS " + EngineDatabase.Str(r, "SchemaName"));
+            oDB.Exec("DROP TABLE IF EXISTS " + EngineDatabase.Str(r, "EntitySchemaName"));
             Reload();
             return true;
         }
@@ -398,8 +398,8 @@ namespace idms20
         {
             Database = poDB;
             miEntityTypeCode = EngineDatabase.Int(r, "EntityTypeCode");
-            msSchemaName = EngineDatabase.Str(r, "SchemaName");
-            Name = EngineDatabase.Str(r, "Name");
+            msSchemaName = EngineDatabase.Str(r, "EntitySchemaName");
+            Name = EngineDatabase.Str(r, "EntityName");
             CollectionName = EngineDatabase.Str(r, "CollectionName");
             Alias = EngineDatabase.Str(r, "Alias");
             Description = EngineDatabase.Str(r, "Description");
@@ -471,7 +471,7 @@ namespace idms20
                 CEntityRelationshipListClass oList = new CEntityRelationshipListClass();
                 if (Database != null && EngineSchema.IsDataDatabase(Database))
                 {
-                    foreach (DataRow r in Database.Query("SELECT r.*, p.SchemaName AS PrimaryEntityName, q.SchemaName AS RelatedEntityName FROM tblRelationship r LEFT JOIN tblEntity p ON p.EntityTypeCode = r.PrimaryEntityTypeCode LEFT JOIN tblEntity q ON q.EntityTypeCode = r.RelatedEntityTypeCode WHERE r.PrimaryEntityTypeCode = @p0 OR r.RelatedEntityTypeCode = @p0 ORDER BY r.RelationshipID", miEntityTypeCode).Rows)
+                    foreach (DataRow r in Database.Query("SELECT r.*, p.EntityName AS PrimaryEntityName, q.EntityName AS RelatedEntityName FROM tblRelationship r LEFT JOIN tblEntity p ON p.EntityTypeCode = r.PrimaryEntityTypeCode LEFT JOIN tblEntity q ON q.EntityTypeCode = r.RelatedEntityTypeCode WHERE r.PrimaryEntityTypeCode = @p0 OR r.RelatedEntityTypeCode = @p0 ORDER BY r.RelationshipID", miEntityTypeCode).Rows)
                         oList.Add(new CRelationshipClass(r));
                 }
                 return oList;

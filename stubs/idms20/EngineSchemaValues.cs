@@ -278,7 +278,6 @@ namespace idms20
                 int iStep = (oInteger != null) ? oInteger.AutoGenerateIncrementBy : oText.AutoGenerateIncrementBy;
                 if (iStep == 0) iStep = 1;
                 int iStart = (oInteger != null) ? oInteger.AutoGenerateStartValue : ParseStart(oText.AutoGenerateStartValue);
-                string sLast = (oInteger != null) ? oInteger.LastAutoGenerateValue : null;
                 object oLast = poDB.Scalar("SELECT Properties FROM tblFieldList WHERE FieldID = @p0", v.Field.FieldID);
                 int iNext = iStart;
                 foreach (string sLine in Convert.ToString(oLast).Split('\n'))
@@ -317,7 +316,7 @@ namespace idms20
             DateTime dNow = DateTime.Now;
             if (!bDocType)
             {
-                oColumns.Add("ModifiedByID");
+                oColumns.Add("RecModifiedByUserID");
                 oArgs.Add(piUserID);
                 oColumns.Add("ModifiedDate");
                 oArgs.Add(dNow);
@@ -436,7 +435,7 @@ namespace idms20
             if (iOld != o.miTypeCode)
             {
                 DataRow rOld = EngineSchema.CustomEntity(oDB, iOld);
-                if (rOld != null) oDB.Exec("DELETE FROM " + EngineDatabase.Str(rOld, "SchemaName") + " WHERE " + EngineSchema.DOCUMENT_KEY + " = @p0", piDocumentID);
+                if (rOld != null) oDB.Exec("DELETE FROM " + EngineDatabase.Str(rOld, "EntitySchemaName") + " WHERE " + EngineSchema.DOCUMENT_KEY + " = @p0", piDocumentID);
             }
             if (o.miTypeCode >= EngineSchema.FIRST_CUSTOM_TYPE_CODE)
                 EngineValues.Write(oDB, EngineValues.Entity(oDB, o.miTypeCode), o.moColumns, piDocumentID, poDB.UserID);
@@ -662,7 +661,7 @@ namespace idms20
             miOID = EngineDatabase.Int(r, EngineSchema.ITEM_KEY);
             miOwnerID = EngineDatabase.Int(r, "OwnerID");
             miCreatorID = EngineDatabase.Int(r, "CreatorID");
-            miModifiedByID = EngineDatabase.Int(r, "ModifiedByID");
+            miModifiedByID = EngineDatabase.Int(r, "RecModifiedByUserID");
             mdCreated = EngineDatabase.Date(r, "CreatedDate");
             mdModified = EngineDatabase.Date(r, "ModifiedDate");
             moColumns = EngineValues.Read(poEntity, r);
