@@ -343,7 +343,7 @@ namespace idms20
         public int MaxRows { get; set; }
         public COrderExpressionList OrderBy { get { return moOrderBy; } }
 
-        /// <summary>The query as XML: entity, row limit, criteria with typed values, order.</summary>
+        /// <summary>The query as XML: entity, row limit, criteria with typed values, joins, order.</summary>
         public string Serialize()
         {
             XmlDocument d = new XmlDocument();
@@ -353,6 +353,17 @@ namespace idms20
             q.SetAttribute("MaxRows", MaxRows.ToString(CultureInfo.InvariantCulture));
             q.SetAttribute("ColumnSet", ((int)ColumnSet).ToString(CultureInfo.InvariantCulture));
             if (moCriteria != null) q.AppendChild(WriteExpression(d, moCriteria));
+            for (int i = 0; i < moJoin.Count; i++)
+            {
+                CJoinExpression j = moJoin.Item(i);
+                XmlElement x = d.CreateElement("Join");
+                x.SetAttribute("PrimaryEntityName", j.PrimaryEntityName ?? string.Empty);
+                x.SetAttribute("PrimaryAttributeName", j.PrimaryAttributeName ?? string.Empty);
+                x.SetAttribute("RelatedEntityName", j.RelatedEntityName ?? string.Empty);
+                x.SetAttribute("RelatedAttributeName", j.RelatedAttributeName ?? string.Empty);
+                if (j.Criteria != null) x.AppendChild(WriteExpression(d, j.Criteria));
+                q.AppendChild(x);
+            }
             for (int i = 0; i < moOrderBy.Count; i++)
             {
                 XmlElement o = d.CreateElement("Order");
@@ -374,9 +385,20 @@ namespace idms20
             ColumnSet = (ColumnSetEnum)Int32.Parse(q.GetAttribute("ColumnSet"), CultureInfo.InvariantCulture);
             moCriteria = new ConditionExpressionClass();
             moOrderBy = new COrderExpressionListClass();
+            moJoin = new CJoinExpressionsClass();
             foreach (XmlElement e in q.ChildNodes)
             {
                 if (e.Name == "Criteria") moCriteria = ReadExpression(e);
+                else if (e.Name == "Join")
+                {
+                    CJoinExpressionClass j = new CJoinExpressionClass();
+                    j.PrimaryEntityName = e.GetAttribute("PrimaryEntityName");
+                    j.PrimaryAttributeName = e.GetAttribute("PrimaryAttributeName");
+                    j.RelatedEntityName = e.GetAttribute("RelatedEntityName");
+                    j.RelatedAttributeName = e.GetAttribute("RelatedAttributeName");
+                    if (e.FirstChild is XmlElement) j.Criteria = ReadExpression((XmlElement)e.FirstChild);
+                    moJoin.Add(j);
+                }
                 else if (e.Name == "Order")
                 {
                     COrderExpressionClass o = new COrderExpressionClass();

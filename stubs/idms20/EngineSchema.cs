@@ -84,7 +84,12 @@ namespace idms20
         /// <summary>true when the database has the schema tables (a data database).</summary>
         internal static bool IsDataDatabase(EngineDatabase poDB)
         {
-            return poDB.Scalar("SELECT name FROM sqlite_master WHERE type = 'table' AND name = 'tblEntity'") != null;
+            return IsTable(poDB, "tblEntity");
+        }
+
+        internal static bool IsTable(EngineDatabase poDB, string psTable)
+        {
+            return poDB.Scalar("SELECT name FROM sqlite_master WHERE type = 'table' AND name = @p0", psTable) != null;
         }
 
         /// <summary>A name for a table or column, made of letters, digits and '_' from a display name.</summary>
@@ -261,6 +266,16 @@ namespace idms20
             oDB.Exec("DELETE FROM tblRelationship WHERE PrimaryEntityTypeCode = @p0 OR RelatedEntityTypeCode = @p0", iCode);
             oDB.Exec("DELETE FROM tblEntityLink WHERE FromEntityTypeCode = @p0 OR ToEntityTypeCode = @p0", iCode);
             oDB.Exec("DELETE FROM tblEntityMap WHERE ParentDataEntityTypeCode = @p0", iCode);
+            if (EngineSchema.IsTable(oDB, "tblDocument"))
+                oDB.Exec("UPDATE tblDocument SET DataEntityTypeCode = NULL, DataEntityID = NULL, DataEntityIDName = NULL WHERE DataEntityTypeCode = @p0", iCode);
+
+            // Lookup fields of other entities that refer to this one go with it.
+            foreach (DataRow f in oDB.Query("SELECT f.FieldID, f.EntityID FROM tblFieldList f WHERE f.FieldType = @p0 AND f.EntityID <> @p1", (int)DBFieldTypeEnum.igftLookup, iCode).Rows)
+            {
+                CFieldLookupClass oLookup = RetriveAttribute(EngineDatabase.Int(f, "FieldID")) as CFieldLookupClass;
+                if (oLookup != null && oLookup.ReferencedEntityTypeCode == iCode)
+                    new CEntityClass(oDB, EngineSchema.CustomEntity(oDB, EngineDatabase.Int(f, "EntityID"))).DeleteAttribute(oLookup.FieldID, psReason);
+            }
             oDB.Exec("DELETE FROM tblEntity WHERE EntityTypeCode = @p0", iCode);
             oDB.Exec("DROP TABLE IF EXISTS " + EngineDatabase.Str(r, "EntitySchemaName"));
             Reload();
@@ -282,7 +297,10 @@ namespace idms20
         public _IField RetriveAttribute(int plAttributeID)
         {
             DataTable t = DataDatabase.Query("SELECT * FROM tblFieldList WHERE FieldID = @p0", plAttributeID);
-            return (t.Rows.Count == 0) ? null : EngineField.FromRow(t.Rows[0]);
+            if (t.Rows.Count == 0) return null;
+            EngineField o = EngineField.FromRow(t.Rows[0]);
+            o.Database = moDatabase;
+            return o;
         }
 
         /// <summary>The custom fields (rows of tblFieldList) that match the query.</summary>
@@ -292,7 +310,12 @@ namespace idms20
             List<object> oArgs = new List<object>();
             string sSql = "SELECT * FROM tblFieldList" + EngineQuery.Where(oDB, "tblFieldList", poQuery, oArgs) + EngineQuery.OrderBy(oDB, "tblFieldList", poQuery, "FieldPosition, FieldID") + EngineQuery.Limit(poQuery);
             CFieldListClass oList = new CFieldListClass();
-            foreach (DataRow r in oDB.Query(sSql, oArgs.ToArray()).Rows) oList.Add(EngineField.FromRow(r));
+            foreach (DataRow r in oDB.Query(sSql, oArgs.ToArray()).Rows)
+            {
+                EngineField o = EngineField.FromRow(r);
+                o.Database = oDB;
+                oList.Add(o);
+            }
             return oList;
         }
 
