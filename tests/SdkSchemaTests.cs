@@ -126,6 +126,7 @@ namespace RENRATO.DMS.Tests
             int iQueryID = moWrapper.SaveQuery(0, oMarch, "March invoices");
             Assert.True(moWrapper.QueryNameExists("March invoices"));
             Assert.Equal(new List<int> { iAcme }, Found(moWrapper.GetSavedQueryItem(iQueryID).Query));
+            Assert.Equal(iType, moWrapper.ConvertSDKQueryToUIFilter(iQueryID).EnityTypeCode);
             Assert.True(moWrapper.DeleteSavedQuery(iQueryID));
             Assert.Null(moWrapper.GetSavedQueryItem(iQueryID));
 
@@ -189,6 +190,41 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(0, moWrapper.GetDocumentsRelatedToStack(iType, iSecond).Count);
             Assert.True(moWrapper.RemoveDocumentFromStack(iDocument));
             Assert.Equal(0, moWrapper.GetDocumentsRelatedToStack(iType, iFirst).Count);
+        }
+    
+        [Fact]
+        public void ChangedFieldsTakeEffectOnTheValuesOfDocuments()
+        {
+            OpenNewDatabase();
+            int iType = moWrapper.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Invoice", "Invoices", "Invoice", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            IField oSupplier = moWrapper.AddField(Field("Supplier", UIFieldTypes.Text), iType);
+            moWrapper.AddField(Field("Invoice Date", UIFieldTypes.Date), iType);
+            UIFieldInfo oStatus = Field("Status", UIFieldTypes.PickListSingle);
+            oStatus.PickList.Add(1, new UIFieldPickList { Label = "Open", Value = 1, PickListItemState = ItemState.New });
+            oStatus.PickList.Add(2, new UIFieldPickList { Label = "Paid", Value = 2, PickListItemState = ItemState.New });
+            oStatus.FieldID = ((IEntity)moWrapper.AddPickListField(oStatus, iType)).EntityID;
+
+            int iAcme = AddInvoice(iType, "Acme Trading", new DateTime(2026, 3, 14), 1);
+
+            // The status becomes required, "Open" goes and "Overdue" comes.
+            oStatus.ValueRequired = true;
+            oStatus.PickList[1] = new UIFieldPickList { Label = "Open", Value = 1, PickListItemState = ItemState.Deleted };
+            oStatus.PickList[2] = new UIFieldPickList { Label = "Paid", Value = 2, PickListItemState = ItemState.Existing };
+            oStatus.PickList.Add(3, new UIFieldPickList { Label = "Overdue", Value = 3, PickListItemState = ItemState.New });
+            Assert.Equal(oStatus.FieldID, moWrapper.ModifyField(oStatus, iType));
+            Assert.Contains(iType, moWrapper.EntitiesWithRequiredFields);
+
+            CDocType oDoc = moWrapper.GetDocumentTypeItem(iType, iAcme);
+            Assert.Equal("'1' is not an option of the field 'Status'.", Assert.Throws<lanromexException>(() => moWrapper.SaveDocumentTypeItem(oDoc)).Message);
+            ((CPickListValue)Value(oDoc.Columns, "Status")).IsNullValue = true;
+            Assert.Equal("A value is required for the field 'Status'.", Assert.Throws<lanromexException>(() => moWrapper.SaveDocumentTypeItem(oDoc)).Message);
+            ((CPickListValue)Value(oDoc.Columns, "Status")).Value = "3";
+            Assert.Equal(iAcme, moWrapper.SaveDocumentTypeItem(oDoc));
+
+            Assert.True(moWrapper.DeleteField(((IEntity)oSupplier).EntityID, iType));
+            Assert.Null(moWrapper.GetField(iType, "Supplier"));
+            Assert.Equal(new List<int> { iAcme }, Found(Query(iType, "Status", ConditionOperatorEnum.coInRange, new object[] { 2, 3 })));
+            Assert.Throws<lanromexException>(() => Found(Query(iType, "Supplier", ConditionOperatorEnum.coLike, "Acme%")));
         }
     }
 }
