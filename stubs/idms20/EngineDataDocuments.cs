@@ -587,6 +587,7 @@ namespace idms20
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE BaseEntityTypeCode = @p0 AND EntityObjectID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
+            CDocTypeClass.Deleting(oDB, oDocument.OID);
             bool bDeleted = oDB.Database.Exec("DELETE FROM tblDocument WHERE DocumentID = @p0", oDocument.OID) > 0;
             foreach (string s in oFiles) EngineFileStores.Delete(s);
             return bDeleted;

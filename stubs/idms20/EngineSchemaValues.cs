@@ -442,6 +442,18 @@ namespace idms20
             oDB.Exec("UPDATE tblDocument SET DocTypeCode = @p0 WHERE DocumentID = @p1", o.miTypeCode, piDocumentID);
         }
 
+        /// <summary>Before a document is deleted: its values, links and relations to stack items go.</summary>
+        internal static void Deleting(CDBClass poDB, int piDocumentID)
+        {
+            EngineDatabase oDB = poDB.Database;
+            EngineSchema.Ensure(oDB);
+            DataRow rType = EngineSchema.CustomEntity(oDB, Convert.ToInt32(oDB.Scalar("SELECT COALESCE(DocTypeCode, 2) FROM tblDocument WHERE DocumentID = @p0", piDocumentID) ?? 2));
+            if (rType != null) oDB.Exec("DELETE FROM " + EngineDatabase.Str(rType, "EntitySchemaName") + " WHERE " + EngineSchema.DOCUMENT_KEY + " = @p0", piDocumentID);
+            int iDocument = (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY;
+            oDB.Exec("DELETE FROM tblEntityLink WHERE (FromEntityTypeCode = @p0 AND FromEntityID = @p1) OR (ToEntityTypeCode = @p0 AND ToEntityID = @p1)", iDocument, piDocumentID);
+            oDB.Exec("DELETE FROM tblEntityMap WHERE DocumentID = @p0", piDocumentID);
+        }
+
         public CFieldValueList Columns { get { return moColumns; } }
 
         public new CEnumValue DocumentTypeCode { get { return new CEnumValueClass(miTypeCode, msTypeName); } }
