@@ -89,7 +89,7 @@ namespace idms20
             return (oParts.Count == 0) ? string.Empty : " WHERE " + String.Join(" AND ", oParts.ToArray());
         }
 
-        /// <summary>The ORDER BY clause of the query's order expressions on attributes, or of the default order when it has none.</summary>
+        /// <summary>The ORDER BY clause of the query's order expressions on attributes, then of the default order.</summary>
         internal static string OrderBy(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psDefaultOrder)
         {
             CQuery oQuery = poQuery as CQuery;
@@ -107,7 +107,7 @@ namespace idms20
                     // A grid column that is no attribute of the entity (an icon, a status) does not sort.
                 }
             }
-            if (oParts.Count == 0 && !String.IsNullOrEmpty(psDefaultOrder))
+            if (!String.IsNullOrEmpty(psDefaultOrder))
             {
                 oParts.Add(psDefaultOrder);
             }
