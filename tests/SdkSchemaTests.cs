@@ -180,6 +180,15 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(100, ((CIntegerValue)Value(moWrapper.GetStack(iType, iFirst).Columns, "Number")).Value);
             Assert.Equal(105, ((CIntegerValue)Value(moWrapper.GetStack(iType, iSecond).Columns, "Number")).Value);
 
+            // The lookup values of the type: its items by their names.
+            CQuery oAll = new CQueryClass();
+            oAll.EntityName = moWrapper.GetEntitySchemaName(iType);
+            oAll.MaxRows = -1;
+            IEntityIterator oItems = moWrapper.ExecuteGenericQuery(oAll);
+            List<string> oNames = new List<string>();
+            for (oItems.Reset(); !oItems.IsDone(); oItems.GetNext()) oNames.Add(((IEntity)oItems.CurrentItem()).EntityIDName);
+            Assert.Equal(new List<string> { "Harbour", "Bridge" }, oNames);
+
             string sFile = Path.Combine(msFolder, "plan.txt");
             File.WriteAllText(sFile, "plan");
             int iDocument = moWrapper.AddDocument(sFile, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");

@@ -1,5 +1,5 @@
 // Stand-in engine (idms20): saved queries (tblQueries: a name and the query as XML) and the query
-// manager that saves, lists, reads and deletes them.
+// manager that saves, lists, reads and deletes them, and runs a query on any entity.
 namespace idms20
 {
     using System;
@@ -91,7 +91,53 @@ namespace idms20
             return (t.Rows.Count == 0) ? null : new CQueryListItemClass(Open, t.Rows[0]);
         }
 
-        public object ExecuteQuery(CQuery poQuery) { throw new NotSupportedException(); }
+        /// <summary>
+        /// The items of the query's entity that match it, as entities (ID and name) to walk with
+        /// the entity iterator: a stack type's items, a document type's documents, the rows of a
+        /// table of the database.
+        /// </summary>
+        public object ExecuteQuery(CQuery poQuery)
+        {
+            CDBClass oDB = Open;
+            EngineDatabase d = oDB.Database;
+            string sTable = TableOf(d, poQuery.EntityName);
+            DataRow rEntity = EngineSchema.CustomEntity(d, poQuery.EntityName);
+            CEntityItemListClass oList = new CEntityItemListClass();
+            List<object> oArgs = new List<object>();
+            string sKey = EngineSchema.KeyColumn(d, sTable);
+            dmsHelper.IQuery oQuery = poQuery as dmsHelper.IQuery;
+            string sSql = "SELECT * FROM " + sTable + EngineQuery.Where(d, sTable, oQuery, oArgs) + EngineQuery.OrderBy(d, sTable, oQuery, sKey) + EngineQuery.Limit(oQuery);
+            DataTable t = d.Query(sSql, oArgs.ToArray());
+
+            if (rEntity != null && EngineDatabase.Int(rEntity, "EntityType") != (int)EntityTypeEnum.esdkDocTypeID)
+            {
+                CEntityClass oEntity = new CEntityClass(d, rEntity);
+                foreach (DataRow r in t.Rows) oList.Add(new CDataListItemClass(oDB, oEntity, r));
+                return oList;
+            }
+            if (sTable == "tblDocument")
+            {
+                foreach (DataRow r in t.Rows) oList.Add(CDocTypeClass.Of(oDB, r));
+                return oList;
+            }
+
+            // Any other table: the key and the first column that names the row.
+            object oType = d.Scalar("SELECT EntityTypeCode FROM tblEntity WHERE EntitySchemaName = @p0", sTable);
+            string sName = sKey;
+            foreach (DataColumn c in t.Columns)
+            {
+                if (c.ColumnName.EndsWith("Name", StringComparison.OrdinalIgnoreCase) || c.ColumnName.EndsWith("Title", StringComparison.OrdinalIgnoreCase)) { sName = c.ColumnName; break; }
+            }
+            foreach (DataRow r in t.Rows)
+            {
+                CEntityProxyClass o = new CEntityProxyClass();
+                o.EntityTypeCode = (oType == null) ? 0 : Convert.ToInt32(oType);
+                o.EntityID = EngineDatabase.Int(r, sKey);
+                o.EntityIDName = EngineDatabase.Str(r, sName);
+                oList.Add(o);
+            }
+            return oList;
+        }
         public string ExecuteScalarQuery(CQuery poQuery) { throw new NotSupportedException(); }
     }
 
@@ -172,4 +218,9 @@ namespace idms20
     }
 
     #endregion
+
+    /// <summary>Entities of any kind, the result of a generic query.</summary>
+    public partial class CEntityItemListClass : EngineList<_IEntity>, CEntityItemList
+    {
+    }
 }
