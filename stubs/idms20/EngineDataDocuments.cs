@@ -131,9 +131,59 @@ namespace idms20
             File.WriteAllBytes(psFullPath, mabData ?? new byte[0]);
         }
 
-        public object ToStream() { return new MemoryStream(mabData ?? new byte[0], false); }
+        /// <summary>The bytes as a COM stream (IStream), as the callers read it.</summary>
+        public object ToStream() { return new EngineStream(mabData ?? new byte[0]); }
 
         public string ToText() { return Encoding.UTF8.GetString(mabData ?? new byte[0]); }
+    }
+
+    /// <summary>A read-only COM stream (IStream) over a file's bytes.</summary>
+    internal sealed class EngineStream : System.Runtime.InteropServices.ComTypes.IStream
+    {
+        private readonly byte[] mabData;
+        private long miPosition;
+
+        internal EngineStream(byte[] pabData)
+        {
+            mabData = pabData;
+        }
+
+        public void Read(byte[] pv, int cb, IntPtr pcbRead)
+        {
+            int iRead = (int)Math.Max(0, Math.Min(cb, mabData.Length - miPosition));
+            Array.Copy(mabData, miPosition, pv, 0, iRead);
+            miPosition += iRead;
+            if (pcbRead != IntPtr.Zero) System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, iRead);
+        }
+
+        public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition)
+        {
+            long iBase = (dwOrigin == 1) ? miPosition : (dwOrigin == 2) ? mabData.Length : 0;
+            miPosition = Math.Max(0, iBase + dlibMove);
+            if (plibNewPosition != IntPtr.Zero) System.Runtime.InteropServices.Marshal.WriteInt64(plibNewPosition, miPosition);
+        }
+
+        public void Stat(out System.Runtime.InteropServices.ComTypes.STATSTG pstatstg, int grfStatFlag)
+        {
+            pstatstg = new System.Runtime.InteropServices.ComTypes.STATSTG();
+            pstatstg.type = 2;
+            pstatstg.cbSize = mabData.Length;
+        }
+
+        public void Clone(out System.Runtime.InteropServices.ComTypes.IStream ppstm)
+        {
+            EngineStream o = new EngineStream(mabData);
+            o.miPosition = miPosition;
+            ppstm = o;
+        }
+
+        public void Write(byte[] pv, int cb, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void SetSize(long libNewSize) { throw new NotSupportedException(); }
+        public void CopyTo(System.Runtime.InteropServices.ComTypes.IStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void Commit(int grfCommitFlags) { }
+        public void Revert() { }
+        public void LockRegion(long libOffset, long cb, int dwLockType) { throw new NotSupportedException(); }
+        public void UnlockRegion(long libOffset, long cb, int dwLockType) { throw new NotSupportedException(); }
     }
 
     /// <summary>A file kept in a file store's folder.</summary>
@@ -395,7 +445,7 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", piDocumentID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The document does not exist.");
-            return new CDocumentClass(poDB, t.Rows[0]);
+            return CDocTypeClass.Of(poDB, t.Rows[0]);
         }
 
         internal static CDocImageClass LoadVersion(CDBClass poDB, int piDocVersionID)
@@ -427,6 +477,19 @@ namespace idms20
             int iMajor = Convert.ToInt32(poDB.Database.Scalar("SELECT COALESCE(MAX(FileMajorVersion), 0) FROM tblDocVersions WHERE DocumentID = @p0", poVersion.DocumentID)) + 1;
             poVersion.SetOID(AddVersion(poDB, poVersion.DocumentID, oFile, poVersion.Comment, poVersion.Source, iMajor, 0));
             return true;
+        }
+
+        /// <summary>Extensions of the files whose bytes are their text.</summary>
+        private static readonly string[] TEXT_EXTENSIONS = new string[] { ".txt", ".text", ".csv", ".xml", ".htm", ".html", ".log", ".ini" };
+
+        internal static bool IsTextFile(string psFileName)
+        {
+            return Array.IndexOf(TEXT_EXTENSIONS, Path.GetExtension(psFileName ?? string.Empty).ToLowerInvariant()) >= 0;
+        }
+
+        internal static bool SaveText(CDBClass poDB, int piDocVersionID, string psText)
+        {
+            return poDB.Database.Exec("INSERT OR REPLACE INTO tblEntityIndex (DocVersionID, IndexText) VALUES (@p0, @p1)", piDocVersionID, psText) > 0;
         }
 
         internal static CUser User(CDBClass poDB, int piUserID)
@@ -478,12 +541,14 @@ namespace idms20
             CDocumentClass o = poDocument as CDocumentClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a document of this engine.");
             CDBClass oDB = Open;
+            CDocTypeClass.Validate(oDB, o);
             DateTime dNow = DateTime.Now;
             CEntityProxy oData = o.DataEntity;
             object[] a = new object[] { o.DocumentTitle, (oData == null) ? (object)null : oData.EntityTypeCode, (oData == null) ? (object)null : oData.EntityID, (oData == null) ? null : oData.EntityIDName, oDB.UserID, dNow, o.OID };
             if (o.OID != 0)
             {
                 oDB.Database.Exec("UPDATE tblDocument SET DocumentTitle = @p0, DataEntityTypeCode = @p1, DataEntityID = @p2, DataEntityIDName = @p3, ModifiedByUserID = @p4, ModifiedDate = @p5 WHERE DocumentID = @p6", a);
+                CDocTypeClass.Saved(oDB, o, o.OID);
                 return o.OID;
             }
 
@@ -491,18 +556,19 @@ namespace idms20
             if (oFile == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The new document has no file.");
             int iID = oDB.Database.Insert("INSERT INTO tblDocument (DocumentTitle, DataEntityTypeCode, DataEntityID, DataEntityIDName, OwnerID, CreatorID, ModifiedByUserID, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p4, @p5, @p5)", a);
             EngineDocuments.AddVersion(oDB, iID, oFile, o.CurrentVersion.Comment, o.CurrentVersion.Source, 1, 0);
+            CDocTypeClass.Saved(oDB, o, iID);
             o.Reload(EngineDocuments.Load(oDB, iID));
             return iID;
         }
 
         public CDocument RetriveDocument(int plDocumentID) { return EngineDocuments.Load(Open, plDocumentID); }
 
-        /// <summary>The documents that match the query, sorted as it says (by ID otherwise).</summary>
+        /// <summary>The documents that match the query and its joins (to folders, tags), sorted as it says (by ID otherwise).</summary>
         public CDocumentList BulkRetriveDocument(dmsHelper.IQuery poQuery)
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID").Rows) oList.Add(new CDocumentClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows) oList.Add(CDocTypeClass.Of(oDB, r));
             return oList;
         }
 
@@ -517,9 +583,11 @@ namespace idms20
             foreach (DataRow r in oDB.Database.Query("SELECT FilePath, FileName FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID).Rows)
                 oFiles.Add(Path.Combine(EngineDatabase.Str(r, "FilePath"), EngineDatabase.Str(r, "FileName")));
 
+            oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID IN (SELECT DocVersionID FROM tblDocVersions WHERE DocumentID = @p0)", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE DocumentID = @p0", oDocument.OID);
-            oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE EntityTypeCode = @p0 AND EntityID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
+            oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE BaseEntityTypeCode = @p0 AND EntityObjectID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
+            CDocTypeClass.Deleting(oDB, oDocument.OID);
             bool bDeleted = oDB.Database.Exec("DELETE FROM tblDocument WHERE DocumentID = @p0", oDocument.OID) > 0;
             foreach (string s in oFiles) EngineFileStores.Delete(s);
             return bDeleted;
@@ -567,6 +635,7 @@ namespace idms20
             if (Convert.ToInt32(oDB.Database.Scalar("SELECT COUNT(*) FROM tblDocVersions WHERE DocumentID = @p0", oVersion.DocumentID)) < 2)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The only version of a document cannot be deleted.");
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocVersionID = @p0", oVersion.OID);
+            oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID = @p0", oVersion.OID);
             DataRow r = oDB.Database.Query("SELECT * FROM tblDocVersions WHERE DocumentID = @p0 ORDER BY FileMajorVersion DESC, FileMinorVersion DESC, DocVersionID DESC LIMIT 1", oVersion.DocumentID).Rows[0];
             oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4 WHERE DocumentID = @p5",
                 EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "FileMajorVersion"), EngineDatabase.Int(r, "FileMinorVersion"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "VersionComment"), oVersion.DocumentID);
@@ -585,17 +654,23 @@ namespace idms20
             return oList;
         }
 
+        /// <summary>Keeps the text (OCR text, say) of a version for its full text index.</summary>
+        public bool SaveDocumentText(CImage poImage, ref int plDocVerID)
+        {
+            CDBClass oDB = Open;
+            EngineDocuments.LoadVersion(oDB, plDocVerID);
+            return EngineDocuments.SaveText(oDB, plDocVerID, poImage.ToText());
+        }
+
+        /// <summary>The text kept for a version; null when it has none.</summary>
+        public CImage RetriveDocumentText(int poDocVerID)
+        {
+            object o = Open.Database.Scalar("SELECT IndexText FROM tblEntityIndex WHERE DocVersionID = @p0", poDocVerID);
+            return (o == null) ? null : CImageClass.Of(Encoding.UTF8.GetBytes(Convert.ToString(o)), ".txt");
+        }
+
         public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
         public bool DecryptVersion(CDocImage poDocVersion) { throw new NotSupportedException(); }
-        public CDocType SetDocType(_IDocument poDocument, int plEntityTypeCode) { throw new NotSupportedException(); }
-        public CDocType CreateTypedDocument(int plEntityTypeCode) { throw new NotSupportedException(); }
-        public bool RemoveDocumentLink(_IEntity poEntityLink) { throw new NotSupportedException(); }
-        public int SaveDocumentLink(CEntityLink poEntityLink) { throw new NotSupportedException(); }
-        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { throw new NotSupportedException(); }
-        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { throw new NotSupportedException(); }
-        public CRelatedDocumentList BulkRetriveRelatedDocumentLink(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CDocType RetriveTypedDocument(int plDocTypeCode, int plDocumentID) { throw new NotSupportedException(); }
-        public CRelatedDocument RetriveRelatedDocumentLink(int plRElatedDocumentID) { throw new NotSupportedException(); }
         public bool ReleaseDocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool DocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool ArchiveDocument(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
@@ -605,8 +680,6 @@ namespace idms20
         public CImage DistributeVersion(CDocImage poDocVersion, string psModeOfDistribution, string psReason) { throw new NotSupportedException(); }
         public bool MoveVersion(CDocImage poDocVersion, _IEntity poFilestore) { throw new NotSupportedException(); }
         public bool ReplaceVersion(CDocImage poDocVersion, string psReason) { throw new NotSupportedException(); }
-        public bool SaveDocumentText(CImage poImage, ref int plDocVerID) { throw new NotSupportedException(); }
-        public CImage RetriveDocumentText(int poDocVerID) { throw new NotSupportedException(); }
     }
 
     public partial class CDocumentClass : CDocument, IDocument, IEntity, dmsHelper.IPersist
@@ -690,6 +763,7 @@ namespace idms20
 
         public void BindToDataEntity(_IEntity poDataEntity)
         {
+            if (poDataEntity == null) { moDataEntity = null; return; }
             CEntityProxyClass o = new CEntityProxyClass();
             o.EntityTypeCode = poDataEntity.EntityTypeCode;
             o.EntityID = poDataEntity.EntityID;
@@ -739,7 +813,7 @@ namespace idms20
             {
                 CTagsClass oTags = new CTagsClass();
                 if (miOID == 0) return oTags;
-                foreach (DataRow r in Database.Query("SELECT t.* FROM tblTag t JOIN tblEntityTagLink l ON l.TagID = t.TagID WHERE l.EntityTypeCode = @p0 AND l.EntityID = @p1 ORDER BY t.TagName", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, miOID).Rows)
+                foreach (DataRow r in Database.Query("SELECT t.* FROM tblTag t JOIN tblEntityTagLink l ON l.TagID = t.TagID WHERE l.BaseEntityTypeCode = @p0 AND l.EntityObjectID = @p1 ORDER BY t.TagName", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, miOID).Rows)
                     oTags.Add(new CTagClass(r));
                 return oTags;
             }
@@ -820,7 +894,17 @@ namespace idms20
         public bool RemoveAnnotation(CAnnotation poAnnotation) { throw new NotSupportedException(); }
         public int SaveAnnotation(CAnnotation poAnnotation) { throw new NotSupportedException(); }
         public bool Decrypt(CDB poDB) { throw new NotSupportedException(); }
-        public bool Index(CDB poDB) { throw new NotSupportedException(); }
+        /// <summary>
+        /// Extracts the version's text into the full text index. The stand-in reads the text of
+        /// text files; other files have no text extractor and are left out (false).
+        /// </summary>
+        public bool Index(CDB poDB)
+        {
+            CDBClass oDB = EngineFolders.Open(poDB);
+            CFileClass oFile = File as CFileClass;
+            if (oFile == null || !EngineDocuments.IsTextFile(oFile.FileName)) return false;
+            return EngineDocuments.SaveText(oDB, miOID, System.IO.File.ReadAllText(oFile.FullPath));
+        }
         public bool Encrypt(CDB poDB, CEncryption poEncryptionCertificate) { throw new NotSupportedException(); }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }
