@@ -173,6 +173,12 @@ namespace idms20
             return moItems.FindIndex(o => String.Compare(o.SchemaName, psKey, true) == 0);
         }
 
+        /// <summary>A value by index or schema name, as Item gives it.</summary>
+        public _IFieldValue this[object pvIndex]
+        {
+            get { return Item(pvIndex); }
+        }
+
         public void AddColumn(_IFieldValue poItem, string psKey)
         {
             IFieldValue o = poItem as IFieldValue;
