@@ -131,10 +131,59 @@ namespace idms20
             File.WriteAllBytes(psFullPath, mabData ?? new byte[0]);
         }
 
-        /// <summary>A COM stream (IStream) over the bytes, as the program casts it.</summary>
-        public object ToStream() { return new EngineStream(mabData); }
+        /// <summary>The bytes as a COM stream (IStream), as the callers read it.</summary>
+        public object ToStream() { return new EngineStream(mabData ?? new byte[0]); }
 
         public string ToText() { return Encoding.UTF8.GetString(mabData ?? new byte[0]); }
+    }
+
+    /// <summary>A read-only COM stream (IStream) over a file's bytes.</summary>
+    internal sealed class EngineStream : System.Runtime.InteropServices.ComTypes.IStream
+    {
+        private readonly byte[] mabData;
+        private long miPosition;
+
+        internal EngineStream(byte[] pabData)
+        {
+            mabData = pabData;
+        }
+
+        public void Read(byte[] pv, int cb, IntPtr pcbRead)
+        {
+            int iRead = (int)Math.Max(0, Math.Min(cb, mabData.Length - miPosition));
+            Array.Copy(mabData, miPosition, pv, 0, iRead);
+            miPosition += iRead;
+            if (pcbRead != IntPtr.Zero) System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, iRead);
+        }
+
+        public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition)
+        {
+            long iBase = (dwOrigin == 1) ? miPosition : (dwOrigin == 2) ? mabData.Length : 0;
+            miPosition = Math.Max(0, iBase + dlibMove);
+            if (plibNewPosition != IntPtr.Zero) System.Runtime.InteropServices.Marshal.WriteInt64(plibNewPosition, miPosition);
+        }
+
+        public void Stat(out System.Runtime.InteropServices.ComTypes.STATSTG pstatstg, int grfStatFlag)
+        {
+            pstatstg = new System.Runtime.InteropServices.ComTypes.STATSTG();
+            pstatstg.type = 2;
+            pstatstg.cbSize = mabData.Length;
+        }
+
+        public void Clone(out System.Runtime.InteropServices.ComTypes.IStream ppstm)
+        {
+            EngineStream o = new EngineStream(mabData);
+            o.miPosition = miPosition;
+            ppstm = o;
+        }
+
+        public void Write(byte[] pv, int cb, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void SetSize(long libNewSize) { throw new NotSupportedException(); }
+        public void CopyTo(System.Runtime.InteropServices.ComTypes.IStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten) { throw new NotSupportedException(); }
+        public void Commit(int grfCommitFlags) { }
+        public void Revert() { }
+        public void LockRegion(long libOffset, long cb, int dwLockType) { throw new NotSupportedException(); }
+        public void UnlockRegion(long libOffset, long cb, int dwLockType) { throw new NotSupportedException(); }
     }
 
     /// <summary>A file kept in a file store's folder.</summary>
@@ -430,6 +479,19 @@ namespace idms20
             return true;
         }
 
+        /// <summary>Extensions of the files whose bytes are their text.</summary>
+        private static readonly string[] TEXT_EXTENSIONS = new string[] { ".txt", ".text", ".csv", ".xml", ".htm", ".html", ".log", ".ini" };
+
+        internal static bool IsTextFile(string psFileName)
+        {
+            return Array.IndexOf(TEXT_EXTENSIONS, Path.GetExtension(psFileName ?? string.Empty).ToLowerInvariant()) >= 0;
+        }
+
+        internal static bool SaveText(CDBClass poDB, int piDocVersionID, string psText)
+        {
+            return poDB.Database.Exec("INSERT OR REPLACE INTO tblEntityIndex (DocVersionID, IndexText) VALUES (@p0, @p1)", piDocVersionID, psText) > 0;
+        }
+
         internal static CUser User(CDBClass poDB, int piUserID)
         {
             try
@@ -498,12 +560,12 @@ namespace idms20
 
         public CDocument RetriveDocument(int plDocumentID) { return EngineDocuments.Load(Open, plDocumentID); }
 
-        /// <summary>The documents that match the query, sorted as it says (by ID otherwise).</summary>
+        /// <summary>The documents that match the query and its joins (to folders, tags), sorted as it says (by ID otherwise).</summary>
         public CDocumentList BulkRetriveDocument(dmsHelper.IQuery poQuery)
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID").Rows) oList.Add(new CDocumentClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows) oList.Add(new CDocumentClass(oDB, r));
             return oList;
         }
 
@@ -518,6 +580,7 @@ namespace idms20
             foreach (DataRow r in oDB.Database.Query("SELECT FilePath, FileName FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID).Rows)
                 oFiles.Add(Path.Combine(EngineDatabase.Str(r, "FilePath"), EngineDatabase.Str(r, "FileName")));
 
+            oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID IN (SELECT DocVersionID FROM tblDocVersions WHERE DocumentID = @p0)", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE DocumentID = @p0", oDocument.OID);
             oDB.Database.Exec("DELETE FROM tblEntityTagLink WHERE EntityTypeCode = @p0 AND EntityID = @p1", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID);
@@ -568,6 +631,7 @@ namespace idms20
             if (Convert.ToInt32(oDB.Database.Scalar("SELECT COUNT(*) FROM tblDocVersions WHERE DocumentID = @p0", oVersion.DocumentID)) < 2)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The only version of a document cannot be deleted.");
             oDB.Database.Exec("DELETE FROM tblDocVersions WHERE DocVersionID = @p0", oVersion.OID);
+            oDB.Database.Exec("DELETE FROM tblEntityIndex WHERE DocVersionID = @p0", oVersion.OID);
             DataRow r = oDB.Database.Query("SELECT * FROM tblDocVersions WHERE DocumentID = @p0 ORDER BY FileMajorVersion DESC, FileMinorVersion DESC, DocVersionID DESC LIMIT 1", oVersion.DocumentID).Rows[0];
             oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4 WHERE DocumentID = @p5",
                 EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "FileMajorVersion"), EngineDatabase.Int(r, "FileMinorVersion"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "VersionComment"), oVersion.DocumentID);
@@ -584,6 +648,21 @@ namespace idms20
             CDocImageListClass oList = new CDocImageListClass();
             foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocVersions", poQuery, "DocVersionID").Rows) oList.Add(new CDocImageClass(oDB, r));
             return oList;
+        }
+
+        /// <summary>Keeps the text (OCR text, say) of a version for its full text index.</summary>
+        public bool SaveDocumentText(CImage poImage, ref int plDocVerID)
+        {
+            CDBClass oDB = Open;
+            EngineDocuments.LoadVersion(oDB, plDocVerID);
+            return EngineDocuments.SaveText(oDB, plDocVerID, poImage.ToText());
+        }
+
+        /// <summary>The text kept for a version; null when it has none.</summary>
+        public CImage RetriveDocumentText(int poDocVerID)
+        {
+            object o = Open.Database.Scalar("SELECT IndexText FROM tblEntityIndex WHERE DocVersionID = @p0", poDocVerID);
+            return (o == null) ? null : CImageClass.Of(Encoding.UTF8.GetBytes(Convert.ToString(o)), ".txt");
         }
 
         public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
@@ -606,8 +685,6 @@ namespace idms20
         public CImage DistributeVersion(CDocImage poDocVersion, string psModeOfDistribution, string psReason) { throw new NotSupportedException(); }
         public bool MoveVersion(CDocImage poDocVersion, _IEntity poFilestore) { throw new NotSupportedException(); }
         public bool ReplaceVersion(CDocImage poDocVersion, string psReason) { throw new NotSupportedException(); }
-        public bool SaveDocumentText(CImage poImage, ref int plDocVerID) { throw new NotSupportedException(); }
-        public CImage RetriveDocumentText(int poDocVerID) { throw new NotSupportedException(); }
     }
 
     public partial class CDocumentClass : CDocument, IDocument, IEntity, dmsHelper.IPersist
@@ -821,7 +898,17 @@ namespace idms20
         public bool RemoveAnnotation(CAnnotation poAnnotation) { throw new NotSupportedException(); }
         public int SaveAnnotation(CAnnotation poAnnotation) { throw new NotSupportedException(); }
         public bool Decrypt(CDB poDB) { throw new NotSupportedException(); }
-        public bool Index(CDB poDB) { throw new NotSupportedException(); }
+        /// <summary>
+        /// Extracts the version's text into the full text index. The stand-in reads the text of
+        /// text files; other files have no text extractor and are left out (false).
+        /// </summary>
+        public bool Index(CDB poDB)
+        {
+            CDBClass oDB = EngineFolders.Open(poDB);
+            CFileClass oFile = File as CFileClass;
+            if (oFile == null || !EngineDocuments.IsTextFile(oFile.FileName)) return false;
+            return EngineDocuments.SaveText(oDB, miOID, System.IO.File.ReadAllText(oFile.FullPath));
+        }
         public bool Encrypt(CDB poDB, CEncryption poEncryptionCertificate) { throw new NotSupportedException(); }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }
