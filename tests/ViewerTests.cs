@@ -72,7 +72,7 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void RectangleAndNoteOnPageOneAreSavedAndReadBackForTheVersion()
+        public void RectangleNoteAndLineOnPageOneAreSavedAndReadBackForTheVersion()
         {
             int liDocumentID = NewTwoPageTiffDocument();
             IDocument loDocument = moWrapper.GetDocument(liDocumentID);
@@ -92,7 +92,13 @@ namespace RENRATO.DMS.Tests
                 AnnNote loNote = (AnnNote)Drag(loMgr, UIAnnotationType.Note, new Point(100, 100), new Size(60, 30));
                 loNote.Text = "check the total";
                 loNote.AnnFont = new Font("Arial", 10, FontStyle.Bold);
-                foreach (IAnnotation loAnn in new IAnnotation[] { loRect, loNote })
+                // A line dragged from screen (20, 150) to (80, 120): its end points are kept.
+                AnnUnBounded loLine = loMgr.CreateUnBoundedAnnotation(UIAnnotationType.Line, new Point(20, 150));
+                loLine.PaintFrame(2, new Size(60, -30), false);
+                loLine.UpdateSize(2, new Size(60, -30));
+                loLine.Color = Color.Green;
+                loLine.BorderWidth = 2;
+                foreach (IAnnotation loAnn in new IAnnotation[] { loRect, loNote, loLine })
                 {
                     loAnn.PageNumber = 1;
                     loAnn.DocVersionID = liVersionID;
@@ -107,7 +113,12 @@ namespace RENRATO.DMS.Tests
 
                 AnnotationManager loReopened = new AnnotationManager(loGraphics);
                 loReopened.LoadAnnotations(moWrapper, liVersionID);
-                Assert.Equal(2, loReopened.Annotations.Count);
+                Assert.Equal(3, loReopened.Annotations.Count);
+                AnnLine loLine2 = (AnnLine)loReopened.Annotations[loLine.ID];
+                Assert.Equal(new Point(40, 300), loLine2.StartPoint);
+                Assert.Equal(new Point(160, 240), loLine2.EndPoint);
+                Assert.Equal(2, loLine2.BorderWidth);
+                Assert.Equal(Color.Green.ToArgb(), loLine2.Color.ToArgb());
                 AnnRectangle loRect2 = (AnnRectangle)loReopened.Annotations[loRect.ID];
                 Assert.Equal(new Rectangle(40, 40, 100, 50), loRect2.AnnRect);
                 Assert.Equal(Color.Blue.ToArgb(), loRect2.Color.ToArgb());
