@@ -2,13 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using dmsHelper;
 using idms20;
 using Leadtools;
 using Leadtools.Codecs;
+using Infragistics.Win.UltraWinEditors;
 using RENRATO.DMS.Annotations;
 using RENRATO.DMS.FileManager;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.Imaging;
 using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.SDK;
 using Xunit;
@@ -135,6 +139,34 @@ namespace RENRATO.DMS.Tests
                 // Another version of the document has none.
                 loReopened.LoadAnnotations(moWrapper, liVersionID + 1000);
                 Assert.Empty(loReopened.Annotations);
+            }
+        }
+
+        [Fact]
+        public void EditorSavePromptAnswersNoForItsLastOptionInEveryEdition()
+        {
+            Editions leEdition = Global.AppEdition;
+            try
+            {
+                // Three options (Yes, OK = save and check in, No) where check-in is offered,
+                // two (Yes, No) elsewhere; the last one is No either way.
+                foreach (Editions leCase in new Editions[] { Editions.Professional, Editions.EnterpriseSuite })
+                {
+                    Global.AppEdition = leCase;
+                    using (frmSavePrompt loPrompt = new frmSavePrompt())
+                    {
+                        loPrompt.Show();
+                        UltraOptionSet loOptions = (UltraOptionSet)loPrompt.Controls.Find("uosSaveOptions", true)[0];
+                        Assert.Equal(leCase == Editions.Professional ? 3 : 2, loOptions.Items.Count);
+                        loOptions.CheckedIndex = loOptions.Items.Count - 1;
+                        typeof(frmSavePrompt).GetMethod("ubtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loPrompt, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(DialogResult.No, loPrompt.DialogResult);
+                    }
+                }
+            }
+            finally
+            {
+                Global.AppEdition = leEdition;
             }
         }
 

@@ -56,7 +56,8 @@ namespace RENRATO.DMS.Imaging
 
         private void frmSavePrompt_Load(object sender, EventArgs e)
         {
-            if (Globals.Global.AppEdition == Globals.Editions.Professional || Globals.Global.AppEdition == Globals.Editions.Professional)
+            // The editions that ubtnOK_Click reads as Yes/OK/No keep all three options.
+            if (!(Globals.Global.AppEdition == Globals.Editions.Professional || Globals.Global.AppEdition == Globals.Editions.Professional))
             {
                 // Drops the middle option, so the last one moves to index 1, which the click
                 // handler reads as No.
