@@ -154,10 +154,10 @@ namespace idms20
             "CREATE TABLE tblStringData (StringDataID INTEGER PRIMARY KEY AUTOINCREMENT)",
         };
 
-        /// <summary>The cache (thumbnails) database: its one table.</summary>
+        /// <summary>The cache (thumbnails) database: its one table, as 013's ThumbnailDBCache reads and writes it.</summary>
         internal static readonly string[] CACHE_TABLES = new string[]
         {
-            "CREATE TABLE tblThumbnail (ThumbnailID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER, PageNumber INTEGER, Thumbnail BLOB)",
+            "CREATE TABLE tblLargeThumbs (DocumentID INTEGER PRIMARY KEY, TotalPages INTEGER, Page1 BLOB)",
         };
 
         /// <summary>The built-in entities of a data database: type code, table and name.</summary>
