@@ -612,7 +612,7 @@ namespace RENRATO.DMS.Annotations
             else
             {
                 // Get the share ACEs of the annotation and look for the current user
-                CEntityAccessAces loChangePermAces = poSDKWrapper.GetShareAces(19, piAnnID);
+                CEntityAccessAces loChangePermAces = poSDKWrapper.GetShareAces((int)dmsHelper.EntityTypeCodeEnum.DocumentImageAnnotation, piAnnID);
 
                 if (loChangePermAces.Count > 0)
                 {

@@ -18,7 +18,7 @@ namespace RENRATO.DMS.Annotations
     public class frmRedactAllowedUserList : frmBase
     {
         // The entity type code under which AnnotationManager.AllowRedactMove reads the shares.
-        private const int C_ANNOTATION_ENTITY_TYPE_CODE = 19;
+        private const int C_ANNOTATION_ENTITY_TYPE_CODE = (int)dmsHelper.EntityTypeCodeEnum.DocumentImageAnnotation;
 
         private SDKWrapper moSDKWrapper;
         private int miAnnID;
