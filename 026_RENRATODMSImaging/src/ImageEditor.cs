@@ -1025,8 +1025,8 @@ namespace RENRATO.DMS.Imaging
 		}
 
 		/// <summary>
-		/// After a successful check-in, the document is read again so its new OID is used to save
-		/// annotations and to clear it from the user's checked-out list. DocumentCheckedIn is
+		/// After a successful check-in, the document is read again so its new version's OID is used
+		/// to save annotations, and its OID to clear it from the user's checked-out list. DocumentCheckedIn is
 		/// raised whether or not the check-in worked.
 		/// </summary>
 		private bool CheckinFile()
@@ -1039,7 +1039,7 @@ namespace RENRATO.DMS.Imaging
 				moDocument = moSDKWrapper.GetDocument(miDocumentID);
 				moMetaDataMgr.UserCheckedoutFileList.Remove(moDocument.OID);
 
-				SaveAnnotations(moDocument.OID);
+				SaveAnnotations(moDocument.CurrentVersion.OID);
 			}
 
 			//Trigger the document check in event to refresh the data list
