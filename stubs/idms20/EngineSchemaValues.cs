@@ -173,6 +173,9 @@ namespace idms20
             return moItems.FindIndex(o => String.Compare(o.SchemaName, psKey, true) == 0);
         }
 
+        /// <summary>A value by schema name or index, as the data fetcher reads the columns.</summary>
+        public _IFieldValue this[object pvIndex] { get { return Item(pvIndex); } }
+
         public void AddColumn(_IFieldValue poItem, string psKey)
         {
             IFieldValue o = poItem as IFieldValue;
