@@ -8,12 +8,17 @@ using dmsHelper;
 using idms20;
 using Leadtools.Codecs;
 using RENRATO.DMS.ActionFramework;
+using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.FileTypeFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.NavigationFramework;
 using RENRATO.DMS.OCRFramework;
+using RENRATO.DMS.PickListFramework;
+using RENRATO.DMS.RolesFramework;
 using RENRATO.DMS.ScanFramework;
 using RENRATO.DMS.SDK;
+using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
 namespace RENRATO.DMS.Tests
@@ -35,6 +40,7 @@ namespace RENRATO.DMS.Tests
             Directory.CreateDirectory(msFolder);
             Global.DataFolderPath = msFolder;
             moWrapper = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moMetaDataMgr = BuildMetaDataManager(moWrapper);
             moWrapper.Login("superadmin", "superadmin", false);
             CDBConnector oTemplate = new CDBConnector();
             oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
@@ -52,11 +58,42 @@ namespace RENRATO.DMS.Tests
             oStore.IsDefaultFileStore = true;
             Assert.True(moWrapper.SaveFileStore(oStore) > 0);
 
-            moMetaDataMgr = new MetaDataManager(moWrapper);
-            ScanFileTypes oTypes = new ScanFileTypes();
-            oTypes.Load(moWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
-            moMetaDataMgr.ScanFileTypes = oTypes;
             Desktop.RecentlyAddedDocuments.Clear();
+        }
+
+        /// <summary>The metadata collections read as the programs read them at start.</summary>
+        private static MetaDataManager BuildMetaDataManager(SDKWrapper poSDKWrapper)
+        {
+            MetaDataManager loMgr = new MetaDataManager(poSDKWrapper);
+            poSDKWrapper.ServiceLogin();
+            ScanFileTypes loScanFileTypes = new ScanFileTypes();
+            loScanFileTypes.Load(poSDKWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ScanFileTypes = loScanFileTypes;
+            Roles loRoles = new Roles();
+            loRoles.Load(poSDKWrapper.GetSystemCacheValue("UIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.Roles = loRoles;
+            ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
+            loItemTypes.Load(poSDKWrapper.GetSystemCacheValue("ItemTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ItemTypeCollection = loItemTypes;
+            NavigationItemMetaDataCollection loNavItems = new NavigationItemMetaDataCollection();
+            loNavItems.Load(poSDKWrapper.GetSystemCacheValue("NavigationItemMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.NavigationItemMetaDataCollection = loNavItems;
+            ActionMetaDataCollection loActions = new ActionMetaDataCollection();
+            loActions.Load(poSDKWrapper.GetSystemCacheValue("ActionMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ActionMetaDataCollection = loActions;
+            RoleUserMap loRoleUserMap = new RoleUserMap();
+            loRoleUserMap.Load(poSDKWrapper.GetSystemCacheValue("UserUIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.RoleUserMap = loRoleUserMap;
+            DefaultFilterCollection loFilters = new DefaultFilterCollection();
+            loFilters.Load(poSDKWrapper.GetSystemCacheValue("DefaultFilters", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.DefaultFilterCollection = loFilters;
+            loMgr.PickListCollection = new PickListCollection(poSDKWrapper);
+            poSDKWrapper.Logout();
+            loMgr.NavigationManager = new NavigationManager();
+            loMgr.ActionListManager = new ActionListManager();
+            loMgr.GridColumnsManager = new GridColumnsManager();
+            loMgr.QuickFilterColumnCollection = new QuickFilterColumnCollection();
+            return loMgr;
         }
 
         public void Dispose()
@@ -219,6 +256,34 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(string.Empty, oOCR.Recognize(sFile).Text ?? string.Empty);
             }
             Assert.Equal(new[] { 1, 2 }, oOffice.ToArray());
+        }
+
+        [Theory]
+        [InlineData(OCREngine.BuiltIn)]
+        [InlineData(OCREngine.OfficeOCR)]
+        public void ExtractedTextIsStoredAndShownForTextAndScannedDocuments(OCREngine peEngine)
+        {
+            moMetaDataMgr.LoadUserSystemSettings(moWrapper.LoggedInUser.UserID);
+            moMetaDataMgr.LoggedInUserSystemOptions.OCREngineToUse = peEngine;
+            string sText = Path.Combine(msFolder, "memo.txt");
+            File.WriteAllText(sText, "quarterly figures");
+            int iTextID = moWrapper.AddDocument(sText, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            WhileShown(() => new ActionScanWindow(moMetaDataMgr, moWrapper, new DestinationProfile(moWrapper, string.Empty), true, ScanMode.Single).Execute(),
+                f => Click(f, "ubtnFinalScan"), f => Click(f, "ubtnClose"));
+            int iScanID = Desktop.RecentlyAddedDocuments.Single();
+
+            SelectedItems oItems = new SelectedItems();
+            oItems.Add((int)EntityTypeCodeEnum.DOCUMENTENTITY, iTextID);
+            oItems.Add((int)EntityTypeCodeEnum.DOCUMENTENTITY, iScanID);
+            Assert.Equal(Result.Success, new ActionExtractAndIndexDocument(moMetaDataMgr, moWrapper, oItems).Execute());
+
+            // The scanned page goes through the OCR engine, which finds no text on a blank page.
+            string sShown = null;
+            WhileShown(() => new ActionShowOCRText(moWrapper, oItems).Execute(), f => sShown = ((frmOCRText)f).OCRText);
+            Assert.Equal("quarterly figures", sShown);
+            oItems.RemoveAt(0);
+            WhileShown(() => new ActionShowOCRText(moWrapper, oItems).Execute(), f => sShown = ((frmOCRText)f).OCRText);
+            Assert.Equal(string.Empty, sShown);
         }
     }
 }
