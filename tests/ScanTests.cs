@@ -285,5 +285,23 @@ namespace RENRATO.DMS.Tests
             WhileShown(() => new ActionShowOCRText(moWrapper, oItems).Execute(), f => sShown = ((frmOCRText)f).OCRText);
             Assert.Equal(string.Empty, sShown);
         }
+
+        [Fact]
+        public void PagesScannedToPdfAreThePagesOfOnePdf()
+        {
+            ScanWindow oWindow = new ScanWindow();
+            oWindow.Initialize(moMetaDataMgr, moWrapper, null);
+            WhileShown(() => oWindow.Load(new DestinationProfile(moWrapper, string.Empty), false, ScanMode.Normal),
+                f => Pick(((frmScanWindow)f).ucmbFileType, ((frmScanWindow)f).ucmbFileType.FindStringExact("PDF")),
+                f => Click(f, "ubtnFinalScan"), f => Click(f, "ubtnFinalScan"), f => Click(f, "ubtnAdd"));
+
+            string sFile = Assert.Single(oWindow.RecentlyScannedFiles);
+            Assert.EndsWith(".pdf", sFile);
+            using (RENRATO.DMS.PDFHelper.QuickPDFWrapper oPdf = new RENRATO.DMS.PDFHelper.QuickPDFWrapper())
+            {
+                Assert.True(oPdf.LoadFile(sFile));
+                Assert.Equal(2, oPdf.PageCount);
+            }
+        }
     }
 }

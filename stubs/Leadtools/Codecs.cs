@@ -1,7 +1,8 @@
 // Stand-in for the LEADTOOLS imaging library, namespace Leadtools.Codecs: loading, saving and
 // reading information of BMP, PNG, JPEG, GIF and (multi-page) TIFF files through System.Drawing.
 // Multi-page TIFF is written with the LibTiff.NET package, because libgdiplus (Mono's GDI+) cannot
-// add frames to a TIFF. Written from the program's callers only.
+// add frames to a TIFF. The raster PDF formats (RasPdf…) are written with the PDFsharp package: one
+// page a picture, sized by the picture's resolution. Written from the program's callers only.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -280,6 +281,7 @@ namespace Leadtools.Codecs
         private static byte[] Encode(List<PageOut> poPages, RasterImageFormat peFormat)
         {
             if (IsTiff(peFormat)) { return EncodeTiff(poPages, peFormat); }
+            if (peFormat >= RasterImageFormat.RasPdf) { return EncodePdf(poPages); }
             ImageFormat loFormat;
             switch (peFormat)
             {
@@ -303,6 +305,33 @@ namespace Leadtools.Codecs
                 poPages[0].Bitmap.Save(loOut, loFormat);
             }
             return loOut.ToArray();
+        }
+
+        /// <summary>A PDF of one page a picture, each stored as PNG, the page the picture's size.</summary>
+        private static byte[] EncodePdf(List<PageOut> poPages)
+        {
+            using (PdfSharp.Pdf.PdfDocument loPdf = new PdfSharp.Pdf.PdfDocument())
+            {
+                foreach (PageOut loPageOut in poPages)
+                {
+                    MemoryStream loPng = new MemoryStream();
+                    loPageOut.Bitmap.Save(loPng, ImageFormat.Png);
+                    loPng.Position = 0;
+                    using (PdfSharp.Drawing.XImage loImage = PdfSharp.Drawing.XImage.FromStream(loPng))
+                    {
+                        PdfSharp.Pdf.PdfPage loPage = loPdf.AddPage();
+                        loPage.Width = PdfSharp.Drawing.XUnit.FromPoint(loImage.PointWidth);
+                        loPage.Height = PdfSharp.Drawing.XUnit.FromPoint(loImage.PointHeight);
+                        using (PdfSharp.Drawing.XGraphics loGraphics = PdfSharp.Drawing.XGraphics.FromPdfPage(loPage))
+                        {
+                            loGraphics.DrawImage(loImage, 0, 0, loImage.PointWidth, loImage.PointHeight);
+                        }
+                    }
+                }
+                MemoryStream loOut = new MemoryStream();
+                loPdf.Save(loOut, false);
+                return loOut.ToArray();
+            }
         }
 
         /// <summary>Writes every page as one TIFF directory: 1 bit (black and white), 8 bit gray or
