@@ -303,5 +303,6 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(2, oPdf.PageCount);
             }
         }
+
     }
 }

@@ -127,8 +127,11 @@ namespace RENRATO.DMS.ScanFramework
                     f.ucmbScanProfile.Items.Add(lsName, lsName);
                 }
             }
-            foreach (Infragistics.Win.UltraWinEditors.EditorButtonBase loButton in f.ucmbScanProfile.ButtonsRight)
+            // New, Save and Delete, named by their keys.
+            foreach (Infragistics.Win.UltraWinEditors.EditorButton loButton in f.ucmbScanProfile.ButtonsRight)
             {
+                loButton.Text = loButton.Key;
+                loButton.Width = 50;
                 loButton.Visible = true;
             }
 
@@ -240,6 +243,9 @@ namespace RENRATO.DMS.ScanFramework
             f.ugpbxFixedPages.Visible = f.uosPageSeparator.Enabled && f.uosPageSeparator.CheckedIndex == 1;
             f.ugpbxDocumentSeparators.Visible = lbSeparated;
             f.pnlBlankPageThreshold.Visible = lbSeparated && f.ucmbDocumentSeparator.SelectedIndex == 0;
+            // Without the destination panel the option set widens under them: keep them on top.
+            f.ugpbxFixedPages.BringToFront();
+            f.ugpbxDocumentSeparators.BringToFront();
         }
 
         /// <summary>

@@ -781,6 +781,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (moButtons.Count == 0) return;
             int liTotal = moItemOrigin.Y;
             foreach (RadioButton loButton in moButtons) liTotal += loButton.PreferredSize.Height + miItemSpacingVertical;
+            liTotal -= miItemSpacingVertical;
             bool lbAcross = liTotal > ClientSize.Height && ClientSize.Height > 0;
             int liX = moItemOrigin.X + miTextIndentation, liY = moItemOrigin.Y;
             foreach (RadioButton loButton in moButtons)
