@@ -303,6 +303,5 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(2, oPdf.PageCount);
             }
         }
-
     }
 }
