@@ -177,34 +177,90 @@ namespace RENRATO.DMS.Tests
             return null;
         }
 
-        private static void Dump(TreeNodesCollection poNodes, string psIndent)
+        private static ToolStripItem FindItem(Control poParent, Predicate<ToolStripItem> poMatch)
+        {
+            foreach (Control loChild in poParent.Controls)
+            {
+                ToolStripItem loItem = loChild is ToolStrip ? FindItem(((ToolStrip)loChild).Items, poMatch) : FindItem(loChild, poMatch);
+                if (loItem != null) return loItem;
+            }
+            return null;
+        }
+
+        private static ToolStripItem FindItem(ToolStripItemCollection poItems, Predicate<ToolStripItem> poMatch)
+        {
+            foreach (ToolStripItem loItem in poItems)
+            {
+                if (poMatch(loItem)) return loItem;
+                ToolStripDropDownItem loDropDown = loItem as ToolStripDropDownItem;
+                ToolStripItem loFound = loDropDown == null ? null : FindItem(loDropDown.DropDownItems, poMatch);
+                if (loFound != null) return loFound;
+            }
+            return null;
+        }
+
+        private static UltraTreeNode FindNode(TreeNodesCollection poNodes, string psText)
         {
             foreach (UltraTreeNode loNode in poNodes)
             {
+                if (loNode.Text == psText) return loNode;
                 loNode.Expanded = true;
-                Console.WriteLine(psIndent + loNode.Key + " | " + loNode.Text);
-                Dump(loNode.Nodes, psIndent + "  ");
+                UltraTreeNode loFound = FindNode(loNode.Nodes, psText);
+                if (loFound != null) return loFound;
             }
+            return null;
         }
 
-        [Fact]
-        public void Explore()
+        /// <summary>
+        /// Paints the ribbon, the navigation tree and the filter as the Observer does on login
+        /// and when the database opens, with its handlers for the navigation events: a node that
+        /// changes is painted into the list with the node's related item, and the filter's quick
+        /// search is painted with the search's conditions.
+        /// </summary>
+        private void PaintAsTheObserver()
         {
-            int iFolderID = LogInWithADatabase();
-            MakeWindow();
+            Global.AppState = AppState.LoggedIn | AppState.DBOpened;
             moRibbon.Load(moSDK.GetSystemCacheValue("RibbonBars", "0", "UserUISettings"));
             moRibbon.Paint("ribMainForm", false);
             moRibbon.PaintDBList();
-            // as the Observer's DoLogin and DoOpenDB set it
-            Global.AppState = AppState.LoggedIn | AppState.DBOpened;
             moNavigation.ItemExpanding += delegate(object sender, NavigationItemBeforeExpandEventArgs e) { e.Cancel = false; };
+            moNavigation.ItemSelectionChanged += delegate(object sender, NavigationItemAfterSelectEventArgs e)
+            {
+                moFilter.ItemTypeID = e.SelectedNavigationNode.ContentItemTypeID;
+                moList.Paint(e.SelectedNavigationNode.ContentItemTypeID, null, moNavigation.SelectedRelatedItemTypeID, moNavigation.SelectedRelatedItemID, LoadMode.ColumnAndData);
+            };
+            moFilter.ExecuteQuickSearch += delegate(object sender, ExecuteSearchEventArgs e)
+            {
+                UIFilter loFilter = new UIFilter();
+                loFilter.ConditionExpression = e.ConditionExpression;
+                moList.Paint(moNavigation.SelectedNavigationNode.ContentItemTypeID, loFilter, moNavigation.SelectedRelatedItemTypeID, moNavigation.SelectedRelatedItemID, LoadMode.ColumnAndData);
+            };
             moNavigation.Load("ngcMainForm");
-            moNavigation.Paint();
             moFilter.Paint();
-            foreach (UltraExplorerBarGroup g in moExplorerBar.Groups) Console.WriteLine("group " + g.Key + " " + g.Text);
-            Console.WriteLine("folder " + iFolderID);
-            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
-            Dump(loTree.Nodes, "");
+            moNavigation.Paint();
+        }
+
+        [Fact]
+        public void NavigationTreeShowsTheDatabaseAndAFolderListsItsDocuments()
+        {
+            int iFolderID = LogInWithADatabase();
+            MakeWindow();
+            PaintAsTheObserver();
+
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            foreach (string lsRoot in new string[] { "All Documents", "Folders", "Tags", "Document Types", "Saved Searches" })
+            {
+                Assert.NotNull(FindNode(loNodes, lsRoot));
+            }
+            UltraTreeNode loFolder = FindNode(loNodes, "Contracts");
+            loFolder.Selected = true;
+
+            Assert.Equal("itFolder", moNavigation.SelectedRelatedItemTypeID);
+            Assert.Equal(iFolderID, moNavigation.SelectedRelatedItemID);
+            Assert.Equal("mivGrid", moList.ActiveMIView);
+            Assert.Equal(2, moList.ItemIDList.Count);
+            moList.SelectItem(0);
+            Assert.Equal(1, moList.GetSelectedItems().Count);
         }
     }
 }

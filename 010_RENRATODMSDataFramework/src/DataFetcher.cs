@@ -1189,6 +1189,7 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
                     break;
+                case UIFieldTypes.BigInteger:
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
                     if (poColumn.DisplayStyle == ColumnDisplayStyle.Image)
@@ -1314,6 +1315,8 @@ namespace RENRATO.DMS.DataFramework
 
 			if (peClearmode == ClearMode.All)
 			{
+				// The key goes first: a column of the primary key cannot be removed.
+				mdtData.PrimaryKey = null;
 				mdtData.Columns.Clear();
 			}
 
@@ -1363,7 +1366,7 @@ namespace RENRATO.DMS.DataFramework
                 // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
                 // look rows up with Rows.Find, which needs this key. If several columns are
                 // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.Integer)
+                if (loColumn.ColumnType == UIFieldTypes.BigInteger)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
@@ -1803,7 +1806,7 @@ namespace RENRATO.DMS.DataFramework
             // The BigInteger column always holds the OID, whatever its name, because it is the
             // table key.
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocument.OID;
                 return (loFieldValue);
@@ -2110,7 +2113,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poStack.OID;
                 return (loFieldValue);
@@ -2370,7 +2373,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poQueryItem.OID;
                 return (loFieldValue);
@@ -3576,7 +3579,7 @@ namespace RENRATO.DMS.DataFramework
 			object loFieldValue = null;
 
 			ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-			if (loColumn.ColumnType == UIFieldTypes.Integer)
+			if (loColumn.ColumnType == UIFieldTypes.BigInteger)
 			{
 				loFieldValue = poComment.OID;
 				return (loFieldValue);
@@ -3666,7 +3669,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocImage.OID;
                 return (loFieldValue);

@@ -30,6 +30,7 @@ namespace RENRATO.DMS.Globals
         BuiltInDate = 18,
         RTF = 19,
         AmountOfTime = 20,
+        BigInteger = 21,
         //do not Change the order of following enum
         Identity = -1,//used in qryStmnts only
         //do not Change the order of following enum
