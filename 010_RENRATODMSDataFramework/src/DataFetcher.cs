@@ -1189,6 +1189,7 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
                     break;
+                case UIFieldTypes.BigInteger:
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
                     if (poColumn.DisplayStyle == ColumnDisplayStyle.Image)
@@ -1365,7 +1366,7 @@ namespace RENRATO.DMS.DataFramework
                 // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
                 // look rows up with Rows.Find, which needs this key. If several columns are
                 // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.Integer)
+                if (loColumn.ColumnType == UIFieldTypes.BigInteger)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
@@ -1805,7 +1806,7 @@ namespace RENRATO.DMS.DataFramework
             // The BigInteger column always holds the OID, whatever its name, because it is the
             // table key.
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocument.OID;
                 return (loFieldValue);
@@ -2112,7 +2113,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poStack.OID;
                 return (loFieldValue);
@@ -2372,7 +2373,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poQueryItem.OID;
                 return (loFieldValue);
@@ -3578,7 +3579,7 @@ namespace RENRATO.DMS.DataFramework
 			object loFieldValue = null;
 
 			ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-			if (loColumn.ColumnType == UIFieldTypes.Integer)
+			if (loColumn.ColumnType == UIFieldTypes.BigInteger)
 			{
 				loFieldValue = poComment.OID;
 				return (loFieldValue);
@@ -3668,7 +3669,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocImage.OID;
                 return (loFieldValue);

@@ -273,7 +273,7 @@ namespace idms20
         /// <summary>The ticket; null for a service session.</summary>
         public string TicketID { get { return msTicketID; } }
 
-        /// <summary>View-only when the session's connected-user row took a view-only licence.</summary>
+        /// <summary>The access the session was given: view-only when its licence is; full for a service session.</summary>
         public AccessTypeEnum AccessType
         {
             get
