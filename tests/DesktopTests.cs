@@ -227,6 +227,7 @@ namespace RENRATO.DMS.Tests
             moNavigation.ItemSelectionChanged += delegate(object sender, NavigationItemAfterSelectEventArgs e)
             {
                 moFilter.ItemTypeID = e.SelectedNavigationNode.ContentItemTypeID;
+                moFilter.Show();
                 moList.Paint(e.SelectedNavigationNode.ContentItemTypeID, null, moNavigation.SelectedRelatedItemTypeID, moNavigation.SelectedRelatedItemID, LoadMode.ColumnAndData);
             };
             moFilter.ExecuteQuickSearch += delegate(object sender, ExecuteSearchEventArgs e)
@@ -261,6 +262,57 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, moList.ItemIDList.Count);
             moList.SelectItem(0);
             Assert.Equal(1, moList.GetSelectedItems().Count);
+        }
+
+        [Fact]
+        public void QuickSearchForANameFindsThatDocument()
+        {
+            LogInWithADatabase();
+            MakeWindow();
+            PaintAsTheObserver();
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Contracts").Selected = true;
+            Assert.Equal(2, moList.ItemIDList.Count);
+
+            // typed into the quick search box and entered
+            TextBox loSearch = ((ToolStripTextBox)FindItem(moForm, i => i.Name == "amiQuickSearchTextBox")).TextBox;
+            loSearch.Text = "offer";
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(loSearch, new object[] { new KeyPressEventArgs('\r') });
+
+            Assert.Equal(1, moList.ItemIDList.Count);
+            Assert.Equal("offer.txt", moSDK.GetDocument(moList.ItemIDList[0]).DocumentTitle);
+        }
+
+        /// <summary>
+        /// The ribbon's Close Database and its database list give the actions the Observer's
+        /// switch runs for them (DoCloseDB, DoOpenDB), and those close and open the database.
+        /// </summary>
+        [Fact]
+        public void RibbonClosesAndOpensTheDatabase()
+        {
+            LogInWithADatabase();
+            int liSalesID = moSDK.DB.DBConnector.OID;
+            MakeWindow();
+            PaintAsTheObserver();
+            moRibbon.ItemClicked += delegate(object sender, ActionListItemClickedEventArgs e)
+            {
+                switch (e.ActionID)
+                {
+                    case "acOpenDB":
+                        Assert.Equal(Result.Success, new ActionOpenDB(ref moSDK, e.SelectedItems[0].EntityItemID).Execute());
+                        break;
+                    case "acCloseDB":
+                        Assert.Equal(Result.Success, new ActionCloseDB(moSDK).Execute());
+                        break;
+                }
+            };
+
+            ((ToolStripDropDownButton)FindItem(moForm, i => i.Name == "ApplicationMenu")).ShowDropDown();
+            FindItem(moForm, i => i.Name == "amiCloseDB").PerformClick();
+            Assert.Null(moSDK.DB);
+
+            FindItem(moForm, i => i.Text.EndsWith("Sales.gxdb")).PerformClick();
+            Assert.Equal(liSalesID, moSDK.DB.DBConnector.OID);
         }
     }
 }

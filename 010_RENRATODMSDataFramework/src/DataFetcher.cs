@@ -949,6 +949,27 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
+                // The text operators of the filter controller's quick and advanced search.
+                case UIConditionOperator.Contains:
+                    loSDKOperator = ConditionOperatorEnum.coContains;
+                    break;
+
+                case UIConditionOperator.BeginsWith:
+                    loSDKOperator = ConditionOperatorEnum.coStartsWith;
+                    break;
+
+                case UIConditionOperator.DoesNotBeginWith:
+                    loSDKOperator = ConditionOperatorEnum.coNotStartsWith;
+                    break;
+
+                case UIConditionOperator.EndsWith:
+                    loSDKOperator = ConditionOperatorEnum.coEnds_In;
+                    break;
+
+                case UIConditionOperator.DoesNotEndWith:
+                    loSDKOperator = ConditionOperatorEnum.coNotEnds_In;
+                    break;
+
                 case UIConditionOperator.GreaterThan:
                     loSDKOperator = ConditionOperatorEnum.coGreaterThan;
                     break;
