@@ -1327,7 +1327,7 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Rows are always cleared, and columns only on ClearColumns. The ID list is cleared with
+        /// Rows are always cleared, and columns only on All. The ID list is cleared with
         /// the rows so that it stays aligned with them.
         /// </summary>
         private void ClearData(ClearMode peClearmode)
@@ -1336,7 +1336,7 @@ namespace RENRATO.DMS.DataFramework
 
 			if (peClearmode == ClearMode.All)
 			{
-				// The key goes first: a column of the primary key cannot be removed.
+				// Mono refuses to remove a key column, so the key goes first.
 				mdtData.PrimaryKey = null;
 				mdtData.Columns.Clear();
 			}
