@@ -262,6 +262,16 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, moList.ItemIDList.Count);
             moList.SelectItem(0);
             Assert.Equal(1, moList.GetSelectedItems().Count);
+
+            // the admin items, in the Settings group
+            moExplorerBar.SelectedGroup = moExplorerBar.Groups[1];
+            loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            foreach (string lsItem in new string[] { "DB List", "Users", "Groups", "Roles", "File Stores", "Security Labels" })
+            {
+                Assert.NotNull(FindNode(loNodes, lsItem));
+            }
+            FindNode(loNodes, "File Stores").Selected = true;
+            Assert.Equal(1, moList.ItemIDList.Count);
         }
 
         [Fact]
