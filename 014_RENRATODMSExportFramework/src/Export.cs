@@ -64,9 +64,10 @@ namespace RENRATO.DMS.ExportFramework
 
             try
             {
-                System.Collections.Generic.List<string> oSelectedColumns = moExportProfile.SelectedColumns;
+                // A copy, so the document list column added below stays out of the profile.
+                System.Collections.Generic.List<string> oSelectedColumns = new List<string>(moExportProfile.SelectedColumns);
                 int pageSize = moMetaDataMgr.LoggedInUserSystemOptions.ItemsPerPage;
-                if (moExportProfile.Scope == ExportScope.AllRows)
+                if (moExportProfile.Scope == ExportScope.AllPages)
                 {
                     // A page size of -1 tells the fetcher to return every row instead of one page.
                     pageSize = -1; // Export all rows -- no paging
@@ -79,7 +80,7 @@ namespace RENRATO.DMS.ExportFramework
                 int liCounter = 0;
                 // Delete the rows not selected by the user.
                 string lsPrimaryFieldSchemaName = GetPrimaryFieldSchemaName();
-                if (moExportProfile.Scope == ExportScope.SelectedRows)
+                if (moExportProfile.Scope == ExportScope.Selection)
                 {
                     List<int> loSelectedRows = moExportProfile.SelectedRows;
                     // The counter only advances when a row is kept, because RemoveAt shifts the
@@ -108,8 +109,6 @@ namespace RENRATO.DMS.ExportFramework
                         typeof(string));
                     loDocListColumn.Caption = "**Document List**";
                     mdtAllData.Columns.Add(loDocListColumn);
-                    // This adds to the profile's own SelectedColumns list, so running the same
-                    // profile again would add the column name a second time.
                     oSelectedColumns.Add(C_DOC_LIST_COLUMN);
 
                     string lsDstFolder = System.IO.Path.GetDirectoryName(psDstFile);
@@ -169,17 +168,23 @@ namespace RENRATO.DMS.ExportFramework
         private void StartExport(string psDstFile)
         {
             LoadData(psDstFile);
-            moWriter = CreateWriter(moExportProfile.OutputFormat);
+            moWriter = WriterClassFactory.CreateWriter(moExportProfile.OutputFormat);
+            SetFormatOptions(ref moWriter);
+            if (moWriter is CSVWriter && moExportProfile.OutputFormatOptions.ContainsKey("separator"))
+            {
+                ((CSVWriter)moWriter).Separator = Convert.ToString(moExportProfile.OutputFormatOptions["separator"]);
+            }
             // Forwards the writer's progress to this object's own subscribers, so callers see
             // document copying and file writing through one event.
             moWriter.ExportProgress += new EventHandler<ExportProgressEventArgs>(moWriter_ExportProgress);
             // Only the pruned and reordered table is written, so the file holds the chosen columns
-            // in the chosen order.
-            moWriter.Write(mdtSelectedData, moExportProfile.ExportColumnNames, string.Empty, psDstFile);
+            // in the chosen order. The item type's caption names the XML root and the HTML title.
+            moWriter.Write(mdtSelectedData, moExportProfile.ExportColumnNames,
+                moMetaDataMgr.ItemTypeCollection[msItemTypeID].CaptionPlural, psDstFile);
         }
 
         /// <summary>
-        /// Returns the ID of the first column typed PrimaryField, or an empty string when the item
+        /// Returns the ID of the first primary key column, or an empty string when the item
         /// type has none.
         /// </summary>
         private string GetPrimaryFieldSchemaName()
@@ -189,7 +194,7 @@ namespace RENRATO.DMS.ExportFramework
             ItemTypeMetadata loItemTypeMetadata = moMetaDataMgr.ItemTypeCollection[msItemTypeID];
             foreach (RENRATO.DMS.NavigationFramework.ColumnMetaData loColumnMetadata in loItemTypeMetadata.Columns.Values)
             {
-                if (loColumnMetadata.ColumnType == ColumnTypeEnum.PrimaryField)
+                if (loColumnMetadata.IsPKColumn)
                 {
                     lsPrimaryFieldSchemaName = loColumnMetadata.ID;
                     break;
@@ -264,7 +269,7 @@ namespace RENRATO.DMS.ExportFramework
                         for (int liDocIndex = 0; liDocIndex < loRelatedDocuments.Count; liDocIndex++)
                         {
                             idms20.CRelatedDocument loRelatedDocument = loRelatedDocuments.Item(liDocIndex);
-                            lsCurrentFile = oFileFetcher.FetchFile(loRelatedDocument.RelatedDocument.EntityID, 
+                            lsCurrentFile = oFileFetcher.FetchFile(((idms20._IEntity)loRelatedDocument.RelatedDocument).EntityID, 
                                 psDstFolder, true, "EXPORT", StringRes.ExportDocument);
                             if (!moExportProfile.UseFullFilePath)
                             {

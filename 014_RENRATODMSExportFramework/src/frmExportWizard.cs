@@ -154,7 +154,7 @@ namespace RENRATO.DMS.ExportFramework
 
             // The start page signs in first. Other initiators already have a session, so they
             // begin on the profile page.
-            if (meAddOnInitiator == AddOnInitiator.MainApplication)
+            if (meAddOnInitiator == AddOnInitiator.StandAlone)
             {
                 meFirstPage = WizardPage.Login;
             }
@@ -302,7 +302,7 @@ namespace RENRATO.DMS.ExportFramework
 
                     bool bIncludeProfile = false;
 
-                    if (meAddOnInitiator == AddOnInitiator.MainApplication)
+                    if (meAddOnInitiator == AddOnInitiator.StandAlone)
                     {
                         bIncludeProfile = true;
                     }
@@ -411,9 +411,9 @@ namespace RENRATO.DMS.ExportFramework
                 GridColumnMetaData oGridColumnMetaData = (GridColumnMetaData)moGridColumnsMetaData.Columns[i];
                 ColumnMetaData oColumnMetaData = moItemTypeMetaData.Columns[oGridColumnMetaData.ID];
 
-                // Only columns whose display style is Visible are offered; checked means currently
+                // Only columns whose display style is Default (no image) are offered; checked means currently
                 // in moSelectedColumns.
-                if (oColumnMetaData.DisplayStyle == ColumnDisplayStyle.Visible)
+                if (oColumnMetaData.DisplayStyle == ColumnDisplayStyle.Default)
                 {
                     UltraListViewItem oItem = new UltraListViewItem(oGridColumnMetaData.ID);
                     oItem.CheckState = moSelectedColumns.Contains(oGridColumnMetaData.ID) ? CheckState.Checked : CheckState.Unchecked;
@@ -697,13 +697,13 @@ namespace RENRATO.DMS.ExportFramework
             oLayout.Override.BorderStyleRow = UIElementBorderStyle.None;
 
             oLayout.Override.RowAppearance.BackColor = moTheme.DataRowColor1;
-            // Solid gives alternate rows the same color as normal rows. Striped uses the second
+            // SingleColor gives alternate rows the same color as normal rows. AlternateColor uses the second
             // color. Any other style leaves the alternate appearance as it was.
-            if (moTheme.RowColorStyle == DataRowColorStyle.Solid)
+            if (moTheme.RowColorStyle == DataRowColorStyle.SingleColor)
             {
                 oLayout.Override.RowAlternateAppearance.BackColor = moTheme.DataRowColor1;
             }
-            else if (moTheme.RowColorStyle == DataRowColorStyle.Striped)
+            else if (moTheme.RowColorStyle == DataRowColorStyle.AlternateColor)
             {
                 oLayout.Override.RowAlternateAppearance.BackColor = moTheme.DataRowColor2;
             }
@@ -783,8 +783,8 @@ namespace RENRATO.DMS.ExportFramework
             // The data value is the ExportFormat value itself;
             // ucmbExportFormat_SelectionChangeCommitted casts it back.
             mucDestination.ucmbExportFormat.Items.Add(ExportFormat.CSV, ExportFormat.CSV.ToString());
-            mucDestination.ucmbExportFormat.Items.Add(ExportFormat.Excel, ExportFormat.Excel.ToString());
-            mucDestination.ucmbExportFormat.Items.Add(ExportFormat.NetMarketResearcher, ExportFormat.NetMarketResearcher.ToString());
+            mucDestination.ucmbExportFormat.Items.Add(ExportFormat.EXCEL, ExportFormat.EXCEL.ToString());
+            mucDestination.ucmbExportFormat.Items.Add(ExportFormat.HTML, ExportFormat.HTML.ToString());
             mucDestination.ucmbExportFormat.Items.Add(ExportFormat.XML, ExportFormat.XML.ToString());
         }
 
@@ -878,7 +878,7 @@ namespace RENRATO.DMS.ExportFramework
                     {
                         // Because the user may change some database parameters we need to set it explicitly again.
                         string lsProfileValue = string.Empty;
-                        lsProfileValue = moSDKWrapper.GetDBCacheValue(mucProfileDB.ucmbSavedProfiles.Text, moExportProfile.DBID.ToString(), "ExportProfile");
+                        lsProfileValue = moSDKWrapper.GetSystemCacheValue(mucProfileDB.ucmbSavedProfiles.Text, moExportProfile.DBID.ToString(), "ExportProfile");
                     }
 
                     if (mucProfileDB.ucmbDB.SelectedIndex == -1)
@@ -1171,13 +1171,13 @@ namespace RENRATO.DMS.ExportFramework
             // If OID > 0, existing profile selected so overwrite the saved profile.
             if (lnOID > 0)
             {
-                lnProfileID = moSDKWrapper.SetDBCacheValue(lnOID, lsProfileValue);
+                lnProfileID = moSDKWrapper.SetSystemCacheValue(lnOID, lsProfileValue);
             } 
             else 
             {
                 // New profiles are stored under the open database's connector OID, which
                 // FillExportProfileList uses for its filter from the metadata tab.
-                lnProfileID = moSDKWrapper.SetDBCacheValue(lsProfileName, ((CDB)moSDKWrapper.DB).DBConnector.OID.ToString(), "ExportProfile", lsProfileValue);
+                lnProfileID = moSDKWrapper.SetSystemCacheValue(lsProfileName, ((CDB)moSDKWrapper.DB).DBConnector.OID.ToString(), "ExportProfile", lsProfileValue);
             }
 
             // Only new profiles are added, and only to this combo; an overwritten profile is
@@ -1207,7 +1207,7 @@ namespace RENRATO.DMS.ExportFramework
 
                 // Only the start page checks the profile's database. From the metadata tab the
                 // saved-profile list already holds only profiles for the open database.
-                if (meAddOnInitiator == AddOnInitiator.MainApplication)
+                if (meAddOnInitiator == AddOnInitiator.StandAlone)
                 {
                     // Check profile.DBID against the DBs in this DB's DBConnectorCollection.
                     bool lbDBIDfound = false;
@@ -1282,7 +1282,7 @@ namespace RENRATO.DMS.ExportFramework
 
             // From the start page the DB and item type combos follow the loaded profile. From the
             // metadata tab they stay locked to the tab's context.
-            if (meAddOnInitiator == AddOnInitiator.MainApplication)
+            if (meAddOnInitiator == AddOnInitiator.StandAlone)
             {
                 ValueListItem oItem = mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(moExportProfile.DBID);
                 if (oItem != null)
@@ -1602,9 +1602,8 @@ namespace RENRATO.DMS.ExportFramework
             else
             {
                 moExportProfile.OutputFormat = (ExportFormat)oUcmbExportreadSheetFormat.SelectedItem.DataValue;
-                // NetMarketResearcher and XML have no options dialog, so the options button is
-                // disabled for them.
-                if (moExportProfile.OutputFormat == ExportFormat.NetMarketResearcher || moExportProfile.OutputFormat == ExportFormat.XML)
+                // XML has no options dialog, so the options button is disabled for it.
+                if (moExportProfile.OutputFormat == ExportFormat.XML)
                 {
                     oUcmbExportreadSheetFormat.ButtonsRight[0].Enabled = false;
                 }
@@ -1615,7 +1614,7 @@ namespace RENRATO.DMS.ExportFramework
                 // The destination box is enabled only once a format is committed, which is also
                 // when moWriter is created; the file dialog needs moWriter for its extension.
                 mucDestination.utxbDestination.Enabled = true;
-                CreateWriter(moExportProfile.OutputFormat);
+                moWriter = WriterClassFactory.CreateWriter(moExportProfile.OutputFormat);
             }
         }
 
@@ -1679,12 +1678,12 @@ namespace RENRATO.DMS.ExportFramework
 
             if (moExportProfile.Scope == ExportScope.Selection)
             {
-                // Selected rows are identified by the first column of type TypeID. If the item
+                // Selected rows are identified by the first primary key column. If the item
                 // type has no such column, SelectedRows stays empty.
                 string lsTypeIDColumn = string.Empty;
                 foreach (ColumnMetaData columnMetaData in moItemTypeMetaData.Columns.Values)
                 {
-                    if (columnMetaData.ColumnType == UIFieldTypes.Enum)
+                    if (columnMetaData.IsPKColumn)
                     {
                         lsTypeIDColumn = columnMetaData.ID;
                         break;

@@ -89,9 +89,8 @@ namespace RENRATO.DMS.WriterFramework
                         }
                     }
 
-                    // Quote characters inside the value are not doubled. A value holding a double
-                    // quote therefore produces a malformed field.
-                    lsColumnValue = "\"" + lsColumnValue + "\"";
+                    // Quote characters inside the value are doubled, so the field reads back whole.
+                    lsColumnValue = "\"" + lsColumnValue.Replace("\"", "\"\"") + "\"";
                     if (loStageString.Length > 0)
                     {
                         if (msSeparator == "\t")

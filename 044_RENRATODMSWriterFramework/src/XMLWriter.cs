@@ -49,9 +49,9 @@ namespace RENRATO.DMS.WriterFramework
             loXMLTextWriter.Namespaces = true;
 
             loXMLTextWriter.WriteStartDocument();
-            // psItemTypeCaption becomes the root element name, so it must be a valid XML name or
-            // the call throws.
-            loXMLTextWriter.WriteStartElement(psItemTypeCaption);
+            // psItemTypeCaption becomes the root element name, its spaces stripped as for the
+            // columns below.
+            loXMLTextWriter.WriteStartElement(psItemTypeCaption.Replace(" ", ""));
 
             for (int i = 0; i < poDataTable.Rows.Count; i++)
             {
