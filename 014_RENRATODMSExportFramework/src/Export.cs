@@ -254,7 +254,7 @@ namespace RENRATO.DMS.ExportFramework
                     {
                         // Keeps only the last folder name and the file name, e.g.
                         // "C:\Out\report-Documents\a.pdf" becomes "report-Documents\a.pdf".
-                        sDstFile = System.IO.Path.GetFileNameWithoutExtension(
+                        sDstFile = System.IO.Path.GetFileName(
                             System.IO.Path.GetDirectoryName(sDstFile)) + "\\" +  
                             System.IO.Path.GetFileName(sDstFile);
                     }
@@ -275,7 +275,7 @@ namespace RENRATO.DMS.ExportFramework
                             {
                                 // The relative path is built from the export folder name rather
                                 // than from the returned path.
-                                lsCurrentFile = System.IO.Path.GetFileNameWithoutExtension(psDstFolder) + "\\" +
+                                lsCurrentFile = System.IO.Path.GetFileName(psDstFolder) + "\\" +
                                         System.IO.Path.GetFileName(lsCurrentFile);
                             }
                             if (string.IsNullOrEmpty(sDstFile))
