@@ -236,6 +236,8 @@ namespace RENRATO.DMS.ExportGlobals
                 // With no resolver, loading never fetches external DTDs or entities named in the
                 // profile text.
                 oXmlDoc.XmlResolver = null;
+                // Kept, so that a tab separator among the output options reads back.
+                oXmlDoc.PreserveWhitespace = true;
                 oXmlDoc.LoadXml(psProfileXmlData);
 
                 XmlNode oRoot = oXmlDoc.SelectSingleNode("/ExportProfile");
