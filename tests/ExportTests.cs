@@ -5,7 +5,10 @@ using System.IO;
 using System.Xml;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using idms20;
 using RENRATO.DMS.ExportGlobals;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SDK;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
@@ -91,6 +94,51 @@ namespace RENRATO.DMS.Tests
             finally
             {
                 Directory.Delete(lsDir, true);
+            }
+        }
+
+        [Fact]
+        public void ProfileSavedToTheSystemCacheReadsBackWhole()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+                loSDK.Login("superadmin", "superadmin", false);
+
+                ExportProfile loProfile = new ExportProfile(string.Empty);
+                loProfile.ProfileName = "Weekly";
+                loProfile.DBID = 3;
+                loProfile.ItemTypeID = "itDocument";
+                loProfile.EntitySchemaName = "Document";
+                loProfile.Scope = ExportScope.Selection;
+                loProfile.ExportDocuments = true;
+                loProfile.UseFullFilePath = true;
+                loProfile.SelectedColumns.AddRange(new[] { "DocumentTitle", "DocumentID" });
+                loProfile.OutputFormat = ExportFormat.HTML;
+                loProfile.OutputFormatOptions["separator"] = "\t";
+
+                // Saved as the wizard saves a new profile, under the database's connector ID,
+                // and found again as the wizard lists the profiles of the open database.
+                Assert.True(loSDK.SetSystemCacheValue("Weekly", "3", "ExportProfile", loProfile.WriteProfileToXML()) > 0);
+                CCacheItems loItems = loSDK.GetSystemCacheItems("ExportProfile", "3");
+                Assert.Equal(1, loItems.Count);
+                Assert.Equal("Weekly", loItems.Item(0).ItemKey);
+
+                ExportProfile loBack = new ExportProfile(loSDK.GetSystemCacheValue(loItems.Item(0).OID));
+                Assert.Equal("Weekly", loBack.ProfileName);
+                Assert.Equal(3, loBack.DBID);
+                Assert.Equal("Document", loBack.EntitySchemaName);
+                Assert.Equal(ExportScope.Selection, loBack.Scope);
+                Assert.Equal(ExportFormat.HTML, loBack.OutputFormat);
+                Assert.True(loBack.ExportDocuments && loBack.UseFullFilePath);
+                Assert.Equal(new[] { "DocumentTitle", "DocumentID" }, loBack.SelectedColumns.ToArray());
+                Assert.Equal("\t", loBack.OutputFormatOptions["separator"]);
+                loSDK.Logout();
+            }
+            finally
+            {
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
             }
         }
     }
