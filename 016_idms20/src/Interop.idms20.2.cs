@@ -438,6 +438,7 @@ namespace idms20 {
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern CCacheItems BulkRetrive([In()] [MarshalAs(UnmanagedType.Interface)] IQuery poQuery);
 
+        [DispId(1610809600)]
         public virtual extern object DB { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
@@ -600,7 +601,7 @@ namespace idms20 {
     [Guid("5B27ABFE-8FD8-4241-B812-14B196258437")]
     public interface _CGroup {
         [DispId(1610809600)]
-        object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
@@ -616,7 +617,7 @@ namespace idms20 {
     [ComImport()]
     public class CGroupClass : _CGroup, CGroup {
         [DispId(1610809600)]
-        public virtual extern object Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
         public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
