@@ -27,12 +27,14 @@ namespace RENRATO.DMS.Tests
         private static DataTable TwoDocuments()
         {
             // Columns are named by column ID and captioned from the metadata, as the data fetcher
-            // builds them.
+            // builds them; the last is the document list column Export adds when the documents
+            // are exported.
             DataTable loTable = new DataTable();
             loTable.Columns.Add("DocumentID", typeof(int)).Caption = "Document ID";
             loTable.Columns.Add("DocumentTitle", typeof(string)).Caption = "Document Title";
-            loTable.Rows.Add(7, "Budget, \"final\"");
-            loTable.Rows.Add(9, "Minutes");
+            loTable.Columns.Add("*DocList*", typeof(string)).Caption = "**Document List**";
+            loTable.Rows.Add(7, "Budget, \"final\"", "out-Documents\\budget.pdf");
+            loTable.Rows.Add(9, "Minutes", "out-Documents\\minutes.txt");
             return loTable;
         }
 
@@ -56,7 +58,9 @@ namespace RENRATO.DMS.Tests
 
                 // CSV: captions unquoted, values quoted, an embedded quote doubled.
                 string[] lsLines = File.ReadAllLines(Export(ExportFormat.CSV, lsDir, loProgress));
-                Assert.Equal(new[] { "Document ID,Document Title", "\"7\",\"Budget, \"\"final\"\"\"", "\"9\",\"Minutes\"" }, lsLines);
+                Assert.Equal(new[] { "Document ID,Document Title,**Document List**",
+                    "\"7\",\"Budget, \"\"final\"\"\",\"out-Documents\\budget.pdf\"",
+                    "\"9\",\"Minutes\",\"out-Documents\\minutes.txt\"" }, lsLines);
                 Assert.Equal(new[] { 50, 100 }, loProgress.ToArray());
 
                 // Excel: read back with NPOI, the package the workbook stand-in writes with.
@@ -79,6 +83,8 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(2, loRows.Count);
                 Assert.Equal("Budget, \"final\"", loRows[0]["DocumentTitle"].InnerText);
                 Assert.Equal("9", loRows[1]["DocumentID"].InnerText);
+                Assert.Equal("**DocumentList**", XmlConvert.DecodeName(loRows[1].LastChild.Name));
+                Assert.Equal("out-Documents\\minutes.txt", loRows[1].LastChild.InnerText);
 
                 // HTML: the caption titles the page; a header row and two data rows.
                 XmlDocument loHtml = new XmlDocument();

@@ -62,10 +62,11 @@ namespace RENRATO.DMS.WriterFramework
                     string lsCaption = poDataTable.Columns[j].Caption;
                     string lsValue = Convert.ToString(ldr.ItemArray.GetValue(j));
 
-                    // Spaces are stripped from the caption to form the element name. Other
-                    // characters that are invalid in XML names still throw, and two captions that
-                    // differ only by spaces produce repeated element names.
-                    loXMLTextWriter.WriteElementString(lsCaption.Replace(" ", ""), lsValue);
+                    // Spaces are stripped from the caption to form the element name, and other
+                    // characters that are invalid in XML names (the document list column's "*")
+                    // are encoded. Two captions that differ only by spaces produce repeated
+                    // element names.
+                    loXMLTextWriter.WriteElementString(XmlConvert.EncodeLocalName(lsCaption.Replace(" ", "")), lsValue);
                 }
                 loXMLTextWriter.WriteEndElement();
                 if (ExportProgress != null)
