@@ -49,9 +49,9 @@ namespace RENRATO.DMS.WriterFramework
             loXMLTextWriter.Namespaces = true;
 
             loXMLTextWriter.WriteStartDocument();
-            // psItemTypeCaption becomes the root element name, its spaces stripped as for the
+            // psItemTypeCaption becomes the root element name, made an XML name as for the
             // columns below.
-            loXMLTextWriter.WriteStartElement(psItemTypeCaption.Replace(" ", ""));
+            loXMLTextWriter.WriteStartElement(XmlConvert.EncodeLocalName(psItemTypeCaption.Replace(" ", "")));
 
             for (int i = 0; i < poDataTable.Rows.Count; i++)
             {
