@@ -1675,6 +1675,7 @@ namespace RENRATO.DMS.ExportFramework
             moExportProfile.ExportTheme = moTheme;
             moExportProfile.Filter = moUIFilter;
             moExportProfile.SelectedColumns = moSelectedColumns;
+            moExportProfile.PageNumber = miDataPageNumber;
 
             if (moExportProfile.Scope == ExportScope.Selection)
             {
