@@ -74,7 +74,7 @@ namespace RENRATO.DMS.ExportFramework
                 }
                 oDataFetcher = new DataFetcher(moMetaDataMgr, moSDKWrapper);
                 mdtAllData = oDataFetcher.FetchData(msItemTypeID, msGridColumnsID,
-                    string.Empty, 0, moExportProfile.Filter, moExportProfile.PageNumber, 
+                    moExportProfile.RelatedItemTypeID, moExportProfile.RelatedItemID, moExportProfile.Filter, moExportProfile.PageNumber, 
                     pageSize, LoadMode.ColumnAndData);
 
                 int liCounter = 0;

@@ -1675,7 +1675,8 @@ namespace RENRATO.DMS.ExportFramework
             moExportProfile.ExportTheme = moTheme;
             moExportProfile.Filter = moUIFilter;
             moExportProfile.SelectedColumns = moSelectedColumns;
-            moExportProfile.PageNumber = miDataPageNumber;
+            moExportProfile.RelatedItemTypeID = msRelatedItemTypeID;
+            moExportProfile.RelatedItemID = miRelatedItemID;
 
             if (moExportProfile.Scope == ExportScope.Selection)
             {

@@ -24,6 +24,8 @@ namespace RENRATO.DMS.ExportGlobals
         private ExportScope meScope;
         private int miPageNumber;
         private List<int> moSelectedRows;
+        private string msRelatedItemTypeID;
+        private int miRelatedItemID;
         private bool mbExportColumnNames;
         private bool mbExportDocuments;
         private bool mbUseFullFilePath;
@@ -51,6 +53,8 @@ namespace RENRATO.DMS.ExportGlobals
             miPageNumber = 1;
             moSelectedColumns = new List<string>();
             moSelectedRows = new List<int>();
+            msRelatedItemTypeID = string.Empty;
+            miRelatedItemID = 0;
             mbExportColumnNames = true;
             mbExportDocuments = false;
             mbUseFullFilePath = false;
@@ -167,6 +171,24 @@ namespace RENRATO.DMS.ExportGlobals
         {
             get { return moSelectedRows; }
             set { moSelectedRows = value; }
+        }
+
+        /// <summary>
+        /// The item type of the related item limiting the rows (not saved)
+        /// </summary>
+        public string RelatedItemTypeID
+        {
+            get { return msRelatedItemTypeID; }
+            set { msRelatedItemTypeID = value; }
+        }
+
+        /// <summary>
+        /// The related item limiting the rows, 0 for none (not saved)
+        /// </summary>
+        public int RelatedItemID
+        {
+            get { return miRelatedItemID; }
+            set { miRelatedItemID = value; }
         }
 
         /// <summary>
