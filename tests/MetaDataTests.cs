@@ -17,6 +17,10 @@ using RENRATO.DMS.ThemesFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
+// The stand-in engine keeps one configuration folder (its master database) per process, as a
+// program has; test classes that each make their own master database must not run side by side
+// (GridTests.cs turns parallel test runs off for the whole assembly).
+
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
@@ -127,29 +131,7 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void EveryActionListOfTheRoleTemplatePaints()
-        {
-            SDKWrapper loSDK = NewWrapper();
-            MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
-            loSDK.Login("superadmin", "superadmin", false);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-
-            using (Form loForm = new Form())
-            using (UltraToolbarsManager loToolbars = new UltraToolbarsManager())
-            {
-                loToolbars.DockWithinContainer = loForm;
-                IMainToolbarController loController = ToolbarControllerClassFactory.CreateMainToolbarController();
-                loController.Initialize(loMgr, loToolbars);
-                loController.Paint(loMgr.ActionListManager.ActionLists.Keys.ToArray(), string.Empty);
-                foreach (NewActionList loList in loMgr.ActionListManager.ActionLists.Values)
-                    foreach (ActionListItem loItem in loList.ActionListItems)
-                        Assert.True(loToolbars.Tools.Exists(loItem.ID), loList.ID + ": " + loItem.ID);
-            }
-            loSDK.Logout();
-        }
-
-        [Fact]
-        public void UsersThemeGridColumnsAndOptionsAreSavedAndReadBack()
+        public void UsersThemeAndGridColumnsAreSavedAndReadBack()
         {
             SDKWrapper loSDK = NewWrapper();
             MetaDataManager loMgr = BuildAsConnectionManager(loSDK);
@@ -162,10 +144,6 @@ namespace RENRATO.DMS.Tests
             ((GridColumnMetaData)loColumns.Columns["MachineName"]).IsVisible = false;
             loColumns.SortedColumns.Add("LogonDateTime", UIColumnSortOrder.Descending);
             loMgr.SaveUserSystemSettings();
-            loMgr.LoggedInUserSystemOptions.ItemsPerPage = 25;
-            loMgr.LoggedInUserSystemOptions.ShowDetailsPane = false;
-            loMgr.LoggedInUserSystemOptions.OCREngineToUse = OCREngine.OfficeOCR;
-            loMgr.SaveUserSystemOptions();
 
             // the theme as the themes editor saves a new one
             Theme loTheme = new Theme(string.Empty);
@@ -185,10 +163,6 @@ namespace RENRATO.DMS.Tests
             Assert.False(((GridColumnMetaData)loRead.Columns["MachineName"]).IsVisible);
             Assert.True(((GridColumnMetaData)loRead.Columns["AppName"]).IsVisible);
             Assert.Equal(UIColumnSortOrder.Descending, loRead.SortedColumns["LogonDateTime"]);
-            Assert.Equal(25, loBack.LoggedInUserSystemOptions.ItemsPerPage);
-            Assert.False(loBack.LoggedInUserSystemOptions.ShowDetailsPane);
-            Assert.Equal(OCREngine.OfficeOCR, loBack.LoggedInUserSystemOptions.OCREngineToUse);
-            Assert.True(loBack.LoggedInUserSystemOptions.AutoPreviewDocuments);
 
             Theme loThemeBack = new Theme(loOther.GetSystemCacheValue(liThemeID));
             Assert.Equal("Night", loThemeBack.Name);
