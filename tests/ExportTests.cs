@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Xml;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using idms20;
+using RENRATO.DMS.ConnectionManager;
+using RENRATO.DMS.ExportFramework;
 using RENRATO.DMS.ExportGlobals;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
@@ -15,91 +18,110 @@ using Xunit;
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
-    /// The export's writing step, as Export.StartExport runs it: the writer that
-    /// WriterClassFactory creates for the profile's format gets the pruned table, the profile's
-    /// "export column names" flag and the item type's caption. (Export itself needs the data
-    /// fetcher and file fetcher, which are not in the build yet.)
+    /// The export (014) as the wizard runs it, on the stand-in engine in a temporary folder: a
+    /// profile's rows fetched, written by the writer of its format and the documents copied;
+    /// profiles kept in the system cache.
     /// </summary>
     public class ExportTests
     {
-        private const string C_CAPTION = "Document Type Items";
-
-        private static DataTable TwoDocuments()
-        {
-            // Columns are named by column ID and captioned from the metadata, as the data fetcher
-            // builds them; the last is the document list column Export adds when the documents
-            // are exported.
-            DataTable loTable = new DataTable();
-            loTable.Columns.Add("DocumentID", typeof(int)).Caption = "Document ID";
-            loTable.Columns.Add("DocumentTitle", typeof(string)).Caption = "Document Title";
-            loTable.Columns.Add("*DocList*", typeof(string)).Caption = "**Document List**";
-            loTable.Rows.Add(7, "Budget, \"final\"", "out-Documents\\budget.pdf");
-            loTable.Rows.Add(9, "Minutes", "out-Documents\\minutes.txt");
-            return loTable;
-        }
-
-        private static string Export(ExportFormat peFormat, string psDir, List<int> poProgress)
-        {
-            IWriter loWriter = WriterClassFactory.CreateWriter(peFormat);
-            string lsFile = Path.Combine(psDir, "out" + loWriter.FileExt);
-            loWriter.ExportProgress += (s, e) => poProgress.Add(e.PercentCompleted);
-            loWriter.Write(TwoDocuments(), true, C_CAPTION, lsFile);
-            return lsFile;
-        }
-
         [Fact]
-        public void EachFormatWritesTheTwoRowsAndTheyReadBack()
+        public void ExportWritesTheDocumentsOfAFolderToEachFormat()
         {
             string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(lsDir);
+            SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
             try
             {
-                List<int> loProgress = new List<int>();
+                // The metadata as the programs read it, then a user's session on a new database.
+                MetaDataManager loMetaData = new MetaDataManager(loSDK);
+                Assert.True((bool)typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                    .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { loMetaData, loSDK }));
+                loSDK.Login("superadmin", "superadmin", false);
+                loMetaData.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
 
-                // CSV: captions unquoted, values quoted, an embedded quote doubled.
-                string[] lsLines = File.ReadAllLines(Export(ExportFormat.CSV, lsDir, loProgress));
-                Assert.Equal(new[] { "Document ID,Document Title,**Document List**",
-                    "\"7\",\"Budget, \"\"final\"\"\",\"out-Documents\\budget.pdf\"",
-                    "\"9\",\"Minutes\",\"out-Documents\\minutes.txt\"" }, lsLines);
-                Assert.Equal(new[] { 50, 100 }, loProgress.ToArray());
+                CDBConnector loTemplate = new CDBConnector();
+                loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+                loTemplate.DBLocation = lsDir;
+                loTemplate.DBName = "datadb.dqt";
+                CDBConnector loNew = new CDBConnector();
+                loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+                loNew.DBLocation = Path.Combine(lsDir, "Data");
+                loNew.DBName = "Sales.gxdb";
+                loNew.DisplayName = "Sales";
+                Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
+                loSDK.OpenDB(loSDK.SaveDB(loNew));
+                CFileStore loStore = loSDK.CreateNewFileStore(Path.Combine(lsDir, "Store"));
+                loStore.FileStoreName = "Default File Store";
+                loStore.IsDefaultFileStore = true;
+                loSDK.SaveFileStore(loStore);
+                int liFolder = loSDK.AddVirtualFolder(0, "Contracts");
+                foreach (string ls in new[] { "Budget, \"final\".txt", "letter.txt", "elsewhere.txt" })
+                {
+                    File.WriteAllText(Path.Combine(lsDir, ls), "text of " + ls);
+                    int liDocument = loSDK.AddDocument(Path.Combine(lsDir, ls), (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+                    if (ls != "elsewhere.txt") Assert.True(loSDK.MoveDocumentToFolder(liDocument, liFolder) > 0);
+                }
+
+                // The folder's documents, as the wizard started from the folder exports them.
+                ExportProfile loProfile = new ExportProfile(string.Empty);
+                loProfile.ItemTypeID = "itDocument";
+                loProfile.EntitySchemaName = loMetaData.ItemTypeCollection["itDocument"].SchemaName;
+                loProfile.RelatedItemTypeID = "itFolder";
+                loProfile.RelatedItemID = liFolder;
+                loProfile.Scope = ExportScope.AllPages;
+                loProfile.SelectedColumns.AddRange(new[] { "DocumentTitle", "DocumentID" });
+                loProfile.ExportDocuments = true;
+
+                string lsOut = Path.Combine(lsDir, "Out");
+                Dictionary<ExportFormat, string> loFiles = new Dictionary<ExportFormat, string>();
+                foreach (ExportFormat leFormat in new[] { ExportFormat.CSV, ExportFormat.EXCEL, ExportFormat.XML, ExportFormat.HTML })
+                {
+                    loProfile.OutputFormat = leFormat;
+                    loFiles[leFormat] = Path.Combine(lsOut, leFormat + WriterClassFactory.CreateWriter(leFormat).FileExt);
+                    new Export(loMetaData, loSDK).ExportData(loProfile, loFiles[leFormat]);
+                }
+                Assert.Equal(2, loProfile.SelectedColumns.Count);
+
+                // CSV: the chosen columns in their order, an embedded quote doubled, the copied
+                // documents listed relative to the file.
+                Assert.Equal(new[] { "Document Title,Document ID,**Document List**",
+                    "\"Budget, \"\"final\"\".txt\",\"1\",\"CSV-Documents\\Budget, \"\"final\"\".txt\"",
+                    "\"letter.txt\",\"2\",\"CSV-Documents\\letter.txt\"" }, File.ReadAllLines(loFiles[ExportFormat.CSV]));
+                Assert.Equal("text of letter.txt", File.ReadAllText(Path.Combine(lsOut, "CSV-Documents", "letter.txt")));
 
                 // Excel: read back with NPOI, the package the workbook stand-in writes with.
-                string lsXls = Export(ExportFormat.EXCEL, lsDir, loProgress);
-                Assert.EndsWith(".xls", lsXls);
-                using (FileStream loStream = File.OpenRead(lsXls))
+                using (FileStream loStream = File.OpenRead(loFiles[ExportFormat.EXCEL]))
                 {
                     ISheet loSheet = new HSSFWorkbook(loStream).GetSheetAt(0);
-                    Assert.Equal("Document Title", loSheet.GetRow(0).GetCell(1).StringCellValue);
-                    Assert.Equal(7.0, loSheet.GetRow(1).GetCell(0).NumericCellValue);
-                    Assert.Equal("Minutes", loSheet.GetRow(2).GetCell(1).StringCellValue);
+                    Assert.Equal("Document ID", loSheet.GetRow(0).GetCell(1).StringCellValue);
+                    Assert.Equal("letter.txt", loSheet.GetRow(2).GetCell(0).StringCellValue);
+                    Assert.Equal("EXCEL-Documents\\letter.txt", loSheet.GetRow(2).GetCell(2).StringCellValue);
                     Assert.Equal(3, loSheet.PhysicalNumberOfRows);
                 }
 
-                // XML: the caption, spaces stripped, is the root; one Row per data row.
+                // XML: the item type's caption is the root, one Row per document.
                 XmlDocument loXml = new XmlDocument();
-                loXml.Load(Export(ExportFormat.XML, lsDir, loProgress));
-                Assert.Equal("DocumentTypeItems", loXml.DocumentElement.Name);
-                XmlNodeList loRows = loXml.SelectNodes("/DocumentTypeItems/Row");
+                loXml.Load(loFiles[ExportFormat.XML]);
+                XmlNodeList loRows = loXml.SelectNodes("/Document/Row");
                 Assert.Equal(2, loRows.Count);
-                Assert.Equal("Budget, \"final\"", loRows[0]["DocumentTitle"].InnerText);
-                Assert.Equal("9", loRows[1]["DocumentID"].InnerText);
+                Assert.Equal("Budget, \"final\".txt", loRows[0]["DocumentTitle"].InnerText);
+                Assert.Equal("2", loRows[1]["DocumentID"].InnerText);
                 Assert.Equal("**DocumentList**", XmlConvert.DecodeName(loRows[1].LastChild.Name));
-                Assert.Equal("out-Documents\\minutes.txt", loRows[1].LastChild.InnerText);
 
-                // HTML: the caption titles the page; a header row and two data rows.
+                // HTML: the caption titles the page, then a header row and a row per document.
                 XmlDocument loHtml = new XmlDocument();
-                loHtml.Load(Export(ExportFormat.HTML, lsDir, loProgress));
-                Assert.Equal(C_CAPTION, loHtml.SelectSingleNode("/HTML/BODY/TABLE[1]/TR/TD").InnerText);
+                loHtml.Load(loFiles[ExportFormat.HTML]);
+                Assert.Equal("Document", loHtml.SelectSingleNode("/HTML/BODY/TABLE[1]/TR/TD").InnerText);
                 XmlNode loData = loHtml.SelectSingleNode("/HTML/BODY/TABLE[2]");
-                Assert.Equal("Document Title", loData.SelectSingleNode("TR[@id='maintablecolumnheader']/TD[2]").InnerText);
+                Assert.Equal("Document Title", loData.SelectSingleNode("TR[@id='maintablecolumnheader']/TD[1]").InnerText);
                 XmlNodeList loHtmlRows = loData.SelectNodes("TR[@id='oddrow' or @id='evenrow']");
                 Assert.Equal(2, loHtmlRows.Count);
-                Assert.Equal("Budget, \"final\"", loHtmlRows[0].ChildNodes[1].InnerText);
-                Assert.Equal("9", loHtmlRows[1].ChildNodes[0].InnerText);
+                Assert.Equal("letter.txt", loHtmlRows[1].ChildNodes[0].InnerText);
             }
             finally
             {
-                Directory.Delete(lsDir, true);
+                loSDK.Dispose();
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
             }
         }
 

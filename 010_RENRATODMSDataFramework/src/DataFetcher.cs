@@ -1362,10 +1362,10 @@ namespace RENRATO.DMS.DataFramework
                 // types when rows are added.
                 loDataTableColumn = mdtData.Columns.Add(loColumn.ID, GetDataTypeForFieldType(loColumn));
 
-                // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
-                // look rows up with Rows.Find, which needs this key. If several columns are
-                // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.Integer)
+                // The item type's key column becomes the table's primary key. ModifyItem and
+                // DeleteItem look rows up with Rows.Find, which needs this key. (Any integer
+                // column would also make an icon column such as Status refuse its empty cells.)
+                if (loColumn.IsPKColumn)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }

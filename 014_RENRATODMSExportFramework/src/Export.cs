@@ -242,11 +242,10 @@ namespace RENRATO.DMS.ExportFramework
             {
                 sDstFile = string.Empty;
 
-                // The primary field value is the ID passed to the file fetcher for cabinets and
-                // files, and the stack ID for documents.
+                // The primary field value is the document ID passed to the file fetcher for the
+                // documents and document type items, and the stack ID for the stacks.
                 int liFdmsID = Convert.ToInt32(row[sPrimaryFieldSchemaName]);
-                if ((leEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_CABINET) 
-                    || (leEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_FILE))
+                if (leEntityType != idms20.EntityTypeEnum.edocStackTypeID)
                 {
                     sDstFile = oFileFetcher.FetchFile(liFdmsID, psDstFolder, true, "EXPORT", 
                         StringRes.ExportDocument);
@@ -259,7 +258,7 @@ namespace RENRATO.DMS.ExportFramework
                             System.IO.Path.GetFileName(sDstFile);
                     }
                 }
-                else if (leEntityType == idms20.EntityTypeEnum.esdkDocTypeID )
+                else if (leEntityType == idms20.EntityTypeEnum.edocStackTypeID)
                 {
                     idms20.CRelatedDocumentList loRelatedDocuments = 
                         moSDKWrapper.GetDocumentsRelatedToStack(oEntity.EntityTypeCode, liFdmsID);
