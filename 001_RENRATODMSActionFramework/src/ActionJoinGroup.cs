@@ -40,9 +40,9 @@ namespace RENRATO.DMS.ActionFramework
             {
                 Lookup loLookup = new Lookup();
                 loLookup.Initialize(moMetaDataMgr, moSDKWrapper, true);
-                // If the lookup is cancelled, nothing is changed and the result stays Cancel.
-                if (loLookup.Load(LookupLookFor.Group,
-                                   LookupContent.AllObjects,
+                // If the lookup is cancelled, nothing is changed and the result stays Failure.
+                if (loLookup.Load(LookupLookFor.Groups,
+                                   LookupContent.Records,
                                    null) == DialogResult.OK)
                 {
                     foreach (UIEntityItem loGroupItem in loLookup.SelectedItems)

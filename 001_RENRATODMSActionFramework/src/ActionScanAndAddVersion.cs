@@ -65,7 +65,7 @@ namespace RENRATO.DMS.ActionFramework
 			if (moScanWindow.RecentlyScannedFiles.Count > 0)
 			{
 				string sVersionNote = string.Empty;
-				frmVersionNote frmVersionNote = new frmVersionNote(NoteContext.NewDocument);
+				frmVersionNote frmVersionNote = new frmVersionNote(NoteContext.NewDocumentVersion);
 				// The note is optional. If the note dialog is cancelled, the version is still
 				// added with an empty note.
 				if (frmVersionNote.ShowDialog() == DialogResult.OK)
@@ -73,7 +73,7 @@ namespace RENRATO.DMS.ActionFramework
 					sVersionNote = frmVersionNote.NoteText;
 				}
 
-				// DataChanged depends only on AddNewVersion's result.
+				// Success depends only on AddNewVersion's result.
 				if (moSDKWrapper.AddNewVersion(miParentDocumentID, moScanWindow.RecentlyScannedFiles[0], sVersionNote))
 					eActionResult = Result.Success;
 			}
