@@ -18,6 +18,7 @@ using RENRATO.DMS.NavigationFramework;
 using RENRATO.DMS.DataFramework;
 using RENRATO.DMS.ThemesFramework;
 using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.ExportFramework;
 
 
 
@@ -41,7 +42,7 @@ namespace RENRATO.DMS.PrintFramework
 
         private ucLogin mucLogin;
         private ucProfileDB mucProfileDB;
-        private ucColumnOptions mucColumnOptions;
+        private ucExportOptions mucColumnOptions;
         private ucPrinterSettings mucPrinterSettings;
 
         private PrintProfile moPrintProfile;
@@ -255,7 +256,7 @@ namespace RENRATO.DMS.PrintFramework
                 new ItemCheckStateChangedEventHandler(this.ulsvColumns_ItemCheckStateChanged);
             this.mucColumnOptions.ulsvColumns.ItemSelectionChanged +=
                 new ItemSelectionChangedEventHandler(this.ulsvColumns_ItemSelectionChanged);
-            this.mucColumnOptions.uchkPrintColumnNames.CheckedChanged +=
+            this.mucColumnOptions.uchkExportColumnNames.CheckedChanged +=
                 new EventHandler(this.uchkPrintColumnNames_CheckedChanged);
             this.mucColumnOptions.uosScope.ValueChanged += new EventHandler(this.uosScope_ValueChanged);
 
@@ -302,7 +303,7 @@ namespace RENRATO.DMS.PrintFramework
             this.pnlPages.Controls.Add(this.mucProfileDB);
             this.moPageList.Add(WizardPage.ProfileDB, this.mucProfileDB);
 
-            this.mucColumnOptions = new ucColumnOptions();
+            this.mucColumnOptions = new ucExportOptions();
             this.mucColumnOptions.Dock = DockStyle.Fill;
             this.pnlPages.Controls.Add(this.mucColumnOptions);
             this.moPageList.Add(WizardPage.ColumnOptions, this.mucColumnOptions);
@@ -746,11 +747,11 @@ namespace RENRATO.DMS.PrintFramework
             loLayout.Override.BorderStyleRow = UIElementBorderStyle.None;
 
             loLayout.Override.RowAppearance.BackColor = this.moTheme.DataRowColor1;
-            if (this.moTheme.RowColorStyle == DataRowColorStyle.Alternating)
+            if (this.moTheme.RowColorStyle == DataRowColorStyle.SingleColor)
             {
                 loLayout.Override.RowAlternateAppearance.BackColor = this.moTheme.DataRowColor1;
             }
-            else if (this.moTheme.RowColorStyle == DataRowColorStyle.SingleColor)
+            else if (this.moTheme.RowColorStyle == DataRowColorStyle.AlternateColor)
             {
                 loLayout.Override.RowAlternateAppearance.BackColor = this.moTheme.DataRowColor2;
             }
@@ -894,7 +895,7 @@ namespace RENRATO.DMS.PrintFramework
                             if (this.mucProfileDB.ucmbSavedProfiles.SelectedIndex >= 0)
                             {
                                 string lsProfileXmlData = string.Empty;
-                                lsProfileXmlData = this.moSDKWrapper.GetDBCacheValue(this.mucProfileDB.ucmbSavedProfiles.Text, this.moPrintProfile.DBID.ToString(), "ExportProfile");
+                                lsProfileXmlData = this.moSDKWrapper.GetDBCacheValue(this.mucProfileDB.ucmbSavedProfiles.Text, this.moPrintProfile.DBID.ToString(), "PrintProfile");
                             }
                         }
 
@@ -1124,7 +1125,7 @@ namespace RENRATO.DMS.PrintFramework
             else
             {
                 // New profiles are stored against the currently open database.
-                liNewCacheValueID = this.moSDKWrapper.SetDBCacheValue(lsProfileName, this.moSDKWrapper.DB.DBConnector.OID.ToString(), "ExportProfile", lsProfileXmlData);
+                liNewCacheValueID = this.moSDKWrapper.SetDBCacheValue(lsProfileName, this.moSDKWrapper.DB.DBConnector.OID.ToString(), "PrintProfile", lsProfileXmlData);
             }
 
             // A name is added to the combo only for a newly created entry, so an updated profile
@@ -1607,21 +1608,21 @@ namespace RENRATO.DMS.PrintFramework
             UltraOptionSet luosscope = (UltraOptionSet)sender;
             switch (luosscope.CheckedIndex)
             {
-                // Option indexes 0 to 2 map to the scopes in option-set order; any other index
-                // leaves the scope unchanged.
+                // Option indexes 0 to 2 map to the scopes in option-set order (current page, all
+                // pages, selected); any other index leaves the scope unchanged.
                 case 0:
                     {
-                        this.moPrintProfile.Scope = PrintScope.FullResultSet;
+                        this.moPrintProfile.Scope = PrintScope.CurrentPage;
                         break;
                     }
                 case 1:
                     {
-                        this.moPrintProfile.Scope = PrintScope.CurrentPageOnly;
+                        this.moPrintProfile.Scope = PrintScope.AllPages;
                         break;
                     }
                 case 2:
                     {
-                        this.moPrintProfile.Scope = PrintScope.SelectedRowsOnly;
+                        this.moPrintProfile.Scope = PrintScope.Selection;
                         break;
                     }
             }
@@ -1807,7 +1808,7 @@ namespace RENRATO.DMS.PrintFramework
             this.moPrintProfile.Filter = this.moUIFilter;
             this.moPrintProfile.SelectedColumns = this.moSelectedColumns;
 
-            if (this.moPrintProfile.Scope == PrintScope.SelectedRowsOnly)
+            if (this.moPrintProfile.Scope == PrintScope.Selection)
             {
                 string lsIdColumnName = string.Empty;
                 // The first column of type FIELD_TYPE_PK supplies the row IDs. If the item type
