@@ -895,7 +895,7 @@ namespace RENRATO.DMS.PrintFramework
                             if (this.mucProfileDB.ucmbSavedProfiles.SelectedIndex >= 0)
                             {
                                 string lsProfileXmlData = string.Empty;
-                                lsProfileXmlData = this.moSDKWrapper.GetDBCacheValue(this.mucProfileDB.ucmbSavedProfiles.Text, this.moPrintProfile.DBID.ToString(), "PrintProfile");
+                                lsProfileXmlData = this.moSDKWrapper.GetSystemCacheValue(this.mucProfileDB.ucmbSavedProfiles.Text, this.moPrintProfile.DBID.ToString(), "PrintProfile");
                             }
                         }
 
@@ -1120,12 +1120,13 @@ namespace RENRATO.DMS.PrintFramework
             int liNewCacheValueID = 0;
             if (liCacheValueID > 0)
             {
-                liNewCacheValueID = this.moSDKWrapper.SetDBCacheValue(liCacheValueID, lsProfileXmlData);
+                liNewCacheValueID = this.moSDKWrapper.SetSystemCacheValue(liCacheValueID, lsProfileXmlData);
             }
             else
             {
-                // New profiles are stored against the currently open database.
-                liNewCacheValueID = this.moSDKWrapper.SetDBCacheValue(lsProfileName, this.moSDKWrapper.DB.DBConnector.OID.ToString(), "PrintProfile", lsProfileXmlData);
+                // New profiles are stored in the system cache against the currently open database,
+                // where FillPrintProfileList and the saved-profile combo read them.
+                liNewCacheValueID = this.moSDKWrapper.SetSystemCacheValue(lsProfileName, this.moSDKWrapper.DB.DBConnector.OID.ToString(), "PrintProfile", lsProfileXmlData);
             }
 
             // A name is added to the combo only for a newly created entry, so an updated profile

@@ -40,11 +40,9 @@ namespace RENRATO.DMS.PrintFramework
 
             if (!string.IsNullOrEmpty(sText))
             {
-                // Expects exactly two &[TAB] separators and no '*' in the sections, so the split
-                // yields three parts: "A&[TAB]B&[TAB]C" gives "A", "B", "C".
-                sText = sText.Replace("&[TAB]", "*");
-
-                string[] saText = sText.Split('*');
+                // Expects exactly two &[TAB] separators, so the split yields three parts:
+                // "A&[TAB]B&[TAB]C" gives "A", "B", "C".
+                string[] saText = sText.Split(new string[] { "&[TAB]" }, StringSplitOptions.None);
 
                 utxbCustomisedTextLeft.Text = saText[0];
                 utxbCustomisedTextCenter.Text = saText[1];
