@@ -1219,9 +1219,8 @@ namespace RENRATO.DMS.PrintFramework
                 lsHeaderText = lsHeaderText.Replace("&[TAB]", "\t");
                 // This uses the current culture's short date format.
                 lsHeaderText = lsHeaderText.Replace("&[Date]", System.DateTime.Now.Date.ToShortDateString());
-                // TimeSpan.ToString gives hours, minutes, seconds and any fraction, e.g.
-                // 14:05:09.1234567, not a short time.
-                lsHeaderText = lsHeaderText.Replace("&[Time]", System.DateTime.Now.TimeOfDay.ToString());
+                // The current culture's short time format, as for the date.
+                lsHeaderText = lsHeaderText.Replace("&[Time]", System.DateTime.Now.ToShortTimeString());
 
                 poLogicalPageLayoutInfo.PageHeader = lsHeaderText;
 
@@ -1262,7 +1261,7 @@ namespace RENRATO.DMS.PrintFramework
                 string lsFooterText = this.moPrintProfile.FooterText;
                 lsFooterText = lsFooterText.Replace("&[TAB]", "\t");
                 lsFooterText = lsFooterText.Replace("&[Date]", System.DateTime.Now.Date.ToShortDateString());
-                lsFooterText = lsFooterText.Replace("&[Time]", System.DateTime.Now.TimeOfDay.ToString());
+                lsFooterText = lsFooterText.Replace("&[Time]", System.DateTime.Now.ToShortTimeString());
 
                 poLogicalPageLayoutInfo.PageFooter = lsFooterText;
 

@@ -221,9 +221,8 @@ namespace RENRATO.DMS.PrintFramework
                     meScope = (PrintScope)Enum.Parse(typeof(PrintScope), sScopeAttributeValue);
                 }
 
-                // Columns is read as a child of the root here, yet WriteProfileToXML places it
-                // inside Options.
-                childNodes = PrintProfileNode.SelectNodes("./Columns/Column");
+                // Columns is read from inside Options, where WriteProfileToXML places it.
+                childNodes = PrintProfileNode.SelectNodes("./Options/Columns/Column");
                 // The list is cleared before being refilled, so the order of Column elements
                 // becomes the order of selected columns.
                 moSelectedColumns.Clear();
@@ -242,13 +241,12 @@ namespace RENRATO.DMS.PrintFramework
                 string HeaderFontSize = headerNode.Attributes["FontSize"].Value;
                 string HeaderFontStyle = headerNode.Attributes["FontStyle"].Value;
 
-                FontStyle eHeaderFontStyle = FontStyle.Regular;
-                // The name must match one FontStyle member exactly, such as "Bold"; a combined
-                // value such as "Bold, Italic", which Style.ToString() writes, fails IsDefined and
-                // falls back to Regular.
-                if (Enum.IsDefined(typeof(FontStyle), HeaderFontStyle))
+                FontStyle eHeaderFontStyle;
+                // A member name such as "Bold", or a combined value such as "Bold, Italic" as
+                // Style.ToString() writes it; any other text falls back to Regular.
+                if (!Enum.TryParse(HeaderFontStyle, out eHeaderFontStyle))
                 {
-                    eHeaderFontStyle = (FontStyle)Enum.Parse(typeof(FontStyle), HeaderFontStyle);
+                    eHeaderFontStyle = FontStyle.Regular;
                 }
 
                 // Convert.ToSingle reads the size with the current culture, so "10.5" written
@@ -269,10 +267,10 @@ namespace RENRATO.DMS.PrintFramework
                 string FooterFontSize = footerNode.Attributes["FontSize"].Value;
                 string FooterFontStyle = footerNode.Attributes["FontStyle"].Value;
 
-                FontStyle eFooterFontStyle = FontStyle.Regular;
-                if (Enum.IsDefined(typeof(FontStyle), FooterFontStyle))
+                FontStyle eFooterFontStyle;
+                if (!Enum.TryParse(FooterFontStyle, out eFooterFontStyle))
                 {
-                    eFooterFontStyle = (FontStyle)Enum.Parse(typeof(FontStyle), FooterFontStyle);
+                    eFooterFontStyle = FontStyle.Regular;
                 }
 
                 moFooterFont = new Font(
@@ -380,8 +378,7 @@ namespace RENRATO.DMS.PrintFramework
                 headerNode.Attributes.Append(NewAttribute);
 
                 NewAttribute = ProfileXml.CreateAttribute("FontStyle");
-                // For a combined style this writes a list such as "Bold, Italic", which
-                // ReadProfileXml reads back as Regular.
+                // For a combined style this writes a list such as "Bold, Italic".
                 NewAttribute.Value = moHeaderFont.Style.ToString();
                 headerNode.Attributes.Append(NewAttribute);
 
