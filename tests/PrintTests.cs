@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using RENRATO.DMS.PrintFramework;
@@ -38,6 +39,29 @@ namespace RENRATO.DMS.Tests
             {
                 loForm.Dispose();
             }
+        }
+
+        [Fact]
+        public void PrintProfileReadsBackTheColumnsAndACombinedHeaderFontStyle()
+        {
+            PrintProfile loProfile = new PrintProfile(string.Empty);
+            loProfile.ProfileName = "Documents";
+            loProfile.DBID = 3;
+            loProfile.ItemTypeID = "itDocument";
+            loProfile.Scope = PrintScope.Selection;
+            loProfile.PrintColumnNames = false;
+            loProfile.SelectedColumns = new List<string> { "FileName", "DocumentName" };
+            loProfile.HeaderText = "Documents&[TAB]" + PrintGlobals.C_DATE + "&[TAB]Page " + PrintGlobals.C_PAGE;
+            loProfile.HeaderFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Italic);
+
+            PrintProfile loSaved = new PrintProfile(loProfile.WriteProfileToXML());
+
+            Assert.Equal(new[] { "FileName", "DocumentName" }, loSaved.SelectedColumns);
+            Assert.Equal(FontStyle.Bold | FontStyle.Italic, loSaved.HeaderFont.Style);
+            Assert.Equal(loProfile.HeaderText, loSaved.HeaderText);
+            Assert.Equal(PrintScope.Selection, loSaved.Scope);
+            Assert.False(loSaved.PrintColumnNames);
+            Assert.Equal(3, loSaved.DBID);
         }
     }
 }
