@@ -5,7 +5,10 @@ using System.IO;
 using System.Xml;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using idms20;
 using RENRATO.DMS.ExportGlobals;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SDK;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
@@ -24,12 +27,14 @@ namespace RENRATO.DMS.Tests
         private static DataTable TwoDocuments()
         {
             // Columns are named by column ID and captioned from the metadata, as the data fetcher
-            // builds them.
+            // builds them; the last is the document list column Export adds when the documents
+            // are exported.
             DataTable loTable = new DataTable();
             loTable.Columns.Add("DocumentID", typeof(int)).Caption = "Document ID";
             loTable.Columns.Add("DocumentTitle", typeof(string)).Caption = "Document Title";
-            loTable.Rows.Add(7, "Budget, \"final\"");
-            loTable.Rows.Add(9, "Minutes");
+            loTable.Columns.Add("*DocList*", typeof(string)).Caption = "**Document List**";
+            loTable.Rows.Add(7, "Budget, \"final\"", "out-Documents\\budget.pdf");
+            loTable.Rows.Add(9, "Minutes", "out-Documents\\minutes.txt");
             return loTable;
         }
 
@@ -53,7 +58,9 @@ namespace RENRATO.DMS.Tests
 
                 // CSV: captions unquoted, values quoted, an embedded quote doubled.
                 string[] lsLines = File.ReadAllLines(Export(ExportFormat.CSV, lsDir, loProgress));
-                Assert.Equal(new[] { "Document ID,Document Title", "\"7\",\"Budget, \"\"final\"\"\"", "\"9\",\"Minutes\"" }, lsLines);
+                Assert.Equal(new[] { "Document ID,Document Title,**Document List**",
+                    "\"7\",\"Budget, \"\"final\"\"\",\"out-Documents\\budget.pdf\"",
+                    "\"9\",\"Minutes\",\"out-Documents\\minutes.txt\"" }, lsLines);
                 Assert.Equal(new[] { 50, 100 }, loProgress.ToArray());
 
                 // Excel: read back with NPOI, the package the workbook stand-in writes with.
@@ -76,6 +83,8 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(2, loRows.Count);
                 Assert.Equal("Budget, \"final\"", loRows[0]["DocumentTitle"].InnerText);
                 Assert.Equal("9", loRows[1]["DocumentID"].InnerText);
+                Assert.Equal("**DocumentList**", XmlConvert.DecodeName(loRows[1].LastChild.Name));
+                Assert.Equal("out-Documents\\minutes.txt", loRows[1].LastChild.InnerText);
 
                 // HTML: the caption titles the page; a header row and two data rows.
                 XmlDocument loHtml = new XmlDocument();
@@ -91,6 +100,51 @@ namespace RENRATO.DMS.Tests
             finally
             {
                 Directory.Delete(lsDir, true);
+            }
+        }
+
+        [Fact]
+        public void ProfileSavedToTheSystemCacheReadsBackWhole()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+                loSDK.Login("superadmin", "superadmin", false);
+
+                ExportProfile loProfile = new ExportProfile(string.Empty);
+                loProfile.ProfileName = "Weekly";
+                loProfile.DBID = 3;
+                loProfile.ItemTypeID = "itDocument";
+                loProfile.EntitySchemaName = "Document";
+                loProfile.Scope = ExportScope.Selection;
+                loProfile.ExportDocuments = true;
+                loProfile.UseFullFilePath = true;
+                loProfile.SelectedColumns.AddRange(new[] { "DocumentTitle", "DocumentID" });
+                loProfile.OutputFormat = ExportFormat.HTML;
+                loProfile.OutputFormatOptions["separator"] = "\t";
+
+                // Saved as the wizard saves a new profile, under the database's connector ID,
+                // and found again as the wizard lists the profiles of the open database.
+                Assert.True(loSDK.SetSystemCacheValue("Weekly", "3", "ExportProfile", loProfile.WriteProfileToXML()) > 0);
+                CCacheItems loItems = loSDK.GetSystemCacheItems("ExportProfile", "3");
+                Assert.Equal(1, loItems.Count);
+                Assert.Equal("Weekly", loItems.Item(0).ItemKey);
+
+                ExportProfile loBack = new ExportProfile(loSDK.GetSystemCacheValue(loItems.Item(0).OID));
+                Assert.Equal("Weekly", loBack.ProfileName);
+                Assert.Equal(3, loBack.DBID);
+                Assert.Equal("Document", loBack.EntitySchemaName);
+                Assert.Equal(ExportScope.Selection, loBack.Scope);
+                Assert.Equal(ExportFormat.HTML, loBack.OutputFormat);
+                Assert.True(loBack.ExportDocuments && loBack.UseFullFilePath);
+                Assert.Equal(new[] { "DocumentTitle", "DocumentID" }, loBack.SelectedColumns.ToArray());
+                Assert.Equal("\t", loBack.OutputFormatOptions["separator"]);
+                loSDK.Logout();
+            }
+            finally
+            {
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
             }
         }
     }
