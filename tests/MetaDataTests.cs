@@ -1,19 +1,19 @@
 using System;
 using System.IO;
-using RENRATO.DMS.ActionMetaFramework;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
+using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.FileTypeFramework;
-using RENRATO.DMS.InterfaceManager;
-using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.NavigationFramework;
 using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.RolesFramework;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.ThemesFramework;
+using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
@@ -177,18 +177,35 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void RecentlyTypedPickListIsReadBackFromWhatItSaves()
+        {
+            PickListCollection loLists = new PickListCollection(null);
+            loLists.AddToRecentlyTypedPickList("Invoice;Receipt", "plDocumentTitle");
+            loLists["plDocumentTitle"].ItemLevel = ItemLevel.System;
+            StringWriter loText = new StringWriter();
+            System.Xml.XmlTextWriter loWriter = new System.Xml.XmlTextWriter(loText);
+            loLists.SaveRecentlyTypedPickList(loWriter, ItemLevel.System);
+            loWriter.Flush();
+
+            PickListCollection loBack = new PickListCollection(null);
+            loBack.LoadRecentlyTypedPickList(loText.ToString(), ItemLevel.System);
+            Assert.Equal(2, loBack["plDocumentTitle"].Count);
+            Assert.True(loBack["plDocumentTitle"].Contains("receipt"));
+        }
+
+        [Fact]
         public void ShippedMetaDataLoadsAndEveryListedActionHasMetaData()
         {
             ActionMetaDataCollection loActions = new ActionMetaDataCollection();
-            loActions.Load(Row("ActionMetaData.0.MetaData.xml"));
+            loActions.Load(Row("MetaData.0.ActionMetaData.xml"));
             ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
-            loItemTypes.Load(Row("ItemTypes.0.MetaData.xml"));
-            new NavigationItemMetaDataCollection().Load(Row("NavigationItemMetaData.0.MetaData.xml"));
-            new ScanFileTypes().Load(Row("ScanFileTypes.0.MetaData.xml"));
-            new RoleUserMap().Load(Row("UserUIRoles.0.UserUISettings.xml"));
-            new DefaultFilterCollection().Load(Row("DefaultFilters.0.UserUISettings.xml"));
+            loItemTypes.Load(Row("MetaData.0.ItemTypes.xml"));
+            new NavigationItemMetaDataCollection().Load(Row("MetaData.0.NavigationItemMetaData.xml"));
+            new ScanFileTypes().Load(Row("MetaData.0.ScanFileTypes.xml"));
+            new RoleUserMap().Load(Row("UserUISettings.0.UserUIRoles.xml"));
+            new DefaultFilterCollection().Load(Row("UserUISettings.0.DefaultFilters.xml"));
 
-            string lsRoleXml = Row("rolesysxml-0.0.UserUISettings.xml");
+            string lsRoleXml = Row("UserUISettings.0.rolesysxml-0.xml");
             ActionListManager loLists = new ActionListManager();
             loLists.LoadUserActionListCollection(lsRoleXml);
             new NavigationManager().LoadNavigationItems(lsRoleXml);
