@@ -1,16 +1,138 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using RENRATO.DMS.ActionMetaFramework;
+using RENRATO.DMS.FileTypeFramework;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.NavigationFramework;
+using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.PrintFramework;
+using RENRATO.DMS.RolesFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
 namespace RENRATO.DMS.Tests
 {
-    public class PrintTests
+    public class PrintTests : IDisposable
     {
-        private static T Find<T>(Form poForm, string psName) where T : Control
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "PrintTests_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
         {
-            return (T)poForm.Controls.Find(psName, true)[0];
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        private static T Find<T>(Control poParent, string psName) where T : Control
+        {
+            return (T)poParent.Controls.Find(psName, true)[0];
+        }
+
+        /// <summary>The collections read as 008 Program.CreateMetaDataCollections reads them.</summary>
+        private static MetaDataManager BuildMetaData(SDKWrapper poSDKWrapper)
+        {
+            MetaDataManager loMgr = new MetaDataManager(poSDKWrapper);
+            poSDKWrapper.ServiceLogin();
+            ActionMetaDataCollection loActions = new ActionMetaDataCollection();
+            loActions.Load(poSDKWrapper.GetSystemCacheValue("ActionMetaData", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ActionMetaDataCollection = loActions;
+            ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
+            loItemTypes.Load(poSDKWrapper.GetSystemCacheValue("ItemTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ItemTypeCollection = loItemTypes;
+            Roles loRoles = new Roles();
+            loRoles.Load(poSDKWrapper.GetSystemCacheValue("UIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.Roles = loRoles;
+            RoleUserMap loRoleUserMap = new RoleUserMap();
+            loRoleUserMap.Load(poSDKWrapper.GetSystemCacheValue("UserUIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.RoleUserMap = loRoleUserMap;
+            DefaultFilterCollection loFilters = new DefaultFilterCollection();
+            loFilters.Load(poSDKWrapper.GetSystemCacheValue("DefaultFilters", "0", CacheItemTypeConstants.UserUISettings));
+            loMgr.DefaultFilterCollection = loFilters;
+            ScanFileTypes loScanFileTypes = new ScanFileTypes();
+            loScanFileTypes.Load(poSDKWrapper.GetSystemCacheValue("ScanFileTypes", "0", CacheItemTypeConstants.MetaData));
+            loMgr.ScanFileTypes = loScanFileTypes;
+            loMgr.PickListCollection = new PickListCollection(poSDKWrapper);
+            poSDKWrapper.Logout();
+            loMgr.NavigationManager = new NavigationManager();
+            loMgr.ActionListManager = new ActionListManager();
+            loMgr.GridColumnsManager = new GridColumnsManager();
+            loMgr.QuickFilterColumnCollection = new QuickFilterColumnCollection();
+            return loMgr;
+        }
+
+        [Fact]
+        public void WizardPrintsTwoRowsOnOnePageWithTheHeaderAndFooterTokensFilledIn()
+        {
+            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+            MetaDataManager loMgr = BuildMetaData(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+
+                // Two rows of the item type's grid columns, bound to the preview grid as FetchPageData
+                // binds a fetched page.
+                ItemTypeMetadata loType = loMgr.ItemTypeCollection[ItemTypeConstants.Document];
+                DataTable loTable = new DataTable();
+                foreach (GridColumnMetaData loColumn in loMgr.GridColumnsManager.GridColumnsCollection[loType.GridColumnsID].Columns.Values)
+                {
+                    loTable.Columns.Add(loColumn.ID, typeof(string));
+                }
+                loTable.Rows.Add(loTable.NewRow());
+                loTable.Rows.Add(loTable.NewRow());
+                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
+                loGrid.DataSource = loTable;
+
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+                string lsPrinter = Find<Control>(loForm, "ucmbPrinterList").Text;
+                Assert.False(string.IsNullOrEmpty(lsPrinter));
+
+                // The header and footer as the header/footer dialog saves them into the profile.
+                PrintProfile loProfile = (PrintProfile)typeof(frmPrintWizard)
+                    .GetField("moPrintProfile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loForm);
+                loProfile.HeaderText = "Documents&[TAB]" + PrintGlobals.C_DATE + "&[TAB]Page " + PrintGlobals.C_PAGE;
+                loProfile.FooterText = PrintGlobals.C_TIME;
+
+                // The pages go to a print preview, not to the printer's paper.
+                PreviewPrintController loController = new PreviewPrintController();
+                string lsDocumentPrinter = null;
+                List<string> loHeaders = new List<string>();
+                List<string> loFooters = new List<string>();
+                loGrid.InitializePrint += delegate(object sender, CancelablePrintEventArgs e)
+                {
+                    lsDocumentPrinter = e.PrintDocument.PrinterSettings.PrinterName;
+                    e.PrintDocument.PrintController = loController;
+                };
+                loGrid.InitializeLogicalPrintPage += delegate(object sender, CancelableLogicalPrintPageEventArgs e)
+                {
+                    loHeaders.Add(e.LogicalPageLayoutInfo.PageHeader);
+                    loFooters.Add(e.LogicalPageLayoutInfo.PageFooter);
+                };
+                Find<Button>(loForm, "ubtnPrint").PerformClick();
+
+                Assert.Equal(1, loController.GetPreviewPageInfo().Length);
+                Assert.Equal(lsPrinter, lsDocumentPrinter);
+                Assert.Equal("Documents\t" + DateTime.Now.ToShortDateString() + "\tPage 1", loHeaders[0]);
+                Assert.DoesNotContain("&[", loFooters[0]);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
         }
 
         [Fact]
