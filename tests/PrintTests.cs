@@ -4,8 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.FileTypeFramework;
@@ -127,6 +129,62 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(lsPrinter, lsDocumentPrinter);
                 Assert.Equal("Documents\t" + DateTime.Now.ToShortDateString() + "\tPage 1", loHeaders[0]);
                 Assert.DoesNotContain("&[", loFooters[0]);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
+        public void PrintProfileSavedInTheWizardIsListedAgainForItsDatabase()
+        {
+            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+            MetaDataManager loMgr = BuildMetaData(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            // A new data database made from the template and opened, as the New Database form does.
+            idms20.CDBConnector loTemplate = new idms20.CDBConnector();
+            loTemplate.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            idms20.CDBConnector loNew = new idms20.CDBConnector();
+            loNew.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Sales.gxdb";
+            loNew.DisplayName = "Sales";
+            Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
+            loSDK.OpenDB(loSDK.SaveDB(loNew));
+
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+                Control loSaveProfile = Find<Control>(loForm, "ucmbSaveProfile");
+                loSaveProfile.Text = "Monthly documents";
+                loSaveProfile.Controls.OfType<Button>().First().PerformClick();
+            }
+            finally
+            {
+                loForm.Dispose();
+            }
+
+            // The wizard as the Desktop starts it lists the profiles of the open database.
+            loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                UltraComboEditor loSavedProfiles = Find<UltraComboEditor>(loForm, "ucmbSavedProfiles");
+                Assert.Equal(1, loSavedProfiles.Items.Count);
+                Assert.Equal("Monthly documents", loSavedProfiles.Items[0].DisplayText);
             }
             finally
             {

@@ -152,10 +152,6 @@ namespace RENRATO.DMS.PrintFramework
         private Infragistics.Win.Misc.UltraGroupBox ugpbxFormat;
         private System.Windows.Forms.Label label1;
         private Infragistics.Win.Misc.UltraGroupBox ugpbSaveExport;
-        /// <summary>
-        /// Its group box starts hidden, so the host must make ugpbSaveExport visible before this
-        /// can be used.
-        /// </summary>
         public Infragistics.Win.UltraWinEditors.UltraComboEditor ucmbSaveProfile;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
         private Infragistics.Win.Misc.UltraLabel ulblSaveSettingsTo;
@@ -444,7 +440,6 @@ namespace RENRATO.DMS.PrintFramework
             this.ugpbSaveExport.Name = "ugpbSaveExport";
             this.ugpbSaveExport.Size = new System.Drawing.Size(443, 99);
             this.ugpbSaveExport.TabIndex = 40;
-            this.ugpbSaveExport.Visible = false;
             // 
             // ucmbSaveProfile
             // 
