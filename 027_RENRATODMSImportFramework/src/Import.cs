@@ -10,7 +10,6 @@ using idms20;
 using dmsHelper;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.MetaDataManager;
 
 namespace RENRATO.DMS.ImportFramework
 {
@@ -263,7 +262,7 @@ namespace RENRATO.DMS.ImportFramework
                 loNewStackContext = loNewStack as IObjectContext;
                 moEntity = moSDKWrapper.GetEntityByTypeCode(moImportProfile.DataSourceEntityTypeCode);
             }
-            else if (moImportProfile.DataContent == DataSourceContent.Document)
+            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
             {
                 // Data source is a Document Type
                 loNewDocType = moSDKWrapper.CreateNewDocTypeItem(moImportProfile.DataSourceEntityTypeCode);
@@ -333,7 +332,7 @@ namespace RENRATO.DMS.ImportFramework
                             
                             try
                             {
-                                if (moImportProfile.DataContent == DataSourceContent.Document)
+                                if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
                                 {
                                     loNewDocTypeContext.Reset();
                                     AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
@@ -366,7 +365,7 @@ namespace RENRATO.DMS.ImportFramework
                             loNewStackContext.Reset();
                             loFieldValueList = loNewStack.Columns;
                         }
-                        else if (moImportProfile.DataContent == DataSourceContent.Document)
+                        else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
                         {
                             // Don't reset the context to ensure data validation
                             loFieldValueList = loNewDocType.Columns;
@@ -446,7 +445,7 @@ namespace RENRATO.DMS.ImportFramework
                                         try
                                         {
                                             moSDKWrapper.RelateDocumentToStack(moImportProfile.DataSourceEntityTypeCode,
-                                                liSavedItemNo, (int)eRelationType.enChildLinkRel, liDocId);
+                                                liSavedItemNo, (int)EntityTypeCodeEnum.DOCUMENTENTITY, liDocId);
                                         }
                                         catch (Exception)
                                         {
@@ -455,7 +454,7 @@ namespace RENRATO.DMS.ImportFramework
                                     }
                                 }
                             }
-                            else if (moImportProfile.DataContent == DataSourceContent.Document)
+                            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
                             {
                                 try
                                 {
@@ -1237,7 +1236,7 @@ namespace RENRATO.DMS.ImportFramework
                 {
                     lsFile = psFilePath + "\\" + lsFileName.Trim();
                 }
-                liNewDocId = moSDKWrapper.AddDocument(lsFile, (int)eDocumentType.enDoc, "disk");
+                liNewDocId = moSDKWrapper.AddDocument(lsFile, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "disk");
                 if (liNewDocId > 0)
                 {
                     loDocIdsList.Add(liNewDocId);

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using RENRATO.DMS.Utilities.Data;
-using RENRATO.DMS.Utilities.Licensing;
-using RENRATO.DMS.Utilities.DesktopConnection;
 
 namespace RENRATO.DMS.ImportFramework
 {

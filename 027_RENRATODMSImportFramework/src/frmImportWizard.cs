@@ -372,7 +372,7 @@ namespace RENRATO.DMS.ImportFramework
             {
                 for (int i = 0; i < loCacheItems.Count; i++)
                 {
-                    CCacheItem loCacheItem = loCacheItems[i];
+                    CCacheItem loCacheItem = loCacheItems.Item(i);
                     mucSourceProfile.ucmbSavedProfile.Items.Add(loCacheItem.OID, loCacheItem.ItemKey);
                     mucImport.ucmbSaveProfile.Items.Add(loCacheItem.OID, loCacheItem.ItemKey);
                 }
@@ -427,8 +427,8 @@ namespace RENRATO.DMS.ImportFramework
             mucDBContent.uosDataContent.Items.Add(DataSourceContent.DocumentAndDocTypeInfo, "Documents and Document Type Info");
             mucDBContent.uosDataContent.Items.Add(DataSourceContent.DocumentAndDocTypeName, "Documents and Document Type Name");
             
-            // The two stack-type options appear only when the custom entity feature flag is set.
-            if ((Global.FeatureAvailable & FeatureAvailability.CustomEntity) > 0)
+            // The two stack-type options appear only when the edition offers stack types.
+            if ((Global.FeatureAvailable & Features.StackTypes) > 0)
             {
                 mucDBContent.uosDataContent.Items.Add(DataSourceContent.DocumentAndDataListInfo, "Documents and Stack Type Info");
                 mucDBContent.uosDataContent.Items.Add(DataSourceContent.DataListInfo, "Stack Type Info");
@@ -461,7 +461,7 @@ namespace RENRATO.DMS.ImportFramework
             
             for(int i = 0; i < moSDKWrapper.UserDefinedEntities.Count; i++)
             {
-                CEntity loEntity = moSDKWrapper.UserDefinedEntities[i];
+                CEntity loEntity = moSDKWrapper.UserDefinedEntities.Item(i);
                 if (loEntity.EntityType == EntityTypeEnum.esdkDocTypeID)
                 {
                     mucDBContent.ucmbExistingDoctype.Items.Add(loEntity.EntityTypeCode, loEntity.Name);
@@ -597,7 +597,7 @@ namespace RENRATO.DMS.ImportFramework
                 // to GetField and used to match profile fields.
                 for (int j = 0; j < loEntity.Attributes.Count; j++)
                 {
-                    IField loField = (IField)loEntity.Attributes[j];
+                    IField loField = (IField)loEntity.Attributes.Item(j);
                     // Only custom fields that are not primary keys, not virtual and not filters
                     // can be import targets.
                     if (loField.IsCustomField && !loField.IsPrimaryKey && !loField.IsVirtual && loField.FieldType != DBFieldTypeEnum.Filter)
@@ -1258,7 +1258,7 @@ namespace RENRATO.DMS.ImportFramework
                             // recorded on the profile parsed here.
                             for (int i = 0; i < loEntity.Attributes.Count; i++)
                             {
-                                IField loField = (IField)loEntity.Attributes[i];
+                                IField loField = (IField)loEntity.Attributes.Item(i);
                                 if (string.Compare(loField.SchemaName, loDstFieldInfo.DBFieldSchemaName, true) == 0)
                                 {
                                     lbFieldFound = true;
