@@ -747,6 +747,21 @@ namespace idms20
             moBoundFile = null;
         }
 
+        /// <summary>Makes the document a new one again: no ID, file, title or version.</summary>
+        internal void MakeNew()
+        {
+            miOID = 0;
+            msDocumentTitle = null;
+            miState = (int)DocState.DocImageStored;
+            miCurrentVersionID = miMajorVersion = miMinorVersion = miListOrder = 0;
+            mbIsInWorkflow = false;
+            miOwnerID = miCreatorID = miModifiedByID = 0;
+            mdCreatedDate = mdModifiedDate = DateTime.MinValue;
+            moDataEntity = null;
+            moCurrentVersion = new CDocImageClass();
+            moBoundFile = null;
+        }
+
         private EngineDatabase Database { get { return moDB.Database; } }
 
         internal CFileClass BoundFile { get { return moBoundFile; } }

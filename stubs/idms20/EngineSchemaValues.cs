@@ -366,7 +366,7 @@ namespace idms20
     #region Typed documents
 
     /// <summary>A document of a document type: the document and its values.</summary>
-    public partial class CDocTypeClass : CDocumentClass, CDocType, IDocument, _IDocument
+    public partial class CDocTypeClass : CDocumentClass, CDocType, IDocument, _IDocument, IObjectContext
     {
         private readonly int miTypeCode;
         private readonly string msTypeName;
@@ -461,9 +461,10 @@ namespace idms20
 
         public new CEnumValue DocumentTypeCode { get { return new CEnumValueClass(miTypeCode, msTypeName); } }
 
-        /// <summary>Puts the values back to the type's defaults.</summary>
+        /// <summary>Makes it a new document of the type, its values at the type's defaults (one item is reused for many).</summary>
         public void Reset()
         {
+            MakeNew();
             foreach (IFieldValue o in moColumns)
             {
                 EngineFieldValue v = (EngineFieldValue)o;
@@ -648,7 +649,7 @@ namespace idms20
     #region Stacks
 
     /// <summary>An item of a stack type: a row of the type's table.</summary>
-    public partial class CDataListItemClass : CDataListItem, dmsHelper.IPersist, IEntity
+    public partial class CDataListItemClass : CDataListItem, dmsHelper.IPersist, IEntity, IObjectContext
     {
         private CDBClass moDB;
         private CEntityClass moEntity;
@@ -709,9 +710,10 @@ namespace idms20
         public _ISecurityPrincipal Creator { get { return EngineDocuments.User(moDB, miCreatorID) as _ISecurityPrincipal; } }
         public _ISecurityPrincipal ModifiedBy { get { return EngineDocuments.User(moDB, miModifiedByID) as _ISecurityPrincipal; } }
 
-        /// <summary>Puts the values back to their defaults.</summary>
+        /// <summary>Makes it a new item of the type, its values at their defaults (one item is reused for many).</summary>
         public void Reset()
         {
+            miOID = miOwnerID = miCreatorID = miModifiedByID = 0;
             foreach (IFieldValue o in moColumns)
             {
                 EngineFieldValue v = (EngineFieldValue)o;

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using dmsHelper;
+using idms20;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.ImportFramework;
+using RENRATO.DMS.SDK;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The import framework on the stand-in engine: a delimited file imported by Import into a
+    /// document type with a text and a date field, each row a new document of the type.
+    /// </summary>
+    public class ImportTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "ImportTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moWrapper;
+        private int miType;
+
+        public void Dispose()
+        {
+            if (moWrapper != null) moWrapper.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Logs in, opens a new data database with a file store and adds the type "Letter" with
+        /// the fields Subject (text) and Sent (date).
+        /// </summary>
+        private void OpenDatabaseWithLetterType()
+        {
+            moWrapper = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moWrapper.Login("superadmin", "superadmin", false);
+            CDBConnector oTemplate = new CDBConnector();
+            oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            oTemplate.DBLocation = msFolder;
+            oTemplate.DBName = "datadb.dqt";
+            CDBConnector oNew = new CDBConnector();
+            oNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            oNew.DBLocation = Path.Combine(msFolder, "Data");
+            oNew.DBName = "Letters.gxdb";
+            oNew.DisplayName = "Letters";
+            Assert.True(moWrapper.MigrationWrapper.MigrateDB(moWrapper.GenerateConnectionString(oTemplate), moWrapper.GenerateConnectionString(oNew), true));
+            moWrapper.OpenDB(moWrapper.SaveDB(oNew));
+            CFileStore oStore = moWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            oStore.FileStoreName = "Store";
+            oStore.IsDefaultFileStore = true;
+            moWrapper.SaveFileStore(oStore);
+
+            miType = moWrapper.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Letter", "Letters", "Letter", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            UIFieldInfo oSubject = new UIFieldInfo("Subject");
+            oSubject.FieldType = UIFieldTypes.Text;
+            moWrapper.AddField(oSubject, miType);
+            UIFieldInfo oSent = new UIFieldInfo("Sent");
+            oSent.FieldType = UIFieldTypes.Date;
+            moWrapper.AddField(oSent, miType);
+        }
+
+        /// <summary>The CSV (header, three good rows, the second data row with 31 February) and the files it lists.</summary>
+        private string WriteSourceFile()
+        {
+            string sFiles = Path.Combine(msFolder, "Files");
+            Directory.CreateDirectory(sFiles);
+            foreach (string s in new[] { "offer.txt", "reply.txt", "order.txt", "invoice.txt" })
+                File.WriteAllText(Path.Combine(sFiles, s), s);
+            string sFile = Path.Combine(sFiles, "letters.csv");
+            File.WriteAllText(sFile, "Subject,Sent,File\r\n"
+                + "Offer,05/03/2021,offer.txt\r\n"
+                + "Reply,31/02/2021,reply.txt\r\n"
+                + "\"Order, rush\",17/11/2020,order.txt\r\n"
+                + "Invoice,01/12/2020,invoice.txt\r\n");
+            return sFile;
+        }
+
+        /// <summary>A mapping of a column to a field of the type, found as the wizard finds it (by schema name).</summary>
+        private ImportColumnMappingInfo FieldColumn(string psColumn, string psSchemaName, UIFieldTypes peType, string psFolder)
+        {
+            DestinationFieldInfo oDestination = new DestinationFieldInfo();
+            oDestination.DBFieldSchemaName = psSchemaName;
+            oDestination.DBFieldDisplayName = psSchemaName;
+            oDestination.DBFieldType = peType;
+            CEntity oEntity = moWrapper.GetEntityByTypeCode(miType);
+            for (int i = 0; i < oEntity.Attributes.Count; i++)
+                if (((IField)oEntity.Attributes.Item(i)).SchemaName == psSchemaName) oDestination.DBFieldDefinitionIndex = i;
+            CFieldValueList oValues = moWrapper.CreateNewDocTypeItem(miType).Columns;
+            for (int i = 0; i < oValues.Count; i++)
+                if (((IFieldValue)oValues[i]).SchemaName == psSchemaName) oDestination.DBFieldValueIndex = i;
+            ImportColumnMappingInfo o = new ImportColumnMappingInfo();
+            o.ColumnName = psColumn;
+            o.DestinationFieldInfo = oDestination;
+            o.ColumnOptions = new ImportColumnOptions(psColumn, psFolder);
+            return o;
+        }
+
+        private static ImportColumnErrorHandlingInfo Handling(string psColumn, ImportErrorHandlingAction peAction)
+        {
+            ImportColumnErrorHandlingInfo o = new ImportColumnErrorHandlingInfo();
+            o.ColumnName = psColumn;
+            o.Action = peAction;
+            return o;
+        }
+
+        /// <summary>
+        /// The profile as the wizard leaves it: documents with document type info, the header row
+        /// skipped, Subject and Sent (day/month/year) to the fields, File as the document list;
+        /// an invalid date handled as given.
+        /// </summary>
+        private ImportProfile Profile(string psSourceFile, ImportErrorHandlingAction peInvalidDate)
+        {
+            string sFolder = Path.GetDirectoryName(psSourceFile);
+            ImportProfile oProfile = new ImportProfile(string.Empty);
+            oProfile.DBID = moWrapper.DB.DBConnector.OID;
+            oProfile.DataContent = DataSourceContent.DocumentAndDocTypeInfo;
+            oProfile.DataSourceEntityTypeCode = miType;
+            DataFormatInfo oFormat = oProfile.FormatInfo;
+            oFormat.FirstRowContainsColumnNames = true;
+            oProfile.FormatInfo = oFormat;
+
+            ImportColumnMappingInfo oSent = FieldColumn("Sent", "Sent", UIFieldTypes.Date, sFolder);
+            oSent.ColumnOptions.DateFormat = "DMY";
+            ImportColumnMappingInfo oFiles = new ImportColumnMappingInfo();
+            oFiles.ColumnName = "File";
+            oFiles.DestinationFieldInfo = new DestinationFieldInfo(ImportColumnType.DocumentList);
+            oFiles.ColumnOptions = new ImportColumnOptions("File", sFolder);
+            oProfile.ColumnMappingInfo.Add(FieldColumn("Subject", "Subject", UIFieldTypes.Text, sFolder));
+            oProfile.ColumnMappingInfo.Add(oSent);
+            oProfile.ColumnMappingInfo.Add(oFiles);
+
+            oProfile.EmptyValueErrorHandlingInfo.Add(0, Handling("Subject", ImportErrorHandlingAction.ImportAsEmptyValue));
+            oProfile.EmptyValueErrorHandlingInfo.Add(1, Handling("Sent", ImportErrorHandlingAction.ImportAsEmptyValue));
+            oProfile.EmptyValueErrorHandlingInfo.Add(2, Handling("File", ImportErrorHandlingAction.IgnoreRecord));
+            oProfile.InvalidValueErrorHandlingInfo.Add(0, Handling("Subject", ImportErrorHandlingAction.ImportAsEmptyValue));
+            oProfile.InvalidValueErrorHandlingInfo.Add(1, Handling("Sent", peInvalidDate));
+            oProfile.InvalidValueErrorHandlingInfo.Add(2, Handling("File", ImportErrorHandlingAction.IgnoreRecord));
+            return oProfile;
+        }
+
+        /// <summary>The documents of the type: subject and date (null when empty), in the order added.</summary>
+        private List<string> Letters()
+        {
+            CQuery oQuery = new CQueryClass();
+            oQuery.EntityName = moWrapper.GetEntitySchemaName(miType);
+            oQuery.MaxRows = -1;
+            CDocumentList oList = moWrapper.GetDocuments(oQuery);
+            List<string> oLetters = new List<string>();
+            for (int i = 0; i < oList.Count; i++)
+            {
+                CDocType oDoc = moWrapper.GetDocumentTypeItem(miType, oList.Item(i).OID);
+                string sSubject = null, sSent = null;
+                foreach (IFieldValue o in oDoc.Columns)
+                {
+                    if (o.SchemaName == "Subject") sSubject = ((CStringValue)o).Value;
+                    if (o.SchemaName == "Sent") sSent = o.IsNullValue ? "-" : ((CDateValue)o).Value.ToString("yyyy-MM-dd");
+                }
+                oLetters.Add(((IDocument)oDoc).DocumentTitle + " " + sSubject + " " + sSent);
+            }
+            return oLetters;
+        }
+
+        [Fact]
+        public void RowsBecomeDocumentsOfTheTypeAndTheRowWithABadDateIsSkipped()
+        {
+            OpenDatabaseWithLetterType();
+            string sFile = WriteSourceFile();
+            // The profile goes through its XML, as a saved profile does.
+            ImportProfile oProfile = new ImportProfile(Profile(sFile, ImportErrorHandlingAction.IgnoreRecord).SaveProfile());
+            Assert.Equal(3, oProfile.ColumnMappingInfo.Count);
+
+            Import oImport = new Import(moWrapper);
+            ImportProgressEventArgs oLast = null;
+            oImport.Progess += delegate(object sender, ImportProgressEventArgs e) { oLast = e; };
+            oImport.ImportData(sFile, oProfile);
+
+            Assert.Equal(new List<string> { "offer.txt Offer 2021-03-05", "order.txt Order, rush 2020-11-17", "invoice.txt Invoice 2020-12-01" }, Letters());
+            Assert.Equal(3, oLast.TotalRecordsImported);
+            Assert.Equal(1, oLast.TotalRecordsSkipped);
+            Assert.Equal(new FileInfo(sFile).Length, oLast.BytesProcessed);
+            SkippedRow oSkipped = Assert.Single(oImport.SkippedRows);
+            Assert.Equal(2, oSkipped.RowNumber);
+            Assert.Equal(" Specified value \"31/02/2021\" for column \"Sent\" is invalid", oSkipped.Reason);
+        }
+
+        [Fact]
+        public void ABadDateImportedAsEmptyKeepsTheRow()
+        {
+            OpenDatabaseWithLetterType();
+            string sFile = WriteSourceFile();
+            Import oImport = new Import(moWrapper);
+            oImport.ImportData(sFile, Profile(sFile, ImportErrorHandlingAction.ImportAsEmptyValue));
+
+            Assert.Equal(new List<string> { "offer.txt Offer 2021-03-05", "reply.txt Reply -", "order.txt Order, rush 2020-11-17", "invoice.txt Invoice 2020-12-01" }, Letters());
+            Assert.Empty(oImport.SkippedRows);
+        }
+    }
+}
