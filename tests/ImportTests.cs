@@ -194,5 +194,65 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(new List<string> { "offer.txt Offer 2021-03-05", "reply.txt Reply -", "order.txt Order, rush 2020-11-17", "invoice.txt Invoice 2020-12-01" }, Letters());
             Assert.Empty(oImport.SkippedRows);
         }
+    
+        private static T Control<T>(object poForm, string psPage, string psControl)
+        {
+            const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object oPage = poForm.GetType().GetField(psPage, F).GetValue(poForm);
+            return (T)oPage.GetType().GetField(psControl, F).GetValue(oPage);
+        }
+
+        /// <summary>
+        /// The wizard from the main application: source file, the document type, a header row,
+        /// the three columns mapped to Subject, Sent (day/month/year) and the document list, an
+        /// invalid date skipping its record, then Start on the import page.
+        /// </summary>
+        [Fact]
+        public void TheWizardImportsTheFileThroughItsPages()
+        {
+            OpenDatabaseWithLetterType();
+            string sFile = WriteSourceFile();
+            using (frmImportWizard oWizard = new frmImportWizard(moWrapper, AddOnInitiator.MainApplication))
+            {
+                oWizard.Show();
+                Infragistics.Win.Misc.UltraButton oNext = (Infragistics.Win.Misc.UltraButton)oWizard.Controls.Find("ubtnNext", true)[0];
+                Control<Infragistics.Win.UltraWinEditors.UltraTextEditor>(oWizard, "mucSourceProfile", "utxtSourceDataFile").Text = sFile;
+                oNext.PerformClick();
+                Control<Infragistics.Win.UltraWinEditors.UltraOptionSet>(oWizard, "mucDBContent", "uosDataContent").CheckedIndex = 0;
+                Infragistics.Win.UltraWinEditors.UltraComboEditor oType = Control<Infragistics.Win.UltraWinEditors.UltraComboEditor>(oWizard, "mucDBContent", "ucmbExistingDoctype");
+                oType.SelectedIndex = 0;
+                // The user's choice in the list (the event a selection made in code does not raise).
+                oWizard.GetType().GetMethod("ucmbExistingDoctype_SelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(oWizard, new object[] { oType, EventArgs.Empty });
+                oNext.PerformClick();
+                Control<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(oWizard, "mucDataFormat", "uchkFirstRowFieldNames").Checked = true;
+                oNext.PerformClick();
+
+                Infragistics.Win.UltraWinGrid.UltraGrid oColumns = Control<Infragistics.Win.UltraWinGrid.UltraGrid>(oWizard, "mucColumnMapping", "ugSourceData");
+                Infragistics.Win.UltraWinListView.UltraListView oDestinations = Control<Infragistics.Win.UltraWinListView.UltraListView>(oWizard, "mucColumnMapping", "ulsvDestinationColumns");
+                string[] aDestinations = { "Subject", "Sent", "DocumentList" };
+                for (int i = 0; i < aDestinations.Length; i++)
+                {
+                    oColumns.Rows[0].Cells[i].Activate();
+                    oDestinations.SelectedItems.Clear();
+                    oDestinations.SelectedItems.Add(oDestinations.Items[aDestinations[i]]);
+                }
+                oColumns.Rows[0].Cells[1].Activate();
+                Control<Infragistics.Win.UltraWinEditors.UltraComboEditor>(oWizard, "mucColumnMapping", "ucmbFormat").Text = "DMY";
+                oNext.PerformClick();
+
+                Infragistics.Win.UltraWinListView.UltraListView oHandled = Control<Infragistics.Win.UltraWinListView.UltraListView>(oWizard, "mucErrorCorrection", "ulsvSelectedImportColumns");
+                Assert.Equal(3, oHandled.Items.Count);
+                oHandled.SelectedItems.Clear();
+                oHandled.SelectedItems.Add(oHandled.Items[1]);
+                Control<Infragistics.Win.UltraWinEditors.UltraOptionSet>(oWizard, "mucErrorCorrection", "uosInvalidValue").CheckedIndex = 2;
+                oNext.PerformClick();
+                Control<Infragistics.Win.Misc.UltraButton>(oWizard, "mucImport", "ubtnStartImport").PerformClick();
+
+                Assert.Equal(new List<string> { "offer.txt Offer 2021-03-05", "order.txt Order, rush 2020-11-17", "invoice.txt Invoice 2020-12-01" }, Letters());
+                Assert.Equal("1", Control<Infragistics.Win.Misc.UltraLabel>(oWizard, "mucImport", "ulblTotalRecordsSkipped").Text);
+                Assert.Equal("3", Control<Infragistics.Win.Misc.UltraLabel>(oWizard, "mucImport", "ulblTotalRecordsImported").Text);
+            }
+        }
     }
 }

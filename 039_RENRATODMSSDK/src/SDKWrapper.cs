@@ -250,7 +250,14 @@ namespace RENRATO.DMS.SDK
             switch(poField.FieldType)
             {
                 case DBFieldTypeEnum.igftDate:
-                    //Date and Time fields are of type DateTime in both UI and SDK
+                    uiFieldType = UIFieldTypes.Date;
+                    break;
+
+                case DBFieldTypeEnum.igftTime:
+                    uiFieldType = UIFieldTypes.Time;
+                    break;
+
+                case DBFieldTypeEnum.igftDateTime:
                     uiFieldType = UIFieldTypes.DateTime;
                     break;
 
@@ -264,9 +271,12 @@ namespace RENRATO.DMS.SDK
                     uiFieldType = UIFieldTypes.Currency;
                     break;
 
-                case DBFieldTypeEnum.igftDouble:
-                    //Number fields are of type Number in both UI and SDK
+                case DBFieldTypeEnum.igftInteger:
                     uiFieldType = UIFieldTypes.Integer;
+                    break;
+
+                case DBFieldTypeEnum.igftDouble:
+                    uiFieldType = UIFieldTypes.Decimal;
                     break;
 
                 case DBFieldTypeEnum.igftLargeText:
