@@ -195,6 +195,53 @@ namespace RENRATO.DMS.Tests
             Assert.Empty(oImport.SkippedRows);
         }
     
+        /// <summary>
+        /// Plain documents: a row's file list (separated by "|") adds a document per file, each
+        /// linked to every tag of the row's tag column (separated by ",").
+        /// </summary>
+        [Fact]
+        public void FilesOfARowBecomeDocumentsWithTheRowsTags()
+        {
+            OpenDatabaseWithLetterType();
+            string sFolder = Path.GetDirectoryName(WriteSourceFile());
+            string sFile = Path.Combine(sFolder, "tagged.csv");
+            File.WriteAllText(sFile, "offer.txt|reply.txt,\"sales, 2021\"\r\norder.txt,\r\n");
+            ImportProfile oProfile = new ImportProfile(string.Empty);
+            oProfile.DataContent = DataSourceContent.Documents;
+            ImportColumnMappingInfo oFiles = new ImportColumnMappingInfo();
+            oFiles.ColumnName = "Files";
+            oFiles.DestinationFieldInfo = new DestinationFieldInfo(ImportColumnType.DocumentList);
+            oFiles.ColumnOptions = new ImportColumnOptions("Files", sFolder);
+            oFiles.ColumnOptions.FileSeparator = "|";
+            ImportColumnMappingInfo oTags = new ImportColumnMappingInfo();
+            oTags.ColumnName = "Tags";
+            oTags.DestinationFieldInfo = new DestinationFieldInfo(ImportColumnType.Tags);
+            oTags.ColumnOptions = new ImportColumnOptions("Tags", sFolder);
+            oProfile.ColumnMappingInfo.Add(oFiles);
+            oProfile.ColumnMappingInfo.Add(oTags);
+            oProfile.EmptyValueErrorHandlingInfo.Add(0, Handling("Files", ImportErrorHandlingAction.IgnoreRecord));
+            oProfile.EmptyValueErrorHandlingInfo.Add(1, Handling("Tags", ImportErrorHandlingAction.ImportAsEmptyValue));
+            oProfile.InvalidValueErrorHandlingInfo.Add(0, Handling("Files", ImportErrorHandlingAction.IgnoreRecord));
+            oProfile.InvalidValueErrorHandlingInfo.Add(1, Handling("Tags", ImportErrorHandlingAction.ImportAsEmptyValue));
+
+            new Import(moWrapper).ImportData(sFile, oProfile);
+
+            CQuery oQuery = new CQueryClass();
+            oQuery.EntityName = moWrapper.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+            oQuery.MaxRows = -1;
+            CDocumentList oList = moWrapper.GetDocuments(oQuery);
+            List<string> oDocuments = new List<string>();
+            for (int i = 0; i < oList.Count; i++)
+            {
+                IDocument oDocument = moWrapper.GetDocument(oList.Item(i).OID);
+                List<string> oNames = new List<string>();
+                foreach (CTag oTag in oDocument.Tags) oNames.Add(oTag.TagName);
+                oNames.Sort(StringComparer.Ordinal);
+                oDocuments.Add(oDocument.DocumentTitle + ":" + string.Join("+", oNames));
+            }
+            Assert.Equal(new List<string> { "offer.txt:2021+sales", "reply.txt:2021+sales", "order.txt:" }, oDocuments);
+        }
+
         private static T Control<T>(object poForm, string psPage, string psControl)
         {
             const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;

@@ -645,7 +645,11 @@ namespace RENRATO.DMS.SDK
             try
             {
                 CEntityProxy loDocument = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.DOCUMENTENTITY), piDocumentID);
-                moTagManager.AddEntityTagLink(psTag, (IEntity)loDocument);
+                // Callers (the import, adding files) may pass a list of tags separated by semicolons.
+                foreach (string lsTag in psTag.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    moTagManager.AddEntityTagLink(lsTag.Trim(), (IEntity)loDocument);
+                }
                 return true;
             }
             catch (System.Runtime.InteropServices.COMException loComEx)
