@@ -250,7 +250,7 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
-        /// The wizard from the main application: source file, the document type, a header row,
+        /// The wizard as the import action opens it: source file, the document type, a header row,
         /// the three columns mapped to Subject, Sent (day/month/year) and the document list, an
         /// invalid date skipping its record, then Start on the import page.
         /// </summary>
@@ -259,9 +259,13 @@ namespace RENRATO.DMS.Tests
         {
             OpenDatabaseWithLetterType();
             string sFile = WriteSourceFile();
-            using (frmImportWizard oWizard = new frmImportWizard(moWrapper, AddOnInitiator.MainApplication))
+            // The ribbon's import action opens the wizard on the database that is open.
+            Assert.Equal(Result.Success, new RENRATO.DMS.ActionFramework.ActionImportWizard(null, moWrapper).Execute());
+            frmImportWizard oWizard = null;
+            foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
+                if (o is frmImportWizard) oWizard = (frmImportWizard)o;
+            using (oWizard)
             {
-                oWizard.Show();
                 Infragistics.Win.Misc.UltraButton oNext = (Infragistics.Win.Misc.UltraButton)oWizard.Controls.Find("ubtnNext", true)[0];
                 Control<Infragistics.Win.UltraWinEditors.UltraTextEditor>(oWizard, "mucSourceProfile", "utxtSourceDataFile").Text = sFile;
                 oNext.PerformClick();
