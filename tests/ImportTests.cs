@@ -305,5 +305,33 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal("3", Control<Infragistics.Win.Misc.UltraLabel>(oWizard, "mucImport", "ulblTotalRecordsImported").Text);
             }
         }
+
+        /// <summary>
+        /// A profile saved in the system cache is offered on the source page; chosen, it is checked
+        /// against the file and the type, and the import runs from it.
+        /// </summary>
+        [Fact]
+        public void ASavedProfileChosenOnTheSourcePageImportsTheFile()
+        {
+            OpenDatabaseWithLetterType();
+            string sFile = WriteSourceFile();
+            Assert.True(moWrapper.SetSystemCacheValue("Letters", moWrapper.DB.DBConnector.OID.ToString(), "ImportProfile",
+                Profile(sFile, ImportErrorHandlingAction.IgnoreRecord).SaveProfile()) > 0);
+            using (frmImportWizard oWizard = new frmImportWizard(moWrapper, AddOnInitiator.MainApplication))
+            {
+                oWizard.Show();
+                Control<Infragistics.Win.UltraWinEditors.UltraTextEditor>(oWizard, "mucSourceProfile", "utxtSourceDataFile").Text = sFile;
+                Infragistics.Win.UltraWinEditors.UltraComboEditor oProfiles = Control<Infragistics.Win.UltraWinEditors.UltraComboEditor>(oWizard, "mucSourceProfile", "ucmbSavedProfile");
+                Assert.Equal("Letters", oProfiles.Items[0].DisplayText);
+                oProfiles.SelectedIndex = 0;
+                oWizard.GetType().GetMethod("ucmbSavedProfile_SelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(oWizard, new object[] { oProfiles, EventArgs.Empty });
+                Infragistics.Win.Misc.UltraButton oToImport = Control<Infragistics.Win.Misc.UltraButton>(oWizard, "mucSourceProfile", "ubtnExportSaveProfile");
+                Assert.True(oToImport.Enabled);
+                oToImport.PerformClick();
+                Control<Infragistics.Win.Misc.UltraButton>(oWizard, "mucImport", "ubtnStartImport").PerformClick();
+            }
+            Assert.Equal(new List<string> { "offer.txt Offer 2021-03-05", "order.txt Order, rush 2020-11-17", "invoice.txt Invoice 2020-12-01" }, Letters());
+        }
     }
 }
