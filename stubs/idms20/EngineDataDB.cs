@@ -118,7 +118,7 @@ namespace idms20
         internal static readonly string[] TABLES = new string[]
         {
             "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentTitle TEXT, DocTypeCode INTEGER DEFAULT 2, DocState INTEGER DEFAULT 1, CurrentVersionID INTEGER, MajorVersion INTEGER DEFAULT 1, MinorVersion INTEGER DEFAULT 0, FileName TEXT, VersionComment TEXT, ListOrder INTEGER DEFAULT 0, IsInWorkflow INTEGER DEFAULT 0, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CheckedOutBy INTEGER, CheckedOutDate TEXT, DataEntityTypeCode INTEGER, DataEntityID INTEGER, DataEntityIDName TEXT, SecurityLabelID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
-            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, FileMajorVersion INTEGER, FileMinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, VersionComment TEXT, Source TEXT, VersionCreatorID INTEGER, CreatedDate TEXT)",
+            "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY AUTOINCREMENT, DocumentID INTEGER NOT NULL, FileMajorVersion INTEGER, FileMinorVersion INTEGER, FileStoreID INTEGER, FilePath TEXT, FileName TEXT, OriginalFileName TEXT, FileSize INTEGER, VersionComment TEXT, Source TEXT, VersionCreatorID INTEGER, EncryptionID INTEGER, CreatedDate TEXT)",
             "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, FileStorePath TEXT NOT NULL, IsActive INTEGER DEFAULT 1, IsReadOnly INTEGER DEFAULT 0, IsAssociated INTEGER DEFAULT 0, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolder (FolderID INTEGER PRIMARY KEY AUTOINCREMENT, FolderName TEXT NOT NULL, FolderParentID INTEGER, DisplayMask INTEGER DEFAULT 0, FolderAttribute INTEGER DEFAULT 0, OwnerID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblFolderDocLink (FolderDocLinkID INTEGER PRIMARY KEY AUTOINCREMENT, FolderID INTEGER NOT NULL, DocumentID INTEGER NOT NULL, CreatedDate TEXT, UNIQUE (FolderID, DocumentID))",
@@ -131,11 +131,12 @@ namespace idms20
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
             "CREATE TABLE tblSystemDirectory (SystemDirectoryID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreID INTEGER, Path TEXT)",
             "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblAuditEvent (AuditEventID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblAuditTrail (AuditTrailID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblAuditEvent (AuditEventID INTEGER PRIMARY KEY AUTOINCREMENT, EventCode INTEGER NOT NULL, DisplayName TEXT, EventGroup INTEGER, IsAudited INTEGER DEFAULT 1, DBMask INTEGER DEFAULT 0)",
+            "CREATE TABLE tblAuditTrail (AuditTrailID INTEGER PRIMARY KEY AUTOINCREMENT, EventCodeMask INTEGER, EventGroup INTEGER, EventResult INTEGER, EventDate TEXT, UserAuditID INTEGER, EntityTypeCode INTEGER, EntityObjectID INTEGER, AppType INTEGER, Comment TEXT, DBMask INTEGER DEFAULT 0)",
+            "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL, EntityObjectID INTEGER NOT NULL, Comment TEXT, CommentBy INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblDirectory (DirectoryID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT, EncryptionName TEXT, EncryptionTypeName TEXT, EncryptionKeyPhrase TEXT, IsDefault INTEGER DEFAULT 0, CreatedDate TEXT)",
+            "CREATE TABLE tblEntityAccessAce (EntityAccessAceID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL, EntityObjectID INTEGER NOT NULL, AceType INTEGER NOT NULL, PrincipalID INTEGER NOT NULL, PrincipalType INTEGER NOT NULL, PermissionMask INTEGER NOT NULL, CreatedBy INTEGER, CreatedDate TEXT)",
             "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL UNIQUE, IndexText TEXT)",
             "CREATE TABLE tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityProcessLink (EntityProcessLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
@@ -175,6 +176,7 @@ namespace idms20
             new object[] { dmsHelper.EntityTypeCodeEnum.FILESTOREENTITY, "tblFileStore", "File Store" },
             new object[] { dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache" },
             new object[] { dmsHelper.EntityTypeCodeEnum.etcEncryptionSetting, "tblEncryption", "Encryption Setting" },
+            new object[] { (dmsHelper.EntityTypeCodeEnum)EngineAudit.AUDIT_EVENT_ENTITY, "tblAuditEvent", "Audit Event" },
         };
 
         internal static void Seed(SqliteConnection c)

@@ -445,6 +445,7 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", piDocumentID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The document does not exist.");
+            EngineSecurity.Demand(poDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, PermissionEnum.pView);
             return new CDocumentClass(poDB, t.Rows[0]);
         }
 
@@ -565,7 +566,8 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows) oList.Add(new CDocumentClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows)
+                if (EngineSecurity.HasPermission(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, EngineDatabase.Int(r, "DocumentID"), PermissionEnum.pView)) oList.Add(new CDocumentClass(oDB, r));
             return oList;
         }
 
@@ -665,8 +667,6 @@ namespace idms20
             return (o == null) ? null : CImageClass.Of(Encoding.UTF8.GetBytes(Convert.ToString(o)), ".txt");
         }
 
-        public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
-        public bool DecryptVersion(CDocImage poDocVersion) { throw new NotSupportedException(); }
         public CDocType SetDocType(_IDocument poDocument, int plEntityTypeCode) { throw new NotSupportedException(); }
         public CDocType CreateTypedDocument(int plEntityTypeCode) { throw new NotSupportedException(); }
         public bool RemoveDocumentLink(_IEntity poEntityLink) { throw new NotSupportedException(); }

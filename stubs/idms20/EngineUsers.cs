@@ -266,16 +266,6 @@ namespace idms20
         public bool DeleteSecurityLabelAce(_IEntity poSecurityLabelAce) { throw new NotSupportedException(); }
         public bool SetSecurityLabel(_IDB poDB, _IEntity poEntity, _IEntity poSecuritLabel) { throw new NotSupportedException(); }
         public bool RemoveSecurityLabel(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public bool Assign(_IDB poDB, _IEntity poEntity, _ISecurityPrincipal poPrincipal) { throw new NotSupportedException(); }
-        public bool RemoveShare(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
-        public bool RemoveRestriction(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
-        public int Share(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
-        public bool Restrict(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
-        public CEntityAccessAces BulkRetriveShareAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CEntityAccessAces BulkRetriveRestrictAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveShareAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveEntityAccessAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveRestrictAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
         public CSecurityLabelAce RetriveSecurityLabelAce(int plAceID) { throw new NotSupportedException(); }
         public CSecurityLabelAces BulkRetriveSecurityLabelAce(_IEntity poSecurityLabel) { throw new NotSupportedException(); }
         public bool SetContentSecurityLabel(_IDB poDB, _IEntity poFolder, _IEntity poContentSecuritLabel) { throw new NotSupportedException(); }
