@@ -118,6 +118,7 @@ namespace RENRATO.DMS.SDK
                 this.moUserMgr = new CUserManager();
                 this.moConnectionManager = new CConnectionManager();
                 this.moCacheManager = new CClientCacheManager();
+                this.moAuditManager = new CAuditManager();
 
                 this.FillPermissionLists();
             }
