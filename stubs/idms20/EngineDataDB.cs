@@ -136,6 +136,7 @@ namespace idms20
             "CREATE TABLE tblDirectory (DirectoryID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEncryption (EncryptionID INTEGER PRIMARY KEY AUTOINCREMENT, EncryptionName TEXT, EncryptionTypeName TEXT, EncryptionKeyPhrase TEXT, IsDefault INTEGER DEFAULT 0, CreatedDate TEXT)",
             "CREATE TABLE tblEntityAccessAce (EntityAccessAceID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL, EntityObjectID INTEGER NOT NULL, AceType INTEGER NOT NULL, PrincipalID INTEGER NOT NULL, PrincipalType INTEGER NOT NULL, PermissionMask INTEGER NOT NULL, CreatedBy INTEGER, CreatedDate TEXT)",
+            "CREATE TABLE tblEntitySecurityLabel (EntitySecurityLabelID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL, EntityObjectID INTEGER NOT NULL, SecurityLabelID INTEGER NOT NULL, IsContentLabel INTEGER DEFAULT 0, UNIQUE (EntityTypeCode, EntityObjectID, IsContentLabel))",
             "CREATE TABLE tblEntityIndex (EntityIndexID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL UNIQUE, IndexText TEXT)",
             "CREATE TABLE tblEntityProcessLink (EntityProcessLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblEntityReminderLink (EntityReminderLinkID INTEGER PRIMARY KEY AUTOINCREMENT)",

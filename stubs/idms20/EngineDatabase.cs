@@ -193,7 +193,7 @@ namespace idms20
             "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
             "CREATE TABLE tblSecureEntity (SecureEntityID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER, DBGUID TEXT)",
-            "CREATE TABLE tblSecurityLabel (SecurityLabelID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Description TEXT, Deactivated INTEGER DEFAULT 0)",
+            "CREATE TABLE tblSecurityLabel (SecurityLabelID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Description TEXT, LabelType INTEGER DEFAULT 0, Deactivated INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblSecurityLabelAce (SecurityLabelAceID INTEGER PRIMARY KEY AUTOINCREMENT, SecurityLabelID INTEGER, PrincipalID INTEGER, PrincipalType INTEGER, PermissionMask INTEGER)",
             "CREATE TABLE tblUserAudit (UserAuditID INTEGER PRIMARY KEY AUTOINCREMENT, UserID INTEGER, EventCode INTEGER, EventDate TEXT, Description TEXT)",
             "CREATE TABLE tblAddress (AddressID INTEGER PRIMARY KEY AUTOINCREMENT, UserID INTEGER, Address TEXT)",

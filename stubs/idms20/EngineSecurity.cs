@@ -5,7 +5,8 @@
 // the item to another owner. The rule the permission checks follow: the owner holds every
 // permission; an item that has restrict entries gives a user the permissions of the restrict
 // entries that name the user, one of the user's groups or roles; otherwise those of the share
-// entries that name them. An item with no owner recorded is open to all.
+// entries that name them; a security label on the item narrows that further
+// (EngineSecurityLabels). An item with no owner recorded is open to all.
 namespace idms20
 {
     using System;
@@ -37,7 +38,7 @@ namespace idms20
                 if (oPrincipals.Contains(EngineDatabase.Int(r, "PrincipalType") + ":" + EngineDatabase.Int(r, "PrincipalID")))
                     iMask |= EngineDatabase.Int(r, "PermissionMask");
             }
-            return iMask;
+            return iMask & EngineSecurityLabels.Mask(poDB, piEntityTypeCode, piEntityID, oPrincipals);
         }
 
         /// <summary>Whether the session's user holds a permission on an item.</summary>

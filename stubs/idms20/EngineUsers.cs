@@ -257,17 +257,8 @@ namespace idms20
         public CSecureEntity RetriveSecureEntityByTypecode(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public bool DeleteSecureEntity(_IEntity poSecureEntity, string psReason) { throw new NotSupportedException(); }
         public int SaveSecureEntity(CSecureEntity poSecureEntity) { throw new NotSupportedException(); }
-        public CSecurityLabels BulkRetriveSecurityLabels(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CSecurityLabel RetriveSecurityLabel(int plSecurityLabelID) { throw new NotSupportedException(); }
-        public bool DeactivateSecurityLabel(_IEntity poSecurityLabel, string psReason) { throw new NotSupportedException(); }
         public int SaveSecurityLabel(CSecurityLabel poSecurityLabel) { throw new NotSupportedException(); }
         public int SaveSecurityLabelAce(CSecurityLabelAce poSecurityLabelAce) { throw new NotSupportedException(); }
-        public bool DeleteSecurityLabelAce(_IEntity poSecurityLabelAce) { throw new NotSupportedException(); }
-        public bool SetSecurityLabel(_IDB poDB, _IEntity poEntity, _IEntity poSecuritLabel) { throw new NotSupportedException(); }
-        public bool RemoveSecurityLabel(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CSecurityLabelAce RetriveSecurityLabelAce(int plAceID) { throw new NotSupportedException(); }
-        public CSecurityLabelAces BulkRetriveSecurityLabelAce(_IEntity poSecurityLabel) { throw new NotSupportedException(); }
-        public bool SetContentSecurityLabel(_IDB poDB, _IEntity poFolder, _IEntity poContentSecuritLabel) { throw new NotSupportedException(); }
     }
 
     public partial class CSecurityObjectProxyClass : CSecurityObjectProxy, dmsHelper.ISerializable, ISecurityPrincipal
