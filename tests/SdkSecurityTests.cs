@@ -170,5 +170,49 @@ namespace RENRATO.DMS.Tests
             Assert.True(oOwner.DeleteEventLog(oTrail.Item(0).OID, EntitySchemaType.UserDefined));
             Assert.DoesNotContain("Add Note", EventLabels(oOwner));
         }
+
+        [Fact]
+        public void EncryptionSettingInUseIsKeptAndTheClerkCannotShareWhatItMayOnlyView()
+        {
+            AddClerk();
+            SDKWrapper oOwner = NewDatabase();
+            int iDocID = AddDocument(oOwner, "memo.txt", Encoding.UTF8.GetBytes("memo"));
+            CEncryption oSetting = new CEncryption();
+            int iSettingID = oOwner.SaveEncryptionSetting(oSetting, true, null);
+            Assert.True(oOwner.EncryptDocument(iDocID, iSettingID));
+            Assert.Throws<lanromexException>(() => oOwner.DeleteEncryptionSetting(iSettingID));
+            Assert.True(oOwner.DecryptDocument(iDocID));
+            Assert.False(oOwner.DecryptDocument(iDocID));
+            Assert.True(oOwner.DeleteEncryptionSetting(iSettingID));
+            Assert.Equal(0, oOwner.GetEncryptionSettings(null).Count);
+
+            SDKWrapper oClerk = SecondSession();
+            int iClerkID = oClerk.LoggedInUser.UserID;
+            Assert.True(oOwner.Share((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID, iClerkID, SecurityPrincipalTypeEnum.User, PermissionEnum.pView) > 0);
+            Assert.Throws<lanromexException>(() => oClerk.Share((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID, iClerkID, SecurityPrincipalTypeEnum.User, PermissionEnum.pModify));
+            Assert.Throws<lanromexException>(() => oClerk.EncryptDocument(iDocID, 0));
+
+            // Assigned to the clerk, the document is the clerk's to share.
+            Assert.True(oOwner.Assign((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID, iClerkID, SecurityPrincipalTypeEnum.User));
+            Assert.Equal("clerk", oClerk.GetDocument(iDocID).Owner.Name);
+            Assert.Throws<lanromexException>(() => oOwner.RemoveAllShare((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID));
+            Assert.True(oClerk.RemoveAllShare((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID));
+        }
+
+        [Fact]
+        public void SignatureStampIsFoundForItsOwner()
+        {
+            SDKWrapper oOwner = NewDatabase();
+            string sImage = Path.Combine(msFolder, "sign.png");
+            File.WriteAllBytes(sImage, new byte[] { 1, 2, 3 });
+            int iGeneral = oOwner.AddStamp("Approved", sImage, StampTypeEnum.stGeneral);
+            int iSignature = oOwner.AddStamp("My signature", sImage, StampTypeEnum.stSignature);
+            Assert.Equal(iSignature, oOwner.GetUserSignatureStampID(oOwner.LoggedInUser.UserID));
+            Assert.Equal(2, oOwner.GetStampTemplates(null).Count);
+            Assert.True(oOwner.RenameStamp(iGeneral, "Checked") > 0);
+            Assert.Equal("Checked", oOwner.GetStampTemplate(iGeneral).StampLabel);
+            Assert.True(oOwner.DeleteStampTemplate(iSignature));
+            Assert.Equal(0, oOwner.GetUserSignatureStampID(oOwner.LoggedInUser.UserID));
+        }
     }
 }

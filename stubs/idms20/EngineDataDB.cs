@@ -129,7 +129,7 @@ namespace idms20
             "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
             "CREATE TABLE tblSystemDirectory (SystemDirectoryID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreID INTEGER, Path TEXT)",
-            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL, PageNumber INTEGER DEFAULT 0, AnnotationType INTEGER DEFAULT 0, AnnotationText TEXT, Zorder INTEGER DEFAULT 0, Properties TEXT, Image BLOB, ImageFileName TEXT, CreatorID INTEGER, OwnerID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblAuditEvent (AuditEventID INTEGER PRIMARY KEY AUTOINCREMENT, EventCode INTEGER NOT NULL, DisplayName TEXT, EventGroup INTEGER, IsAudited INTEGER DEFAULT 1, DBMask INTEGER DEFAULT 0)",
             "CREATE TABLE tblAuditTrail (AuditTrailID INTEGER PRIMARY KEY AUTOINCREMENT, EventCodeMask INTEGER, EventGroup INTEGER, EventResult INTEGER, EventDate TEXT, UserAuditID INTEGER, EntityTypeCode INTEGER, EntityObjectID INTEGER, AppType INTEGER, Comment TEXT, DBMask INTEGER DEFAULT 0)",
             "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL, EntityObjectID INTEGER NOT NULL, Comment TEXT, CommentBy INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
@@ -144,7 +144,7 @@ namespace idms20
             "CREATE TABLE tblExtraJoinCondition (ExtraJoinConditionID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblFolderMap (FolderMapID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblReplicationLog (ReplicationLogID INTEGER PRIMARY KEY AUTOINCREMENT)",
-            "CREATE TABLE tblStamp (StampID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblStamp (StampID INTEGER PRIMARY KEY AUTOINCREMENT, StampLabel TEXT, StampTypeMask INTEGER DEFAULT 0, IsSystemDefined INTEGER DEFAULT 0, Image BLOB, ImageFileName TEXT, OwnerID INTEGER, CreatorID INTEGER, ModifiedByUserID INTEGER, CreatedDate TEXT, ModifiedDate TEXT)",
         };
 
         /// <summary>The cache (thumbnails) database: its one table.</summary>

@@ -198,7 +198,7 @@ namespace idms20
             "CREATE TABLE tblUserAudit (UserAuditID INTEGER PRIMARY KEY AUTOINCREMENT, UserID INTEGER, EventCode INTEGER, EventDate TEXT, Description TEXT)",
             "CREATE TABLE tblAddress (AddressID INTEGER PRIMARY KEY AUTOINCREMENT, UserID INTEGER, Address TEXT)",
             "CREATE TABLE tblFileHeader (FileHeaderID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Value TEXT)",
-            "CREATE TABLE tblFileTemplates (FileTemplateID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, FileName TEXT)",
+            "CREATE TABLE tblFileTemplates (FileTemplateID INTEGER PRIMARY KEY AUTOINCREMENT, TemplateName TEXT, FileType TEXT, Image BLOB, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblReminder (ReminderID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT)",
             "CREATE TABLE tblEntityReminderLink (EntityReminderLinkID INTEGER PRIMARY KEY AUTOINCREMENT, ReminderID INTEGER, EntityTypeCode INTEGER, EntityID INTEGER)",
         };

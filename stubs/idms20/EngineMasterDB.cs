@@ -99,6 +99,8 @@ namespace idms20
             o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache"));
             o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.dmSecurityLabelEntityTypeCode, "tblSecurityLabel", "Security Label"));
             o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.dmSecurityLabelAceEntityTypeCode, "tblSecurityLabelAce", "Security Label Access"));
+            o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.etcFileTemplate, "tblFileTemplates", "File Template"));
+            o.Add(new CEntityClass(EngineAudit.AUDIT_EVENT_ENTITY, "tblAuditEvent", "Audit Event"));
             return o;
         }
     }

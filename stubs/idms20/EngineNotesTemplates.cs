@@ -1,0 +1,74 @@
+// Stand-in engine (idms20): the file templates of the master database (tblFileTemplates: name,
+// file type, the file's bytes), which a new document can start from. The program reads, lists
+// and deletes them; nothing in it adds one (a file template has no members to fill).
+namespace idms20
+{
+    using System;
+    using System.Data;
+
+    public partial class CTemplateManagerClass : CTemplateManager
+    {
+        private static EngineDatabase Master(CMasterDB poMasterDB)
+        {
+            IEngineDatabase o = poMasterDB as IEngineDatabase;
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "No master database is open.");
+            return o.Database;
+        }
+
+        public CFileTemplates BulkRetriveFileTemplate(CMasterDB poMasterDB, dmsHelper.IQuery poQuery)
+        {
+            CFileTemplatesClass o = new CFileTemplatesClass();
+            foreach (DataRow r in EngineDataSchema.Select(Master(poMasterDB), "tblFileTemplates", poQuery, "FileTemplateID").Rows) o.Add(new CFileTemplateClass(r));
+            return o;
+        }
+
+        public CFileTemplate RetriveFileTemplate(CMasterDB poMasterDB, int plFileTemplateID)
+        {
+            DataTable t = Master(poMasterDB).Query("SELECT * FROM tblFileTemplates WHERE FileTemplateID = @p0", plFileTemplateID);
+            if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The file template does not exist.");
+            return new CFileTemplateClass(t.Rows[0]);
+        }
+
+        public int SaveFileTemplate(CMasterDB poMasterDB, CFileTemplate poFileTemplate) { throw new NotSupportedException(); }
+
+        public bool DeleteFileTemplate(CMasterDB poMasterDB, _IEntity poFileTemplate)
+        {
+            return Master(poMasterDB).Exec("DELETE FROM tblFileTemplates WHERE FileTemplateID = @p0", poFileTemplate.EntityID) > 0;
+        }
+    }
+
+    public partial class CFileTemplateClass : CFileTemplate
+    {
+        private readonly int miOID;
+        private readonly string msTemplateName;
+        private readonly string msFileType;
+        private readonly CImage moImage;
+        private readonly DateTime mdCreatedDate;
+        private readonly DateTime mdModifiedDate;
+
+        public CFileTemplateClass()
+        {
+        }
+
+        internal CFileTemplateClass(DataRow r)
+        {
+            miOID = EngineDatabase.Int(r, "FileTemplateID");
+            msTemplateName = EngineDatabase.Str(r, "TemplateName");
+            msFileType = EngineDatabase.Str(r, "FileType");
+            moImage = CImageClass.Of((r["Image"] as byte[]) ?? new byte[0], msFileType);
+            mdCreatedDate = EngineDatabase.Date(r, "CreatedDate");
+            mdModifiedDate = EngineDatabase.Date(r, "ModifiedDate");
+        }
+
+        public int OID { get { return miOID; } }
+        public string TemplateName { get { return msTemplateName; } }
+        public string FileType { get { return msFileType; } }
+        public CImage Image { get { return moImage; } }
+        public DateTime CreatedDate { get { return mdCreatedDate; } }
+        public DateTime ModifiedDate { get { return mdModifiedDate; } }
+    }
+
+    public partial class CFileTemplatesClass : EngineCollection<CFileTemplate>, CFileTemplates
+    {
+    }
+}
