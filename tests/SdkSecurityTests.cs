@@ -183,6 +183,13 @@ namespace RENRATO.DMS.Tests
             Assert.Throws<lanromexException>(() => oOwner.DeleteEncryptionSetting(iSettingID));
             Assert.True(oOwner.DecryptDocument(iDocID));
             Assert.False(oOwner.DecryptDocument(iDocID));
+            Assert.Equal(new[] { "Decrypt Version", "Encrypt Version" }, EventLabels(oOwner).ToArray());
+
+            // With the database's event auditing off, no rows are written.
+            oOwner.EventAuditing = false;
+            Assert.True(oOwner.EncryptDocument(iDocID, 0));
+            Assert.True(oOwner.DecryptDocument(iDocID));
+            Assert.Equal(2, EventLabels(oOwner).Count);
             Assert.True(oOwner.DeleteEncryptionSetting(iSettingID));
             Assert.Equal(0, oOwner.GetEncryptionSettings(null).Count);
 

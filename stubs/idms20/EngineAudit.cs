@@ -2,7 +2,8 @@
 // in tblAuditEvent, each on or off (IsAudited), and keeps the audit trail in tblAuditTrail: one
 // row for each audited action, with its event, result, date, user, item and comment. DBMask is 0
 // on a data database and 1 on the master database, as the SDK's queries ask. The engine writes
-// the rows itself as the actions happen (sharing, restricting, assigning, encrypting, notes).
+// the rows itself as the actions happen (sharing, restricting, assigning, encrypting, notes),
+// unless the data database's event auditing is switched off.
 namespace idms20
 {
     using System;
@@ -75,6 +76,9 @@ namespace idms20
         {
             int iMask;
             EngineDatabase oDB = Open(poDB, out iMask);
+            // The database's event auditing switch (its registry key; on unless it holds "0").
+            object oSwitch = oDB.Scalar("SELECT RegistryValue FROM tblRegistry WHERE RegistryKey = @p0", (int)DBRegKeysEnum.enum_REG_EVENTAUDITING);
+            if (Convert.ToString(oSwitch) == "0") return;
             if (!IsAudited(oDB, iMask, piEventCode)) return;
             object oGroup = oDB.Scalar("SELECT EventGroup FROM tblAuditEvent WHERE EventCode = @p0 AND DBMask = @p1", piEventCode, iMask);
             oDB.Exec("INSERT INTO tblAuditTrail (EventCodeMask, EventGroup, EventResult, EventDate, UserAuditID, EntityTypeCode, EntityObjectID, Comment, DBMask) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
