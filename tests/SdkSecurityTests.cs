@@ -221,5 +221,27 @@ namespace RENRATO.DMS.Tests
             Assert.True(oOwner.DeleteStampTemplate(iSignature));
             Assert.Equal(0, oOwner.GetUserSignatureStampID(oOwner.LoggedInUser.UserID));
         }
+
+        [Fact]
+        public void PublicFolderContentLabelLetsEveryoneSeeItsDocuments()
+        {
+            AddClerk();
+            SDKWrapper oOwner = NewDatabase();
+            int iDocID = AddDocument(oOwner, "price list.txt", Encoding.UTF8.GetBytes("prices"));
+            int iFolderID = oOwner.AddVirtualFolder(0, "Public");
+            Assert.True(oOwner.MoveDocumentToFolder(iDocID, iFolderID) > 0);
+            SDKWrapper oClerk = SecondSession();
+            Assert.Throws<lanromexException>(() => oClerk.GetDocument(iDocID));
+
+            // As the folder controller marks a new public folder (label 3 on its content).
+            Assert.True(oOwner.SetContentSecurityabel(3, 3, iFolderID));
+            Assert.Equal("price list.txt", oClerk.GetDocument(iDocID).DocumentTitle);
+            Assert.Throws<lanromexException>(() => oClerk.DeleteDocument(iDocID, "no"));
+
+            Assert.Equal(3, oOwner.GetSecurityLabels(null).Count);
+            Assert.True(oOwner.DeleteSecurityLabels(2));
+            Assert.Equal(2, oOwner.GetSecurityLabels(null).Count);
+            Assert.Throws<lanromexException>(() => oOwner.SetSecurityLabel(2, (int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID));
+        }
     }
 }

@@ -579,6 +579,7 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentClass oDocument = EngineDocuments.Load(oDB, poDocument.EntityID);
+            EngineSecurity.Demand(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID, PermissionEnum.pDelete);
             if (oDocument.DocumentState.Value == (int)DocState.DocImageCheckedOut)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The document is checked out and cannot be deleted.");
             List<string> oFiles = new List<string>();

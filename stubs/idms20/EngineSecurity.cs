@@ -5,8 +5,8 @@
 // the item to another owner. The rule the permission checks follow: the owner holds every
 // permission; an item that has restrict entries gives a user the permissions of the restrict
 // entries that name the user, one of the user's groups or roles; otherwise those of the share
-// entries that name them; a security label on the item narrows that further
-// (EngineSecurityLabels). An item with no owner recorded is open to all.
+// entries and of the item's security label's entries (EngineSecurityLabels) that name them.
+// The special group Everyone names every user. An item with no owner recorded is open to all.
 namespace idms20
 {
     using System;
@@ -38,7 +38,7 @@ namespace idms20
                 if (oPrincipals.Contains(EngineDatabase.Int(r, "PrincipalType") + ":" + EngineDatabase.Int(r, "PrincipalID")))
                     iMask |= EngineDatabase.Int(r, "PermissionMask");
             }
-            return iMask & EngineSecurityLabels.Mask(poDB, piEntityTypeCode, piEntityID, oPrincipals);
+            return bRestricted ? iMask : iMask | EngineSecurityLabels.Grants(poDB, piEntityTypeCode, piEntityID, oPrincipals);
         }
 
         /// <summary>Whether the session's user holds a permission on an item.</summary>
@@ -75,8 +75,8 @@ namespace idms20
             return (po == null || po is DBNull) ? null : po;
         }
 
-        /// <summary>The principals the session's user acts as: the user, its groups and its roles ("type:id").</summary>
-        private static HashSet<string> Principals(CDBClass poDB)
+        /// <summary>The principals the session's user acts as: the user, its groups, its roles and Everyone ("type:id").</summary>
+        internal static HashSet<string> Principals(CDBClass poDB)
         {
             HashSet<string> o = new HashSet<string>();
             int iUserID = poDB.UserID;
@@ -85,6 +85,8 @@ namespace idms20
                 o.Add((int)SecurityPrincipalTypeEnum.Group + ":" + EngineDatabase.Int(r, "GroupID"));
             foreach (DataRow r in poDB.MasterDatabase.Query("SELECT RoleID FROM tblUserRoleLink WHERE UserID = @p0", iUserID).Rows)
                 o.Add((int)SecurityPrincipalTypeEnum.Role + ":" + EngineDatabase.Int(r, "RoleID"));
+            foreach (DataRow r in poDB.MasterDatabase.Query("SELECT SpecialGroupID FROM tblSpecialGroups WHERE Name = 'Everyone'").Rows)
+                o.Add((int)SecurityPrincipalTypeEnum.SpecialGroup + ":" + EngineDatabase.Int(r, "SpecialGroupID"));
             return o;
         }
 

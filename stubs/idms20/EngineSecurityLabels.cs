@@ -2,10 +2,10 @@
 // permission bits) live in the master database (tblSecurityLabel, tblSecurityLabelAce); which
 // item of a data database carries which label is in tblEntitySecurityLabel (a document's label is
 // also its tblDocument.SecurityLabelID). A folder may carry a content label as well, the label
-// meant for what is filed in it. A label with entries narrows what the users other than an item's
-// owner may do with it to the permissions its entries give them. The program sets the labels 1
-// (on stamp annotations), 2 and 3 (on a public folder and its content) by number: a master
-// database without labels is given those three, with no entries.
+// of the documents filed in it. A label's entries give their principals permissions on the items
+// that carry it, as shares do (EngineSecurity), unless an item is restricted. The program sets
+// the labels 1 (on stamp annotations), 2 and 3 (on a public folder and its content) by number: a
+// master database without labels is given those three, each letting Everyone view.
 namespace idms20
 {
     using System;
@@ -27,7 +27,11 @@ namespace idms20
             {
                 DateTime dNow = DateTime.Now;
                 foreach (object[] a in BUILT_IN)
+                {
                     poMaster.Exec("INSERT INTO tblSecurityLabel (SecurityLabelID, Name, Description, LabelType, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4)", a[0], a[1], a[2], (int)(LabelTypeEnum)a[3], dNow);
+                    poMaster.Exec("INSERT INTO tblSecurityLabelAce (SecurityLabelID, PrincipalID, PrincipalType, PermissionMask) SELECT @p0, SpecialGroupID, @p1, @p2 FROM tblSpecialGroups WHERE Name = 'Everyone'",
+                        a[0], (int)SecurityPrincipalTypeEnum.SpecialGroup, (int)PermissionEnum.pView);
+                }
             }
             return poMaster;
         }
@@ -63,19 +67,19 @@ namespace idms20
         }
 
         /// <summary>
-        /// The permissions an item's label leaves a user of the given principals: all when the
-        /// item has no label or its label has no entries.
+        /// The permissions the entries of an item's label give a user of the given principals; for
+        /// a document also those of the content labels of the folders it is filed in.
         /// </summary>
-        internal static int Mask(CDBClass poDB, int piEntityTypeCode, int piEntityID, System.Collections.Generic.HashSet<string> poPrincipals)
+        internal static int Grants(CDBClass poDB, int piEntityTypeCode, int piEntityID, System.Collections.Generic.HashSet<string> poPrincipals)
         {
-            object o = poDB.Database.Scalar("SELECT SecurityLabelID FROM tblEntitySecurityLabel WHERE EntityTypeCode = @p0 AND EntityObjectID = @p1 AND IsContentLabel = 0", piEntityTypeCode, piEntityID);
-            if (o == null || o is DBNull) return EngineSecurity.ALL_PERMISSIONS;
-            DataTable t = poDB.MasterDatabase.Query("SELECT * FROM tblSecurityLabelAce WHERE SecurityLabelID = @p0", Convert.ToInt32(o));
-            if (t.Rows.Count == 0) return EngineSecurity.ALL_PERMISSIONS;
+            DataTable tLabels = poDB.Database.Query("SELECT SecurityLabelID FROM tblEntitySecurityLabel WHERE EntityTypeCode = @p0 AND EntityObjectID = @p1 AND IsContentLabel = 0", piEntityTypeCode, piEntityID);
+            if (piEntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY)
+                tLabels.Merge(poDB.Database.Query("SELECT SecurityLabelID FROM tblEntitySecurityLabel WHERE IsContentLabel = 1 AND EntityObjectID IN (SELECT FolderID FROM tblFolderDocLink WHERE DocumentID = @p0)", piEntityID));
             int iMask = 0;
-            foreach (DataRow r in t.Rows)
-                if (poPrincipals.Contains(EngineDatabase.Int(r, "PrincipalType") + ":" + EngineDatabase.Int(r, "PrincipalID")))
-                    iMask |= EngineDatabase.Int(r, "PermissionMask");
+            foreach (DataRow l in tLabels.Rows)
+                foreach (DataRow r in poDB.MasterDatabase.Query("SELECT * FROM tblSecurityLabelAce WHERE SecurityLabelID = @p0", EngineDatabase.Int(l, "SecurityLabelID")).Rows)
+                    if (poPrincipals.Contains(EngineDatabase.Int(r, "PrincipalType") + ":" + EngineDatabase.Int(r, "PrincipalID")))
+                        iMask |= EngineDatabase.Int(r, "PermissionMask");
             return iMask;
         }
     }
