@@ -194,7 +194,7 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(new List<string> { "offer.txt Offer 2021-03-05", "reply.txt Reply -", "order.txt Order, rush 2020-11-17", "invoice.txt Invoice 2020-12-01" }, Letters());
             Assert.Empty(oImport.SkippedRows);
         }
-    
+
         /// <summary>
         /// Plain documents: a row's file list (separated by "|") adds a document per file, each
         /// linked to every tag of the row's tag column (separated by ",").
