@@ -79,5 +79,14 @@ namespace RENRATO.DMS.Tests
             Assert.Equal("Field \"Title\" can't be blank.", Global.R1(StringRes.FieldCannotBeBlank1, "Title"));
             Assert.Equal(" Specified value \"abc\" for column \"Amount\" is invalid", Global.R1(StringRes.InvalidImportValue12, "abc", "Amount"));
         }
+
+        [Fact]
+        public void DestinationFilePathsAreValidOnlyWhenRootedWithAnExtension()
+        {
+            Assert.True(Global.IsFilePathValid(@"C:\Docs\a b.csv"));
+            Assert.True(Global.IsFilePathValid("/tmp/export/a b.csv"));
+            Assert.False(Global.IsFilePathValid("export/a.csv"));
+            Assert.False(Global.IsFilePathValid("/tmp/export"));
+        }
     }
 }

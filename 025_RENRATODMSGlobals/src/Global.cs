@@ -433,11 +433,12 @@ namespace RENRATO.DMS.Globals
             else
             {
                 lbValid = false;
-                // The path must start with a drive ("C:") or a UNC host ("\\host", optional "$").
-                // It needs at least one segment of word characters and spaces and a final
-                // extension. "C:\Docs\a b.txt" matches, while relative paths and names with '-' or
-                // extra dots do not.
-                Regex loRegEx = new Regex(@"^(([a-zA-Z]:)|(\\{2}\w+)\$?)(\\(\w[\w ]*))+\.((\w[\w ]*))$");
+                // The path must start with a drive ("C:") or a UNC host ("\\host", optional "$"),
+                // or be rooted at "/" as on the Unix systems the program also runs on. It needs at
+                // least one segment of word characters and spaces and a final extension.
+                // "C:\Docs\a b.txt" and "/tmp/a b.txt" match, while relative paths and names with '-'
+                // or extra dots do not.
+                Regex loRegEx = new Regex(@"^((([a-zA-Z]:)|(\\{2}\w+)\$?)(\\(\w[\w ]*))+|(/(\w[\w ]*))+)\.((\w[\w ]*))$");
                 Match loMatch = loRegEx.Match(psFilePath);
                 lbValid = loMatch.Success;
             }
