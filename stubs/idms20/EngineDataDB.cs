@@ -129,7 +129,7 @@ namespace idms20
             "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
             "CREATE TABLE tblSystemDirectory (SystemDirectoryID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreID INTEGER, Path TEXT)",
-            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT)",
+            "CREATE TABLE tblAnnotation (AnnotationID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER NOT NULL, PageNumber INTEGER, AnnotationType INTEGER, Zorder INTEGER DEFAULT 0, Text TEXT, Properties TEXT, CreatorID INTEGER, OwnerID INTEGER, CreatedDate TEXT)",
             "CREATE TABLE tblAuditEvent (AuditEventID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblAuditTrail (AuditTrailID INTEGER PRIMARY KEY AUTOINCREMENT)",
             "CREATE TABLE tblComment (CommentID INTEGER PRIMARY KEY AUTOINCREMENT)",
@@ -145,10 +145,10 @@ namespace idms20
             "CREATE TABLE tblStamp (StampID INTEGER PRIMARY KEY AUTOINCREMENT)",
         };
 
-        /// <summary>The cache (thumbnails) database: its one table.</summary>
+        /// <summary>The cache (thumbnails) database: its one table, as 013's ThumbnailDBCache reads and writes it.</summary>
         internal static readonly string[] CACHE_TABLES = new string[]
         {
-            "CREATE TABLE tblThumbnail (ThumbnailID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER, PageNumber INTEGER, Thumbnail BLOB)",
+            "CREATE TABLE tblLargeThumbs (DocumentID INTEGER PRIMARY KEY, TotalPages INTEGER, Page1 BLOB)",
         };
 
         /// <summary>The schema's tables and built-in entities (EngineSchema).</summary>
