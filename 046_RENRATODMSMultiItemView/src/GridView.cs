@@ -22,7 +22,9 @@ namespace RENRATO.DMS.MultiItemView
     /// <summary>
     /// Shows the items of one item type as rows of a grid, one column for each column of the item
     /// type's grid columns. The rows come from a DataFetcher; the grid is bound to the table it
-    /// fills, so items the fetcher adds, modifies or deletes show at once.
+    /// fills, so items the fetcher adds, modifies or deletes show at once. The rows come a page at
+    /// a time (the user's items per page; -1 for all), in the order of the grid columns' sort
+    /// columns, which a click on a column's header sets; a strip under the grid pages.
     /// </summary>
     public class GridView : IMultiItemView
     {
@@ -35,6 +37,12 @@ namespace RENRATO.DMS.MultiItemView
         private IMainToolbarController moParentToolbarController;
         private DataFetcher moDataFetcher;
         private UltraGrid mugGrid;
+        private ToolStrip mtsPager;
+        private ToolStripLabel mtslPage;
+        private ToolStripButton mtsbFirst;
+        private ToolStripButton mtsbPrevious;
+        private ToolStripButton mtsbNext;
+        private ToolStripButton mtsbLast;
         private bool mbShowActivityIndicator;
 
         // The parameters of the last Load, which LoadData reuses.
@@ -49,6 +57,8 @@ namespace RENRATO.DMS.MultiItemView
         private List<int> maItemIDList = new List<int>();
         private MIViewDisplayStyle meDisplayStyle = MIViewDisplayStyle.List;
         private int miCurrentPage;
+        // The page the next fetch asks for; 0 asks for the last page.
+        private int miRequestedPage = 1;
         private int miSelectedIndex = -1;
         private bool mbIsBusy;
         private bool mbSelecting;
@@ -140,11 +150,13 @@ namespace RENRATO.DMS.MultiItemView
             mugGrid.DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
             mugGrid.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
             mugGrid.DisplayLayout.Override.SelectTypeRow = SelectType.Extended;
-            mugGrid.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.SortSingle;
+            // The rows are sorted by the query, not in the grid, so that they stay in the order of
+            // ItemIDList and of the pages.
+            mugGrid.DisplayLayout.Override.HeaderClickAction = HeaderClickAction.ExternalSortSingle;
 
             mugGrid.AfterSelectChange += new AfterSelectChangeEventHandler(mugGrid_AfterSelectChange);
             mugGrid.DoubleClickRow += new DoubleClickRowEventHandler(mugGrid_DoubleClickRow);
-            mugGrid.Sorted += new EventHandler(mugGrid_Sorted);
+            mugGrid.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(mugGrid_ColumnHeaderMouseClick);
             mugGrid.MouseDown += new MouseEventHandler(mugGrid_MouseDown);
             mugGrid.MouseMove += new MouseEventHandler(mugGrid_MouseMove);
             mugGrid.DragOver += new DragEventHandler(mugGrid_DragOver);
@@ -154,7 +166,19 @@ namespace RENRATO.DMS.MultiItemView
             mugGrid.KeyPress += new KeyPressEventHandler(mugGrid_KeyPress);
             mugGrid.KeyUp += new KeyEventHandler(mugGrid_KeyUp);
 
+            mtsPager = new ToolStrip();
+            mtsPager.Dock = DockStyle.Bottom;
+            mtsPager.GripStyle = ToolStripGripStyle.Hidden;
+            mtsPager.Visible = false;
+            mtsbFirst = new ToolStripButton("First", null, new EventHandler(mtsbPage_Click));
+            mtsbPrevious = new ToolStripButton("Previous", null, new EventHandler(mtsbPage_Click));
+            mtslPage = new ToolStripLabel();
+            mtsbNext = new ToolStripButton("Next", null, new EventHandler(mtsbPage_Click));
+            mtsbLast = new ToolStripButton("Last", null, new EventHandler(mtsbPage_Click));
+            mtsPager.Items.AddRange(new ToolStripItem[] { mtsbFirst, mtsbPrevious, mtslPage, mtsbNext, mtsbLast });
+
             ((Control)poParentControl).Controls.Add(mugGrid);
+            ((Control)poParentControl).Controls.Add(mtsPager);
             mugGrid.BringToFront();
         }
 
@@ -170,6 +194,7 @@ namespace RENRATO.DMS.MultiItemView
             msRelatedItemTypeID = psRelatedItemTypeID;
             miRelatedItemID = psRelatedItemID;
             moItemTypeMetadata = moMetaDataMgr.ItemTypeCollection[psPrimaryItemTypeID];
+            miRequestedPage = 1;
 
             if (moParentToolbarController != null && !string.IsNullOrEmpty(moItemTypeMetadata.ContextMenuID))
             {
@@ -180,9 +205,9 @@ namespace RENRATO.DMS.MultiItemView
         }
 
         /// <summary>
-        /// Fetches again with the parameters of the last Load: DataOnly requeries the rows,
-        /// ColumnsOnly and ColumnAndData lay out the columns again too. All rows come on one page
-        /// (page 1, -1 rows a page).
+        /// Fetches again with the parameters of the last Load: DataOnly requeries the rows of the
+        /// page shown (or of the last page when it has gone), ColumnsOnly and ColumnAndData lay
+        /// out the columns again too. A page holds the logged-in user's items per page.
         /// </summary>
         public void LoadData(LoadMode peLoadMode)
         {
@@ -196,7 +221,7 @@ namespace RENRATO.DMS.MultiItemView
 
                 int liPreviousPage = miCurrentPage;
                 mbSelecting = true;
-                mdtData = moDataFetcher.FetchData(msPrimaryItemTypeID, msGridColumnsID, msRelatedItemTypeID, miRelatedItemID, moUIMainFilter, 1, -1, peLoadMode);
+                mdtData = moDataFetcher.FetchData(msPrimaryItemTypeID, msGridColumnsID, msRelatedItemTypeID, miRelatedItemID, moUIMainFilter, miRequestedPage, PageSize(), peLoadMode);
 
                 if (peLoadMode != LoadMode.DataOnly || mugGrid.DataSource != mdtData)
                 {
@@ -210,6 +235,8 @@ namespace RENRATO.DMS.MultiItemView
 
                 maItemIDList = moDataFetcher.ItemIDList;
                 miCurrentPage = moDataFetcher.CurrentPageNumber;
+                miRequestedPage = (miCurrentPage > 0) ? miCurrentPage : 1;
+                ShowPager();
                 if (miCurrentPage != liPreviousPage && PageChanged != null)
                 {
                     MIViewPageChangedEventArgs loArgs = new MIViewPageChangedEventArgs(miCurrentPage);
@@ -274,7 +301,11 @@ namespace RENRATO.DMS.MultiItemView
 
         public void AddItem(int piEntityTypeCode, int piEntityItemID)
         {
-            moDataFetcher.AddItem(piEntityTypeCode, piEntityItemID);
+            // The fetcher adds the row at the end of its table; the ID goes at the end of the list.
+            if (moDataFetcher.AddItem(piEntityTypeCode, piEntityItemID))
+            {
+                maItemIDList.Add(piEntityItemID);
+            }
         }
 
         public void ModifyItem(int piEntityTypeCode, int piEntityItemID)
@@ -284,7 +315,14 @@ namespace RENRATO.DMS.MultiItemView
 
         public void DeleteItem(int piEntityTypeCode, int piEntityItemID)
         {
-            moDataFetcher.DeleteItem(piEntityTypeCode, piEntityItemID);
+            // The fetcher leaves its ID list as it is: the ID goes from the same place as the row.
+            if (mdtData == null) return;
+            DataRow loRow = mdtData.Rows.Find(piEntityItemID);
+            int liRowIndex = (loRow == null) ? -1 : mdtData.Rows.IndexOf(loRow);
+            if (moDataFetcher.DeleteItem(piEntityTypeCode, piEntityItemID) && liRowIndex >= 0 && liRowIndex < maItemIDList.Count)
+            {
+                maItemIDList.RemoveAt(liRowIndex);
+            }
         }
 
         /// <summary>
@@ -388,15 +426,14 @@ namespace RENRATO.DMS.MultiItemView
         }
 
         /// <summary>
-        /// Each grid column takes its caption from the table and its visibility and width from the
-        /// grid columns of the item type.
+        /// Each grid column takes its caption from the table, its visibility and width from the
+        /// grid columns of the item type, and its header shows the order it is sorted in.
         /// </summary>
         private void LayoutColumns()
         {
             if (mdtData == null || moItemTypeMetadata == null) return;
 
-            string lsGridColumnsID = string.IsNullOrEmpty(msGridColumnsID) ? moItemTypeMetadata.GridColumnsID : msGridColumnsID;
-            GridColumns loGridColumns = moMetaDataMgr.GridColumnsManager.GridColumnsCollection[lsGridColumnsID];
+            GridColumns loGridColumns = CurrentGridColumns();
 
             foreach (UltraGridColumn loColumn in mugGrid.DisplayLayout.Bands[0].Columns)
             {
@@ -412,6 +449,64 @@ namespace RENRATO.DMS.MultiItemView
                     {
                         loColumn.Width = loMetaData.Width;
                     }
+                }
+            }
+            ShowSortGlyphs();
+        }
+
+        /// <summary>
+        /// The logged-in user's items per page; -1 (all on one page) when there is none.
+        /// </summary>
+        private int PageSize()
+        {
+            if (moMetaDataMgr.LoggedInUserSystemOptions == null || moMetaDataMgr.LoggedInUserSystemOptions.ItemsPerPage <= 0)
+            {
+                return -1;
+            }
+            return moMetaDataMgr.LoggedInUserSystemOptions.ItemsPerPage;
+        }
+
+        /// <summary>
+        /// The pager shows when there is more than one page, with the buttons that lead somewhere.
+        /// </summary>
+        private void ShowPager()
+        {
+            bool lbNext = moDataFetcher.NextPageExists;
+            mtsPager.Visible = PageSize() > 0 && (miCurrentPage > 1 || lbNext);
+            mtslPage.Text = "Page " + miCurrentPage.ToString();
+            mtsbFirst.Enabled = miCurrentPage > 1;
+            mtsbPrevious.Enabled = miCurrentPage > 1;
+            mtsbNext.Enabled = lbNext;
+            mtsbLast.Enabled = lbNext;
+        }
+
+        /// <summary>
+        /// The grid columns the items are loaded with: those of the Load, else the item type's.
+        /// </summary>
+        private GridColumns CurrentGridColumns()
+        {
+            string lsGridColumnsID = string.IsNullOrEmpty(msGridColumnsID) ? moItemTypeMetadata.GridColumnsID : msGridColumnsID;
+            GridColumns loGridColumns;
+            moMetaDataMgr.GridColumnsManager.GridColumnsCollection.TryGetValue(lsGridColumnsID, out loGridColumns);
+            return loGridColumns;
+        }
+
+        /// <summary>
+        /// The header of each sorted column shows its order.
+        /// </summary>
+        private void ShowSortGlyphs()
+        {
+            GridColumns loGridColumns = CurrentGridColumns();
+            foreach (DataGridViewColumn loColumn in mugGrid.Columns)
+            {
+                UIColumnSortOrder leOrder;
+                if (loGridColumns != null && loGridColumns.SortedColumns.TryGetValue(loColumn.Name, out leOrder))
+                {
+                    loColumn.HeaderCell.SortGlyphDirection = (leOrder == UIColumnSortOrder.Ascending) ? SortOrder.Ascending : SortOrder.Descending;
+                }
+                else
+                {
+                    loColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
                 }
             }
         }
@@ -459,9 +554,48 @@ namespace RENRATO.DMS.MultiItemView
             }
         }
 
-        private void mugGrid_Sorted(object sender, EventArgs e)
+        /// <summary>
+        /// A click on a column's header sorts the items by that column, ascending first and the
+        /// other way on the next click, from the first page. Image columns do not sort.
+        /// </summary>
+        private void mugGrid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (SortChanged != null) SortChanged(this, e);
+            if (e.Button != MouseButtons.Left || e.ColumnIndex < 0 || mdtData == null || moItemTypeMetadata == null) return;
+
+            string lsColumnKey = mugGrid.DisplayLayout.Bands[0].Columns[e.ColumnIndex].Key;
+            ColumnMetaData loColumn;
+            if (!moItemTypeMetadata.Columns.TryGetValue(lsColumnKey, out loColumn) || loColumn.DisplayStyle == ColumnDisplayStyle.Image) return;
+
+            GridColumns loGridColumns = CurrentGridColumns();
+            if (loGridColumns == null) return;
+
+            UIColumnSortOrder leOrder;
+            if (loGridColumns.SortedColumns.TryGetValue(lsColumnKey, out leOrder) && leOrder == UIColumnSortOrder.Ascending)
+            {
+                leOrder = UIColumnSortOrder.Descending;
+            }
+            else
+            {
+                leOrder = UIColumnSortOrder.Ascending;
+            }
+            loGridColumns.SortedColumns.Clear();
+            loGridColumns.SortedColumns.Add(lsColumnKey, leOrder);
+
+            miRequestedPage = 1;
+            LoadData(LoadMode.DataOnly);
+            ShowSortGlyphs();
+
+            if (SortChanged != null) SortChanged(this, EventArgs.Empty);
+        }
+
+        private void mtsbPage_Click(object sender, EventArgs e)
+        {
+            if (sender == mtsbFirst) miRequestedPage = 1;
+            else if (sender == mtsbPrevious) miRequestedPage = Math.Max(1, miCurrentPage - 1);
+            else if (sender == mtsbNext) miRequestedPage = miCurrentPage + 1;
+            else miRequestedPage = 0;
+
+            LoadData(LoadMode.DataOnly);
         }
 
         /// <summary>
@@ -489,7 +623,8 @@ namespace RENRATO.DMS.MultiItemView
             SelectionDrag(this, loArgs);
             if (!loArgs.Cancel)
             {
-                mugGrid.DoDragDrop(GetSelectedItems(), DragDropEffects.Copy | DragDropEffects.Move);
+                // The navigation tree and the document list take the selection as an ItemBundle.
+                mugGrid.DoDragDrop(new ItemBundle(ParentEntityTypeCode, GetSelectedItems()), DragDropEffects.Copy | DragDropEffects.Move);
             }
         }
 
