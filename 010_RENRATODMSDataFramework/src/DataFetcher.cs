@@ -1362,10 +1362,11 @@ namespace RENRATO.DMS.DataFramework
                 // types when rows are added.
                 loDataTableColumn = mdtData.Columns.Add(loColumn.ID, GetDataTypeForFieldType(loColumn));
 
-                // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
-                // look rows up with Rows.Find, which needs this key. If several columns are
-                // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.Integer)
+                // The item type's key column becomes the table's primary key. ModifyItem and
+                // DeleteItem look rows up with Rows.Find, which needs this key. (Not every Integer
+                // column: each one made the key once stays non-nullable, so the empty image cells
+                // of a document's Status column failed.)
+                if (loColumn.IsPKColumn)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
