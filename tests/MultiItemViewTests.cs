@@ -160,6 +160,25 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void TheUsersGroupsAndRolesAdminItemsListTheirRows()
+        {
+            moController.Paint("itUser", null, string.Empty, 0, LoadMode.ColumnAndData);
+            Assert.Equal("mivGrid", moController.ActiveMIView);
+            Assert.Contains("superadmin", ActiveGrid().Rows.Select(r => Convert.ToString(r.Cells["UserName"].Value)));
+            Assert.Equal(moSDK.LoggedInUser.UserID, moController.ItemIDList.Single());
+
+            moController.Paint("itGroup", null, string.Empty, 0, LoadMode.ColumnAndData);
+            Assert.Equal(ActiveGrid().Rows.Count, moController.ItemIDList.Count);
+            Assert.NotEmpty(moController.ItemIDList);
+            moController.Paint("itRole", null, string.Empty, 0, LoadMode.ColumnAndData);
+            Assert.Equal(ActiveGrid().Rows.Count, moController.ItemIDList.Count);
+            Assert.NotEmpty(moController.ItemIDList);
+            moController.SelectItem(moController.ItemIDList.Count - 1);
+            Assert.Equal(moController.ItemIDList.Last(), moController.GetSelectedItems().Single().EntityItemID);
+            Assert.Equal((int)EntityTypeCodeEnum.RoleEntityTypeCode, moController.ParentEntityTypeCode);
+        }
+
+        [Fact]
         public void EachViewSortsByTitleBothWaysAndPagesByTwo()
         {
             moMgr.LoggedInUserSystemOptions.ItemsPerPage = 2;

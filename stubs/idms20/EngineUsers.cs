@@ -281,7 +281,7 @@ namespace idms20
         public void Deserialize(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
     }
 
-    public partial class CUsersClass : EngineCollection<CUser>, CUsers
+    public partial class CUsersClass : EngineList<CUser>, CUsers
     {
     }
 
@@ -348,7 +348,7 @@ namespace idms20
         public bool Validate() { return true; }
     }
 
-    public partial class CGroupsClass : EngineCollection<CGroup>, CGroups
+    public partial class CGroupsClass : EngineList<CGroup>, CGroups
     {
     }
 
@@ -356,7 +356,7 @@ namespace idms20
     {
     }
 
-    public partial class CRolesClass : EngineCollection<CRole>, CRoles
+    public partial class CRolesClass : EngineList<CRole>, CRoles
     {
     }
 
@@ -389,6 +389,7 @@ namespace idms20
         private bool mbDeactivated;
         private bool mbLocked;
         private bool mbIsSystemDefined;
+        private int miEmailID;
 
         public CUserClass()
         {
@@ -402,23 +403,23 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
             mbLocked = EngineDatabase.Bool(r, "Locked");
             mbIsSystemDefined = EngineDatabase.Bool(r, "IsSystemDefined");
+            // The interface gives the e-mail as a number: the column's value when it is one.
+            int.TryParse(EngineDatabase.Str(r, "EmailID"), out miEmailID);
         }
 
         public string FullName { get { return msFullName; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public bool Locked { get { return mbLocked; } }
         public bool IsSystemDefined { get { return mbIsSystemDefined; } }
-        public int EmailID { get { throw new NotSupportedException(); } }
+        public int EmailID { get { return miEmailID; } }
         public ISecurityPrincipal PrimaryGroup { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         public CRoles Roles { get { throw new NotSupportedException(); } }
         public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.User; } }
         public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
     }
 
-    public partial class CGroupClass : CGroup
+    public partial class CGroupClass : EnginePrincipal, CGroup
     {
-        private int miOID;
-        private string msName;
         private string msDescription;
         private bool mbDeactivated;
 
@@ -434,10 +435,10 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
         }
 
-        public int OID { get { return miOID; } }
-        public string Name { get { return msName; } }
         public string Description { get { return msDescription; } }
         public bool Deactivated { get { return mbDeactivated; } }
+        public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.Group; } }
+        public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode; } }
     }
 
     public partial class CSpecialGroupClass : EnginePrincipal, CSpecialGroup
