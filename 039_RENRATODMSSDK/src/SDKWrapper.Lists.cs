@@ -1,8 +1,6 @@
 namespace RENRATO.DMS.SDK
 {
     using System.Collections.Generic;
-    using idms20;
-    using RENRATO.DMS.Globals;
 
     public partial class SDKWrapper
     {
