@@ -137,8 +137,10 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void EachViewListsTheFoldersDocumentsAndGivesTheSelectedOnesID()
         {
+            // a document's default view is the document view; the grid is the other one
             PaintFolder();
-            Assert.Equal("mivGrid", moController.ActiveMIView);
+            Assert.Equal("mivDocument", moController.ActiveMIView);
+            moController.ChangeView("mivGrid");
             Assert.Equal(moDocs.Values.OrderBy(i => i), moController.ItemIDList.OrderBy(i => i));
             Assert.DoesNotContain(miOutside, moController.ItemIDList);
             Assert.Equal(3, ActiveGrid().Rows.Count);
