@@ -162,6 +162,27 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void AnAddedOrDeletedDocumentKeepsTheRowsAndIDsInStep()
+        {
+            PaintFolder();
+            moController.ChangeView("mivGrid");
+            Assert.True(moSDK.MoveDocumentToFolder(miOutside, miFolderID) > 0);
+            moController.AddItem((int)EntityTypeCodeEnum.DOCUMENTENTITY, miOutside);
+            Assert.Equal(4, ActiveGrid().Rows.Count);
+            moController.SelectItem(3);
+            Assert.Equal(miOutside, moController.GetSelectedItems().Single().EntityItemID);
+
+            int liFirst = moController.ItemIDList[0];
+            int liSecond = moController.ItemIDList[1];
+            moController.DeleteItem((int)EntityTypeCodeEnum.DOCUMENTENTITY, liFirst);
+            Assert.Equal(3, moController.ItemIDList.Count);
+            moController.SelectItem(0);
+            Assert.Equal(liSecond, moController.GetSelectedItems().Single().EntityItemID);
+            moController.SelectItem(2);
+            Assert.Equal(miOutside, moController.GetSelectedItems().Single().EntityItemID);
+        }
+
+        [Fact]
         public void TheUsersGroupsAndRolesAdminItemsListTheirRows()
         {
             moController.Paint("itUser", null, string.Empty, 0, LoadMode.ColumnAndData);

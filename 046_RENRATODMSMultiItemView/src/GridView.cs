@@ -271,7 +271,7 @@ namespace RENRATO.DMS.MultiItemView
         }
 
         /// <summary>
-        /// Takes the grid out of its parent.
+        /// Takes the grid and its pager out of their parent.
         /// </summary>
         public void Unload()
         {
@@ -287,6 +287,11 @@ namespace RENRATO.DMS.MultiItemView
             }
             mugGrid.Dispose();
             mugGrid = null;
+            if (mtsPager.Parent != null)
+            {
+                mtsPager.Parent.Controls.Remove(mtsPager);
+            }
+            mtsPager.Dispose();
         }
 
         public void MovePrevious()
