@@ -32,6 +32,7 @@ namespace RENRATO.DMS.MultiItemView
 
         private MetaDataManager moMetaDataMgr;
         private SDKWrapper moSDKWrapper;
+        private IMainToolbarController moParentToolbarController;
         private GridView moGridView;
         private ListView mlvThumbnails;
         private ImageList milThumbnails;
@@ -113,6 +114,7 @@ namespace RENRATO.DMS.MultiItemView
         {
             moMetaDataMgr = poMetaDataMgr;
             moSDKWrapper = poSDKWrapper;
+            moParentToolbarController = poParentToolbarController;
 
             moGridView = new GridView();
             moGridView.Initialize(poMetaDataMgr, poSDKWrapper, poParentControl, poParentToolbarController, pbShowActivityIndicator);
@@ -153,9 +155,17 @@ namespace RENRATO.DMS.MultiItemView
             mlvThumbnails.BringToFront();
         }
 
+        /// <summary>
+        /// Loads the grid view; the thumbnails get the item type's context menu, as the grid does.
+        /// </summary>
         public void Load(string psPrimaryItemTypeID, string psGridColumnsID, UIFilter poUIMainFilter, string psRelatedItemTypeID, int psRelatedItemID, LoadMode peLoadMode)
         {
             msPrimaryItemTypeID = psPrimaryItemTypeID;
+            string lsContextMenuID = moMetaDataMgr.ItemTypeCollection[psPrimaryItemTypeID].ContextMenuID;
+            if (moParentToolbarController != null && !string.IsNullOrEmpty(lsContextMenuID))
+            {
+                moParentToolbarController.SetContextMenu(mlvThumbnails, lsContextMenuID);
+            }
             mbLoading = true;
             try
             {
@@ -192,6 +202,10 @@ namespace RENRATO.DMS.MultiItemView
         public void Unload()
         {
             moGridView.Unload();
+            if (moParentToolbarController != null)
+            {
+                moParentToolbarController.ResetContextMenu(mlvThumbnails);
+            }
             if (mlvThumbnails.Parent != null)
             {
                 mlvThumbnails.Parent.Controls.Remove(mlvThumbnails);
