@@ -1189,6 +1189,7 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
                     break;
+                case UIFieldTypes.BigInteger:
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
                     if (poColumn.DisplayStyle == ColumnDisplayStyle.Image)
@@ -1305,7 +1306,7 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Rows are always cleared, and columns only on All. The ID list is cleared with
+        /// Rows are always cleared, and columns only on ClearColumns. The ID list is cleared with
         /// the rows so that it stays aligned with them.
         /// </summary>
         private void ClearData(ClearMode peClearmode)
@@ -1314,7 +1315,7 @@ namespace RENRATO.DMS.DataFramework
 
 			if (peClearmode == ClearMode.All)
 			{
-				// Mono refuses to remove a key column, so the key goes first.
+				// The key goes first: a column of the primary key cannot be removed.
 				mdtData.PrimaryKey = null;
 				mdtData.Columns.Clear();
 			}
@@ -1362,10 +1363,10 @@ namespace RENRATO.DMS.DataFramework
                 // types when rows are added.
                 loDataTableColumn = mdtData.Columns.Add(loColumn.ID, GetDataTypeForFieldType(loColumn));
 
-                // The item type's key column becomes the table's primary key. ModifyItem and
-                // DeleteItem look rows up with Rows.Find, which needs this key. (Any integer
-                // column would also make an icon column such as Status refuse its empty cells.)
-                if (loColumn.IsPKColumn)
+                // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
+                // look rows up with Rows.Find, which needs this key. If several columns are
+                // BigInteger, the last one set wins.
+                if (loColumn.ColumnType == UIFieldTypes.BigInteger)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
@@ -1805,7 +1806,7 @@ namespace RENRATO.DMS.DataFramework
             // The BigInteger column always holds the OID, whatever its name, because it is the
             // table key.
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocument.OID;
                 return (loFieldValue);
@@ -2112,7 +2113,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poStack.OID;
                 return (loFieldValue);
@@ -2372,7 +2373,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poQueryItem.OID;
                 return (loFieldValue);
@@ -3578,7 +3579,7 @@ namespace RENRATO.DMS.DataFramework
 			object loFieldValue = null;
 
 			ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-			if (loColumn.ColumnType == UIFieldTypes.Integer)
+			if (loColumn.ColumnType == UIFieldTypes.BigInteger)
 			{
 				loFieldValue = poComment.OID;
 				return (loFieldValue);
@@ -3668,7 +3669,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocImage.OID;
                 return (loFieldValue);
