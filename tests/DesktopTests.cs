@@ -258,7 +258,7 @@ namespace RENRATO.DMS.Tests
 
             Assert.Equal("itFolder", moNavigation.SelectedRelatedItemTypeID);
             Assert.Equal(iFolderID, moNavigation.SelectedRelatedItemID);
-            Assert.Equal("mivGrid", moList.ActiveMIView);
+            Assert.Equal("mivDocument", moList.ActiveMIView);
             Assert.Equal(2, moList.ItemIDList.Count);
             moList.SelectItem(0);
             Assert.Equal(1, moList.GetSelectedItems().Count);

@@ -1327,7 +1327,7 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Rows are always cleared, and columns only on All. The ID list is cleared with
+        /// Rows are always cleared, and columns only on ClearColumns. The ID list is cleared with
         /// the rows so that it stays aligned with them.
         /// </summary>
         private void ClearData(ClearMode peClearmode)

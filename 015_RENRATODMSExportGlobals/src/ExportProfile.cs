@@ -24,6 +24,8 @@ namespace RENRATO.DMS.ExportGlobals
         private ExportScope meScope;
         private int miPageNumber;
         private List<int> moSelectedRows;
+        private string msRelatedItemTypeID;
+        private int miRelatedItemID;
         private bool mbExportColumnNames;
         private bool mbExportDocuments;
         private bool mbUseFullFilePath;
@@ -51,6 +53,8 @@ namespace RENRATO.DMS.ExportGlobals
             miPageNumber = 1;
             moSelectedColumns = new List<string>();
             moSelectedRows = new List<int>();
+            msRelatedItemTypeID = string.Empty;
+            miRelatedItemID = 0;
             mbExportColumnNames = true;
             mbExportDocuments = false;
             mbUseFullFilePath = false;
@@ -170,6 +174,24 @@ namespace RENRATO.DMS.ExportGlobals
         }
 
         /// <summary>
+        /// The item type of the related item limiting the rows (not saved)
+        /// </summary>
+        public string RelatedItemTypeID
+        {
+            get { return msRelatedItemTypeID; }
+            set { msRelatedItemTypeID = value; }
+        }
+
+        /// <summary>
+        /// The related item limiting the rows, 0 for none (not saved)
+        /// </summary>
+        public int RelatedItemID
+        {
+            get { return miRelatedItemID; }
+            set { miRelatedItemID = value; }
+        }
+
+        /// <summary>
         /// A boolean value specifying if column names should be included
         /// </summary>
         public bool ExportColumnNames
@@ -236,6 +258,8 @@ namespace RENRATO.DMS.ExportGlobals
                 // With no resolver, loading never fetches external DTDs or entities named in the
                 // profile text.
                 oXmlDoc.XmlResolver = null;
+                // Kept, so that a tab separator among the output options reads back.
+                oXmlDoc.PreserveWhitespace = true;
                 oXmlDoc.LoadXml(psProfileXmlData);
 
                 XmlNode oRoot = oXmlDoc.SelectSingleNode("/ExportProfile");

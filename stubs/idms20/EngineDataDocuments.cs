@@ -445,6 +445,7 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", piDocumentID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The document does not exist.");
+            EngineSecurity.Demand(poDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, PermissionEnum.pView);
             return CDocTypeClass.Of(poDB, t.Rows[0]);
         }
 
@@ -568,7 +569,8 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows) oList.Add(CDocTypeClass.Of(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows)
+                if (EngineSecurity.HasPermission(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, EngineDatabase.Int(r, "DocumentID"), PermissionEnum.pView)) oList.Add(CDocTypeClass.Of(oDB, r));
             return oList;
         }
 
@@ -577,6 +579,7 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentClass oDocument = EngineDocuments.Load(oDB, poDocument.EntityID);
+            EngineSecurity.Demand(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID, PermissionEnum.pDelete);
             if (oDocument.DocumentState.Value == (int)DocState.DocImageCheckedOut)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The document is checked out and cannot be deleted.");
             List<string> oFiles = new List<string>();
@@ -669,8 +672,6 @@ namespace idms20
             return (o == null) ? null : CImageClass.Of(Encoding.UTF8.GetBytes(Convert.ToString(o)), ".txt");
         }
 
-        public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
-        public bool DecryptVersion(CDocImage poDocVersion) { throw new NotSupportedException(); }
         public bool ReleaseDocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool DocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool ArchiveDocument(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
@@ -744,6 +745,21 @@ namespace idms20
         {
             moDB = poSaved.moDB;
             Read(poSaved.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", poSaved.OID).Rows[0]);
+            moBoundFile = null;
+        }
+
+        /// <summary>Makes the document a new one again: no ID, file, title or version.</summary>
+        internal void MakeNew()
+        {
+            miOID = 0;
+            msDocumentTitle = null;
+            miState = (int)DocState.DocImageStored;
+            miCurrentVersionID = miMajorVersion = miMinorVersion = miListOrder = 0;
+            mbIsInWorkflow = false;
+            miOwnerID = miCreatorID = miModifiedByID = 0;
+            mdCreatedDate = mdModifiedDate = DateTime.MinValue;
+            moDataEntity = null;
+            moCurrentVersion = new CDocImageClass();
             moBoundFile = null;
         }
 

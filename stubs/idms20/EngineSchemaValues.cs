@@ -173,11 +173,8 @@ namespace idms20
             return moItems.FindIndex(o => String.Compare(o.SchemaName, psKey, true) == 0);
         }
 
-        /// <summary>A value by index or schema name, as Item gives it.</summary>
-        public _IFieldValue this[object pvIndex]
-        {
-            get { return Item(pvIndex); }
-        }
+        /// <summary>A value by schema name or index, as the data fetcher reads the columns.</summary>
+        public _IFieldValue this[object pvIndex] { get { return Item(pvIndex); } }
 
         public void AddColumn(_IFieldValue poItem, string psKey)
         {
@@ -369,7 +366,7 @@ namespace idms20
     #region Typed documents
 
     /// <summary>A document of a document type: the document and its values.</summary>
-    public partial class CDocTypeClass : CDocumentClass, CDocType, IDocument, _IDocument
+    public partial class CDocTypeClass : CDocumentClass, CDocType, IDocument, _IDocument, IObjectContext
     {
         private readonly int miTypeCode;
         private readonly string msTypeName;
@@ -464,9 +461,10 @@ namespace idms20
 
         public new CEnumValue DocumentTypeCode { get { return new CEnumValueClass(miTypeCode, msTypeName); } }
 
-        /// <summary>Puts the values back to the type's defaults.</summary>
+        /// <summary>Makes it a new document of the type, its values at the type's defaults (one item is reused for many).</summary>
         public void Reset()
         {
+            MakeNew();
             foreach (IFieldValue o in moColumns)
             {
                 EngineFieldValue v = (EngineFieldValue)o;
@@ -651,7 +649,7 @@ namespace idms20
     #region Stacks
 
     /// <summary>An item of a stack type: a row of the type's table.</summary>
-    public partial class CDataListItemClass : CDataListItem, dmsHelper.IPersist, IEntity
+    public partial class CDataListItemClass : CDataListItem, dmsHelper.IPersist, IEntity, IObjectContext
     {
         private CDBClass moDB;
         private CEntityClass moEntity;
@@ -712,9 +710,10 @@ namespace idms20
         public _ISecurityPrincipal Creator { get { return EngineDocuments.User(moDB, miCreatorID) as _ISecurityPrincipal; } }
         public _ISecurityPrincipal ModifiedBy { get { return EngineDocuments.User(moDB, miModifiedByID) as _ISecurityPrincipal; } }
 
-        /// <summary>Puts the values back to their defaults.</summary>
+        /// <summary>Makes it a new item of the type, its values at their defaults (one item is reused for many).</summary>
         public void Reset()
         {
+            miOID = miOwnerID = miCreatorID = miModifiedByID = 0;
             foreach (IFieldValue o in moColumns)
             {
                 EngineFieldValue v = (EngineFieldValue)o;

@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using dmsHelper;
+using idms20;
+using Leadtools;
+using Leadtools.Codecs;
+using Infragistics.Win.UltraWinEditors;
+using RENRATO.DMS.Annotations;
+using RENRATO.DMS.FileManager;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.Imaging;
+using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.SDK;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// Annotations of the viewers: drawn through the annotation manager on a drawing surface, saved
+    /// per page through the SDK on the stand-in engine and read back.
+    /// </summary>
+    public class ViewerTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "ViewerTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moWrapper;
+
+        public void Dispose()
+        {
+            if (moWrapper != null) moWrapper.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        [Fact]
+        public void RectangleDrawnAtZoomTwoIsKeptInPagePixelsAndFollowsTheZoom()
+        {
+            using (Bitmap loSurface = new Bitmap(200, 200))
+            using (Graphics loGraphics = Graphics.FromImage(loSurface))
+            {
+                loGraphics.Clear(Color.White);
+                AnnotationManager loMgr = new AnnotationManager(loGraphics);
+                loMgr.ShowUserInfo = false;
+                // The page is shown at zoom 2, scrolled so that page (0, 0) is at screen (10, 20).
+                loMgr.UpdateScaleFactor(2, 2);
+                loMgr.UpdateOffsets(10, 20);
+
+                AnnBounded loAnn = Drag(loMgr, UIAnnotationType.Rectangle, new Point(30, 40), new Size(40, 20));
+                Assert.Equal(Rectangle.FromLTRB(10, 10, 30, 20), loAnn.AnnRect);
+
+                loAnn.ID = 7;
+                loAnn.PageNumber = 1;
+                loAnn.Color = Color.Red;
+                loMgr.AddAnnotation(loAnn);
+                loGraphics.Clear(Color.White);
+                loMgr.Repaint();
+                loGraphics.Flush();
+                Assert.Equal(Color.Red.ToArgb(), loSurface.GetPixel(30, 50).ToArgb());
+                Assert.Equal(7, loMgr.IsPointInAnnotation(new Point(50, 50)));
+                Assert.Equal(-1, loMgr.IsPointInAnnotation(new Point(80, 50)));
+
+                // At zoom 1 with no scroll the same rectangle sits on its page pixels; another page
+                // shows nothing.
+                loMgr.UpdateScaleFactor(1, 1);
+                loMgr.UpdateOffsets(0, 0);
+                loGraphics.Clear(Color.White);
+                loMgr.Repaint();
+                loGraphics.Flush();
+                Assert.Equal(Color.Red.ToArgb(), loSurface.GetPixel(10, 15).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), loSurface.GetPixel(30, 50).ToArgb());
+                loMgr.CurrentPageNumber = 2;
+                Assert.Equal(-1, loMgr.IsPointInAnnotation(new Point(20, 15)));
+            }
+        }
+
+        [Fact]
+        public void RectangleNoteAndLineOnPageOneAreSavedAndReadBackForTheVersion()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            IDocument loDocument = moWrapper.GetDocument(liDocumentID);
+            int liVersionID = loDocument.CurrentVersion.OID;
+            // The viewer's own fetch gives the stored file.
+            string lsLocal = new FileFetcher(moWrapper).FetchFile(liDocumentID, false, String.Empty, String.Empty);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(msFolder, "two.tif")), File.ReadAllBytes(lsLocal));
+
+            using (Bitmap loSurface = new Bitmap(300, 300))
+            using (Graphics loGraphics = Graphics.FromImage(loSurface))
+            {
+                AnnotationManager loMgr = new AnnotationManager(loGraphics);
+                loMgr.UpdateScaleFactor(0.5, 0.5);
+                AnnBounded loRect = Drag(loMgr, UIAnnotationType.Rectangle, new Point(10, 10), new Size(50, 25));
+                loRect.Color = Color.Blue;
+                loRect.BorderWidth = 3;
+                AnnNote loNote = (AnnNote)Drag(loMgr, UIAnnotationType.Note, new Point(100, 100), new Size(60, 30));
+                loNote.Text = "check the total";
+                loNote.AnnFont = new Font("Arial", 10, FontStyle.Bold);
+                // A line dragged from screen (20, 150) to (80, 120): its end points are kept.
+                AnnUnBounded loLine = loMgr.CreateUnBoundedAnnotation(UIAnnotationType.Line, new Point(20, 150));
+                loLine.PaintFrame(2, new Size(60, -30), false);
+                loLine.UpdateSize(2, new Size(60, -30));
+                loLine.Color = Color.Green;
+                loLine.BorderWidth = 2;
+                foreach (IAnnotation loAnn in new IAnnotation[] { loRect, loNote, loLine })
+                {
+                    loAnn.PageNumber = 1;
+                    loAnn.DocVersionID = liVersionID;
+                    int liID = AnnotationHelper.SaveAnnotationToDB(moWrapper, loAnn);
+                    Assert.True(liID > 0);
+                    loAnn.ID = liID;
+                }
+
+                // Moved after saving: the second save updates the same annotation.
+                loRect.AnnRect = new Rectangle(40, 40, 100, 50);
+                Assert.Equal(loRect.ID, AnnotationHelper.SaveAnnotationToDB(moWrapper, loRect));
+
+                AnnotationManager loReopened = new AnnotationManager(loGraphics);
+                loReopened.LoadAnnotations(moWrapper, liVersionID);
+                Assert.Equal(3, loReopened.Annotations.Count);
+                AnnLine loLine2 = (AnnLine)loReopened.Annotations[loLine.ID];
+                Assert.Equal(new Point(40, 300), loLine2.StartPoint);
+                Assert.Equal(new Point(160, 240), loLine2.EndPoint);
+                Assert.Equal(2, loLine2.BorderWidth);
+                Assert.Equal(Color.Green.ToArgb(), loLine2.Color.ToArgb());
+                AnnRectangle loRect2 = (AnnRectangle)loReopened.Annotations[loRect.ID];
+                Assert.Equal(new Rectangle(40, 40, 100, 50), loRect2.AnnRect);
+                Assert.Equal(Color.Blue.ToArgb(), loRect2.Color.ToArgb());
+                Assert.Equal(3, loRect2.BorderWidth);
+                Assert.Equal(1, loRect2.PageNumber);
+                Assert.Equal(liVersionID, loRect2.DocVersionID);
+                Assert.Equal("superadmin", loRect2.Creator);
+                AnnNote loNote2 = (AnnNote)loReopened.Annotations[loNote.ID];
+                Assert.Equal(Rectangle.FromLTRB(200, 200, 320, 260), loNote2.AnnRect);
+                Assert.Equal("check the total", loNote2.Text);
+                Assert.True(loNote2.AnnFont.Bold);
+                Assert.Equal(10f, loNote2.AnnFont.Size);
+
+                // Another version of the document has none.
+                loReopened.LoadAnnotations(moWrapper, liVersionID + 1000);
+                Assert.Empty(loReopened.Annotations);
+            }
+        }
+
+        [Fact]
+        public void EditorSavePromptAnswersNoForItsLastOptionInEveryEdition()
+        {
+            Editions leEdition = Global.AppEdition;
+            try
+            {
+                // Three options (Yes, OK = save and check in, No) where check-in is offered,
+                // two (Yes, No) elsewhere; the last one is No either way.
+                foreach (Editions leCase in new Editions[] { Editions.Professional, Editions.EnterpriseSuite })
+                {
+                    Global.AppEdition = leCase;
+                    using (frmSavePrompt loPrompt = new frmSavePrompt())
+                    {
+                        loPrompt.Show();
+                        UltraOptionSet loOptions = (UltraOptionSet)loPrompt.Controls.Find("uosSaveOptions", true)[0];
+                        Assert.Equal(leCase == Editions.Professional ? 3 : 2, loOptions.Items.Count);
+                        loOptions.CheckedIndex = loOptions.Items.Count - 1;
+                        typeof(frmSavePrompt).GetMethod("ubtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loPrompt, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(DialogResult.No, loPrompt.DialogResult);
+                    }
+                }
+            }
+            finally
+            {
+                Global.AppEdition = leEdition;
+            }
+        }
+
+        /// <summary>Mouse down at a screen point, dragged by a size on the bottom-right handle, released.</summary>
+        private static AnnBounded Drag(AnnotationManager poMgr, UIAnnotationType peType, Point poStart, Size poDrag)
+        {
+            AnnBounded loAnn = poMgr.CreateBoundedAnnotation(peType, new Rectangle(poStart, Size.Empty));
+            loAnn.PaintFrame(AnnotationHelper.BottomRight, poDrag, false);
+            loAnn.PaintFrame(AnnotationHelper.BottomRight, poDrag, true);
+            loAnn.UpdateSize(AnnotationHelper.BottomRight, poDrag);
+            return loAnn;
+        }
+
+        /// <summary>Logs in, makes a data database with a file store and adds a two-page TIFF to it.</summary>
+        private int NewTwoPageTiffDocument()
+        {
+            moWrapper = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moWrapper.Login("superadmin", "superadmin", false);
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            CDBConnector loNew = new CDBConnector();
+            loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Scans.gxdb";
+            loNew.DisplayName = "Scans";
+            Assert.True(moWrapper.MigrationWrapper.MigrateDB(moWrapper.GenerateConnectionString(loTemplate), moWrapper.GenerateConnectionString(loNew), true));
+            moWrapper.OpenDB(moWrapper.SaveDB(loNew));
+            CFileStore loStore = moWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            loStore.FileStoreName = "Store";
+            loStore.IsDefaultFileStore = true;
+            Assert.True(moWrapper.SaveFileStore(loStore) > 0);
+
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            RasterCodecs.Startup();
+            RasterCodecs loCodecs = new RasterCodecs();
+            RasterImage loImage = new RasterImage(RasterMemoryFlags.Conventional, 400, 300, 24, RasterByteOrder.Bgr, RasterViewPerspective.TopLeft, null, IntPtr.Zero, 0);
+            loImage.AddPage(new RasterImage(RasterMemoryFlags.Conventional, 300, 400, 24, RasterByteOrder.Bgr, RasterViewPerspective.TopLeft, null, IntPtr.Zero, 0));
+            loCodecs.Save(loImage, lsFile, RasterImageFormat.TifLzw, 0);
+            loCodecs.Dispose();
+            RasterCodecs.Shutdown();
+            return moWrapper.AddDocument(lsFile, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+        }
+    }
+}
