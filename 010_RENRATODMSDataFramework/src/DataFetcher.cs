@@ -949,6 +949,27 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
+                // The text operators of the filter controller's quick and advanced search.
+                case UIConditionOperator.Contains:
+                    loSDKOperator = ConditionOperatorEnum.coContains;
+                    break;
+
+                case UIConditionOperator.BeginsWith:
+                    loSDKOperator = ConditionOperatorEnum.coStartsWith;
+                    break;
+
+                case UIConditionOperator.DoesNotBeginWith:
+                    loSDKOperator = ConditionOperatorEnum.coNotStartsWith;
+                    break;
+
+                case UIConditionOperator.EndsWith:
+                    loSDKOperator = ConditionOperatorEnum.coEnds_In;
+                    break;
+
+                case UIConditionOperator.DoesNotEndWith:
+                    loSDKOperator = ConditionOperatorEnum.coNotEnds_In;
+                    break;
+
                 case UIConditionOperator.GreaterThan:
                     loSDKOperator = ConditionOperatorEnum.coGreaterThan;
                     break;
@@ -1306,7 +1327,7 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Rows are always cleared, and columns only on All. The ID list is cleared with
+        /// Rows are always cleared, and columns only on ClearColumns. The ID list is cleared with
         /// the rows so that it stays aligned with them.
         /// </summary>
         private void ClearData(ClearMode peClearmode)

@@ -64,22 +64,23 @@ namespace RENRATO.DMS.ExportFramework
 
             try
             {
-                System.Collections.Generic.List<string> oSelectedColumns = moExportProfile.SelectedColumns;
+                // A copy, so the document list column added below stays out of the profile.
+                System.Collections.Generic.List<string> oSelectedColumns = new List<string>(moExportProfile.SelectedColumns);
                 int pageSize = moMetaDataMgr.LoggedInUserSystemOptions.ItemsPerPage;
-                if (moExportProfile.Scope == ExportScope.AllRows)
+                if (moExportProfile.Scope == ExportScope.AllPages)
                 {
                     // A page size of -1 tells the fetcher to return every row instead of one page.
                     pageSize = -1; // Export all rows -- no paging
                 }
                 oDataFetcher = new DataFetcher(moMetaDataMgr, moSDKWrapper);
                 mdtAllData = oDataFetcher.FetchData(msItemTypeID, msGridColumnsID,
-                    string.Empty, 0, moExportProfile.Filter, moExportProfile.PageNumber, 
+                    moExportProfile.RelatedItemTypeID, moExportProfile.RelatedItemID, moExportProfile.Filter, moExportProfile.PageNumber, 
                     pageSize, LoadMode.ColumnAndData);
 
                 int liCounter = 0;
                 // Delete the rows not selected by the user.
                 string lsPrimaryFieldSchemaName = GetPrimaryFieldSchemaName();
-                if (moExportProfile.Scope == ExportScope.SelectedRows)
+                if (moExportProfile.Scope == ExportScope.Selection)
                 {
                     List<int> loSelectedRows = moExportProfile.SelectedRows;
                     // The counter only advances when a row is kept, because RemoveAt shifts the
@@ -108,8 +109,6 @@ namespace RENRATO.DMS.ExportFramework
                         typeof(string));
                     loDocListColumn.Caption = "**Document List**";
                     mdtAllData.Columns.Add(loDocListColumn);
-                    // This adds to the profile's own SelectedColumns list, so running the same
-                    // profile again would add the column name a second time.
                     oSelectedColumns.Add(C_DOC_LIST_COLUMN);
 
                     string lsDstFolder = System.IO.Path.GetDirectoryName(psDstFile);
@@ -169,17 +168,23 @@ namespace RENRATO.DMS.ExportFramework
         private void StartExport(string psDstFile)
         {
             LoadData(psDstFile);
-            moWriter = CreateWriter(moExportProfile.OutputFormat);
+            moWriter = WriterClassFactory.CreateWriter(moExportProfile.OutputFormat);
+            SetFormatOptions(ref moWriter);
+            if (moWriter is CSVWriter && moExportProfile.OutputFormatOptions.ContainsKey("separator"))
+            {
+                ((CSVWriter)moWriter).Separator = Convert.ToString(moExportProfile.OutputFormatOptions["separator"]);
+            }
             // Forwards the writer's progress to this object's own subscribers, so callers see
             // document copying and file writing through one event.
             moWriter.ExportProgress += new EventHandler<ExportProgressEventArgs>(moWriter_ExportProgress);
             // Only the pruned and reordered table is written, so the file holds the chosen columns
-            // in the chosen order.
-            moWriter.Write(mdtSelectedData, moExportProfile.ExportColumnNames, string.Empty, psDstFile);
+            // in the chosen order. The item type's caption names the XML root and the HTML title.
+            moWriter.Write(mdtSelectedData, moExportProfile.ExportColumnNames,
+                moMetaDataMgr.ItemTypeCollection[msItemTypeID].CaptionPlural, psDstFile);
         }
 
         /// <summary>
-        /// Returns the ID of the first column typed PrimaryField, or an empty string when the item
+        /// Returns the ID of the first primary key column, or an empty string when the item
         /// type has none.
         /// </summary>
         private string GetPrimaryFieldSchemaName()
@@ -189,7 +194,7 @@ namespace RENRATO.DMS.ExportFramework
             ItemTypeMetadata loItemTypeMetadata = moMetaDataMgr.ItemTypeCollection[msItemTypeID];
             foreach (RENRATO.DMS.NavigationFramework.ColumnMetaData loColumnMetadata in loItemTypeMetadata.Columns.Values)
             {
-                if (loColumnMetadata.ColumnType == ColumnTypeEnum.PrimaryField)
+                if (loColumnMetadata.IsPKColumn)
                 {
                     lsPrimaryFieldSchemaName = loColumnMetadata.ID;
                     break;
@@ -237,11 +242,10 @@ namespace RENRATO.DMS.ExportFramework
             {
                 sDstFile = string.Empty;
 
-                // The primary field value is the ID passed to the file fetcher for cabinets and
-                // files, and the stack ID for documents.
+                // The primary field value is the document ID passed to the file fetcher for the
+                // documents and document type items, and the stack ID for the stacks.
                 int liFdmsID = Convert.ToInt32(row[sPrimaryFieldSchemaName]);
-                if ((leEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_CABINET) 
-                    || (leEntityType == idms20.EntityTypeEnum.ENTITY_ENTITYTYPE_FILE))
+                if (leEntityType != idms20.EntityTypeEnum.edocStackTypeID)
                 {
                     sDstFile = oFileFetcher.FetchFile(liFdmsID, psDstFolder, true, "EXPORT", 
                         StringRes.ExportDocument);
@@ -249,12 +253,12 @@ namespace RENRATO.DMS.ExportFramework
                     {
                         // Keeps only the last folder name and the file name, e.g.
                         // "C:\Out\report-Documents\a.pdf" becomes "report-Documents\a.pdf".
-                        sDstFile = System.IO.Path.GetFileNameWithoutExtension(
+                        sDstFile = System.IO.Path.GetFileName(
                             System.IO.Path.GetDirectoryName(sDstFile)) + "\\" +  
                             System.IO.Path.GetFileName(sDstFile);
                     }
                 }
-                else if (leEntityType == idms20.EntityTypeEnum.esdkDocTypeID )
+                else if (leEntityType == idms20.EntityTypeEnum.edocStackTypeID)
                 {
                     idms20.CRelatedDocumentList loRelatedDocuments = 
                         moSDKWrapper.GetDocumentsRelatedToStack(oEntity.EntityTypeCode, liFdmsID);
@@ -264,13 +268,13 @@ namespace RENRATO.DMS.ExportFramework
                         for (int liDocIndex = 0; liDocIndex < loRelatedDocuments.Count; liDocIndex++)
                         {
                             idms20.CRelatedDocument loRelatedDocument = loRelatedDocuments.Item(liDocIndex);
-                            lsCurrentFile = oFileFetcher.FetchFile(loRelatedDocument.RelatedDocument.EntityID, 
+                            lsCurrentFile = oFileFetcher.FetchFile(((idms20._IEntity)loRelatedDocument.RelatedDocument).EntityID, 
                                 psDstFolder, true, "EXPORT", StringRes.ExportDocument);
                             if (!moExportProfile.UseFullFilePath)
                             {
                                 // The relative path is built from the export folder name rather
                                 // than from the returned path.
-                                lsCurrentFile = System.IO.Path.GetFileNameWithoutExtension(psDstFolder) + "\\" +
+                                lsCurrentFile = System.IO.Path.GetFileName(psDstFolder) + "\\" +
                                         System.IO.Path.GetFileName(lsCurrentFile);
                             }
                             if (string.IsNullOrEmpty(sDstFile))

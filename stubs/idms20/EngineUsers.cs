@@ -257,27 +257,8 @@ namespace idms20
         public CSecureEntity RetriveSecureEntityByTypecode(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public bool DeleteSecureEntity(_IEntity poSecureEntity, string psReason) { throw new NotSupportedException(); }
         public int SaveSecureEntity(CSecureEntity poSecureEntity) { throw new NotSupportedException(); }
-        public CSecurityLabels BulkRetriveSecurityLabels(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CSecurityLabel RetriveSecurityLabel(int plSecurityLabelID) { throw new NotSupportedException(); }
-        public bool DeactivateSecurityLabel(_IEntity poSecurityLabel, string psReason) { throw new NotSupportedException(); }
         public int SaveSecurityLabel(CSecurityLabel poSecurityLabel) { throw new NotSupportedException(); }
         public int SaveSecurityLabelAce(CSecurityLabelAce poSecurityLabelAce) { throw new NotSupportedException(); }
-        public bool DeleteSecurityLabelAce(_IEntity poSecurityLabelAce) { throw new NotSupportedException(); }
-        public bool SetSecurityLabel(_IDB poDB, _IEntity poEntity, _IEntity poSecuritLabel) { throw new NotSupportedException(); }
-        public bool RemoveSecurityLabel(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public bool Assign(_IDB poDB, _IEntity poEntity, _ISecurityPrincipal poPrincipal) { throw new NotSupportedException(); }
-        public bool RemoveShare(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
-        public bool RemoveRestriction(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
-        public int Share(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
-        public bool Restrict(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
-        public CEntityAccessAces BulkRetriveShareAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CEntityAccessAces BulkRetriveRestrictAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveShareAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveEntityAccessAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveRestrictAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CSecurityLabelAce RetriveSecurityLabelAce(int plAceID) { throw new NotSupportedException(); }
-        public CSecurityLabelAces BulkRetriveSecurityLabelAce(_IEntity poSecurityLabel) { throw new NotSupportedException(); }
-        public bool SetContentSecurityLabel(_IDB poDB, _IEntity poFolder, _IEntity poContentSecuritLabel) { throw new NotSupportedException(); }
     }
 
     public partial class CSecurityObjectProxyClass : CSecurityObjectProxy, dmsHelper.ISerializable, ISecurityPrincipal
@@ -291,7 +272,7 @@ namespace idms20
         public void Deserialize(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
     }
 
-    public partial class CUsersClass : EngineCollection<CUser>, CUsers
+    public partial class CUsersClass : EngineList<CUser>, CUsers
     {
     }
 
@@ -358,7 +339,7 @@ namespace idms20
         public bool Validate() { return true; }
     }
 
-    public partial class CGroupsClass : EngineCollection<CGroup>, CGroups
+    public partial class CGroupsClass : EngineList<CGroup>, CGroups
     {
     }
 
@@ -366,7 +347,7 @@ namespace idms20
     {
     }
 
-    public partial class CRolesClass : EngineCollection<CRole>, CRoles
+    public partial class CRolesClass : EngineList<CRole>, CRoles
     {
     }
 
@@ -399,6 +380,7 @@ namespace idms20
         private bool mbDeactivated;
         private bool mbLocked;
         private bool mbIsSystemDefined;
+        private int miEmailID;
 
         public CUserClass()
         {
@@ -412,23 +394,23 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
             mbLocked = EngineDatabase.Bool(r, "Locked");
             mbIsSystemDefined = EngineDatabase.Bool(r, "IsSystemDefined");
+            // The interface gives the e-mail as a number: the column's value when it is one.
+            int.TryParse(EngineDatabase.Str(r, "EmailID"), out miEmailID);
         }
 
         public string FullName { get { return msFullName; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public bool Locked { get { return mbLocked; } }
         public bool IsSystemDefined { get { return mbIsSystemDefined; } }
-        public int EmailID { get { throw new NotSupportedException(); } }
+        public int EmailID { get { return miEmailID; } }
         public ISecurityPrincipal PrimaryGroup { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         public CRoles Roles { get { throw new NotSupportedException(); } }
         public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.User; } }
         public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
     }
 
-    public partial class CGroupClass : CGroup
+    public partial class CGroupClass : EnginePrincipal, CGroup
     {
-        private int miOID;
-        private string msName;
         private string msDescription;
         private bool mbDeactivated;
 
@@ -444,10 +426,10 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
         }
 
-        public int OID { get { return miOID; } }
-        public string Name { get { return msName; } }
         public string Description { get { return msDescription; } }
         public bool Deactivated { get { return mbDeactivated; } }
+        public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.Group; } }
+        public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode; } }
     }
 
     public partial class CSpecialGroupClass : EnginePrincipal, CSpecialGroup

@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using idms20;
+using RENRATO.DMS.ConnectionManager;
+using RENRATO.DMS.ExportFramework;
+using RENRATO.DMS.ExportGlobals;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.WriterFramework;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The export (014) as the wizard runs it, on the stand-in engine in a temporary folder: a
+    /// profile's rows fetched, written by the writer of its format and the documents copied;
+    /// profiles kept in the system cache.
+    /// </summary>
+    public class ExportTests
+    {
+        [Fact]
+        public void ExportWritesTheDocumentsOfAFolderToEachFormat()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            try
+            {
+                // The metadata as the programs read it, then a user's session on a new database.
+                MetaDataManager loMetaData = new MetaDataManager(loSDK);
+                Assert.True((bool)typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                    .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { loMetaData, loSDK }));
+                loSDK.Login("superadmin", "superadmin", false);
+                loMetaData.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+                CDBConnector loTemplate = new CDBConnector();
+                loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+                loTemplate.DBLocation = lsDir;
+                loTemplate.DBName = "datadb.dqt";
+                CDBConnector loNew = new CDBConnector();
+                loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+                loNew.DBLocation = Path.Combine(lsDir, "Data");
+                loNew.DBName = "Sales.gxdb";
+                loNew.DisplayName = "Sales";
+                Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
+                loSDK.OpenDB(loSDK.SaveDB(loNew));
+                CFileStore loStore = loSDK.CreateNewFileStore(Path.Combine(lsDir, "Store"));
+                loStore.FileStoreName = "Default File Store";
+                loStore.IsDefaultFileStore = true;
+                loSDK.SaveFileStore(loStore);
+                int liFolder = loSDK.AddVirtualFolder(0, "Contracts");
+                foreach (string ls in new[] { "Budget, \"final\".txt", "letter.txt", "elsewhere.txt" })
+                {
+                    File.WriteAllText(Path.Combine(lsDir, ls), "text of " + ls);
+                    int liDocument = loSDK.AddDocument(Path.Combine(lsDir, ls), (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+                    if (ls != "elsewhere.txt") Assert.True(loSDK.MoveDocumentToFolder(liDocument, liFolder) > 0);
+                }
+
+                // The folder's documents, as the wizard started from the folder exports them.
+                ExportProfile loProfile = new ExportProfile(string.Empty);
+                loProfile.ItemTypeID = "itDocument";
+                loProfile.EntitySchemaName = loMetaData.ItemTypeCollection["itDocument"].SchemaName;
+                loProfile.RelatedItemTypeID = "itFolder";
+                loProfile.RelatedItemID = liFolder;
+                loProfile.Scope = ExportScope.AllPages;
+                loProfile.SelectedColumns.AddRange(new[] { "DocumentTitle", "DocumentID" });
+                loProfile.ExportDocuments = true;
+
+                string lsOut = Path.Combine(lsDir, "Out");
+                Dictionary<ExportFormat, string> loFiles = new Dictionary<ExportFormat, string>();
+                foreach (ExportFormat leFormat in new[] { ExportFormat.CSV, ExportFormat.EXCEL, ExportFormat.XML, ExportFormat.HTML })
+                {
+                    loProfile.OutputFormat = leFormat;
+                    loFiles[leFormat] = Path.Combine(lsOut, leFormat + WriterClassFactory.CreateWriter(leFormat).FileExt);
+                    new Export(loMetaData, loSDK).ExportData(loProfile, loFiles[leFormat]);
+                }
+                Assert.Equal(2, loProfile.SelectedColumns.Count);
+
+                // CSV: the chosen columns in their order, an embedded quote doubled, the copied
+                // documents listed relative to the file.
+                Assert.Equal(new[] { "Document Title,Document ID,**Document List**",
+                    "\"Budget, \"\"final\"\".txt\",\"1\",\"CSV-Documents\\Budget, \"\"final\"\".txt\"",
+                    "\"letter.txt\",\"2\",\"CSV-Documents\\letter.txt\"" }, File.ReadAllLines(loFiles[ExportFormat.CSV]));
+                Assert.Equal("text of letter.txt", File.ReadAllText(Path.Combine(lsOut, "CSV-Documents", "letter.txt")));
+
+                // Excel: read back with NPOI, the package the workbook stand-in writes with.
+                using (FileStream loStream = File.OpenRead(loFiles[ExportFormat.EXCEL]))
+                {
+                    ISheet loSheet = new HSSFWorkbook(loStream).GetSheetAt(0);
+                    Assert.Equal("Document ID", loSheet.GetRow(0).GetCell(1).StringCellValue);
+                    Assert.Equal("letter.txt", loSheet.GetRow(2).GetCell(0).StringCellValue);
+                    Assert.Equal("EXCEL-Documents\\letter.txt", loSheet.GetRow(2).GetCell(2).StringCellValue);
+                    Assert.Equal(3, loSheet.PhysicalNumberOfRows);
+                }
+
+                // XML: the item type's caption is the root, one Row per document.
+                XmlDocument loXml = new XmlDocument();
+                loXml.Load(loFiles[ExportFormat.XML]);
+                XmlNodeList loRows = loXml.SelectNodes("/Document/Row");
+                Assert.Equal(2, loRows.Count);
+                Assert.Equal("Budget, \"final\".txt", loRows[0]["DocumentTitle"].InnerText);
+                Assert.Equal("2", loRows[1]["DocumentID"].InnerText);
+                Assert.Equal("**DocumentList**", XmlConvert.DecodeName(loRows[1].LastChild.Name));
+
+                // HTML: the caption titles the page, then a header row and a row per document.
+                XmlDocument loHtml = new XmlDocument();
+                loHtml.Load(loFiles[ExportFormat.HTML]);
+                Assert.Equal("Document", loHtml.SelectSingleNode("/HTML/BODY/TABLE[1]/TR/TD").InnerText);
+                XmlNode loData = loHtml.SelectSingleNode("/HTML/BODY/TABLE[2]");
+                Assert.Equal("Document Title", loData.SelectSingleNode("TR[@id='maintablecolumnheader']/TD[1]").InnerText);
+                XmlNodeList loHtmlRows = loData.SelectNodes("TR[@id='oddrow' or @id='evenrow']");
+                Assert.Equal(2, loHtmlRows.Count);
+                Assert.Equal("letter.txt", loHtmlRows[1].ChildNodes[0].InnerText);
+            }
+            finally
+            {
+                loSDK.Dispose();
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
+        public void ProfileSavedToTheSystemCacheReadsBackWhole()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+                loSDK.Login("superadmin", "superadmin", false);
+
+                ExportProfile loProfile = new ExportProfile(string.Empty);
+                loProfile.ProfileName = "Weekly";
+                loProfile.DBID = 3;
+                loProfile.ItemTypeID = "itDocument";
+                loProfile.EntitySchemaName = "Document";
+                loProfile.Scope = ExportScope.Selection;
+                loProfile.ExportDocuments = true;
+                loProfile.UseFullFilePath = true;
+                loProfile.SelectedColumns.AddRange(new[] { "DocumentTitle", "DocumentID" });
+                loProfile.OutputFormat = ExportFormat.HTML;
+                loProfile.OutputFormatOptions["separator"] = "\t";
+
+                // Saved as the wizard saves a new profile, under the database's connector ID,
+                // and found again as the wizard lists the profiles of the open database.
+                Assert.True(loSDK.SetSystemCacheValue("Weekly", "3", "ExportProfile", loProfile.WriteProfileToXML()) > 0);
+                CCacheItems loItems = loSDK.GetSystemCacheItems("ExportProfile", "3");
+                Assert.Equal(1, loItems.Count);
+                Assert.Equal("Weekly", loItems.Item(0).ItemKey);
+
+                ExportProfile loBack = new ExportProfile(loSDK.GetSystemCacheValue(loItems.Item(0).OID));
+                Assert.Equal("Weekly", loBack.ProfileName);
+                Assert.Equal(3, loBack.DBID);
+                Assert.Equal("Document", loBack.EntitySchemaName);
+                Assert.Equal(ExportScope.Selection, loBack.Scope);
+                Assert.Equal(ExportFormat.HTML, loBack.OutputFormat);
+                Assert.True(loBack.ExportDocuments && loBack.UseFullFilePath);
+                Assert.Equal(new[] { "DocumentTitle", "DocumentID" }, loBack.SelectedColumns.ToArray());
+                Assert.Equal("\t", loBack.OutputFormatOptions["separator"]);
+                loSDK.Logout();
+            }
+            finally
+            {
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
+            }
+        }
+    }
+}
