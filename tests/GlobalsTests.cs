@@ -88,5 +88,52 @@ namespace RENRATO.DMS.Tests
             Assert.False(Global.IsFilePathValid("export/a.csv"));
             Assert.False(Global.IsFilePathValid("/tmp/export"));
         }
+
+        [Fact]
+        public void UnhandledErrorShowsItsMessageAndDetailsInTheErrorBox()
+        {
+            Exception loInner;
+            try { throw new InvalidOperationException("The file store is full."); }
+            catch (InvalidOperationException loEx) { loInner = loEx; }
+            string[] laShown = ShowInErrorBox(new lanromexException("The document could not be saved.", "GlobalsTests", loInner, 4165, false, ErrorLevel.Critical));
+            Assert.Equal("The document could not be saved.", laShown[0]);
+            string lsDetails = laShown[1].Replace("\r\n", "\n");
+            Assert.Contains("ErrorCode: 4165", lsDetails);
+            Assert.Contains("Message:\nThe document could not be saved.", lsDetails);
+            Assert.Contains("Source:\nGlobalsTests", lsDetails);
+        }
+
+        [Fact]
+        public void ErrorWithoutInnerExceptionStillShowsItsDetails()
+        {
+            string[] laShown = ShowInErrorBox(new lanromexException("No inner exception."));
+            Assert.Equal("No inner exception.", laShown[0]);
+            Assert.Contains("StackTrace:", laShown[1]);
+        }
+
+        // ShowError shows the box modally: a timer inside its message loop reads it and closes it.
+        private static string[] ShowInErrorBox(lanromexException poError)
+        {
+            string[] laShown = new string[2];
+            Timer loTimer = new Timer();
+            loTimer.Interval = 50;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in Application.OpenForms)
+                {
+                    frmErrorBox loBox = loForm as frmErrorBox;
+                    if (loBox == null || !loBox.Visible) continue;
+                    loTimer.Stop();
+                    laShown[0] = Convert.ToString(loBox.uflblErrorMessage.Value);
+                    laShown[1] = loBox.uftxtErrorDetails.Text;
+                    loBox.Close();
+                    return;
+                }
+            };
+            loTimer.Start();
+            ErrorDisplay.ShowError(poError);
+            loTimer.Dispose();
+            return laShown;
+        }
     }
 }
