@@ -54,6 +54,7 @@ namespace idms20
             new object[] { dmsHelper.EntityTypeCodeEnum.WordListTypeCode, "tblFieldList", "Field", "Fields" },
             new object[] { dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache", "Cache" },
             new object[] { dmsHelper.EntityTypeCodeEnum.etcEncryptionSetting, "tblEncryption", "Encryption Setting", "Encryption Settings" },
+            new object[] { (dmsHelper.EntityTypeCodeEnum)EngineAudit.AUDIT_EVENT_ENTITY, "tblAuditEvent", "Audit Event", "Audit Events" },
         };
 
         private static readonly HashSet<string> moReady = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
