@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using RENRATO.DMS.SDK;
-using RENRATO.DMS.UIConstants;
 using RENRATO.DMS.Globals;
 
 namespace RENRATO.DMS.ActionFramework
@@ -37,7 +36,7 @@ namespace RENRATO.DMS.ActionFramework
 		public void Load(EntitySchemaType peEntitySchemaType)
 		{
 			this.meEntitySchemaType = peEntitySchemaType;
-			if (this.meEntitySchemaType == EntitySchemaType.SystemEvents)
+			if (this.meEntitySchemaType == EntitySchemaType.System)
 			{
 				this.mfrmAuditEvents.ulblLogoutNote.Visible = true;
 			}
@@ -96,7 +95,7 @@ namespace RENRATO.DMS.ActionFramework
 
 			idms20.CAuditEventList oAuditEventList = null;
 
-			if (this.meEntitySchemaType == EntitySchemaType.SystemEvents)
+			if (this.meEntitySchemaType == EntitySchemaType.System)
 			{
 				oAuditEventList = this.moSDKWrapper.GetSystemAuditEventList();
 			}
@@ -143,7 +142,7 @@ namespace RENRATO.DMS.ActionFramework
 				// again sends the same rows again.
 				if (row.RowState == DataRowState.Modified)
 				{
-					if (this.meEntitySchemaType == EntitySchemaType.SystemEvents)
+					if (this.meEntitySchemaType == EntitySchemaType.System)
 					{
 						this.moSDKWrapper.EnableDisableSystemAuditEvent(Convert.ToInt32(row[0]), Convert.ToBoolean(row[3]));
 					}
@@ -158,7 +157,7 @@ namespace RENRATO.DMS.ActionFramework
 
 		private void ubtnHelp_Click(object sender, System.EventArgs e)
 		{
-			if (this.meEntitySchemaType == EntitySchemaType.SystemEvents)
+			if (this.meEntitySchemaType == EntitySchemaType.System)
 			{
 				Help.ShowHelp(null, Global.AppHelpFile, HelpNavigator.Index);
 			}

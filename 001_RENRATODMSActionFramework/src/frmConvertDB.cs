@@ -14,7 +14,6 @@ using idms20;
 
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.SDK;
-using RENRATO.DMS.DesktopGlobal;
 using RENRATO.DMS.UtilityDialogs;
 
 namespace RENRATO.DMS.ActionFramework
@@ -498,6 +497,60 @@ namespace RENRATO.DMS.ActionFramework
 			}
 		}
 		#endregion ucmbDBType_EditorButtonClick
+		//=====================================================================
+		#region ubtnConvert_Click
+		/// <summary>
+		/// Converts the database into the chosen type; for the master database the multi-user
+		/// config file is then written to the chosen folder. Only a successful conversion closes
+		/// the dialog with OK.
+		/// </summary>
+		private void ubtnConvert_Click(object sender, EventArgs e)
+		{
+			DialogResult = DialogResult.None;
+
+			if (!ValidateData()) return;
+
+			moDstDBConnector.DisplayName = utxtDBName.Text.Trim();
+			string sDBName = utxtDBName.Text.Trim();
+			if ((moDstDBConnector.DBType == DBTypeEnum.dqtMSAccessDB) && (!sDBName.EndsWith(".gxdb", StringComparison.CurrentCultureIgnoreCase)))
+			{
+				sDBName += ".gxdb";
+			}
+			moDstDBConnector.DBName = sDBName;
+
+			Cursor = Cursors.WaitCursor;
+			mbActionInProgress = true;
+			mfrmProgress = new frmProgress();
+			mfrmProgress.Max = 100;
+			mfrmProgress.ShowCancelButton = false;
+			mfrmProgress.Text = StringRes.ConvertingDB;
+			mfrmProgress.ProgressClosing += new EventHandler<CancelEventArgs>(mfrmProgress_ProgressClosing);
+			mfrmProgress.Show(this);
+			Application.DoEvents();
+
+			try
+			{
+				if (ConvertDB())
+				{
+					// ValidateData let a missing config folder through once the user agreed to
+					// create it, so it is made here.
+					if (mbCurrentDBIsMasterDB)
+					{
+						string sConfigLocation = utxtConfigFile.Text.Trim();
+						Directory.CreateDirectory(sConfigLocation);
+						CreateMultiUserConfigFile(sConfigLocation, moDstDBConnector);
+					}
+					DialogResult = DialogResult.OK;
+				}
+			}
+			finally
+			{
+				mbActionInProgress = false;
+				mfrmProgress.Close();
+				Cursor = Cursors.Default;
+			}
+		}
+		#endregion ubtnConvert_Click
 		//=====================================================================
 
 		#region mfrmProgress_ProgressClosing
