@@ -18,5 +18,9 @@ namespace RENRATO.DMS.Globals
         SpecialGroups=64,
         Roles=128,
 		SecurityLabels=256,
+		AllCustomEntities=512,
+		Folder=1024,
+		DataCard=2048,
+		SecurityPrincipals=Users|Groups,
     }
 }

@@ -16,6 +16,22 @@ namespace RENRATO.DMS.SDK
             get { return this.moUserNameList; }
         }
 
+        /// <summary>
+        /// The permissions that can be granted on documents, with their display names.
+        /// </summary>
+        public Dictionary<PermissionEnum, string> DocumentPermissionList
+        {
+            get { return this.moDocumentPermissionList; }
+        }
+
+        /// <summary>
+        /// The permissions that can be granted on items other than documents.
+        /// </summary>
+        public Dictionary<PermissionEnum, string> NonDocumentPermissionList
+        {
+            get { return this.moNonDocumentPermissionList; }
+        }
+
         #endregion
     }
 }

@@ -259,11 +259,11 @@ namespace RENRATO.DMS.UtilityDialogs
 
                 if ((meLookupLookFor & LookupLookFor.DocumentTypes) > 0)
                 {
-                    if ((Global.FeatureAvailable & FeatureCode.Record) > 0)
+                    if ((Global.FeatureAvailable & Features.StackTypes) > 0)
                     {
                         // Values 0 and 1 are read back in FillAvailableListColumns and
                         // AddtemsToSelectedList, where 0 means stack type and any other value
-                        // means document type. The stack-type entry appears only when the Record
+                        // means document type. The stack-type entry appears only when the stack types
                         // feature is available.
                         mfrmLookup.ucmbDataEntity.Items.Add(0, StringRes.StackType);
                     }
@@ -551,7 +551,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 oUIConditionExpression = new UIConditionExpression();
                 // Or makes a row match when the term is like any one of the three fields. The
                 // group is nested inside the outer filter expression.
-                oUIConditionExpression.LogicalOperator = UILogicalOperator.Or;
+                oUIConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
                 
                 //User Name
                 oUIFilterCondition = new UIFilterCondition("UserName", UIFieldTypes.Text, UIConditionOperator.Like);
@@ -583,7 +583,7 @@ namespace RENRATO.DMS.UtilityDialogs
             if (!string.IsNullOrEmpty(psSearchTerm))
             {
                 oUIConditionExpression = new UIConditionExpression();
-                oUIConditionExpression.LogicalOperator = UILogicalOperator.Or;
+                oUIConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
                 //Group Name
                 oUIFilterCondition = new UIFilterCondition("GroupName", UIFieldTypes.Text, UIConditionOperator.Like);
@@ -654,20 +654,20 @@ namespace RENRATO.DMS.UtilityDialogs
         private void FetchDocumentTypeItemRecords(int piEntityTypeCode, string psSearchTerm)
         {
             ItemTypeMetadata oItemTypeMD;
-            GridColumnMetadata oGridColumnMD;
+            GridColumns oGridColumnMD;
             QuickFilterColumnItemCollection oQuickFilterColumns;
             UIFilterCondition oUIFilterCondition = null;
             UIConditionExpression oUIConditionExpression = null;
             UIFilter oFilter = new UIFilter();
             // Or is set on the outer expression, which holds at most one nested group. The nested
             // group of per-column conditions keeps its default operator.
-            oFilter.ConditionExpression.LogicalOperator = UILogicalOperator.Or;
+            oFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
 
             // msPrimaryItemTypeID must name an item type present in the metadata, or the next
             // lines fail on a null reference.
             oItemTypeMD = (ItemTypeMetadata)moMetaDataMgr.ItemTypeCollection[msPrimaryItemTypeID];
-            oGridColumnMD = (GridColumnMetadata)moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
+            oGridColumnMD = (GridColumns)moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
             oQuickFilterColumns = (QuickFilterColumnItemCollection)moMetaDataMgr.QuickFilterColumnCollection[oItemTypeMD.QuickFilterColumnsID];
 
             if (!string.IsNullOrEmpty(psSearchTerm))
@@ -694,16 +694,16 @@ namespace RENRATO.DMS.UtilityDialogs
         private void FetchStackRecords(int piEntityTypeCode, string psSearchTerm)
         {
             ItemTypeMetadata oItemTypeMD;
-            GridColumnMetadata oGridColumnMD;
+            GridColumns oGridColumnMD;
             QuickFilterColumnItemCollection oQuickFilterColumns;
             UIFilterCondition oUIFilterCondition = null;
             UIConditionExpression oUIConditionExpression = null;
             UIFilter oFilter = new UIFilter();
-            oFilter.ConditionExpression.LogicalOperator = UILogicalOperator.Or;
+            oFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
 
             oItemTypeMD = (ItemTypeMetadata)moMetaDataMgr.ItemTypeCollection[msPrimaryItemTypeID];
-            oGridColumnMD = (GridColumnMetadata)moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
+            oGridColumnMD = (GridColumns)moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
             oQuickFilterColumns = (QuickFilterColumnItemCollection)moMetaDataMgr.QuickFilterColumnCollection[oItemTypeMD.QuickFilterColumnsID];
 
             if (!string.IsNullOrEmpty(psSearchTerm))

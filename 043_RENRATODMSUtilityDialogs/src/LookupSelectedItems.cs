@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using Viewpoint.Windows.Forms;
-using Viewpoint.IDMS.MetaDataManager;
-using Viewpoint.IDMS.InterfaceManager;
 
 namespace RENRATO.DMS.UtilityDialogs
 {

@@ -152,7 +152,8 @@ namespace idms20
             return Database.Exec("DELETE FROM tblDBList WHERE DBListID = @p0", poConnector.EntityID) > 0;
         }
 
-        public int SaveMasterDBConnector(CSessionContext poSessionCtx, CDBConnector poConnector) { throw new NotSupportedException(); }
+        /// <summary>Saves the master database's own entry (it is in the list like any other).</summary>
+        public int SaveMasterDBConnector(CSessionContext poSessionCtx, CDBConnector poConnector) { return SaveConnector(poConnector); }
     }
 
     public partial class CDBConnectorsClass : EngineCollection<CDBConnector>, CDBConnectors

@@ -246,25 +246,25 @@ namespace RENRATO.DMS.ActionFramework
 			UIConditionExpression oAndConditionExpression = null;
 			UIFilterCondition oCondition = null;
 			// The top level is OR: system templates (StampTypeMask 0), or a nested AND group of
-			// image stamps whose CreatorID meets a T_SQL condition.
-			oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.Or;
+			// image stamps created by the current user.
+			oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
 			// OR System templates
-			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.Integer, UIConditionOperator.Equals);
+			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.Integer, UIConditionOperator.EqualTo);
 			oCondition.AddValue(0);
 			oUIFilter.ConditionExpression.Conditions.Add(oCondition);
 
 			oAndConditionExpression = new UIConditionExpression();
-			oAndConditionExpression.LogicalOperator = UILogicalOperator.And;
+			oAndConditionExpression.LogicalOperator = UILogicalOperator.ftAnd;
 
 			// AND image templates
-			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.Integer, UIConditionOperator.Equals);
+			oCondition = new UIFilterCondition("StampTypeMask", UIFieldTypes.Integer, UIConditionOperator.EqualTo);
 			oCondition.AddValue(idms20.StampTypeEnum.IMAGE);
 			oAndConditionExpression.Conditions.Add(oCondition);
 
 			// AND creator
-			oCondition = new UIFilterCondition("CreatorID", UIFieldTypes.Lookup, UIConditionOperator.T_SQL);
-			// This condition is added without a value, so its T_SQL operator is the whole test.
+			oCondition = new UIFilterCondition("CreatorID", UIFieldTypes.Lookup, UIConditionOperator.Me);
+			// This condition is added without a value: the Me operator is the whole test.
 			oAndConditionExpression.Conditions.Add(oCondition);
 
 			oUIFilter.ConditionExpression.ConditionExpressions.Add(oAndConditionExpression);
