@@ -40,9 +40,15 @@ namespace RENRATO.DMS.Tests
 
         private SDKWrapper Login()
         {
+            SDKWrapper o = NewWrapper();
+            o.Login("superadmin", "superadmin", false);
+            return o;
+        }
+
+        private SDKWrapper NewWrapper()
+        {
             SDKWrapper o = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
             moWrappers.Add(o);
-            o.Login("superadmin", "superadmin", false);
             return o;
         }
 
@@ -73,6 +79,68 @@ namespace RENRATO.DMS.Tests
                 }
             }
             return loIDs.ToArray();
+        }
+
+        /// <summary>Superadmin's session on a new data database (from the template) with a default file store.</summary>
+        private SDKWrapper NewDatabase(SDKWrapper oWrapper)
+        {
+            oWrapper.Login("superadmin", "superadmin", false);
+            CDBConnector oTemplate = new CDBConnector();
+            oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            oTemplate.DBLocation = msFolder;
+            oTemplate.DBName = "datadb.dqt";
+            CDBConnector oNew = new CDBConnector();
+            oNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            oNew.DBLocation = Path.Combine(msFolder, "Data");
+            oNew.DBName = "Actions.gxdb";
+            oNew.DisplayName = "Actions";
+            Assert.True(oWrapper.MigrationWrapper.MigrateDB(oWrapper.GenerateConnectionString(oTemplate), oWrapper.GenerateConnectionString(oNew), true));
+            oWrapper.OpenDB(oWrapper.SaveDB(oNew));
+            CFileStore oStore = oWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            oStore.FileStoreName = "Store";
+            oStore.IsDefaultFileStore = true;
+            Assert.True(oWrapper.SaveFileStore(oStore) > 0);
+            return oWrapper;
+        }
+
+        private int AddDocument(SDKWrapper poWrapper, string psName)
+        {
+            string sPath = Path.Combine(msFolder, psName);
+            File.WriteAllText(sPath, psName);
+            return poWrapper.AddDocument(sPath, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+        }
+
+        /// <summary>The metadata the Connection Manager's Program reads (the desktop reads the same).</summary>
+        private static RENRATO.DMS.MetaDataFramework.MetaDataManager CreateMetaData(SDKWrapper poSDKWrapper)
+        {
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = new RENRATO.DMS.MetaDataFramework.MetaDataManager(poSDKWrapper);
+            MethodInfo loMethod = typeof(RENRATO.DMS.ConnectionManager.frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True((bool)loMethod.Invoke(null, new object[] { loMgr, poSDKWrapper }));
+            return loMgr;
+        }
+
+        private static IEnumerable<Control> All(Control poParent)
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                yield return lo;
+                foreach (Control loChild in All(lo)) yield return loChild;
+            }
+        }
+
+        /// <summary>In the lookup, picks the available rows whose first text cell is one of the names, adds them and presses OK.</summary>
+        private static bool PickInLookup(Form poForm, params string[] paNames)
+        {
+            RENRATO.DMS.UtilityDialogs.frmLookup loLookup = (RENRATO.DMS.UtilityDialogs.frmLookup)poForm;
+            Infragistics.Win.UltraWinGrid.UltraGrid loGrid = All(loLookup.spltAvailable).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().First();
+            loGrid.ClearSelection();
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridRow loRow in loGrid.Rows)
+                if (loRow.Cells.Cast<Infragistics.Win.UltraWinGrid.UltraGridCell>().Any(c => paNames.Contains(Convert.ToString(c.Value))))
+                    loRow.Selected = true;
+            loLookup.ubtnAdd.PerformClick();
+            loLookup.ubtnOK.PerformClick();
+            return true;
         }
 
         private static SelectedItems Items(int piEntityTypeCode, params int[] paIDs)
@@ -156,6 +224,43 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Failure, leResult);
             Assert.Equal(StringRes.CannotLockSystemDefinedUser, moMessages[1]);
             Assert.False(loSDK.GetUser(liSuperadmin).Locked);
+        }
+
+        [Fact]
+        public void SharesAndRestrictsTwoDocumentsThroughTheLookup()
+        {
+            int[] laUsers = AddUsers("clerk", "typist");
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, "a.txt"), AddDocument(loSDK, "b.txt"));
+
+            ActionShare loShare = new ActionShare(loMgr, loSDK, loDocs);
+            Result leResult = RunAnswering(loShare.Execute,
+                f => { ((frmShare)f).BeginInvoke(new Action(((frmShare)f).ubtnAdd.PerformClick)); return true; },
+                f => PickInLookup(f, "clerk"),
+                f => { ((frmShare)f).ubtnOK.PerformClick(); return true; });
+            Assert.Equal(Result.Success, leResult);
+            foreach (UIEntityItem loDoc in loDocs)
+            {
+                CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetShareAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
+                Assert.Equal(1, loAces.Count);
+                Assert.Equal(laUsers[0], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
+            }
+
+            ActionRestrict loRestrict = new ActionRestrict(loMgr, loSDK, loDocs);
+            leResult = RunAnswering(loRestrict.Execute,
+                f => { ((frmRestrict)f).BeginInvoke(new Action(((frmRestrict)f).ubtnAdd.PerformClick)); return true; },
+                f => PickInLookup(f, "typist"),
+                f => { ((frmRestrict)f).ubtnOK.PerformClick(); return true; });
+            Assert.Equal(Result.Success, leResult);
+            foreach (UIEntityItem loDoc in loDocs)
+            {
+                CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetRestrictAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
+                Assert.Equal(1, loAces.Count);
+                Assert.Equal(laUsers[1], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
+            }
         }
     }
 }

@@ -272,7 +272,7 @@ namespace idms20
         public void Deserialize(ref dmsHelper.IArguments poArgument) { throw new NotSupportedException(); }
     }
 
-    public partial class CUsersClass : EngineCollection<CUser>, CUsers
+    public partial class CUsersClass : EngineList<CUser>, CUsers
     {
     }
 
@@ -339,7 +339,7 @@ namespace idms20
         public bool Validate() { return true; }
     }
 
-    public partial class CGroupsClass : EngineCollection<CGroup>, CGroups
+    public partial class CGroupsClass : EngineList<CGroup>, CGroups
     {
     }
 
@@ -347,7 +347,7 @@ namespace idms20
     {
     }
 
-    public partial class CRolesClass : EngineCollection<CRole>, CRoles
+    public partial class CRolesClass : EngineList<CRole>, CRoles
     {
     }
 
@@ -380,6 +380,7 @@ namespace idms20
         private bool mbDeactivated;
         private bool mbLocked;
         private bool mbIsSystemDefined;
+        private int miEmailID;
 
         public CUserClass()
         {
@@ -393,20 +394,21 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
             mbLocked = EngineDatabase.Bool(r, "Locked");
             mbIsSystemDefined = EngineDatabase.Bool(r, "IsSystemDefined");
+            int.TryParse(EngineDatabase.Str(r, "EmailID"), out miEmailID);
         }
 
         public string FullName { get { return msFullName; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public bool Locked { get { return mbLocked; } }
         public bool IsSystemDefined { get { return mbIsSystemDefined; } }
-        public int EmailID { get { throw new NotSupportedException(); } }
+        public int EmailID { get { return miEmailID; } }
         public ISecurityPrincipal PrimaryGroup { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
         public CRoles Roles { get { throw new NotSupportedException(); } }
         public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.User; } }
         public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
     }
 
-    public partial class CGroupClass : CGroup
+    public partial class CGroupClass : CGroup, IEntity
     {
         private int miOID;
         private string msName;
@@ -429,6 +431,11 @@ namespace idms20
         public string Name { get { return msName; } }
         public string Description { get { return msDescription; } }
         public bool Deactivated { get { return mbDeactivated; } }
+
+        public int EntityID { get { return miOID; } }
+        public string EntityIDName { get { return msName; } }
+        public int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode; } }
+        public string EntityTypeName { get { return "Group"; } }
     }
 
     public partial class CSpecialGroupClass : EnginePrincipal, CSpecialGroup
