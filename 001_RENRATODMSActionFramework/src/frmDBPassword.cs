@@ -1,15 +1,15 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
+using idms20;
 using RENRATO.DMS.Globals;
 
 namespace RENRATO.DMS.ActionFramework
 {
     /// <summary>
-    /// Asks for the database server's user name and password when a connector is marked for
-    /// interactive login; the caller reads DBUserName and DBPassword.
+    /// Asks the user name and password of a database whose connector asks for them at every
+    /// opening. The caller reads DBUserName and DBPassword once the form has closed with OK.
     /// </summary>
     public class frmDBPassword : frmBase
     {
@@ -26,17 +26,14 @@ namespace RENRATO.DMS.ActionFramework
 
         #region Constructors
 
-        /// <summary>The database type names the server in the title.</summary>
-        public frmDBPassword(idms20.DBTypeEnum peDBType)
+        /// <summary>
+        /// The database's type names the server whose login is asked for in the title.
+        /// </summary>
+        public frmDBPassword(DBTypeEnum peDBType)
         {
             InitializeComponent();
 
-            switch (peDBType)
-            {
-                case idms20.DBTypeEnum.dqtMSAccessDB: this.Text = "Microsoft Access Database Login"; break;
-                case idms20.DBTypeEnum.dqtMSSQLServerDB: this.Text = "SQL Server Database Login"; break;
-                case idms20.DBTypeEnum.dqtMySQLDB: this.Text = "MySQL Database Login"; break;
-            }
+            this.Text = Global.AppName + " - " + peDBType.ToString();
         }
 
         #endregion Constructors
@@ -69,46 +66,46 @@ namespace RENRATO.DMS.ActionFramework
             // 
             // ulblUserName
             // 
-            this.ulblUserName.Location = new Point(12, 15);
-            this.ulblUserName.Size = new Size(90, 20);
+            this.ulblUserName.Location = new System.Drawing.Point(12, 15);
+            this.ulblUserName.Size = new System.Drawing.Size(110, 20);
             this.ulblUserName.Text = "User Name";
             // 
             // ulblPassword
             // 
-            this.ulblPassword.Location = new Point(12, 45);
-            this.ulblPassword.Size = new Size(90, 20);
+            this.ulblPassword.Location = new System.Drawing.Point(12, 45);
+            this.ulblPassword.Size = new System.Drawing.Size(110, 20);
             this.ulblPassword.Text = "Password";
             // 
             // utxtUserName
             // 
-            this.utxtUserName.Location = new Point(108, 12);
-            this.utxtUserName.Size = new Size(200, 21);
+            this.utxtUserName.Location = new System.Drawing.Point(128, 12);
+            this.utxtUserName.Size = new System.Drawing.Size(180, 21);
             // 
             // utxtPassword
             // 
-            this.utxtPassword.Location = new Point(108, 42);
-            this.utxtPassword.Size = new Size(200, 21);
+            this.utxtPassword.Location = new System.Drawing.Point(128, 42);
+            this.utxtPassword.Size = new System.Drawing.Size(180, 21);
             this.utxtPassword.PasswordChar = '*';
             // 
             // ubtnOK
             // 
             this.ubtnOK.DialogResult = DialogResult.OK;
-            this.ubtnOK.Location = new Point(152, 78);
-            this.ubtnOK.Size = new Size(75, 23);
+            this.ubtnOK.Location = new System.Drawing.Point(152, 78);
+            this.ubtnOK.Size = new System.Drawing.Size(75, 23);
             this.ubtnOK.Text = "OK";
             // 
             // ubtnCancel
             // 
             this.ubtnCancel.DialogResult = DialogResult.Cancel;
-            this.ubtnCancel.Location = new Point(233, 78);
-            this.ubtnCancel.Size = new Size(75, 23);
+            this.ubtnCancel.Location = new System.Drawing.Point(233, 78);
+            this.ubtnCancel.Size = new System.Drawing.Size(75, 23);
             this.ubtnCancel.Text = "Cancel";
             // 
             // frmDBPassword
             // 
             this.AcceptButton = this.ubtnOK;
             this.CancelButton = this.ubtnCancel;
-            this.ClientSize = new Size(322, 113);
+            this.ClientSize = new System.Drawing.Size(322, 114);
             this.Controls.Add(this.ulblUserName);
             this.Controls.Add(this.ulblPassword);
             this.Controls.Add(this.utxtUserName);
@@ -120,7 +117,6 @@ namespace RENRATO.DMS.ActionFramework
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Database Login";
             this.ResumeLayout(false);
         }
 

@@ -394,6 +394,7 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
             mbLocked = EngineDatabase.Bool(r, "Locked");
             mbIsSystemDefined = EngineDatabase.Bool(r, "IsSystemDefined");
+            // The interface gives the e-mail as a number: the column's value when it is one.
             int.TryParse(EngineDatabase.Str(r, "EmailID"), out miEmailID);
         }
 
@@ -408,10 +409,8 @@ namespace idms20
         public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
     }
 
-    public partial class CGroupClass : CGroup, IEntity
+    public partial class CGroupClass : EnginePrincipal, CGroup
     {
-        private int miOID;
-        private string msName;
         private string msDescription;
         private bool mbDeactivated;
 
@@ -427,15 +426,10 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
         }
 
-        public int OID { get { return miOID; } }
-        public string Name { get { return msName; } }
         public string Description { get { return msDescription; } }
         public bool Deactivated { get { return mbDeactivated; } }
-
-        public int EntityID { get { return miOID; } }
-        public string EntityIDName { get { return msName; } }
-        public int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode; } }
-        public string EntityTypeName { get { return "Group"; } }
+        public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.Group; } }
+        public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode; } }
     }
 
     public partial class CSpecialGroupClass : EnginePrincipal, CSpecialGroup
