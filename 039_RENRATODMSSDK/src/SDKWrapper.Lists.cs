@@ -1,6 +1,7 @@
 namespace RENRATO.DMS.SDK
 {
     using System.Collections.Generic;
+    using idms20;
 
     public partial class SDKWrapper
     {
