@@ -138,9 +138,32 @@ namespace RENRATO.DMS.Tests
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow loRow in loGrid.Rows)
                 if (loRow.Cells.Cast<Infragistics.Win.UltraWinGrid.UltraGridCell>().Any(c => paNames.Contains(Convert.ToString(c.Value))))
                     loRow.Selected = true;
-            loLookup.ubtnAdd.PerformClick();
-            loLookup.ubtnOK.PerformClick();
+            loLookup.BeginInvoke(new Action(() => { loLookup.ubtnAdd.PerformClick(); loLookup.ubtnOK.PerformClick(); }));
             return true;
+        }
+
+        private object MasterScalar(string psSql, params object[] paValues)
+        {
+            Type tConnection = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
+            using (IDbConnection oConnection = (IDbConnection)Activator.CreateInstance(tConnection, "Data Source=" + Path.Combine(msFolder, "master.db3")))
+            {
+                oConnection.Open();
+                IDbCommand oCommand = oConnection.CreateCommand();
+                oCommand.CommandText = psSql;
+                for (int i = 0; i < paValues.Length; i++)
+                {
+                    IDbDataParameter oParameter = oCommand.CreateParameter();
+                    oParameter.ParameterName = "@p" + i;
+                    oParameter.Value = paValues[i];
+                    oCommand.Parameters.Add(oParameter);
+                }
+                return oCommand.ExecuteScalar();
+            }
+        }
+
+        private static T Find<T>(Form poForm, string psName) where T : Control
+        {
+            return All(poForm).OfType<T>().First(c => c.Name == psName || psName == null);
         }
 
         private static SelectedItems Items(int piEntityTypeCode, params int[] paIDs)
@@ -261,6 +284,115 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(1, loAces.Count);
                 Assert.Equal(laUsers[1], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
             }
+        }
+
+        [Fact]
+        public void JoinsTwoUsersToAGroupPickedInTheLookup()
+        {
+            int[] laUsers = AddUsers("clerk", "typist");
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            Result leResult = RunAnswering(new ActionJoinGroup(loMgr, loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute,
+                f => PickInLookup(f, "Users"));
+            Assert.Equal(Result.Success, leResult);
+            foreach (int liUser in laUsers)
+                Assert.Equal(1L, MasterScalar("SELECT COUNT(*) FROM tblGroupUserLink l JOIN tblGroups g ON g.GroupID = l.GroupID WHERE l.UserID = @p0 AND g.GroupName = 'Users'", liUser));
+
+            // the lookup closed without a pick changes nothing
+            leResult = RunAnswering(new ActionJoinGroup(loMgr, loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute,
+                Answer(DialogResult.Cancel));
+            Assert.Equal(Result.Failure, leResult);
+        }
+
+        [Fact]
+        public void EncryptsTwoDocumentsWithTheSettingPickedAndSaysWhenEncryptionIsOff()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            int[] laDocs = { AddDocument(loSDK, "a.txt"), AddDocument(loSDK, "b.txt") };
+            SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, laDocs);
+
+            // encryption off in the database: the code's own message, nothing encrypted
+            loSDK.DocumentEncryption = false;
+            Assert.Equal(Result.Failure, RunAnswering(new ActionEncryptDocument(loSDK, loDocs, true).Execute, Answer(DialogResult.OK)));
+            Assert.Equal(StringRes.EncryptionFeatureDisabled, moMessages[0]);
+            Assert.Equal("a.txt", File.ReadAllText(loSDK.GetFileInFileStore(laDocs[0])));
+
+            loSDK.DocumentEncryption = true;
+            CEncryption loDefault = new CEncryption();
+            loDefault.IsDefault = true;
+            Assert.True(loSDK.SaveEncryptionSetting(loDefault, false, "the default phrase") > 0);
+            int liOther = loSDK.SaveEncryptionSetting(new CEncryption(), false, "another phrase");
+
+            moMessages.Clear();
+            Result leResult = RunAnswering(new ActionEncryptDocument(loSDK, loDocs, true).Execute,
+                f =>
+                {
+                    frmEncryptionSettingsList loList = (frmEncryptionSettingsList)f;
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor loCombo = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, null);
+                    Assert.Equal(0, loCombo.SelectedIndex);
+                    loCombo.SelectedIndex = 1;
+                    Assert.Equal(liOther, loList.SelectedEncryptionSetting);
+                    Find<Control>(f, null).FindForm().AcceptButton.PerformClick();
+                    return true;
+                },
+                Answer(DialogResult.OK));
+            Assert.Equal(Result.Success, leResult);
+            Assert.Equal(StringRes.SelectedDocumentsEncrypted, moMessages[0]);
+            foreach (int liDoc in laDocs)
+                Assert.NotEqual(liDoc == laDocs[0] ? "a.txt" : "b.txt", File.ReadAllText(loSDK.GetFileInFileStore(liDoc)));
+            // the setting picked is the one in use
+            Assert.ThrowsAny<Exception>(() => loSDK.DeleteEncryptionSetting(liOther));
+        }
+
+        [Fact]
+        public void RegisterTakesNoKeyAndTheLiveDiscAddOnIsNotAvailable()
+        {
+            SDKWrapper loSDK = Login();
+            Assert.False(loSDK.RegInfo.IsRegisteredCopy());
+
+            List<string> loSeen = new List<string>();
+            RunAnswering(new ActionAbout(loSDK).Execute,
+                f =>
+                {
+                    loSeen.Add(f.GetType().Name);
+                    Button loRegister = All(f).OfType<Button>().First(b => b.Text == StringRes.Register);
+                    f.BeginInvoke(new Action(loRegister.PerformClick));
+                    return true;
+                },
+                f => { loSeen.Add(f.GetType().Name); return Answer(DialogResult.Cancel)(f); },
+                f => { loSeen.Add(f.GetType().Name); return Answer(DialogResult.Cancel)(f); });
+            // the register form closed with Cancel: no restart message came between
+            Assert.Equal(new[] { "frmAbout", "frmRegister", "frmAbout" }, loSeen.ToArray());
+            Assert.Empty(moMessages);
+
+            Assert.Equal(Result.Failure, RunAnswering(new ActionLiveDiscCreatorWizard(null, loSDK).Execute,
+                f => { loSeen.Add(f.GetType().Name); return Answer(DialogResult.Cancel)(f); }));
+            Assert.Equal("frmAddonNotAvailable", loSeen[3]);
+        }
+
+        [Fact]
+        public void OpensADatabaseThatAsksForItsLoginAndConvertsOnlyOneAtATime()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            CDBConnector loConnector = loSDK.GetDBConnector(loSDK.DB.DBConnector.OID);
+            loConnector.InteractiveLogin = true;
+            loSDK.SaveDB(loConnector);
+            int liDBID = loConnector.OID;
+            loSDK.CloseDB(loSDK.DB);
+            loSDK.DB = null;
+
+            SDKWrapper loRef = loSDK;
+            Assert.Equal(Result.Failure, RunAnswering(new ActionOpenDB(ref loRef, liDBID).Execute, Answer(DialogResult.Cancel)));
+            Assert.Null(loSDK.DB);
+            Assert.Equal(Result.Success, RunAnswering(new ActionOpenDB(ref loRef, liDBID).Execute,
+                f => { Assert.IsType<frmDBPassword>(f); return Answer(DialogResult.OK)(f); }));
+            Assert.Equal(liDBID, loSDK.DB.DBConnector.OID);
+
+            Assert.Equal(Result.Failure, RunAnswering(new ActionConvertDB(loSDK, Items(0, liDBID, 1)).Execute, Answer(DialogResult.OK)));
+            Assert.Equal(StringRes.MustSelectSingleDB, moMessages[0]);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace RENRATO.DMS.ActionFramework
 			this.BackColor = Infragistics.Win.Office2007ColorTable.Colors.OutlookNavPaneSplitterGradientLight;
 			this.BackgroundImageLayout = ImageLayout.Center;
             // The constructor throws if this image file is missing under AppImagesFolder.
-            this.BackgroundImage = System.Drawing.Image.FromFile(Global.AppImagesFolder + "\\_other\\aboutbox.png");
+            this.BackgroundImage = System.Drawing.Image.FromStream(System.IO.File.OpenRead(Global.AppImagesFolder + "\\_other\\aboutbox.png"));
 
 			this.ulblVersion.Text = "Version: " + Global.AppVersion + " - API: v" + Global.APIVersion;
 

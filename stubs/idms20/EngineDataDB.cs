@@ -325,6 +325,13 @@ namespace idms20
             CMasterDBClass oMasterDB = poDB as CMasterDBClass;
             if (oMasterDB != null && EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode)
                 return (_IEntity)EngineUsers.Load(oMasterDB.Database, EntityID);
+            if (oMasterDB != null && (EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode || EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode))
+            {
+                bool bGroup = EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode;
+                DataTable t = oMasterDB.Database.Query(bGroup ? "SELECT * FROM tblGroups WHERE GroupID = @p0" : "SELECT * FROM tblRoles WHERE RoleID = @p0", EntityID);
+                if (t.Rows.Count == 0) return null;
+                return bGroup ? (_IEntity)new CGroupClass(t.Rows[0]) : (_IEntity)new CRoleClass(t.Rows[0]);
+            }
 
             CDBClass oDB = poDB as CDBClass;
             if (oDB == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The entity's database is not open.");
