@@ -394,5 +394,64 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Failure, RunAnswering(new ActionConvertDB(loSDK, Items(0, liDBID, 1)).Execute, Answer(DialogResult.OK)));
             Assert.Equal(StringRes.MustSelectSingleDB, moMessages[0]);
         }
+
+        private static T FieldOf<T>(object poForm, string psName)
+        {
+            return (T)poForm.GetType().GetField(psName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(poForm);
+        }
+
+        [Fact]
+        public void ConvertsADatabaseIntoAnotherType()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            CDBConnector loOther = new CDBConnector();
+            loOther.DBType = DBTypeEnum.dqtMSAccessDB;
+            loOther.DBLocation = Path.Combine(msFolder, "Data");
+            loOther.DBName = "Other.gxdb";
+            loOther.DisplayName = "Other";
+            Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loOther), true));
+            int liOther = loSDK.SaveDB(loOther);
+            string sServer = Path.Combine(msFolder, "Server");
+            Directory.CreateDirectory(sServer);
+
+            // as ActionConvertDB runs the form: on a configuration session that has the database open
+            // (the action makes that session on the master database beside the program)
+            SDKWrapper loAdmin = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.CONFIGADMIN);
+            moWrappers.Add(loAdmin);
+            loAdmin.ServiceLogin();
+            loAdmin.DB = loAdmin.OpenDB(liOther);
+            frmConvertDB loForm = new frmConvertDB(loAdmin);
+            Result leResult = RunAnswering(() => loForm.ShowDialog() == DialogResult.OK ? Result.Success : Result.Failure,
+                f =>
+                {
+                    // SQL Server picked in the type list opens its settings
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor loTypes = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "ucmbDBType");
+                    Assert.Equal("Other", Find<Control>(f, "utxtDBName").Text);
+                    loTypes.SelectedIndex = 0;
+                    MethodInfo loAfterCloseUp = f.GetType().GetMethod("ucmbDBType_AfterCloseUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                    f.BeginInvoke(new Action(() => loAfterCloseUp.Invoke(f, new object[] { loTypes, EventArgs.Empty })));
+                    return true;
+                },
+                f =>
+                {
+                    Assert.IsType<RENRATO.DMS.UtilityDialogs.frmMSSQLDBSettings>(f);
+                    FieldOf<Control>(f, "ucmbMachineName").Text = sServer;
+                    FieldOf<Button>(f, "ubtnOK").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Button loConvert = FieldOf<Button>(f, "ubtnConvert");
+                    f.BeginInvoke(new Action(loConvert.PerformClick));
+                    return true;
+                });
+            Assert.Equal(Result.Success, leResult);
+            Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other")));
+            Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other_cache")));
+        }
     }
 }
