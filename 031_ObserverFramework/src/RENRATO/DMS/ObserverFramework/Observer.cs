@@ -442,7 +442,8 @@ namespace RENRATO.DMS.ObserverFramework
 
 			ActionConfigureMultiUserDB loAction = new ActionConfigureMultiUserDB(moSDKWrapper, loSelectedItems);
 
-			if (loAction.Execute() == Result.Success)
+			// The action returns Failure even after the setup ran, so the item is refreshed either way.
+			loAction.Execute();
 			{
 				moMultiItemViewController.ModifyItem(loSelectedItems[0].EntityTypeCode,
 													loSelectedItems[0].EntityItemID);
