@@ -144,8 +144,13 @@ namespace RENRATO.DMS.Tests
 
         private object MasterScalar(string psSql, params object[] paValues)
         {
+            return Scalar(Path.Combine(msFolder, "master.db3"), psSql, paValues);
+        }
+
+        private static object Scalar(string psFile, string psSql, params object[] paValues)
+        {
             Type tConnection = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
-            using (IDbConnection oConnection = (IDbConnection)Activator.CreateInstance(tConnection, "Data Source=" + Path.Combine(msFolder, "master.db3")))
+            using (IDbConnection oConnection = (IDbConnection)Activator.CreateInstance(tConnection, "Data Source=" + psFile))
             {
                 oConnection.Open();
                 IDbCommand oCommand = oConnection.CreateCommand();
@@ -250,7 +255,7 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void SharesAndRestrictsTwoDocumentsThroughTheLookup()
+        public void SharesRestrictsAndLabelsTwoDocuments()
         {
             int[] laUsers = AddUsers("clerk", "typist");
             SDKWrapper loSDK = NewWrapper();
@@ -284,6 +289,18 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(1, loAces.Count);
                 Assert.Equal(laUsers[1], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
             }
+
+            // a security label of the document kind, picked in frmSetSecurityLabel, on both
+            leResult = RunAnswering(new ActionSetSecurityLabel(loMgr, loSDK, loDocs, LabelTypeEnum.ltDocument).Execute,
+                f =>
+                {
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor loLabels = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, null);
+                    Assert.Equal(new[] { "(None)", "Public Content" }, loLabels.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray());
+                    loLabels.SelectedIndex = 1;
+                    return Answer(DialogResult.OK)(f);
+                });
+            Assert.Equal(Result.Success, leResult);
+            Assert.Equal(2L, Scalar(Path.Combine(msFolder, "Data", "Actions.gxdb"), "SELECT COUNT(*) FROM tblEntitySecurityLabel WHERE SecurityLabelID = 3 AND IsContentLabel = 0"));
         }
 
         [Fact]
