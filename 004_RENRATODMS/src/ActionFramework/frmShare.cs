@@ -9,7 +9,8 @@ using RENRATO.DMS.Globals;
 namespace RENRATO.DMS.ActionFramework
 {
     /// <summary>
-    /// Who the items are shared with (left) and, under Advanced, the permissions each one gets. Share fills and reads it.
+    /// Who the items are shared with (left) and, under Advanced, the permissions each one gets.
+    /// Share fills and reads it; opening Advanced grows the panel and the form downwards.
     /// </summary>
     public class frmShare : frmBase
     {
@@ -58,7 +59,7 @@ namespace RENRATO.DMS.ActionFramework
             this.ulsvUserList.Location = new Point(12, 12);
             this.ulsvUserList.Size = new Size(310, 180);
             this.ulsvUserList.View = UltraListViewStyle.List;
-            this.ulsvUserList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.ulsvUserList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             // 
             // ubtnAdd
             // 
@@ -86,21 +87,21 @@ namespace RENRATO.DMS.ActionFramework
             this.ubtnAdvanced.Location = new Point(12, 200);
             this.ubtnAdvanced.Size = new Size(100, 23);
             this.ubtnAdvanced.Text = "Advanced";
-            this.ubtnAdvanced.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.ubtnAdvanced.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             // 
             // ugpbxAdvanced
             // 
             this.ugpbxAdvanced.Location = new Point(12, 229);
             this.ugpbxAdvanced.Size = new Size(404, 1);
             this.ugpbxAdvanced.Text = "Permissions";
-            this.ugpbxAdvanced.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.ugpbxAdvanced.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.ugpbxAdvanced.Controls.Add(this.ugPrivileges);
             // 
             // ugPrivileges
             // 
             this.ugPrivileges.Location = new Point(6, 20);
             this.ugPrivileges.Size = new Size(392, 156);
-            this.ugPrivileges.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.ugPrivileges.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             // 
             // ubtnOK
             // 
