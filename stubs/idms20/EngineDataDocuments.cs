@@ -445,6 +445,7 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", piDocumentID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The document does not exist.");
+            EngineSecurity.Demand(poDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, PermissionEnum.pView);
             return CDocTypeClass.Of(poDB, t.Rows[0]);
         }
 
@@ -568,7 +569,8 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows) oList.Add(CDocTypeClass.Of(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows)
+                if (EngineSecurity.HasPermission(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, EngineDatabase.Int(r, "DocumentID"), PermissionEnum.pView)) oList.Add(CDocTypeClass.Of(oDB, r));
             return oList;
         }
 
@@ -669,8 +671,6 @@ namespace idms20
             return (o == null) ? null : CImageClass.Of(Encoding.UTF8.GetBytes(Convert.ToString(o)), ".txt");
         }
 
-        public bool EncryptVersion(CDocImage poDocVersion, _IEntity poEncryption) { throw new NotSupportedException(); }
-        public bool DecryptVersion(CDocImage poDocVersion) { throw new NotSupportedException(); }
         public bool ReleaseDocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool DocumentOnHold(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }
         public bool ArchiveDocument(_IEntity poDocument, string psReason) { throw new NotSupportedException(); }

@@ -257,27 +257,8 @@ namespace idms20
         public CSecureEntity RetriveSecureEntityByTypecode(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public bool DeleteSecureEntity(_IEntity poSecureEntity, string psReason) { throw new NotSupportedException(); }
         public int SaveSecureEntity(CSecureEntity poSecureEntity) { throw new NotSupportedException(); }
-        public CSecurityLabels BulkRetriveSecurityLabels(dmsHelper.IQuery poQuery) { throw new NotSupportedException(); }
-        public CSecurityLabel RetriveSecurityLabel(int plSecurityLabelID) { throw new NotSupportedException(); }
-        public bool DeactivateSecurityLabel(_IEntity poSecurityLabel, string psReason) { throw new NotSupportedException(); }
         public int SaveSecurityLabel(CSecurityLabel poSecurityLabel) { throw new NotSupportedException(); }
         public int SaveSecurityLabelAce(CSecurityLabelAce poSecurityLabelAce) { throw new NotSupportedException(); }
-        public bool DeleteSecurityLabelAce(_IEntity poSecurityLabelAce) { throw new NotSupportedException(); }
-        public bool SetSecurityLabel(_IDB poDB, _IEntity poEntity, _IEntity poSecuritLabel) { throw new NotSupportedException(); }
-        public bool RemoveSecurityLabel(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public bool Assign(_IDB poDB, _IEntity poEntity, _ISecurityPrincipal poPrincipal) { throw new NotSupportedException(); }
-        public bool RemoveShare(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
-        public bool RemoveRestriction(_IDB poDB, _IEntity poAce) { throw new NotSupportedException(); }
-        public int Share(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
-        public bool Restrict(_IDB poDB, CEntityAccessAce poAce) { throw new NotSupportedException(); }
-        public CEntityAccessAces BulkRetriveShareAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CEntityAccessAces BulkRetriveRestrictAce(_IDB poDB, _IEntity poEntity) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveShareAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveEntityAccessAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CEntityAccessAce RetriveRestrictAce(_IDB poDB, int plAceID) { throw new NotSupportedException(); }
-        public CSecurityLabelAce RetriveSecurityLabelAce(int plAceID) { throw new NotSupportedException(); }
-        public CSecurityLabelAces BulkRetriveSecurityLabelAce(_IEntity poSecurityLabel) { throw new NotSupportedException(); }
-        public bool SetContentSecurityLabel(_IDB poDB, _IEntity poFolder, _IEntity poContentSecuritLabel) { throw new NotSupportedException(); }
     }
 
     public partial class CSecurityObjectProxyClass : CSecurityObjectProxy, dmsHelper.ISerializable, ISecurityPrincipal
