@@ -32,7 +32,7 @@ namespace RENRATO.DMS.ActionFramework
             try
             {
                 //check for privileges
-                idms20._CUserPrivilege lobjUserPriviledge = ((idms20._CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges.GetPrivilegeByGroup(idms20.PrivilegeEnum.ExportData);
+                idms20._CUserPrivilege lobjUserPriviledge = ((idms20._CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges.GetPrivilegeByGroup((int)idms20.PrivilegeGroupEnum.pExportData);
                 // The export privilege is checked first, so a user without it gets a plain warning
                 // before any license or add-on check.
                 if (lobjUserPriviledge.AccessLevel == idms20.PrivilegeLevelEnum.plNone)

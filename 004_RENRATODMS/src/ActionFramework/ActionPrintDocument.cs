@@ -87,7 +87,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             Result oResult = Result.Failure;
-            if (this.moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(idms20.PrivilegeGroupEnum.pPrint).AccessLevel == idms20.PrivilegeLevelEnum.plNone)
+            if (this.moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)idms20.PrivilegeGroupEnum.pPrint).AccessLevel == idms20.PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine +
                     "Reason: You do not have the privilege to print documents.",
@@ -141,7 +141,7 @@ namespace RENRATO.DMS.ActionFramework
                         // The page index is reset per document; the sorted-list mode starts at -1
                         // because GetPageToPrint increments before it indexes the list.
                         this.miPageIndex = (this.moPagesToPrint.Count == 0) ? 0 : -1;
-                        if (moSelectedItems.ContentEntityTypeCode == MetaDataFramework.EntityType.ET_VERSION)
+                        if (moSelectedItems.ContentEntityTypeCode == (int)EntitySchemaType.DocumentVersion)
                         {
                             this.msFileToPrint = this.moFileFetcher.FetchVersionFile(oItem.EntityItemID, true, "PRINT",
                                 StringRes.PrintDocument);
@@ -273,7 +273,7 @@ namespace RENRATO.DMS.ActionFramework
                     case UIAnnotationType.Highlight:
                         AnnotationHelper.BurnHilite(oGraphics, 96f, oUIAnnotation, this.mbBurnUserInfo);
                         break;
-                    case UIAnnotationType.Redaction:
+                    case UIAnnotationType.Redact:
                         AnnotationHelper.BurnRedact(oGraphics, 96f, oUIAnnotation, this.mbBurnUserInfo);
                         break;
                     case UIAnnotationType.Note:
@@ -282,10 +282,9 @@ namespace RENRATO.DMS.ActionFramework
                     case UIAnnotationType.Bookmark:
                         AnnotationHelper.BurnBookmark(oGraphics, 96f, oUIAnnotation, this.mbBurnUserInfo);
                         break;
-                    case UIAnnotationType.AngleKnown:
-                    case UIAnnotationType.AngleUnknown:
-                        // Both angle types are stamps whose image is fetched from the server; a
-                        // stamp with no stream is skipped.
+                    case UIAnnotationType.Stamp:
+                        // A stamp's image is fetched from the server; a stamp with no stream is
+                        // skipped.
                         ComStream oComStream = this.moFileFetcher.FetchStampStream(oUIAnnotation.ID);
                         if (oComStream != null)
                         {

@@ -7,9 +7,7 @@ using System.Globalization;
 using System.Drawing.Printing;
 
 using RENRATO.DMS.SDK;
-using RENRATO.DMS.ServerGlobals;
 using RENRATO.DMS.Globals;
-using RENRATO.DMS.AppSrvrProxy;
 
 using Infragistics.Shared;
 using Infragistics.Win;
