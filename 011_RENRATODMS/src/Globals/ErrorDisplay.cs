@@ -124,6 +124,8 @@ namespace RENRATO.DMS.Globals
             for (int i = 0; i < adwILCodeOffset.Length; i++)
             {
                 StackFrame frame = frames[i];
+                // Mono gives no method for some frames (runtime trampolines); they are left out.
+                if (frame.GetMethod() == null || frame.GetMethod().ReflectedType == null) continue;
 
                 sb.Append(String.Format(
                       "  <Point module='{2}' classFull='{3}' methodName='{0}' methodSignature='{4}' methodToken='{5}' ILOffset='{1}' />\r\n",

@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using dmsHelper;
+using idms20;
+using RENRATO.DMS.ActionFramework;
+using RENRATO.DMS.ActionMetaFramework;
+using RENRATO.DMS.FileTypeFramework;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.NavigationFramework;
+using RENRATO.DMS.PickListFramework;
+using RENRATO.DMS.RolesFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.UIFilterFramework;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The content actions of 001 and 004 (adding, checking out and in, burning, deleting) run as
+    /// the Observer runs them, on a data database of the stand-in engine, with their dialogs and
+    /// message boxes answered from a timer.
+    /// </summary>
+    public class ActionsContentTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "ActionsContentTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moSDK;
+        private MetaDataManager moMgr;
+        private readonly List<string> moMessages = new List<string>();
+
+        public void Dispose()
+        {
+            if (moSDK != null) moSDK.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>Logs in with the user's settings (role 1) and opens a new data database with a file store.</summary>
+        private void LogInWithADatabase()
+        {
+            moSDK = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moSDK.Login("superadmin", "superadmin", false);
+            moMgr = new MetaDataManager(moSDK);
+            NavigationItemMetaDataCollection loNavItems = new NavigationItemMetaDataCollection();
+            loNavItems.Load(moSDK.GetSystemCacheValue("NavigationItemMetaData", "0", CacheItemTypeConstants.MetaData));
+            moMgr.NavigationItemMetaDataCollection = loNavItems;
+            ActionMetaDataCollection loActions = new ActionMetaDataCollection();
+            loActions.Load(moSDK.GetSystemCacheValue("ActionMetaData", "0", CacheItemTypeConstants.MetaData));
+            moMgr.ActionMetaDataCollection = loActions;
+            ItemTypeMetaDataCollection loItemTypes = new ItemTypeMetaDataCollection();
+            loItemTypes.Load(moSDK.GetSystemCacheValue("ItemTypes", "0", CacheItemTypeConstants.MetaData));
+            moMgr.ItemTypeCollection = loItemTypes;
+            Roles loRoles = new Roles();
+            loRoles.Load(moSDK.GetSystemCacheValue("UIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            moMgr.Roles = loRoles;
+            RoleUserMap loRoleUserMap = new RoleUserMap();
+            loRoleUserMap.Load(moSDK.GetSystemCacheValue("UserUIRoles", "0", CacheItemTypeConstants.UserUISettings));
+            moMgr.RoleUserMap = loRoleUserMap;
+            DefaultFilterCollection loFilters = new DefaultFilterCollection();
+            loFilters.Load(moSDK.GetSystemCacheValue("DefaultFilters", "0", CacheItemTypeConstants.UserUISettings));
+            moMgr.DefaultFilterCollection = loFilters;
+            moMgr.PickListCollection = new PickListCollection(moSDK);
+            moMgr.NavigationManager = new NavigationManager();
+            moMgr.ActionListManager = new ActionListManager();
+            moMgr.GridColumnsManager = new GridColumnsManager();
+            moMgr.QuickFilterColumnCollection = new QuickFilterColumnCollection();
+            moMgr.LoadUserSystemSettings(moSDK.LoggedInUser.UserID);
+
+            CDBConnector oTemplate = new CDBConnector();
+            oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            oTemplate.DBLocation = msFolder;
+            oTemplate.DBName = "datadb.dqt";
+            CDBConnector oNew = new CDBConnector();
+            oNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            oNew.DBLocation = Path.Combine(msFolder, "Data");
+            oNew.DBName = "Sales.gxdb";
+            oNew.DisplayName = "Sales";
+            Assert.True(moSDK.MigrationWrapper.MigrateDB(moSDK.GenerateConnectionString(oTemplate), moSDK.GenerateConnectionString(oNew), true));
+            // and its thumbnail cache beside it, as frmNewDB makes it
+            oTemplate.DBName = "datadb_cache.dqt";
+            CDBConnector oCache = new CDBConnector();
+            oCache.DBType = DBTypeEnum.dqtMSAccessDB;
+            oCache.DBLocation = oNew.DBLocation;
+            oCache.DBName = "Sales_cache";
+            Assert.True(moSDK.MigrationWrapper.MigrateDB(moSDK.GenerateConnectionString(oTemplate), moSDK.GenerateConnectionString(oCache), true));
+            moSDK.OpenDB(moSDK.SaveDB(oNew));
+            CFileStore oStore = moSDK.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            oStore.FileStoreName = "Store";
+            oStore.IsDefaultFileStore = true;
+            moSDK.SaveFileStore(oStore);
+            moMgr.LoadUserDBSettings(moSDK.LoggedInUser.UserID.ToString());
+        }
+
+        private string NewFile(string psName, string psText)
+        {
+            string sPath = Path.Combine(msFolder, psName);
+            File.WriteAllText(sPath, psText);
+            return sPath;
+        }
+
+        private int AddDocument(string psName, string psText)
+        {
+            return moSDK.AddDocument(NewFile(psName, psText), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "disk");
+        }
+
+        private static SelectedItems Documents(params int[] paIDs)
+        {
+            SelectedItems loItems = new SelectedItems();
+            foreach (int i in paIDs) loItems.Add((int)EntityTypeCodeEnum.DOCUMENTENTITY, i);
+            return loItems;
+        }
+
+        /// <summary>The titles of the documents in a folder, as the folder's list asks for them.</summary>
+        private List<string> TitlesInFolder(int piFolderID)
+        {
+            CQuery oQuery = new CQuery();
+            oQuery.EntityName = moSDK.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+            oQuery.MaxRows = -1;
+            CJoinExpression oJoin = new CJoinExpression();
+            oJoin.PrimaryEntityName = "Document";
+            oJoin.RelatedEntityName = "Folder";
+            oJoin.Criteria = new ConditionExpression();
+            Condition oCondition = new Condition();
+            oCondition.AttributeName = "FolderID";
+            oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
+            oCondition.Value = piFolderID;
+            oJoin.Criteria.Conditions.Add(oCondition);
+            oQuery.Join.Add(oJoin);
+            CDocumentList oList = moSDK.GetDocuments(oQuery);
+            List<string> oTitles = new List<string>();
+            for (int i = 0; i < oList.Count; i++) oTitles.Add(oList.Item(i).DocumentTitle);
+            oTitles.Sort();
+            return oTitles;
+        }
+
+        private static IEnumerable<Control> All(Control poParent)
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                yield return lo;
+                foreach (Control loChild in All(lo)) yield return loChild;
+            }
+        }
+
+        private static void Click(Form poForm, string psText)
+        {
+            All(poForm).OfType<Button>().First(b => b.Text.Replace("&", "") == psText && b.Visible).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action with a timer that hands each modal form it opens (dialogs and message
+        /// boxes) to the steps in turn; a message box's text is kept in moMessages.
+        /// </summary>
+        private Result RunAnswering(Func<Result> poRun, params Func<Form, bool>[] paSteps)
+        {
+            int liStep = 0;
+            Form loLast = null;
+            Timer loTimer = new Timer();
+            loTimer.Interval = 150;
+            loTimer.Tick += delegate
+            {
+                Form loTop = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Modal || f.GetType().Name == "MessageBoxForm"));
+                if (loTop == null || loTop == loLast) return;
+                if (loTop.GetType().Name == "MessageBoxForm")
+                {
+                    // Mono's message box draws its text, kept in a field of its own
+                    moMessages.Add(Convert.ToString(loTop.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loTop)));
+                }
+                // a form no step expects is closed, and the count of steps taken tells of it
+                if (liStep >= paSteps.Length)
+                {
+                    moMessages.Add(loTop.GetType().Name + ": " + string.Join("|", All(loTop).Select(c => c.Text)));
+                    loLast = loTop;
+                    liStep++;
+                    All(loTop).OfType<Button>().First(b => b.DialogResult != DialogResult.None).PerformClick();
+                    return;
+                }
+                if (paSteps[liStep](loTop)) { liStep++; loLast = loTop; }
+            };
+            loTimer.Start();
+            Result leResult = poRun();
+            loTimer.Stop();
+            loTimer.Dispose();
+            Assert.True(paSteps.Length == liStep, string.Join(" / ", moMessages));
+            return leResult;
+        }
+
+        [Fact]
+        public void TwoFilesPickedFromDiskGoIntoTheFolderWithTheirTagAndOneIsDeleted()
+        {
+            LogInWithADatabase();
+            int iFolderID = moSDK.AddVirtualFolder(0, "Contracts");
+            string sOffer = NewFile("offer.txt", "an offer");
+            string sInvoice = NewFile("invoice.txt", "an invoice");
+
+            // the file dialog: both files typed in its name box, then Open
+            RunAnswering(() => new ActionAddFilesFromDisk(moSDK, iFolderID, "sales").Execute(), f =>
+            {
+                ComboBox loName = All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+                loName.Text = "\"" + sOffer + "\" \"" + sInvoice + "\"";
+                Click(f, "Open");
+                return true;
+            });
+            Assert.Equal(new[] { "invoice.txt", "offer.txt" }, TitlesInFolder(iFolderID));
+            Assert.Equal(1, moSDK.GetTags().Count);
+
+            CDocumentList oInFolder = moSDK.GetDocuments(null);
+            int iOfferID = Enumerable.Range(0, oInFolder.Count).Select(i => oInFolder.Item(i)).First(d => d.DocumentTitle == "offer.txt").OID;
+            Result eDeleted = RunAnswering(() => new ActionDeleteDocument(moSDK, Documents(iOfferID), DeleteDocumentAction.DeletePermanantly, null).Execute(),
+                f => { Click(f, "Yes"); return true; });
+            Assert.Equal(Result.Success, eDeleted);
+            Assert.Equal(new[] { "invoice.txt" }, TitlesInFolder(iFolderID));
+        }
+
+        [Fact]
+        public void ADocumentIsCheckedOutToTheFolderPromptedForAndItsCheckOutCancelledWithANote()
+        {
+            LogInWithADatabase();
+            int iDocID = AddDocument("draft.txt", "first draft");
+            // the configured check-out folder is missing, so frmCheckoutPrompt asks for one
+            moMgr.LoggedInUserSystemOptions.CheckoutFolder = Path.Combine(msFolder, "missing");
+            string sCheckoutFolder = Path.Combine(msFolder, "Checked out");
+
+            Result eOut = RunAnswering(() => new ActionCheckoutDocument(moMgr, moSDK, Documents(iDocID), false, false).Execute(), f =>
+            {
+                Assert.IsType<frmCheckoutPrompt>(f);
+                All(f).OfType<TextBox>().Single().Text = sCheckoutFolder;
+                Click(f, "OK");
+                return true;
+            });
+            Assert.Equal(Result.Success, eOut);
+            string sLocal = moMgr.UserCheckedoutFileList[iDocID];
+            Assert.Equal(sCheckoutFolder, Path.GetDirectoryName(sLocal));
+            Assert.Equal("first draft", File.ReadAllText(sLocal));
+            Assert.Equal((int)DocState.DocImageCheckedOut, moSDK.GetDocument(iDocID).DocumentState.Value);
+
+            Result eCancelled = RunAnswering(() => new ActionCancelCheckout(moMgr, moSDK, Documents(iDocID)).Execute(), f =>
+            {
+                All(f).OfType<TextBox>().Single().Text = "not needed";
+                Click(f, "OK");
+                return true;
+            });
+            Assert.Equal(Result.Success, eCancelled);
+            Assert.Equal((int)DocState.DocImageStored, moSDK.GetDocument(iDocID).DocumentState.Value);
+            Assert.False(moMgr.UserCheckedoutFileList.ContainsKey(iDocID));
+
+            // checking in a document that is not checked out is the mistake the action checks for
+            RunAnswering(() => new ActionCheckInDocument(moMgr, moSDK, Documents(iDocID), false).Execute(), f => { Click(f, "OK"); return true; });
+            Assert.Contains(StringRes.SelectedDocumentAlreadyCheckedIn, moMessages.Single());
+            Assert.Equal(1, moSDK.GetDocument(iDocID).Versions.Count);
+        }
+
+        [Fact]
+        public void TwoDocumentsAreBurnedToADisc()
+        {
+            LogInWithADatabase();
+            int iFirst = AddDocument("offer.txt", "an offer");
+            int iSecond = AddDocument("invoice.txt", "an invoice");
+            string sDiscs = Path.Combine(Path.GetTempPath(), "CDDVDBurner");
+            HashSet<string> oBefore = new HashSet<string>(Directory.Exists(sDiscs) ? Directory.GetDirectories(sDiscs) : new string[0]);
+
+            Result eBurned = RunAnswering(() => new ActionExportToCDDVD(moSDK, Documents(iFirst, iSecond)).Execute(),
+                f => { Click(f, "Burn"); return true; });
+            Assert.Equal(Result.Success, eBurned);
+            string sDisc = Directory.GetDirectories(sDiscs).Single(d => !oBefore.Contains(d));
+            Assert.Equal(new[] { "invoice.txt", "offer.txt" }, Directory.GetFiles(sDisc).Select(Path.GetFileName).OrderBy(s => s).ToArray());
+            Directory.Delete(sDisc, true);
+        }
+    }
+}
