@@ -949,6 +949,27 @@ namespace RENRATO.DMS.DataFramework
                     loSDKOperator = ConditionOperatorEnum.ConditionOperatorEqualTo;
                     break;
 
+                // The text operators of the filter controller's quick and advanced search.
+                case UIConditionOperator.Contains:
+                    loSDKOperator = ConditionOperatorEnum.coContains;
+                    break;
+
+                case UIConditionOperator.BeginsWith:
+                    loSDKOperator = ConditionOperatorEnum.coStartsWith;
+                    break;
+
+                case UIConditionOperator.DoesNotBeginWith:
+                    loSDKOperator = ConditionOperatorEnum.coNotStartsWith;
+                    break;
+
+                case UIConditionOperator.EndsWith:
+                    loSDKOperator = ConditionOperatorEnum.coEnds_In;
+                    break;
+
+                case UIConditionOperator.DoesNotEndWith:
+                    loSDKOperator = ConditionOperatorEnum.coNotEnds_In;
+                    break;
+
                 case UIConditionOperator.GreaterThan:
                     loSDKOperator = ConditionOperatorEnum.coGreaterThan;
                     break;
@@ -1189,6 +1210,7 @@ namespace RENRATO.DMS.DataFramework
                 case UIFieldTypes.PickListSingle:
                     loDataType = typeof(string);
                     break;
+                case UIFieldTypes.BigInteger:
                 case UIFieldTypes.Integer:
                     // An integer shown as a large icon holds an Image, not the number.
                     if (poColumn.DisplayStyle == ColumnDisplayStyle.Image)
@@ -1305,7 +1327,7 @@ namespace RENRATO.DMS.DataFramework
         }
 
         /// <summary>
-        /// Rows are always cleared, and columns only on All. The ID list is cleared with
+        /// Rows are always cleared, and columns only on ClearColumns. The ID list is cleared with
         /// the rows so that it stays aligned with them.
         /// </summary>
         private void ClearData(ClearMode peClearmode)
@@ -1365,7 +1387,7 @@ namespace RENRATO.DMS.DataFramework
                 // A BigInteger column becomes the table's primary key. ModifyItem and DeleteItem
                 // look rows up with Rows.Find, which needs this key. If several columns are
                 // BigInteger, the last one set wins.
-                if (loColumn.ColumnType == UIFieldTypes.Integer)
+                if (loColumn.ColumnType == UIFieldTypes.BigInteger)
                 {
                     mdtData.PrimaryKey = new DataColumn[] { loDataTableColumn };
                 }
@@ -1805,7 +1827,7 @@ namespace RENRATO.DMS.DataFramework
             // The BigInteger column always holds the OID, whatever its name, because it is the
             // table key.
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocument.OID;
                 return (loFieldValue);
@@ -2112,7 +2134,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poStack.OID;
                 return (loFieldValue);
@@ -2372,7 +2394,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poQueryItem.OID;
                 return (loFieldValue);
@@ -3578,7 +3600,7 @@ namespace RENRATO.DMS.DataFramework
 			object loFieldValue = null;
 
 			ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-			if (loColumn.ColumnType == UIFieldTypes.Integer)
+			if (loColumn.ColumnType == UIFieldTypes.BigInteger)
 			{
 				loFieldValue = poComment.OID;
 				return (loFieldValue);
@@ -3668,7 +3690,7 @@ namespace RENRATO.DMS.DataFramework
             object loFieldValue = null;
 
             ColumnMetaData loColumn = moItemTypeMetadata.Columns[psColumnID];
-            if (loColumn.ColumnType == UIFieldTypes.Integer)
+            if (loColumn.ColumnType == UIFieldTypes.BigInteger)
             {
                 loFieldValue = poDocImage.OID;
                 return (loFieldValue);

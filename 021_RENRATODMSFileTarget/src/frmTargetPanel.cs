@@ -86,7 +86,7 @@ namespace RENRATO.DMS.FileTarget
             this.ulblTargetFolder = new UltraLabel();
             this.utxtTargetFolder = new UltraTextEditor();
             this.ulblTags = new UltraLabel();
-            this.uftxtTags = new RENRATOTagsTextBox();
+            this.uftxtTags = new RENRATOTagsTextBox(null);
             this.ulblDocumentType = new UltraLabel();
             this.ucmbDocumentTypes = new UltraComboEditor();
             this.ulblStack = new UltraLabel();

@@ -1,22 +1,21 @@
 using System.ComponentModel;
 
-using Infragistics.Win.FormattedLinkLabel;
-
 namespace RENRATO.DMS.Globals
 {
     /// <summary>
-    /// The box where tags are typed, as one text (the tags separated as the profile keeps them);
-    /// Value and Text both give that text.
+    /// Text editor for a list of tags. Its value is the tags' text.
     /// </summary>
-    public class RENRATOTagsTextBox : UltraFormattedTextEditor
+    public class RENRATOTagsTextBox : Infragistics.Win.FormattedLinkLabel.UltraFormattedTextEditor
     {
-        public RENRATOTagsTextBox()
-        {
-        }
-
+        /// <summary>
+        /// The editor is added to the container, so it is disposed with it.
+        /// </summary>
         public RENRATOTagsTextBox(IContainer poContainer)
         {
-            poContainer.Add(this);
+            if (poContainer != null)
+            {
+                poContainer.Add(this);
+            }
         }
     }
 }

@@ -579,6 +579,7 @@ namespace idms20
         {
             CDBClass oDB = Open;
             CDocumentClass oDocument = EngineDocuments.Load(oDB, poDocument.EntityID);
+            EngineSecurity.Demand(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID, PermissionEnum.pDelete);
             if (oDocument.DocumentState.Value == (int)DocState.DocImageCheckedOut)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The document is checked out and cannot be deleted.");
             List<string> oFiles = new List<string>();
@@ -744,6 +745,21 @@ namespace idms20
         {
             moDB = poSaved.moDB;
             Read(poSaved.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", poSaved.OID).Rows[0]);
+            moBoundFile = null;
+        }
+
+        /// <summary>Makes the document a new one again: no ID, file, title or version.</summary>
+        internal void MakeNew()
+        {
+            miOID = 0;
+            msDocumentTitle = null;
+            miState = (int)DocState.DocImageStored;
+            miCurrentVersionID = miMajorVersion = miMinorVersion = miListOrder = 0;
+            mbIsInWorkflow = false;
+            miOwnerID = miCreatorID = miModifiedByID = 0;
+            mdCreatedDate = mdModifiedDate = DateTime.MinValue;
+            moDataEntity = null;
+            moCurrentVersion = new CDocImageClass();
             moBoundFile = null;
         }
 
