@@ -1022,7 +1022,7 @@ namespace RENRATO.DMS.FileTarget
             if (moDestinationProfile.AssignTo.EntityItemID > 0)
                 lookupDialog.InitialSelectedItems.Add(moDestinationProfile.AssignTo);
 
-            DialogResult ldr = lookupDialog.Load(LookupLookFor.PersonsGroupsRolesExceptRECMGT, 
+            DialogResult ldr = lookupDialog.Load(LookupLookFor.SecurityPrincipals | LookupLookFor.Roles, 
                  LookupContent.Records, null);
 
             if (ldr == DialogResult.OK)
