@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.FolderExplorer;
 using RENRATO.DMS.UtilityDialogs;
-using RENRATO.DMS.UIConstants;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.FileTarget;
@@ -459,7 +458,7 @@ namespace RENRATO.DMS.ActionFramework
 							if (DocumentType > 0 && !moSDKWrapper.EntitiesWithRequiredFields.Contains(moFileTargetPanel.DocumentType))
 							{
 								idms20.CDocType documentType = moSDKWrapper.LinkDocumentToDocumentType(iDocId, moFileTargetPanel.DocumentType);
-								documentType = moSDKWrapper.SaveDocumentTypeItem(documentType);
+								moSDKWrapper.SaveDocumentTypeItem(documentType);
 							}
 
 							if (this.moFileTargetPanel.Stack.EntityTypeCode > 0)

@@ -22,5 +22,11 @@ namespace ShellDll
         {
             get { return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments); }
         }
+
+        /// <summary>The documents folder's path, which stands for its name in a folder path.</summary>
+        public string MyDocumentsPath
+        {
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments); }
+        }
     }
 }
