@@ -40,6 +40,7 @@ namespace RENRATO.DMS.Tests
         /// <summary>Logs in with the user's settings (role 1) and opens a new data database with a file store.</summary>
         private void LogInWithADatabase()
         {
+            Global.AppImagesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "_img");
             moSDK = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
             moSDK.Login("superadmin", "superadmin", false);
             moMgr = new MetaDataManager(moSDK);
@@ -162,14 +163,14 @@ namespace RENRATO.DMS.Tests
             loTimer.Tick += delegate
             {
                 Form loTop = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Modal || f.GetType().Name == "MessageBoxForm"));
-                if (loTop == null || loTop == loLast) return;
-                if (loTop.GetType().Name == "MessageBoxForm")
+                if (loTop == null) return;
+                if (loTop.GetType().Name == "MessageBoxForm" && loTop != loLast)
                 {
                     // Mono's message box draws its text, kept in a field of its own
                     moMessages.Add(Convert.ToString(loTop.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loTop)));
                 }
                 // a form no step expects is closed, and the count of steps taken tells of it
-                if (liStep >= paSteps.Length)
+                if (liStep >= paSteps.Length && loTop != loLast)
                 {
                     moMessages.Add(loTop.GetType().Name + ": " + string.Join("|", All(loTop).Select(c => c.Text)));
                     loLast = loTop;
@@ -177,7 +178,7 @@ namespace RENRATO.DMS.Tests
                     All(loTop).OfType<Button>().First(b => b.DialogResult != DialogResult.None).PerformClick();
                     return;
                 }
-                if (paSteps[liStep](loTop)) { liStep++; loLast = loTop; }
+                if (liStep < paSteps.Length && paSteps[liStep](loTop)) { liStep++; loLast = loTop; }
             };
             loTimer.Start();
             Result leResult = poRun();
@@ -250,6 +251,18 @@ namespace RENRATO.DMS.Tests
             RunAnswering(() => new ActionCheckInDocument(moMgr, moSDK, Documents(iDocID), false).Execute(), f => { Click(f, "OK"); return true; });
             Assert.Contains(StringRes.SelectedDocumentAlreadyCheckedIn, moMessages.Single());
             Assert.Equal(1, moSDK.GetDocument(iDocID).Versions.Count);
+        }
+
+        [Fact]
+        public void AddingFoldersFromDiskWithNoFolderTickedGivesTheFormsOwnMessage()
+        {
+            LogInWithADatabase();
+            RunAnswering(() => new ActionAddFoldersFromDisk(moMgr, moSDK, 0, string.Empty).Execute(),
+                f => { if (!(f is frmAddFoldersFromDisk)) return false; f.BeginInvoke(new MethodInvoker(((frmAddFoldersFromDisk)f).ubtnAdd.PerformClick)); return true; },
+                f => { if (f.GetType().Name != "MessageBoxForm") return false; Click(f, "OK"); return true; },
+                f => { if (!(f is frmAddFoldersFromDisk)) return false; f.BeginInvoke(new MethodInvoker(((frmAddFoldersFromDisk)f).ubtnClose.PerformClick)); return true; });
+            Assert.Equal(StringRes.NoFoldersSelectedToImport, moMessages.Single());
+            Assert.Equal(0, moSDK.GetVirtualFolders(0).Count);
         }
 
         [Fact]

@@ -174,7 +174,7 @@ namespace RENRATO.DMS.ActionFramework
 			{
                 #region Arrange UI
 				
-				mfrmAddFoldersFromDisk.pcbLoading.Image = Image.FromFile(Global.AppImagesFolder + "\\_other\\loading.gif");
+				mfrmAddFoldersFromDisk.pcbLoading.Image = Image.FromStream(File.OpenRead(Global.AppImagesFolder + "\\_other\\loading.gif"));
 				mfrmAddFoldersFromDisk.ustbFolders.Panels[0].Visible = true;
 				mfrmAddFoldersFromDisk.ustbFolders.Panels[2].ProgressBarInfo.Value = 0;
 				mfrmAddFoldersFromDisk.ustbFolders.Panels[2].Visible = true;

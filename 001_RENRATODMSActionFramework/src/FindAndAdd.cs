@@ -112,7 +112,7 @@ namespace RENRATO.DMS.ActionFramework
             try
             {
                 this.mbCancelAction = false;
-                this.mfrmFindAndAdd.pcbLoading.Image = Image.FromFile(Globals.Global.AppImagesFolder + "\\_other\\loading.gif");
+                this.mfrmFindAndAdd.pcbLoading.Image = Image.FromStream(System.IO.File.OpenRead(Globals.Global.AppImagesFolder + "\\_other\\loading.gif"));
                 this.mfrmFindAndAdd.ustbFindAdd.Panels[0].Visible = true;
                 this.mfrmFindAndAdd.ustbFindAdd.Panels[2].Text = Globals.StringRes.Searching + ": ";
                 this.mfrmFindAndAdd.utxtSearchFor.ButtonsRight[0].Visible = false;
