@@ -266,6 +266,18 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void EverySelectedFolderIsDeleted()
+        {
+            LogInWithADatabase();
+            SelectedItems oFolders = new SelectedItems();
+            oFolders.Add((int)EntityTypeCodeEnum.FolderTypeCode, moSDK.AddVirtualFolder(0, "Contracts"));
+            oFolders.Add((int)EntityTypeCodeEnum.FolderTypeCode, moSDK.AddVirtualFolder(0, "Letters"));
+            Result eDeleted = RunAnswering(() => new ActionDeleteFolder(moSDK, oFolders).Execute(), f => { Click(f, "Yes"); return true; });
+            Assert.Equal(Result.Success, eDeleted);
+            Assert.Equal(0, moSDK.GetVirtualFolders(0).Count);
+        }
+
+        [Fact]
         public void TwoDocumentsAreBurnedToADisc()
         {
             LogInWithADatabase();

@@ -47,7 +47,7 @@ namespace RENRATO.DMS.ActionFramework
 			DialogResult res = DialogResult.No;
 
 			string sMsg = StringRes.ConfirmDeleteFolder;
-			// Only the first selected folder is deleted, even when several are selected.
+			// The first selected folder decides the wording; every selected folder is deleted.
 			int iSelectedFolderID = moSelectedItems[0].EntityItemID;
 			// The public-folder wording is checked only in these two editions. A DisplayMask of 1
 			// selects it.
@@ -68,8 +68,11 @@ namespace RENRATO.DMS.ActionFramework
 			{
 				try
 				{
-					if (moSDKWrapper.DeleteFolder(iSelectedFolderID))
-						eActionResult = Result.Success;
+					foreach (UIEntityItem oFolder in moSelectedItems)
+					{
+						if (moSDKWrapper.DeleteFolder(oFolder.EntityItemID))
+							eActionResult = Result.Success;
+					}
 				}
 				catch (lanromexException Exc)
 				{
