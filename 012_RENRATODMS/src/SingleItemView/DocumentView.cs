@@ -1,0 +1,133 @@
+using System;
+using System.Windows.Forms;
+
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinToolTip;
+
+using RENRATO.DMS.Globals;
+
+namespace RENRATO.DMS.SingleItemView
+{
+    /// <summary>
+    /// Single item view of a document (sivDocument): its properties, the fields of its document
+    /// type through IndexingControls (with their pick lists and validation), and its versions.
+    /// Changed field values are saved with the document type item. Documents are added by the
+    /// add actions, not here: item 0 shows nothing.
+    /// </summary>
+    public class DocumentView : ItemView
+    {
+        #region -------------------- VARIABLE DECLARATION / INITIALISATION ZONE
+
+        private UltraLabel mlblProperties;
+        private ListView mlvwVersions;
+        private IndexingControls moIndexingControls;
+        private int miDocTypeCode;
+
+        #endregion ---------------- VARIABLE DECLARATION / INITIALISATION ZONE
+
+        public override string ID
+        {
+            get { return "sivDocument"; }
+        }
+
+        protected override int EntityTypeCode
+        {
+            get { return miDocTypeCode; }
+        }
+
+        protected override Control CreateView()
+        {
+            Panel lpnlView = new Panel();
+            lpnlView.BackColor = System.Drawing.Color.White;
+
+            Panel lpnlIndexControls = new Panel();
+            lpnlIndexControls.Dock = DockStyle.Fill;
+            lpnlIndexControls.AutoScroll = true;
+            lpnlView.Controls.Add(lpnlIndexControls);
+
+            mlvwVersions = new ListView();
+            mlvwVersions.Dock = DockStyle.Bottom;
+            mlvwVersions.Height = 100;
+            mlvwVersions.View = View.Details;
+            mlvwVersions.Columns.Add("Version", 80);
+            mlvwVersions.Columns.Add("Comment", 200);
+            lpnlView.Controls.Add(mlvwVersions);
+
+            mlblProperties = new UltraLabel();
+            mlblProperties.Dock = DockStyle.Top;
+            mlblProperties.Height = 70;
+            lpnlView.Controls.Add(mlblProperties);
+
+            moIndexingControls = new IndexingControls(moMetaDataMgr, moSDKWrapper, new UltraToolTipManager(), lpnlIndexControls);
+            moIndexingControls.DataChanged += new EventHandler(Control_Changed);
+
+            return lpnlView;
+        }
+
+        protected override void ShowItem(int piItemID)
+        {
+            idms20.IDocument loDocument = (piItemID > 0) ? moSDKWrapper.GetDocument(piItemID) : null;
+
+            mlvwVersions.Items.Clear();
+            if (loDocument == null)
+            {
+                miItemID = 0;
+                miDocTypeCode = 0;
+                mlblProperties.Text = string.Empty;
+                moIndexingControls.Clear(ClearMode.Controls);
+                return;
+            }
+
+            miDocTypeCode = loDocument.DocumentTypeCode.Value;
+
+            mlblProperties.Text = loDocument.DocumentTitle + Environment.NewLine
+                + loDocument.DocumentTypeCode.Label + Environment.NewLine
+                + "v" + loDocument.MajorVersion + "." + loDocument.MinorVersion + Environment.NewLine
+                + loDocument.CreatedDate.ToString() + " / " + loDocument.ModifiedDate.ToString();
+
+            foreach (idms20.CDocImage loVersion in loDocument.Versions)
+            {
+                ListViewItem loItem = mlvwVersions.Items.Add(loVersion.MajorVersion + "." + loVersion.MinorVersion);
+                loItem.SubItems.Add(loVersion.Comment);
+            }
+
+            // Only typed documents (codes above 2) have fields of their own.
+            if (miDocTypeCode > 2)
+            {
+                moIndexingControls.Load(miDocTypeCode);
+                moIndexingControls.PaintData(piItemID);
+            }
+            else
+            {
+                moIndexingControls.Clear(ClearMode.Controls);
+            }
+        }
+
+        /// <summary>
+        /// IndexingControls validates the entries (showing its own message for an empty required
+        /// field) and fills the values; the document type item is then saved.
+        /// </summary>
+        protected override int SaveItem()
+        {
+            if (miItemID == 0 || miDocTypeCode <= 2)
+            {
+                return miItemID;
+            }
+
+            idms20.CDocType loDocType = moSDKWrapper.GetDocumentTypeItem(miDocTypeCode, miItemID);
+
+            if (!moIndexingControls.Save(loDocType.Columns))
+            {
+                return 0;
+            }
+
+            return moSDKWrapper.SaveDocumentTypeItem(loDocType);
+        }
+
+        public override void Unload()
+        {
+            moIndexingControls.Dispose();
+            base.Unload();
+        }
+    }
+}

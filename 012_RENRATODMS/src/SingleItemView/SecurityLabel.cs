@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+
+using dmsHelper;
+using Infragistics.Win.UltraWinEditors;
+
+namespace RENRATO.DMS.SingleItemView
+{
+    /// <summary>
+    /// Single item view of a security label (sivSecurityLabel): its name, description and type.
+    /// The engine's label object gives no values to set, so the view only shows the label.
+    /// </summary>
+    public class SecurityLabel : ItemView
+    {
+        private UltraTextEditor mtxtName;
+        private UltraTextEditor mtxtDescription;
+        private UltraTextEditor mtxtLabelType;
+
+        public override string ID
+        {
+            get { return "sivSecurityLabel"; }
+        }
+
+        protected override int EntityTypeCode
+        {
+            get { return (int)EntityTypeCodeEnum.dmSecurityLabelEntityTypeCode; }
+        }
+
+        protected override Control CreateView()
+        {
+            mtxtName = new UltraTextEditor();
+            mtxtDescription = new UltraTextEditor();
+            mtxtLabelType = new UltraTextEditor();
+            mtxtName.ReadOnly = mtxtDescription.ReadOnly = mtxtLabelType.ReadOnly = true;
+            return CreateFieldPanel("Name:", mtxtName, "Description:", mtxtDescription, "Type:", mtxtLabelType);
+        }
+
+        protected override void ShowItem(int piItemID)
+        {
+            idms20.CSecurityLabel loLabel = (piItemID > 0) ? moSDKWrapper.GetSecurityLabel(piItemID) : null;
+
+            mtxtName.Text = (loLabel != null) ? loLabel.Name : string.Empty;
+            mtxtDescription.Text = (loLabel != null) ? loLabel.Description : string.Empty;
+            mtxtLabelType.Text = (loLabel != null) ? loLabel.LabelType.ToString() : string.Empty;
+        }
+
+        protected override int SaveItem()
+        {
+            return 0;
+        }
+    }
+}

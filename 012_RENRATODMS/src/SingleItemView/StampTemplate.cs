@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+using dmsHelper;
+
+namespace RENRATO.DMS.SingleItemView
+{
+    /// <summary>
+    /// Single item view of a stamp template (sivStampTemplate) on frmStampTemplate: its name, type
+    /// and image. A saved stamp is renamed; a new one is added from the image file typed in.
+    /// </summary>
+    public class StampTemplate : ItemView
+    {
+        private frmStampTemplate mfrmStampTemplate;
+
+        public override string ID
+        {
+            get { return "sivStampTemplate"; }
+        }
+
+        protected override int EntityTypeCode
+        {
+            get { return (int)EntityTypeCodeEnum.StampDefinition; }
+        }
+
+        protected override Control CreateView()
+        {
+            mfrmStampTemplate = new frmStampTemplate();
+            mfrmStampTemplate.ucmbStampType.Items.Clear();
+            foreach (idms20.StampTypeEnum leType in Enum.GetValues(typeof(idms20.StampTypeEnum)))
+            {
+                mfrmStampTemplate.ucmbStampType.Items.Add(leType, leType.ToString());
+            }
+            WatchChanges(mfrmStampTemplate.utxtTemplateName, mfrmStampTemplate.utxtImageFile);
+            return mfrmStampTemplate;
+        }
+
+        protected override void ShowItem(int piItemID)
+        {
+            idms20.CStamp loStamp = (piItemID > 0) ? moSDKWrapper.GetStampTemplate(piItemID) : null;
+
+            mfrmStampTemplate.utxtTemplateName.Text = (loStamp != null) ? loStamp.StampLabel : string.Empty;
+            mfrmStampTemplate.ucmbStampType.SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(idms20.StampTypeEnum)), (loStamp != null) ? loStamp.StampType : idms20.StampTypeEnum.stGeneral);
+            mfrmStampTemplate.ucmbStampType.Enabled = (loStamp == null);
+            mfrmStampTemplate.utxtImageFile.Text = string.Empty;
+            mfrmStampTemplate.utxtImageFile.ReadOnly = (loStamp != null);
+            mfrmStampTemplate.pcbStampPreview.Image = null;
+        }
+
+        protected override int SaveItem()
+        {
+            if (!IsFilled(mfrmStampTemplate.utxtTemplateName.Text, "Template Name"))
+            {
+                return 0;
+            }
+
+            if (miItemID > 0)
+            {
+                return moSDKWrapper.RenameStamp(miItemID, mfrmStampTemplate.utxtTemplateName.Text);
+            }
+
+            if (!IsFilled(mfrmStampTemplate.utxtImageFile.Text, "Image File"))
+            {
+                return 0;
+            }
+
+            return moSDKWrapper.AddStamp(mfrmStampTemplate.utxtTemplateName.Text, mfrmStampTemplate.utxtImageFile.Text, (idms20.StampTypeEnum)mfrmStampTemplate.ucmbStampType.SelectedItem.DataValue);
+        }
+    }
+}

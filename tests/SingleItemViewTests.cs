@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using dmsHelper;
+using idms20;
+using RENRATO.DMS.ConnectionManager;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.MetaDataFramework;
+using RENRATO.DMS.SDK;
+using RENRATO.DMS.SIViewControllerFramework;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The single-item views as the main window's single-item view controller hosts them, over a
+    /// new data database in a temporary folder.
+    /// </summary>
+    public class SingleItemViewTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "SingleItemViewTests_" + Guid.NewGuid().ToString("N"));
+        private SDKWrapper moSDK;
+        private MetaDataManager moMgr;
+        private Form moForm;
+        private SingleItemViewController moController;
+
+        public SingleItemViewTests()
+        {
+            Global.AppImagesFolder = Path.Combine(Path.GetDirectoryName(typeof(SingleItemViewTests).Assembly.Location), "_img");
+            moSDK = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moMgr = new MetaDataManager(moSDK);
+            MethodInfo loMethod = typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True((bool)loMethod.Invoke(null, new object[] { moMgr, moSDK }));
+            moSDK.Login("superadmin", "superadmin", false);
+
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            CDBConnector loNew = new CDBConnector();
+            loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Archive.gxdb";
+            loNew.DisplayName = "Archive";
+            Assert.True(moSDK.MigrationWrapper.MigrateDB(moSDK.GenerateConnectionString(loTemplate), moSDK.GenerateConnectionString(loNew), true));
+            moSDK.OpenDB(moSDK.SaveDB(loNew));
+            CFileStore loStore = moSDK.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            loStore.FileStoreName = "Store";
+            loStore.IsDefaultFileStore = true;
+            moSDK.SaveFileStore(loStore);
+
+            moForm = new Form();
+            moForm.Size = new System.Drawing.Size(600, 500);
+            moForm.Show();
+            moController = new SingleItemViewController();
+            moController.Initialize(moMgr, moSDK, moForm);
+        }
+
+        public void Dispose()
+        {
+            moController.Unload();
+            moForm.Dispose();
+            moSDK.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        /// <summary>An invoice document type with a required supplier, and one invoice from a new file.</summary>
+        private int AddInvoice(out int piType)
+        {
+            piType = moSDK.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Invoice", "Invoices", "Invoice", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            string lsFile = Path.Combine(msFolder, "invoice.txt");
+            File.WriteAllText(lsFile, "invoice");
+            int liDoc = moSDK.AddDocument(lsFile, piType, "Disk");
+            // the field comes after the document, which a required field would refuse without a value
+            UIFieldInfo loSupplier = new UIFieldInfo("Supplier");
+            loSupplier.FieldType = UIFieldTypes.Text;
+            loSupplier.ValueRequired = true;
+            moSDK.AddField(loSupplier, piType);
+            return liDoc;
+        }
+
+        private void OpenDocumentView(int piDocumentID)
+        {
+            moController.LoadDocked("sivDocument", new List<int> { piDocumentID }, 0);
+            moController.PaintDocked(0, 1);
+        }
+
+        private Control Find(string psName)
+        {
+            Control[] loFound = moForm.Controls.Find(psName, true);
+            Assert.NotEmpty(loFound);
+            return loFound[0];
+        }
+
+        private static string Value(CFieldValueList poValues, string psSchemaName)
+        {
+            foreach (IFieldValue o in poValues) if (o.SchemaName == psSchemaName) return o.IsNullValue ? null : ((CStringValue)o).Value;
+            throw new KeyNotFoundException(psSchemaName);
+        }
+
+        [Fact]
+        public void DocumentViewSavesAChangedFieldThatTheSdkReadsBack()
+        {
+            int liType;
+            int liDoc = AddInvoice(out liType);
+            OpenDocumentView(liDoc);
+
+            Find("Supplier").Text = "Acme";
+            ((Button)Find("ubtnSave")).PerformClick();
+            Assert.True(moController.SaveDockedSIView());
+            Assert.Equal("Acme", Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
+        }
+
+        [Fact]
+        public void DocumentViewRefusesAnEmptyRequiredFieldWithTheCodesMessage()
+        {
+            int liType;
+            int liDoc = AddInvoice(out liType);
+            OpenDocumentView(liDoc);
+
+            Find("Supplier").Text = "Acme";
+            Find("Supplier").Text = string.Empty;
+            string lsMessage = null;
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in Application.OpenForms)
+                {
+                    if (loForm.GetType().Name.Contains("MessageBox"))
+                    {
+                        lsMessage = MessageText(loForm);
+                        loTimer.Stop();
+                        loForm.Close();
+                        return;
+                    }
+                }
+            };
+            loTimer.Start();
+            ((Button)Find("ubtnSave")).PerformClick();
+            loTimer.Stop();
+
+            Assert.Equal(Global.R1(StringRes.FieldCannotBeBlank1, "Supplier"), lsMessage);
+            Assert.Null(Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
+        }
+
+        /// <summary>The message of a message box window, from the string fields of its form.</summary>
+        private static string MessageText(Form poForm)
+        {
+            foreach (FieldInfo loField in poForm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (loField.FieldType == typeof(string) && loField.Name.Contains("text"))
+                {
+                    return (string)loField.GetValue(poForm);
+                }
+            }
+            return null;
+        }
+    }
+}
