@@ -147,6 +147,27 @@ namespace RENRATO.DMS.Tests
             Assert.Null(Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
         }
 
+        [Fact]
+        public void RecordViewAddsANewRecordOfTheStackType()
+        {
+            int liType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Project", "Projects", "Project", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument);
+            UIFieldInfo loName = new UIFieldInfo("Name");
+            loName.FieldType = UIFieldTypes.Text;
+            loName.ValueRequired = true;
+            moSDK.AddField(loName, liType);
+            int liAdded = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liAdded = e.ItemID; };
+
+            // a new item is -1 in the list, as the observer's New adds it
+            moController.LoadDocked("sivStack", new List<int> { -1 }, liType);
+            moController.PaintDocked(0, 1);
+            Find("Name").Text = "Harbour";
+            ((Button)Find("ubtnSave")).PerformClick();
+
+            Assert.True(liAdded > 0);
+            Assert.Equal("Harbour", Value(moSDK.GetStack(liType, liAdded).Columns, "Name"));
+        }
+
         /// <summary>The message of a message box window, from the string fields of its form.</summary>
         private static string MessageText(Form poForm)
         {
