@@ -25,6 +25,7 @@ namespace RENRATO.DMS.Tests
         private MetaDataManager moMgr;
         private Form moForm;
         private SingleItemViewController moController;
+        private int miStoreID;
 
         public SingleItemViewTests()
         {
@@ -50,7 +51,7 @@ namespace RENRATO.DMS.Tests
             CFileStore loStore = moSDK.CreateNewFileStore(Path.Combine(msFolder, "Store"));
             loStore.FileStoreName = "Store";
             loStore.IsDefaultFileStore = true;
-            moSDK.SaveFileStore(loStore);
+            miStoreID = moSDK.SaveFileStore(loStore);
 
             moForm = new Form();
             moForm.Size = new System.Drawing.Size(600, 500);
@@ -166,6 +167,21 @@ namespace RENRATO.DMS.Tests
 
             Assert.True(liAdded > 0);
             Assert.Equal("Harbour", Value(moSDK.GetStack(liType, liAdded).Columns, "Name"));
+        }
+
+        [Fact]
+        public void AdminViewsShowTheirItemAndTheFileStoreViewSavesItsName()
+        {
+            moController.LoadDocked("sivUser", new List<int> { moSDK.LoggedInUser.UserID }, 0);
+            moController.PaintDocked(0, 1);
+            Assert.Equal("superadmin", Find("utxtUserName").Text);
+
+            moController.LoadDocked("sivFileStore", new List<int> { miStoreID }, 0);
+            moController.PaintDocked(0, 1);
+            Assert.Equal("Store", Find("utxtFileStoreName").Text);
+            Find("utxtFileStoreName").Text = "Main Store";
+            ((Button)Find("ubtnSave")).PerformClick();
+            Assert.Equal("Main Store", moSDK.GetFileStore(miStoreID).FileStoreName);
         }
 
         /// <summary>The message of a message box window, from the string fields of its form.</summary>

@@ -6,13 +6,12 @@ using dmsHelper;
 namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
-    /// Single item view of a user (sivUser) on frmUser: the user name, full name
-    /// and roles. The engine's user object gives no values to set, so the view only shows the user.
+    /// Single item view of a user (sivUser) on frmUser: the user name and full
+    /// name. The engine's user object gives no values to set, so the view only shows the user.
     /// </summary>
     public class User : ItemView
     {
         private frmUser mfrmUser;
-        private ListBox mlstRoles;
 
         public override string ID
         {
@@ -29,9 +28,6 @@ namespace RENRATO.DMS.SingleItemView
             mfrmUser = new frmUser();
             mfrmUser.utxtUserName.ReadOnly = true;
             mfrmUser.utxtFirstName.ReadOnly = true;
-            mlstRoles = new ListBox();
-            mlstRoles.Dock = DockStyle.Fill;
-            mfrmUser.pnlRoleList.Controls.Add(mlstRoles);
             return mfrmUser;
         }
 
@@ -41,14 +37,6 @@ namespace RENRATO.DMS.SingleItemView
 
             mfrmUser.utxtUserName.Text = (loUser != null) ? loUser.Name : string.Empty;
             mfrmUser.utxtFirstName.Text = (loUser != null) ? loUser.FullName : string.Empty;
-            mlstRoles.Items.Clear();
-            if (loUser != null)
-            {
-                foreach (idms20.CRole loRole in loUser.Roles)
-                {
-                    mlstRoles.Items.Add(loRole.Name);
-                }
-            }
         }
 
         protected override int SaveItem()
