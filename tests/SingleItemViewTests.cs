@@ -184,6 +184,23 @@ namespace RENRATO.DMS.Tests
             Assert.Equal("Main Store", moSDK.GetFileStore(miStoreID).FileStoreName);
         }
 
+        [Fact]
+        public void EntityFieldManagerAddsANewDocumentTypeWithItsFirstField()
+        {
+            int liAdded = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liAdded = e.ItemID; };
+
+            // a new document type is the negated etDocType code, as the observer's New gives it
+            moController.LoadDocked("sivEntityDetails", new List<int> { -1 * (int)EntityTypeEnum.etDocType }, 0);
+            moController.PaintDocked(0, 1);
+            Find("utxtEntityName").Text = "Contract";
+            Find("utxtFieldName").Text = "Party";
+            ((Button)Find("ubtnSave")).PerformClick();
+
+            Assert.Equal("Contract", moSDK.DocTypeEntityList[liAdded]);
+            Assert.Equal("Party", moSDK.GetField(liAdded, "Party").FieldName);
+        }
+
         /// <summary>The message of a message box window, from the string fields of its form.</summary>
         private static string MessageText(Form poForm)
         {

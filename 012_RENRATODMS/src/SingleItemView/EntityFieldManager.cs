@@ -10,10 +10,14 @@ namespace RENRATO.DMS.SingleItemView
     /// <summary>
     /// Single item view of a custom entity's fields (sivEntityDetails): the item is the entity
     /// type code; its fields are listed, and saving adds the field named and typed below the list.
+    /// A negative item is a new entity, as the observer's New gives it: -2 a stack type, any other
+    /// a document type; saving makes the entity (and its first field when one is named).
     /// </summary>
     public class EntityFieldManager : ItemView
     {
         private ListView mlvwFields;
+        private UltraTextEditor mtxtEntityName;
+        private UltraTextEditor mtxtPluralName;
         private UltraTextEditor mtxtFieldName;
         private UltraComboEditor mcmbFieldType;
         private UltraCheckEditor mchkRequired;
@@ -43,14 +47,19 @@ namespace RENRATO.DMS.SingleItemView
             mtxtFieldName = new UltraTextEditor();
             mtxtFieldName.Name = "utxtFieldName";
             mcmbFieldType = new UltraComboEditor();
-            foreach (UIFieldTypes leType in Enum.GetValues(typeof(UIFieldTypes)))
+            // The plain field types, Text to YesNo; pick list and lookup fields need their list or entity.
+            for (UIFieldTypes leType = UIFieldTypes.Text; leType <= UIFieldTypes.YesNo; leType++)
             {
                 mcmbFieldType.Items.Add(leType, leType.ToString());
             }
             mcmbFieldType.SelectedIndex = 0;
             mchkRequired = new UltraCheckEditor();
-            WatchChanges(mtxtFieldName);
-            TableLayoutPanel ltblpnlNew = CreateFieldPanel("New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Required:", mchkRequired);
+            mtxtEntityName = new UltraTextEditor();
+            mtxtEntityName.Name = "utxtEntityName";
+            mtxtPluralName = new UltraTextEditor();
+            WatchChanges(mtxtFieldName, mtxtEntityName, mtxtPluralName);
+            TableLayoutPanel ltblpnlNew = CreateFieldPanel("Name:", mtxtEntityName, "Plural Name:", mtxtPluralName,
+                "New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Required:", mchkRequired);
             ltblpnlNew.Dock = DockStyle.Bottom;
             ltblpnlNew.AutoSize = true;
             lpnlView.Controls.Add(ltblpnlNew);
@@ -62,6 +71,10 @@ namespace RENRATO.DMS.SingleItemView
         {
             mlvwFields.Items.Clear();
             mtxtFieldName.Text = string.Empty;
+            mtxtEntityName.Text = (piItemID > 0) ? moSDKWrapper.GetEntityName(piItemID) : string.Empty;
+            mtxtPluralName.Text = string.Empty;
+            mtxtEntityName.ReadOnly = (piItemID > 0);
+            mtxtPluralName.Enabled = (piItemID <= 0);
             if (piItemID <= 0)
             {
                 return;
@@ -75,7 +88,24 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int SaveItem()
         {
-            if (miItemID <= 0 || !IsFilled(mtxtFieldName.Text, "Field Name"))
+            int liEntityTypeCode = miItemID;
+
+            if (miItemID <= 0)
+            {
+                if (!IsFilled(mtxtEntityName.Text, "Name"))
+                {
+                    return 0;
+                }
+
+                idms20.EntityTypeEnum leEntityType = (miItemID == -2) ? idms20.EntityTypeEnum.edocStackTypeID : idms20.EntityTypeEnum.esdkDocTypeID;
+                string lsPluralName = string.IsNullOrEmpty(mtxtPluralName.Text) ? mtxtEntityName.Text : mtxtPluralName.Text;
+                liEntityTypeCode = moSDKWrapper.SaveEntity(-1, leEntityType, mtxtEntityName.Text, lsPluralName, mtxtEntityName.Text, string.Empty, idms20.AssociatedEntityLinkMaskEnum.lmNone);
+                if (liEntityTypeCode <= 0 || string.IsNullOrEmpty(mtxtFieldName.Text))
+                {
+                    return liEntityTypeCode;
+                }
+            }
+            else if (!IsFilled(mtxtFieldName.Text, "Field Name"))
             {
                 return 0;
             }
@@ -84,7 +114,7 @@ namespace RENRATO.DMS.SingleItemView
             loFieldInfo.FieldType = (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue;
             loFieldInfo.ValueRequired = mchkRequired.Checked;
 
-            return (moSDKWrapper.AddField(loFieldInfo, miItemID) != null) ? miItemID : 0;
+            return (moSDKWrapper.AddField(loFieldInfo, liEntityTypeCode) != null) ? liEntityTypeCode : 0;
         }
     }
 }
