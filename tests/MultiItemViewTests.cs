@@ -137,8 +137,10 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void EachViewListsTheFoldersDocumentsAndGivesTheSelectedOnesID()
         {
+            // a document's default view is the document view; the grid is the other one
             PaintFolder();
-            Assert.Equal("mivGrid", moController.ActiveMIView);
+            Assert.Equal("mivDocument", moController.ActiveMIView);
+            moController.ChangeView("mivGrid");
             Assert.Equal(moDocs.Values.OrderBy(i => i), moController.ItemIDList.OrderBy(i => i));
             Assert.DoesNotContain(miOutside, moController.ItemIDList);
             Assert.Equal(3, ActiveGrid().Rows.Count);
@@ -157,6 +159,27 @@ namespace RENRATO.DMS.Tests
             moController.SelectItem(2);
             Assert.Equal(2, liSelected);
             Assert.Equal(moController.ItemIDList[2], moController.GetSelectedItems().Single().EntityItemID);
+        }
+
+        [Fact]
+        public void AnAddedOrDeletedDocumentKeepsTheRowsAndIDsInStep()
+        {
+            PaintFolder();
+            moController.ChangeView("mivGrid");
+            Assert.True(moSDK.MoveDocumentToFolder(miOutside, miFolderID) > 0);
+            moController.AddItem((int)EntityTypeCodeEnum.DOCUMENTENTITY, miOutside);
+            Assert.Equal(4, ActiveGrid().Rows.Count);
+            moController.SelectItem(3);
+            Assert.Equal(miOutside, moController.GetSelectedItems().Single().EntityItemID);
+
+            int liFirst = moController.ItemIDList[0];
+            int liSecond = moController.ItemIDList[1];
+            moController.DeleteItem((int)EntityTypeCodeEnum.DOCUMENTENTITY, liFirst);
+            Assert.Equal(3, moController.ItemIDList.Count);
+            moController.SelectItem(0);
+            Assert.Equal(liSecond, moController.GetSelectedItems().Single().EntityItemID);
+            moController.SelectItem(2);
+            Assert.Equal(miOutside, moController.GetSelectedItems().Single().EntityItemID);
         }
 
         [Fact]
