@@ -1,0 +1,457 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using dmsHelper;
+using idms20;
+using RENRATO.DMS.ActionFramework;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.SDK;
+using Xunit;
+
+namespace RENRATO.DMS.Tests
+{
+    /// <summary>
+    /// The administration, security and information actions (issue 18) run as Observer runs them,
+    /// `new ActionX(...).Execute()`, on the stand-in engine in a temporary folder. Message boxes
+    /// and the forms the actions open are answered from a timer.
+    /// </summary>
+    public class ActionsAdminTests : IDisposable
+    {
+        private readonly string msFolder = Path.Combine(Path.GetTempPath(), "ActionsAdminTests_" + Guid.NewGuid().ToString("N"));
+        private readonly List<SDKWrapper> moWrappers = new List<SDKWrapper>();
+        private readonly List<string> moMessages = new List<string>();
+
+        public ActionsAdminTests()
+        {
+            Global.AppImagesFolder = Path.Combine(Path.GetDirectoryName(typeof(ActionsAdminTests).Assembly.Location), "_img");
+        }
+
+        public void Dispose()
+        {
+            foreach (SDKWrapper o in moWrappers) o.Dispose();
+            try { Directory.Delete(msFolder, true); } catch (IOException) { }
+        }
+
+        private SDKWrapper Login()
+        {
+            SDKWrapper o = NewWrapper();
+            o.Login("superadmin", "superadmin", false);
+            return o;
+        }
+
+        private SDKWrapper NewWrapper()
+        {
+            SDKWrapper o = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moWrappers.Add(o);
+            return o;
+        }
+
+        /// <summary>Writes users into the master database as the user administration would; gives their IDs.</summary>
+        private int[] AddUsers(params string[] paNames)
+        {
+            Login().Logout();
+            Type tConnection = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
+            List<int> loIDs = new List<int>();
+            using (IDbConnection oConnection = (IDbConnection)Activator.CreateInstance(tConnection, "Data Source=" + Path.Combine(msFolder, "master.db3")))
+            {
+                oConnection.Open();
+                foreach (string sName in paNames)
+                {
+                    string sHash;
+                    using (SHA256 oSha = SHA256.Create())
+                        sHash = BitConverter.ToString(oSha.ComputeHash(Encoding.UTF8.GetBytes(sName + ":" + sName))).Replace("-", "").ToLowerInvariant();
+                    IDbCommand oCommand = oConnection.CreateCommand();
+                    oCommand.CommandText = "INSERT INTO tblUsers (UserName, FullName, Password, UserType, PasswordNeverExpires) VALUES (@p0, @p0, @p1, 0, 1); SELECT last_insert_rowid()";
+                    foreach (object[] a in new[] { new object[] { "@p0", sName }, new object[] { "@p1", sHash } })
+                    {
+                        IDbDataParameter oParameter = oCommand.CreateParameter();
+                        oParameter.ParameterName = (string)a[0];
+                        oParameter.Value = a[1];
+                        oCommand.Parameters.Add(oParameter);
+                    }
+                    loIDs.Add(Convert.ToInt32(oCommand.ExecuteScalar()));
+                }
+            }
+            return loIDs.ToArray();
+        }
+
+        /// <summary>Superadmin's session on a new data database (from the template) with a default file store.</summary>
+        private SDKWrapper NewDatabase(SDKWrapper oWrapper)
+        {
+            oWrapper.Login("superadmin", "superadmin", false);
+            CDBConnector oTemplate = new CDBConnector();
+            oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            oTemplate.DBLocation = msFolder;
+            oTemplate.DBName = "datadb.dqt";
+            CDBConnector oNew = new CDBConnector();
+            oNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            oNew.DBLocation = Path.Combine(msFolder, "Data");
+            oNew.DBName = "Actions.gxdb";
+            oNew.DisplayName = "Actions";
+            Assert.True(oWrapper.MigrationWrapper.MigrateDB(oWrapper.GenerateConnectionString(oTemplate), oWrapper.GenerateConnectionString(oNew), true));
+            oWrapper.OpenDB(oWrapper.SaveDB(oNew));
+            CFileStore oStore = oWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
+            oStore.FileStoreName = "Store";
+            oStore.IsDefaultFileStore = true;
+            Assert.True(oWrapper.SaveFileStore(oStore) > 0);
+            return oWrapper;
+        }
+
+        private int AddDocument(SDKWrapper poWrapper, string psName)
+        {
+            string sPath = Path.Combine(msFolder, psName);
+            File.WriteAllText(sPath, psName);
+            return poWrapper.AddDocument(sPath, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+        }
+
+        /// <summary>The metadata the Connection Manager's Program reads (the desktop reads the same).</summary>
+        private static RENRATO.DMS.MetaDataFramework.MetaDataManager CreateMetaData(SDKWrapper poSDKWrapper)
+        {
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = new RENRATO.DMS.MetaDataFramework.MetaDataManager(poSDKWrapper);
+            MethodInfo loMethod = typeof(RENRATO.DMS.ConnectionManager.frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True((bool)loMethod.Invoke(null, new object[] { loMgr, poSDKWrapper }));
+            return loMgr;
+        }
+
+        private static IEnumerable<Control> All(Control poParent)
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                yield return lo;
+                foreach (Control loChild in All(lo)) yield return loChild;
+            }
+        }
+
+        /// <summary>In the lookup, picks the available rows whose first text cell is one of the names, adds them and presses OK.</summary>
+        private static bool PickInLookup(Form poForm, params string[] paNames)
+        {
+            RENRATO.DMS.UtilityDialogs.frmLookup loLookup = (RENRATO.DMS.UtilityDialogs.frmLookup)poForm;
+            Infragistics.Win.UltraWinGrid.UltraGrid loGrid = All(loLookup.spltAvailable).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().First();
+            loGrid.ClearSelection();
+            foreach (Infragistics.Win.UltraWinGrid.UltraGridRow loRow in loGrid.Rows)
+                if (loRow.Cells.Cast<Infragistics.Win.UltraWinGrid.UltraGridCell>().Any(c => paNames.Contains(Convert.ToString(c.Value))))
+                    loRow.Selected = true;
+            loLookup.BeginInvoke(new Action(() => { loLookup.ubtnAdd.PerformClick(); loLookup.ubtnOK.PerformClick(); }));
+            return true;
+        }
+
+        private object MasterScalar(string psSql, params object[] paValues)
+        {
+            Type tConnection = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
+            using (IDbConnection oConnection = (IDbConnection)Activator.CreateInstance(tConnection, "Data Source=" + Path.Combine(msFolder, "master.db3")))
+            {
+                oConnection.Open();
+                IDbCommand oCommand = oConnection.CreateCommand();
+                oCommand.CommandText = psSql;
+                for (int i = 0; i < paValues.Length; i++)
+                {
+                    IDbDataParameter oParameter = oCommand.CreateParameter();
+                    oParameter.ParameterName = "@p" + i;
+                    oParameter.Value = paValues[i];
+                    oCommand.Parameters.Add(oParameter);
+                }
+                return oCommand.ExecuteScalar();
+            }
+        }
+
+        private static T Find<T>(Form poForm, string psName) where T : Control
+        {
+            return All(poForm).OfType<T>().First(c => c.Name == psName || psName == null);
+        }
+
+        private static SelectedItems Items(int piEntityTypeCode, params int[] paIDs)
+        {
+            SelectedItems lo = new SelectedItems();
+            foreach (int i in paIDs)
+            {
+                UIEntityItem loItem = new UIEntityItem();
+                loItem.EntityTypeCode = piEntityTypeCode;
+                loItem.EntityItemID = i;
+                lo.Add(loItem);
+            }
+            return lo;
+        }
+
+        /// <summary>The text a message box shows (the Mono message box keeps it in a field).</summary>
+        private static string MessageOf(Form poBox)
+        {
+            foreach (FieldInfo f in poBox.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                if (f.FieldType == typeof(string) && f.Name.Contains("text")) return (string)f.GetValue(poBox);
+            return poBox.Text;
+        }
+
+        /// <summary>
+        /// Runs the action while a timer hands each modal window it opens to the next step; a
+        /// message box's text is recorded in moMessages. Every step must have been used.
+        /// </summary>
+        private Result RunAnswering(Func<Result> poRun, params Func<Form, bool>[] paSteps)
+        {
+            int liStep = 0;
+            HashSet<Form> loBefore = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                Form loTop = Application.OpenForms.Cast<Form>().LastOrDefault(f => !loBefore.Contains(f) && f.Visible && f.Modal);
+                if (loTop == null || liStep >= paSteps.Length) return;
+                if (loTop.GetType().Name == "MessageBoxForm") moMessages.Add(MessageOf(loTop));
+                if (paSteps[liStep](loTop)) liStep++;
+            };
+            loTimer.Start();
+            Result leResult;
+            try { leResult = poRun(); }
+            finally { loTimer.Stop(); loTimer.Dispose(); }
+            Assert.Equal(paSteps.Length, liStep);
+            return leResult;
+        }
+
+        private static Func<Form, bool> Answer(DialogResult peResult)
+        {
+            return f => { f.DialogResult = peResult; return true; };
+        }
+
+        [Fact]
+        public void LocksAndUnlocksTwoUsersAndRefusesTheSystemUser()
+        {
+            int[] laUsers = AddUsers("clerk", "typist");
+            SDKWrapper loSDK = Login();
+
+            Result leResult = RunAnswering(() => new ActionLockUser(loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute(),
+                Answer(DialogResult.Yes));
+            Assert.Equal(Result.Success, leResult);
+            Assert.Equal(StringRes.ConfirmLockUser, moMessages[0]);
+            Assert.True(loSDK.GetUser(laUsers[0]).Locked);
+            Assert.True(loSDK.GetUser(laUsers[1]).Locked);
+
+            // a locked user cannot sign in
+            SDKWrapper loClerk = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moWrappers.Add(loClerk);
+            Assert.ThrowsAny<Exception>(() => loClerk.Login("clerk", "clerk", false));
+
+            Assert.Equal(Result.Success, new ActionUnlockUser(loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute());
+            Assert.False(loSDK.GetUser(laUsers[0]).Locked);
+            Assert.False(loSDK.GetUser(laUsers[1]).Locked);
+
+            // superadmin alone: the code's own message, nothing locked
+            int liSuperadmin = loSDK.LoggedInUser.UserID;
+            moMessages.Clear();
+            leResult = RunAnswering(() => new ActionLockUser(loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, liSuperadmin)).Execute(),
+                Answer(DialogResult.Yes), Answer(DialogResult.OK));
+            Assert.Equal(Result.Failure, leResult);
+            Assert.Equal(StringRes.CannotLockSystemDefinedUser, moMessages[1]);
+            Assert.False(loSDK.GetUser(liSuperadmin).Locked);
+        }
+
+        [Fact]
+        public void SharesAndRestrictsTwoDocumentsThroughTheLookup()
+        {
+            int[] laUsers = AddUsers("clerk", "typist");
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, "a.txt"), AddDocument(loSDK, "b.txt"));
+
+            ActionShare loShare = new ActionShare(loMgr, loSDK, loDocs);
+            Result leResult = RunAnswering(loShare.Execute,
+                f => { ((frmShare)f).BeginInvoke(new Action(((frmShare)f).ubtnAdd.PerformClick)); return true; },
+                f => PickInLookup(f, "clerk"),
+                f => { ((frmShare)f).ubtnOK.PerformClick(); return true; });
+            Assert.Equal(Result.Success, leResult);
+            foreach (UIEntityItem loDoc in loDocs)
+            {
+                CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetShareAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
+                Assert.Equal(1, loAces.Count);
+                Assert.Equal(laUsers[0], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
+            }
+
+            ActionRestrict loRestrict = new ActionRestrict(loMgr, loSDK, loDocs);
+            leResult = RunAnswering(loRestrict.Execute,
+                f => { ((frmRestrict)f).BeginInvoke(new Action(((frmRestrict)f).ubtnAdd.PerformClick)); return true; },
+                f => PickInLookup(f, "typist"),
+                f => { ((frmRestrict)f).ubtnOK.PerformClick(); return true; });
+            Assert.Equal(Result.Success, leResult);
+            foreach (UIEntityItem loDoc in loDocs)
+            {
+                CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetRestrictAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
+                Assert.Equal(1, loAces.Count);
+                Assert.Equal(laUsers[1], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
+            }
+        }
+
+        [Fact]
+        public void JoinsTwoUsersToAGroupPickedInTheLookup()
+        {
+            int[] laUsers = AddUsers("clerk", "typist");
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            Result leResult = RunAnswering(new ActionJoinGroup(loMgr, loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute,
+                f => PickInLookup(f, "Users"));
+            Assert.Equal(Result.Success, leResult);
+            foreach (int liUser in laUsers)
+                Assert.Equal(1L, MasterScalar("SELECT COUNT(*) FROM tblGroupUserLink l JOIN tblGroups g ON g.GroupID = l.GroupID WHERE l.UserID = @p0 AND g.GroupName = 'Users'", liUser));
+
+            // the lookup closed without a pick changes nothing
+            leResult = RunAnswering(new ActionJoinGroup(loMgr, loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute,
+                Answer(DialogResult.Cancel));
+            Assert.Equal(Result.Failure, leResult);
+        }
+
+        [Fact]
+        public void EncryptsTwoDocumentsWithTheSettingPickedAndSaysWhenEncryptionIsOff()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            int[] laDocs = { AddDocument(loSDK, "a.txt"), AddDocument(loSDK, "b.txt") };
+            SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, laDocs);
+
+            // encryption off in the database: the code's own message, nothing encrypted
+            loSDK.DocumentEncryption = false;
+            Assert.Equal(Result.Failure, RunAnswering(new ActionEncryptDocument(loSDK, loDocs, true).Execute, Answer(DialogResult.OK)));
+            Assert.Equal(StringRes.EncryptionFeatureDisabled, moMessages[0]);
+            Assert.Equal("a.txt", File.ReadAllText(loSDK.GetFileInFileStore(laDocs[0])));
+
+            loSDK.DocumentEncryption = true;
+            CEncryption loDefault = new CEncryption();
+            loDefault.IsDefault = true;
+            Assert.True(loSDK.SaveEncryptionSetting(loDefault, false, "the default phrase") > 0);
+            int liOther = loSDK.SaveEncryptionSetting(new CEncryption(), false, "another phrase");
+
+            moMessages.Clear();
+            Result leResult = RunAnswering(new ActionEncryptDocument(loSDK, loDocs, true).Execute,
+                f =>
+                {
+                    frmEncryptionSettingsList loList = (frmEncryptionSettingsList)f;
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor loCombo = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, null);
+                    Assert.Equal(0, loCombo.SelectedIndex);
+                    loCombo.SelectedIndex = 1;
+                    Assert.Equal(liOther, loList.SelectedEncryptionSetting);
+                    Find<Control>(f, null).FindForm().AcceptButton.PerformClick();
+                    return true;
+                },
+                Answer(DialogResult.OK));
+            Assert.Equal(Result.Success, leResult);
+            Assert.Equal(StringRes.SelectedDocumentsEncrypted, moMessages[0]);
+            foreach (int liDoc in laDocs)
+                Assert.NotEqual(liDoc == laDocs[0] ? "a.txt" : "b.txt", File.ReadAllText(loSDK.GetFileInFileStore(liDoc)));
+            // the setting picked is the one in use
+            Assert.ThrowsAny<Exception>(() => loSDK.DeleteEncryptionSetting(liOther));
+        }
+
+        [Fact]
+        public void RegisterTakesNoKeyAndTheLiveDiscAddOnIsNotAvailable()
+        {
+            SDKWrapper loSDK = Login();
+            Assert.False(loSDK.RegInfo.IsRegisteredCopy());
+
+            List<string> loSeen = new List<string>();
+            RunAnswering(new ActionAbout(loSDK).Execute,
+                f =>
+                {
+                    loSeen.Add(f.GetType().Name);
+                    Button loRegister = All(f).OfType<Button>().First(b => b.Text == StringRes.Register);
+                    f.BeginInvoke(new Action(loRegister.PerformClick));
+                    return true;
+                },
+                f => { loSeen.Add(f.GetType().Name); return Answer(DialogResult.Cancel)(f); },
+                f => { loSeen.Add(f.GetType().Name); return Answer(DialogResult.Cancel)(f); });
+            // the register form closed with Cancel: no restart message came between
+            Assert.Equal(new[] { "frmAbout", "frmRegister", "frmAbout" }, loSeen.ToArray());
+            Assert.Empty(moMessages);
+
+            Assert.Equal(Result.Failure, RunAnswering(new ActionLiveDiscCreatorWizard(null, loSDK).Execute,
+                f => { loSeen.Add(f.GetType().Name); return Answer(DialogResult.Cancel)(f); }));
+            Assert.Equal("frmAddonNotAvailable", loSeen[3]);
+        }
+
+        [Fact]
+        public void OpensADatabaseThatAsksForItsLoginAndConvertsOnlyOneAtATime()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            CDBConnector loConnector = loSDK.GetDBConnector(loSDK.DB.DBConnector.OID);
+            loConnector.InteractiveLogin = true;
+            loSDK.SaveDB(loConnector);
+            int liDBID = loConnector.OID;
+            loSDK.CloseDB(loSDK.DB);
+            loSDK.DB = null;
+
+            SDKWrapper loRef = loSDK;
+            Assert.Equal(Result.Failure, RunAnswering(new ActionOpenDB(ref loRef, liDBID).Execute, Answer(DialogResult.Cancel)));
+            Assert.Null(loSDK.DB);
+            Assert.Equal(Result.Success, RunAnswering(new ActionOpenDB(ref loRef, liDBID).Execute,
+                f => { Assert.IsType<frmDBPassword>(f); return Answer(DialogResult.OK)(f); }));
+            Assert.Equal(liDBID, loSDK.DB.DBConnector.OID);
+
+            Assert.Equal(Result.Failure, RunAnswering(new ActionConvertDB(loSDK, Items(0, liDBID, 1)).Execute, Answer(DialogResult.OK)));
+            Assert.Equal(StringRes.MustSelectSingleDB, moMessages[0]);
+        }
+
+        private static T FieldOf<T>(object poForm, string psName)
+        {
+            return (T)poForm.GetType().GetField(psName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(poForm);
+        }
+
+        [Fact]
+        public void ConvertsADatabaseIntoAnotherType()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            CDBConnector loOther = new CDBConnector();
+            loOther.DBType = DBTypeEnum.dqtMSAccessDB;
+            loOther.DBLocation = Path.Combine(msFolder, "Data");
+            loOther.DBName = "Other.gxdb";
+            loOther.DisplayName = "Other";
+            Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loOther), true));
+            int liOther = loSDK.SaveDB(loOther);
+            string sServer = Path.Combine(msFolder, "Server");
+            Directory.CreateDirectory(sServer);
+
+            // as ActionConvertDB runs the form: on a configuration session that has the database open
+            // (the action makes that session on the master database beside the program)
+            SDKWrapper loAdmin = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.CONFIGADMIN);
+            moWrappers.Add(loAdmin);
+            loAdmin.ServiceLogin();
+            loAdmin.DB = loAdmin.OpenDB(liOther);
+            frmConvertDB loForm = new frmConvertDB(loAdmin);
+            Result leResult = RunAnswering(() => loForm.ShowDialog() == DialogResult.OK ? Result.Success : Result.Failure,
+                f =>
+                {
+                    // SQL Server picked in the type list opens its settings
+                    Infragistics.Win.UltraWinEditors.UltraComboEditor loTypes = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "ucmbDBType");
+                    Assert.Equal("Other", Find<Control>(f, "utxtDBName").Text);
+                    loTypes.SelectedIndex = 0;
+                    MethodInfo loAfterCloseUp = f.GetType().GetMethod("ucmbDBType_AfterCloseUp", BindingFlags.NonPublic | BindingFlags.Instance);
+                    f.BeginInvoke(new Action(() => loAfterCloseUp.Invoke(f, new object[] { loTypes, EventArgs.Empty })));
+                    return true;
+                },
+                f =>
+                {
+                    Assert.IsType<RENRATO.DMS.UtilityDialogs.frmMSSQLDBSettings>(f);
+                    FieldOf<Control>(f, "ucmbMachineName").Text = sServer;
+                    FieldOf<Button>(f, "ubtnOK").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Button loConvert = FieldOf<Button>(f, "ubtnConvert");
+                    f.BeginInvoke(new Action(loConvert.PerformClick));
+                    return true;
+                });
+            Assert.Equal(Result.Success, leResult);
+            Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other")));
+            Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other_cache")));
+        }
+    }
+}
