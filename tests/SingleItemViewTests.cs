@@ -36,6 +36,7 @@ namespace RENRATO.DMS.Tests
                 .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.True((bool)loMethod.Invoke(null, new object[] { moMgr, moSDK }));
             moSDK.Login("superadmin", "superadmin", false);
+            moMgr.LoadUserSystemSettings(moSDK.LoggedInUser.UserID);
 
             CDBConnector loTemplate = new CDBConnector();
             loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;

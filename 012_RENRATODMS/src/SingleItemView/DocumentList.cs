@@ -198,16 +198,16 @@ namespace RENRATO.DMS.SingleItemView
             UIFilter oUIFilter = new UIFilter();
             oUIFilter.EnityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.StackType);
 
-            oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.And;
+            oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftAnd;
             UIFilterCondition oUIFilterCondition = null;
 
             oUIFilterCondition = new UIFilterCondition("ParentDataEntityTypeCode",
-                UIFieldTypes.Integer, UIConditionOperator.Equal);
+                UIFieldTypes.Integer, UIConditionOperator.EqualTo);
             oUIFilterCondition.AddNumericValue(piParentEntityTypeCode);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
             oUIFilterCondition = new UIFilterCondition("ParentDataEntityObjectID",
-                UIFieldTypes.Integer, UIConditionOperator.Equal);
+                UIFieldTypes.Integer, UIConditionOperator.EqualTo);
             oUIFilterCondition.AddNumericValue(piParentEntityItemID);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
@@ -714,7 +714,7 @@ namespace RENRATO.DMS.SingleItemView
                 // The action IDs are matched exactly as spelled, here, in the toolbar switch and
                 // in the double-click handler.
                 case "acViewInteralViewer":
-                    moFileViewController.Paint(sFilePath, ViewerMode.CachedCopy, false, true);
+                    moFileViewController.Paint(sFilePath, ViewerMode.File, false, true);
                     break;
                 case "acViewAssociatedApp":
                     WinAPI.OpenFileInAssociatedApplication(sFilePath);
@@ -736,16 +736,16 @@ namespace RENRATO.DMS.SingleItemView
         {
             UIFilter oUIFilter = new UIFilter();
             oUIFilter.EnityTypeCode = Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.StackFileRelationshipType);
-            oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.And;
+            oUIFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftAnd;
             UIFilterCondition oUIFilterCondition = null;
 
             oUIFilterCondition = new UIFilterCondition("DocumentID",
-                UIFieldTypes.Integer, UIConditionOperator.Equal);
+                UIFieldTypes.Integer, UIConditionOperator.EqualTo);
             oUIFilterCondition.AddNumericValue(piParentEntityItemID);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 
             oUIFilterCondition = new UIFilterCondition("FileMajorVersion",
-                UIFieldTypes.Integer, UIConditionOperator.Greater);
+                UIFieldTypes.Integer, UIConditionOperator.GreaterThan);
             oUIFilterCondition.AddNumericValue(0);
             oUIFilter.ConditionExpression.Conditions.Add(oUIFilterCondition);
 

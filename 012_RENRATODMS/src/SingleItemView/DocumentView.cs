@@ -10,7 +10,8 @@ namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
     /// Single item view of a document (sivDocument): its properties, the fields of its document
-    /// type through IndexingControls (with their pick lists and validation), and its versions.
+    /// type through IndexingControls (with their pick lists and validation), and its versions
+    /// through DocumentList (whose file view controller previews a version).
     /// Changed field values are saved with the document type item. Documents are added by the
     /// add actions, not here: item 0 shows nothing.
     /// </summary>
@@ -19,7 +20,7 @@ namespace RENRATO.DMS.SingleItemView
         #region -------------------- VARIABLE DECLARATION / INITIALISATION ZONE
 
         private UltraLabel mlblProperties;
-        private ListView mlvwVersions;
+        private DocumentList moVersionList;
         private IndexingControls moIndexingControls;
         private int miDocTypeCode;
 
@@ -45,13 +46,13 @@ namespace RENRATO.DMS.SingleItemView
             lpnlIndexControls.AutoScroll = true;
             lpnlView.Controls.Add(lpnlIndexControls);
 
-            mlvwVersions = new ListView();
-            mlvwVersions.Dock = DockStyle.Bottom;
-            mlvwVersions.Height = 100;
-            mlvwVersions.View = View.Details;
-            mlvwVersions.Columns.Add("Version", 80);
-            mlvwVersions.Columns.Add("Comment", 200);
-            lpnlView.Controls.Add(mlvwVersions);
+            Panel lpnlVersions = new Panel();
+            lpnlVersions.Dock = DockStyle.Bottom;
+            lpnlVersions.Height = 150;
+            lpnlView.Controls.Add(lpnlVersions);
+            moVersionList = new DocumentList();
+            moVersionList.Initialize(moMetaDataMgr, moSDKWrapper, moParentController, lpnlVersions);
+            moVersionList.Load("itDocumentVersion", new string[] { "alDocVersions" });
 
             mlblProperties = new UltraLabel();
             mlblProperties.Dock = DockStyle.Top;
@@ -68,13 +69,13 @@ namespace RENRATO.DMS.SingleItemView
         {
             idms20.IDocument loDocument = (piItemID > 0) ? moSDKWrapper.GetDocument(piItemID) : null;
 
-            mlvwVersions.Items.Clear();
             if (loDocument == null)
             {
                 miItemID = 0;
                 miDocTypeCode = 0;
                 mlblProperties.Text = string.Empty;
                 moIndexingControls.Clear(ClearMode.Controls);
+                moVersionList.Clear(ClearMode.ContentOnly);
                 return;
             }
 
@@ -85,11 +86,7 @@ namespace RENRATO.DMS.SingleItemView
                 + "v" + loDocument.MajorVersion + "." + loDocument.MinorVersion + Environment.NewLine
                 + loDocument.CreatedDate.ToString() + " / " + loDocument.ModifiedDate.ToString();
 
-            foreach (idms20.CDocImage loVersion in loDocument.Versions)
-            {
-                ListViewItem loItem = mlvwVersions.Items.Add(loVersion.MajorVersion + "." + loVersion.MinorVersion);
-                loItem.SubItems.Add(loVersion.Comment);
-            }
+            moVersionList.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
 
             // Only typed documents (codes above 2) have fields of their own.
             if (miDocTypeCode > 2)
