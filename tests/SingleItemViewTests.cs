@@ -97,6 +97,15 @@ namespace RENRATO.DMS.Tests
             return loFound[0];
         }
 
+        private static IEnumerable<Infragistics.Win.UltraWinGrid.UltraGrid> Grids(Control poParent)
+        {
+            foreach (Control loChild in poParent.Controls)
+            {
+                if (loChild is Infragistics.Win.UltraWinGrid.UltraGrid) yield return (Infragistics.Win.UltraWinGrid.UltraGrid)loChild;
+                foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(loChild)) yield return loGrid;
+            }
+        }
+
         private static string Value(CFieldValueList poValues, string psSchemaName)
         {
             foreach (IFieldValue o in poValues) if (o.SchemaName == psSchemaName) return o.IsNullValue ? null : ((CStringValue)o).Value;
@@ -108,7 +117,13 @@ namespace RENRATO.DMS.Tests
         {
             int liType;
             int liDoc = AddInvoice(out liType);
+            moSDK.AddComment("Check figures", (int)EntityTypeCodeEnum.DOCUMENTENTITY, liDoc);
             OpenDocumentView(liDoc);
+
+            // its one version and its one note are listed
+            List<int> loRows = new List<int>();
+            foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(moForm)) loRows.Add(loGrid.Rows.Count);
+            Assert.Equal(new List<int> { 1, 1 }, loRows);
 
             Find("Supplier").Text = "Acme";
             ((Button)Find("ubtnSave")).PerformClick();

@@ -10,8 +10,9 @@ namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
     /// Single item view of a document (sivDocument): its properties, the fields of its document
-    /// type through IndexingControls (with their pick lists and validation), and its versions
-    /// through DocumentList (whose file view controller previews a version).
+    /// type through IndexingControls (with their pick lists and validation), its notes through
+    /// Notes, and its versions through DocumentList (whose file view controller previews a
+    /// version).
     /// Changed field values are saved with the document type item. Documents are added by the
     /// add actions, not here: item 0 shows nothing.
     /// </summary>
@@ -21,6 +22,7 @@ namespace RENRATO.DMS.SingleItemView
 
         private UltraLabel mlblProperties;
         private DocumentList moVersionList;
+        private Notes moNotes;
         private IndexingControls moIndexingControls;
         private int miDocTypeCode;
 
@@ -54,6 +56,14 @@ namespace RENRATO.DMS.SingleItemView
             moVersionList.Initialize(moMetaDataMgr, moSDKWrapper, moParentController, lpnlVersions);
             moVersionList.Load("itDocumentVersion", new string[] { "alDocVersions" });
 
+            Panel lpnlNotes = new Panel();
+            lpnlNotes.Dock = DockStyle.Bottom;
+            lpnlNotes.Height = 120;
+            lpnlView.Controls.Add(lpnlNotes);
+            moNotes = new Notes();
+            moNotes.Initialize(moMetaDataMgr, moSDKWrapper, null, lpnlNotes);
+            moNotes.Load();
+
             mlblProperties = new UltraLabel();
             mlblProperties.Dock = DockStyle.Top;
             mlblProperties.Height = 70;
@@ -76,6 +86,7 @@ namespace RENRATO.DMS.SingleItemView
                 mlblProperties.Text = string.Empty;
                 moIndexingControls.Clear(ClearMode.Controls);
                 moVersionList.Clear(ClearMode.ContentOnly);
+                moNotes.Clear();
                 return;
             }
 
@@ -87,6 +98,7 @@ namespace RENRATO.DMS.SingleItemView
                 + loDocument.CreatedDate.ToString() + " / " + loDocument.ModifiedDate.ToString();
 
             moVersionList.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
+            moNotes.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
 
             // Only typed documents (codes above 2) have fields of their own.
             if (miDocTypeCode > 2)
@@ -124,6 +136,7 @@ namespace RENRATO.DMS.SingleItemView
         public override void Unload()
         {
             moIndexingControls.Dispose();
+            moNotes.Dispose();
             base.Unload();
         }
     }
