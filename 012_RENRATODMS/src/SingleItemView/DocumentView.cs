@@ -3,15 +3,18 @@ using System.Windows.Forms;
 
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolTip;
+using Infragistics.Win.UltraWinToolbars;
 
+using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
 
 namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
     /// Single item view of a document (sivDocument): its properties, the fields of its document
     /// type through IndexingControls (with their pick lists and validation), its notes through
-    /// Notes, and its versions through DocumentList (whose file view controller previews a
+    /// Notes, the documents linked to it through Links, and its versions through DocumentList (whose file view controller previews a
     /// version).
     /// Changed field values are saved with the document type item. Documents are added by the
     /// add actions, not here: item 0 shows nothing.
@@ -23,6 +26,7 @@ namespace RENRATO.DMS.SingleItemView
         private UltraLabel mlblProperties;
         private DocumentList moVersionList;
         private Notes moNotes;
+        private Links moLinks;
         private IndexingControls moIndexingControls;
         private int miDocTypeCode;
 
@@ -64,6 +68,18 @@ namespace RENRATO.DMS.SingleItemView
             moNotes.Initialize(moMetaDataMgr, moSDKWrapper, null, lpnlNotes);
             moNotes.Load();
 
+            Panel lpnlLinks = new Panel();
+            lpnlLinks.Dock = DockStyle.Bottom;
+            lpnlLinks.Height = 100;
+            lpnlView.Controls.Add(lpnlLinks);
+            UltraToolbarsManager loLinksToolbars = new UltraToolbarsManager();
+            loLinksToolbars.DockWithinContainer = lpnlLinks;
+            IMainToolbarController loLinksToolbarController = ToolbarControllerClassFactory.CreateMainToolbarController();
+            loLinksToolbarController.Initialize(moMetaDataMgr, loLinksToolbars);
+            moLinks = new Links();
+            moLinks.Initialize(moMetaDataMgr, moSDKWrapper, idms20.EntityTypeEnum.esdkDocTypeID, loLinksToolbarController, lpnlLinks);
+            moLinks.Load();
+
             mlblProperties = new UltraLabel();
             mlblProperties.Dock = DockStyle.Top;
             mlblProperties.Height = 70;
@@ -87,6 +103,7 @@ namespace RENRATO.DMS.SingleItemView
                 moIndexingControls.Clear(ClearMode.Controls);
                 moVersionList.Clear(ClearMode.ContentOnly);
                 moNotes.Clear();
+                moLinks.Clear(ClearMode.ContentOnly);
                 return;
             }
 
@@ -99,6 +116,7 @@ namespace RENRATO.DMS.SingleItemView
 
             moVersionList.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moNotes.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
+            moLinks.Paint(miDocTypeCode, piItemID, loDocument.DocumentTitle);
 
             // Only typed documents (codes above 2) have fields of their own.
             if (miDocTypeCode > 2)

@@ -20,7 +20,6 @@ using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.SDK;
 using RENRATO.DMS.SingleItemView;
 using RENRATO.DMS.UtilityDialogs;
-using RolesUserMap;
 
 namespace RENRATO.DMS.SingleItemView
 {
@@ -151,7 +150,7 @@ namespace RENRATO.DMS.SingleItemView
 
             if (meLinkEntityType == idms20.EntityTypeEnum.edocMetadataTypeID)
             {
-                leLinkEntityType = LookupLookFor.Case;
+                leLinkEntityType = LookupLookFor.DataCard;
             }
             else
             {
