@@ -14,7 +14,7 @@ namespace RENRATO.DMS.SingleItemView
     /// <summary>
     /// Single item view of a document (sivDocument): its properties, the fields of its document
     /// type through IndexingControls (with their pick lists and validation), its notes through
-    /// Notes, the documents linked to it through Links, and its versions through DocumentList (whose file view controller previews a
+    /// Notes, the documents linked to it through Links, its events through EventLog, and its versions through DocumentList (whose file view controller previews a
     /// version).
     /// Changed field values are saved with the document type item. Documents are added by the
     /// add actions, not here: item 0 shows nothing.
@@ -27,6 +27,7 @@ namespace RENRATO.DMS.SingleItemView
         private DocumentList moVersionList;
         private Notes moNotes;
         private Links moLinks;
+        private EventLog moEventLog;
         private IndexingControls moIndexingControls;
         private int miDocTypeCode;
 
@@ -80,6 +81,14 @@ namespace RENRATO.DMS.SingleItemView
             moLinks.Initialize(moMetaDataMgr, moSDKWrapper, idms20.EntityTypeEnum.esdkDocTypeID, loLinksToolbarController, lpnlLinks);
             moLinks.Load();
 
+            Panel lpnlEventLog = new Panel();
+            lpnlEventLog.Dock = DockStyle.Bottom;
+            lpnlEventLog.Height = 120;
+            lpnlView.Controls.Add(lpnlEventLog);
+            moEventLog = new EventLog();
+            moEventLog.Initialize(moMetaDataMgr, moSDKWrapper, lpnlEventLog);
+            moEventLog.Load();
+
             mlblProperties = new UltraLabel();
             mlblProperties.Dock = DockStyle.Top;
             mlblProperties.Height = 70;
@@ -104,6 +113,7 @@ namespace RENRATO.DMS.SingleItemView
                 moVersionList.Clear(ClearMode.ContentOnly);
                 moNotes.Clear();
                 moLinks.Clear(ClearMode.ContentOnly);
+                moEventLog.Clear();
                 return;
             }
 
@@ -117,6 +127,7 @@ namespace RENRATO.DMS.SingleItemView
             moVersionList.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moNotes.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moLinks.Paint(miDocTypeCode, piItemID, loDocument.DocumentTitle);
+            moEventLog.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
 
             // Only typed documents (codes above 2) have fields of their own.
             if (miDocTypeCode > 2)

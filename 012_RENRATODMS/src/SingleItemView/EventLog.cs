@@ -136,10 +136,10 @@ namespace RENRATO.DMS.SingleItemView
 			items = mfrmEventLog.ucmbDateFilter.Items;
 			// -1 marks "All" in every combo. The handlers test for it by value or by index 0.
 			items.Add(new ValueListItem((int)-1, "All"));
-			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.Last12Hours), "Last 12 hours"));
+			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.LastXHours), "Last 12 hours"));
 			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.Today), "Today"));
 			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.Yesterday), "Yesterday"));
-			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.Last12Hours), "Last 24 hours"));
+			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.LastXHours), "Last 24 hours"));
 			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.ThisWeek), "This week"));
 			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.LastWeek), "Last week"));
 			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.ThisMonth), "This month"));
@@ -184,7 +184,7 @@ namespace RENRATO.DMS.SingleItemView
 			condition = new UIFilterCondition(
 					"EntityTypeCode",
 					UIFieldTypes.Integer,
-					UIConditionOperator.Equal);
+					UIConditionOperator.EqualTo);
 			// Entity type and item ID always restrict the log to the one record passed to Paint.
 			condition.AddNumericValue(miEntityTypeCode);
 			moCurrentFilter.ConditionExpression.Conditions.Add(condition);
@@ -194,7 +194,7 @@ namespace RENRATO.DMS.SingleItemView
 			condition = new UIFilterCondition(
 					"EntityObjectID",
 					UIFieldTypes.Integer,
-					UIConditionOperator.Equal);
+					UIConditionOperator.EqualTo);
 			condition.AddNumericValue(miItemID);
 			moCurrentFilter.ConditionExpression.Conditions.Add(condition);
 			condition = null;
@@ -285,14 +285,14 @@ namespace RENRATO.DMS.SingleItemView
 					filterCondition = new UIFilterCondition(
 							"EventDate",
 							 UIFieldTypes.Date,
-							UIConditionOperator.GreaterThanOrEqualTo);
+							UIConditionOperator.GreaterThanEqualTo);
 					filterCondition.AddDateValue(frmDateRange.FromDate);
 					moEventDateConditionExpression.Conditions.Add(filterCondition);
 
 					filterCondition = new UIFilterCondition(
 							"EventDate",
 							UIFieldTypes.Date,
-							UIConditionOperator.LessThanOrEqualTo);
+							UIConditionOperator.LessThanEqualTo);
 					filterCondition.AddDateValue(frmDateRange.ToDate);
 					moEventDateConditionExpression.Conditions.Add(filterCondition);
 				}else{
@@ -302,7 +302,7 @@ namespace RENRATO.DMS.SingleItemView
 					OperatorValue = (int)filterCondition.ConditionOperator;
 					switch (OperatorValue)
 					{
-						case (int)UIConditionOperator.Last12Hours :
+						case (int)UIConditionOperator.LastXHours :
 						case (int)UIConditionOperator.Today :
 						case (int)UIConditionOperator.Yesterday :
 						case (int)UIConditionOperator.ThisWeek :
@@ -336,7 +336,7 @@ namespace RENRATO.DMS.SingleItemView
 			// Index 0 is "All Events", so any later entry adds an equality test on its enum value.
 			if(ucmb.SelectedIndex > 0){
 				moEventGroupCondition = new UIFilterCondition("EventGroupType", UIFieldTypes.Lookup);
-				moEventGroupCondition.ConditionOperator = UIConditionOperator.Equal;
+				moEventGroupCondition.ConditionOperator = UIConditionOperator.EqualTo;
 				moEventGroupCondition.AddNumericValue((int)ucmb.SelectedItem.DataValue);
 			}
 
@@ -351,7 +351,7 @@ namespace RENRATO.DMS.SingleItemView
 			// Index 0 is "All Results"; only a specific result narrows the log.
 			if(ucmb.SelectedIndex > 0){
 				moEventResultCondition = new UIFilterCondition("EventResult", UIFieldTypes.Lookup);
-				moEventResultCondition.ConditionOperator = UIConditionOperator.Equal;
+				moEventResultCondition.ConditionOperator = UIConditionOperator.EqualTo;
 				moEventResultCondition.AddNumericValue((int)ucmb.SelectedItem.DataValue);
 			}
 
