@@ -1,0 +1,172 @@
+using System;
+using System.Windows.Forms;
+
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinToolTip;
+using Infragistics.Win.UltraWinToolbars;
+
+using RENRATO.DMS.ToolbarControllerFramework;
+using RENRATO.DMS.Globals;
+using RENRATO.DMS.InterfaceManager;
+
+namespace RENRATO.DMS.SingleItemView
+{
+    /// <summary>
+    /// Single item view of a document (sivDocument): its properties, the fields of its document
+    /// type through IndexingControls (with their pick lists and validation), its notes through
+    /// Notes, the documents linked to it through Links, its events through EventLog, and its versions through DocumentList (whose file view controller previews a
+    /// version).
+    /// Changed field values are saved with the document type item. Documents are added by the
+    /// add actions, not here: item 0 shows nothing.
+    /// </summary>
+    public class DocumentView : ItemView
+    {
+        #region -------------------- VARIABLE DECLARATION / INITIALISATION ZONE
+
+        private UltraLabel mlblProperties;
+        private DocumentList moVersionList;
+        private Notes moNotes;
+        private Links moLinks;
+        private EventLog moEventLog;
+        private IndexingControls moIndexingControls;
+        private int miDocTypeCode;
+
+        #endregion ---------------- VARIABLE DECLARATION / INITIALISATION ZONE
+
+        public override string ID
+        {
+            get { return "sivDocument"; }
+        }
+
+        protected override int EntityTypeCode
+        {
+            get { return miDocTypeCode; }
+        }
+
+        protected override Control CreateView()
+        {
+            Panel lpnlView = new Panel();
+            lpnlView.BackColor = System.Drawing.Color.White;
+
+            Panel lpnlIndexControls = new Panel();
+            lpnlIndexControls.Dock = DockStyle.Fill;
+            lpnlIndexControls.AutoScroll = true;
+            lpnlView.Controls.Add(lpnlIndexControls);
+
+            Panel lpnlVersions = new Panel();
+            lpnlVersions.Dock = DockStyle.Bottom;
+            lpnlVersions.Height = 150;
+            lpnlView.Controls.Add(lpnlVersions);
+            moVersionList = new DocumentList();
+            moVersionList.Initialize(moMetaDataMgr, moSDKWrapper, moParentController, lpnlVersions);
+            moVersionList.Load("itDocumentVersion", new string[] { "alDocVersions" });
+
+            Panel lpnlNotes = new Panel();
+            lpnlNotes.Dock = DockStyle.Bottom;
+            lpnlNotes.Height = 120;
+            lpnlView.Controls.Add(lpnlNotes);
+            moNotes = new Notes();
+            moNotes.Initialize(moMetaDataMgr, moSDKWrapper, null, lpnlNotes);
+            moNotes.Load();
+
+            Panel lpnlLinks = new Panel();
+            lpnlLinks.Dock = DockStyle.Bottom;
+            lpnlLinks.Height = 100;
+            lpnlView.Controls.Add(lpnlLinks);
+            UltraToolbarsManager loLinksToolbars = new UltraToolbarsManager();
+            loLinksToolbars.DockWithinContainer = lpnlLinks;
+            IMainToolbarController loLinksToolbarController = ToolbarControllerClassFactory.CreateMainToolbarController();
+            loLinksToolbarController.Initialize(moMetaDataMgr, loLinksToolbars);
+            moLinks = new Links();
+            moLinks.Initialize(moMetaDataMgr, moSDKWrapper, idms20.EntityTypeEnum.esdkDocTypeID, loLinksToolbarController, lpnlLinks);
+            moLinks.Load();
+
+            Panel lpnlEventLog = new Panel();
+            lpnlEventLog.Dock = DockStyle.Bottom;
+            lpnlEventLog.Height = 120;
+            lpnlView.Controls.Add(lpnlEventLog);
+            moEventLog = new EventLog();
+            moEventLog.Initialize(moMetaDataMgr, moSDKWrapper, lpnlEventLog);
+            moEventLog.Load();
+
+            mlblProperties = new UltraLabel();
+            mlblProperties.Dock = DockStyle.Top;
+            mlblProperties.Height = 70;
+            lpnlView.Controls.Add(mlblProperties);
+
+            moIndexingControls = new IndexingControls(moMetaDataMgr, moSDKWrapper, new UltraToolTipManager(), lpnlIndexControls);
+            moIndexingControls.DataChanged += new EventHandler(Control_Changed);
+
+            return lpnlView;
+        }
+
+        protected override void ShowItem(int piItemID)
+        {
+            idms20.IDocument loDocument = (piItemID > 0) ? moSDKWrapper.GetDocument(piItemID) : null;
+
+            if (loDocument == null)
+            {
+                miItemID = 0;
+                miDocTypeCode = 0;
+                mlblProperties.Text = string.Empty;
+                moIndexingControls.Clear(ClearMode.Controls);
+                moVersionList.Clear(ClearMode.ContentOnly);
+                moNotes.Clear();
+                moLinks.Clear(ClearMode.ContentOnly);
+                moEventLog.Clear();
+                return;
+            }
+
+            miDocTypeCode = loDocument.DocumentTypeCode.Value;
+
+            mlblProperties.Text = loDocument.DocumentTitle + Environment.NewLine
+                + loDocument.DocumentTypeCode.Label + Environment.NewLine
+                + "v" + loDocument.MajorVersion + "." + loDocument.MinorVersion + Environment.NewLine
+                + loDocument.CreatedDate.ToString() + " / " + loDocument.ModifiedDate.ToString();
+
+            moVersionList.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
+            moNotes.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
+            moLinks.Paint(miDocTypeCode, piItemID, loDocument.DocumentTitle);
+            moEventLog.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
+
+            // Only typed documents (codes above 2) have fields of their own.
+            if (miDocTypeCode > 2)
+            {
+                moIndexingControls.Load(miDocTypeCode);
+                moIndexingControls.PaintData(piItemID);
+            }
+            else
+            {
+                moIndexingControls.Clear(ClearMode.Controls);
+            }
+        }
+
+        /// <summary>
+        /// IndexingControls validates the entries (showing its own message for an empty required
+        /// field) and fills the values; the document type item is then saved.
+        /// </summary>
+        protected override int SaveItem()
+        {
+            if (miItemID == 0 || miDocTypeCode <= 2)
+            {
+                return miItemID;
+            }
+
+            idms20.CDocType loDocType = moSDKWrapper.GetDocumentTypeItem(miDocTypeCode, miItemID);
+
+            if (!moIndexingControls.Save(loDocType.Columns))
+            {
+                return 0;
+            }
+
+            return moSDKWrapper.SaveDocumentTypeItem(loDocType);
+        }
+
+        public override void Unload()
+        {
+            moIndexingControls.Dispose();
+            moNotes.Dispose();
+            base.Unload();
+        }
+    }
+}
