@@ -82,6 +82,29 @@ namespace idms20
             CreateDataFile(Path.Combine(sFolder, DATA_CACHE_TEMPLATE_NAME), EngineDataSchema.CACHE_TABLES);
         }
 
+        /// <summary>
+        /// The data database of a new installation: after login the Desktop opens the default
+        /// database of user "0" (else ID 1, the master's own entry), so a new master database gets
+        /// one data database, "Documents", copied from the templates as the New Database form
+        /// copies them, with a default file store beside it.
+        /// </summary>
+        internal static void CreateDefaultDataDB(EngineDatabase poMaster, string psFolder)
+        {
+            if (Convert.ToInt32(poMaster.Scalar("SELECT COUNT(*) FROM tblDBList")) != 1) return;
+            string sFolder = Path.GetFullPath(String.IsNullOrEmpty(psFolder) ? AppDomain.CurrentDomain.BaseDirectory : psFolder);
+            string sFile = Path.Combine(sFolder, "Documents.gxdb");
+            if (!File.Exists(sFile)) File.Copy(Path.Combine(sFolder, DATA_TEMPLATE_NAME), sFile);
+            string sCache = Path.Combine(sFolder, "Documents_cache");
+            if (!File.Exists(sCache)) File.Copy(Path.Combine(sFolder, DATA_CACHE_TEMPLATE_NAME), sCache);
+            string sStore = Path.Combine(sFolder, "FileStore");
+            Directory.CreateDirectory(sStore);
+            DateTime dNow = DateTime.Now;
+            new EngineDatabase(sFile).Exec("INSERT INTO tblFileStore (FileStoreName, FileStorePath, IsDefaultFileStore, CreatedDate, ModifiedDate) VALUES (@p0, @p1, 1, @p2, @p2)", "Default", sStore, dNow);
+            int iDBID = poMaster.Insert("INSERT INTO tblDBList (DisplayName, DBName, DBLocation, DBType, DBGuid, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p5)",
+                "Documents", "Documents.gxdb", sFolder, (int)DBTypeEnum.dqtMSAccessDB, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow);
+            poMaster.Exec("INSERT INTO tblClientCache (ItemType, ItemID, ItemKey, ItemValue, CreatedDate, ModifiedDate) VALUES ('', '0', 'DefaultDB', @p0, @p1, @p1)", iDBID.ToString(), dNow);
+        }
+
         private static void CreateDataFile(string psFile, string[] paTables)
         {
             if (File.Exists(psFile)) return;

@@ -27,6 +27,7 @@ namespace idms20
             EngineDatabase.ConfigFolder = psConfigFolderPath;
             EngineDatabase oDB = EngineDatabase.OpenMaster();
             EngineDatabase.CreateDataTemplates(psConfigFolderPath);
+            EngineDatabase.CreateDefaultDataDB(oDB, psConfigFolderPath);
             object o = oDB.Scalar("SELECT Value FROM tblFileHeader WHERE Name = @p0", "EvaluationStart");
             DateTime d;
             if (o != null && DateTime.TryParse(Convert.ToString(o), out d)) mdEvaluationStart = d.Date;
