@@ -251,6 +251,17 @@ namespace RENRATO.DMS.Tests
             RunAnswering(() => new ActionCheckInDocument(moMgr, moSDK, Documents(iDocID), false).Execute(), f => { Click(f, "OK"); return true; });
             Assert.Contains(StringRes.SelectedDocumentAlreadyCheckedIn, moMessages.Single());
             Assert.Equal(1, moSDK.GetDocument(iDocID).Versions.Count);
+
+            // checked out again and changed, it is checked in as a second version (the thumbnail cache opens)
+            RunAnswering(() => new ActionCheckoutDocument(moMgr, moSDK, Documents(iDocID), false, false).Execute(), f =>
+            {
+                All(f).OfType<TextBox>().Single().Text = sCheckoutFolder;
+                Click(f, "OK");
+                return true;
+            });
+            File.WriteAllText(moMgr.UserCheckedoutFileList[iDocID], "second draft");
+            RunAnswering(() => new ActionCheckInDocument(moMgr, moSDK, Documents(iDocID), false).Execute());
+            Assert.Equal(2, moSDK.GetDocument(iDocID).Versions.Count);
         }
 
         [Fact]

@@ -173,7 +173,7 @@ namespace idms20
         /// <summary>The cache (thumbnails) database: its one table.</summary>
         internal static readonly string[] CACHE_TABLES = new string[]
         {
-            "CREATE TABLE tblThumbnail (ThumbnailID INTEGER PRIMARY KEY AUTOINCREMENT, DocVersionID INTEGER, PageNumber INTEGER, Thumbnail BLOB)",
+            "CREATE TABLE tblLargeThumbs (DocumentID INTEGER, TotalPages INTEGER, Page1 BLOB)",
         };
 
         /// <summary>The schema's tables and built-in entities (EngineSchema).</summary>
