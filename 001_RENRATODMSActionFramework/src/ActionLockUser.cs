@@ -56,7 +56,7 @@ namespace RENRATO.DMS.ActionFramework
                         {
                             if (moSelectedItems.Count == 1)
                             {
-                                MessageBox.Show(StringRes.CannotLockDeactivatedUser,
+                                MessageBox.Show(string.Format(StringRes.CannotLockDeactivatedUser, loUser.Name),
                                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 break;
                             }

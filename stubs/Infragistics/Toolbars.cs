@@ -461,6 +461,8 @@ namespace Infragistics.Win.UltraWinToolbars
                     }
                     moStrips.Insert(pbFirst ? liIndex++ : moStrips.Count, loStrip);
                     loStrip.Dock = DockStyle.None;
+                    // Sized by Arrange to the area, so that tools past its edge go to the overflow.
+                    loStrip.AutoSize = false;
                     loStrip.LayoutStyle = IsVertical ? ToolStripLayoutStyle.VerticalStackWithOverflow
                                                      : ToolStripLayoutStyle.HorizontalStackWithOverflow;
                     Controls.Add(loStrip);

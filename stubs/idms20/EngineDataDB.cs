@@ -342,8 +342,16 @@ namespace idms20
         public string EntityTypeCodeName { get; set; }
         public string EntityTypeName { get { return EntityTypeCodeName; } }
 
-        /// <summary>Loads the entity of the proxy from the database its type lives in.</summary>
+        /// <summary>Loads the entity of the proxy; a proxy without a name takes the entity's (the lookup shows it).</summary>
         public _IEntity GetEntity(_IDB poDB)
+        {
+            _IEntity o = LoadEntity(poDB);
+            if (o != null && string.IsNullOrEmpty(EntityIDName)) EntityIDName = ((IEntity)o).EntityIDName;
+            return o;
+        }
+
+        /// <summary>Loads the entity of the proxy from the database its type lives in.</summary>
+        private _IEntity LoadEntity(_IDB poDB)
         {
             CMasterDBClass oMasterDB = poDB as CMasterDBClass;
             if (oMasterDB != null && EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode)

@@ -158,14 +158,17 @@ namespace idms20
         public bool DeactivateGroup(_ISecurityPrincipal poGroup, string psReason)
         {
             int iGroupID = Check(poGroup, SecurityPrincipalTypeEnum.Group);
-            return Database.Exec("UPDATE tblGroups SET Deactivated = 1, ModifiedDate = @p0 WHERE GroupID = @p1 AND IsSystemDefined = 0", DateTime.Now, iGroupID) > 0;
+            if (Database.Exec("UPDATE tblGroups SET Deactivated = 1, ModifiedDate = @p0 WHERE GroupID = @p1 AND IsSystemDefined = 0", DateTime.Now, iGroupID) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A system group cannot be deactivated.");
+            return true;
         }
 
         public bool DeleteRole(_ISecurityPrincipal poRole, string psReason)
         {
             int iRoleID = Check(poRole, SecurityPrincipalTypeEnum.Role);
             EngineDatabase oDB = Database;
-            if (oDB.Exec("DELETE FROM tblRoles WHERE RoleID = @p0 AND IsSystemDefined = 0", iRoleID) == 0) return false;
+            if (oDB.Exec("DELETE FROM tblRoles WHERE RoleID = @p0 AND IsSystemDefined = 0", iRoleID) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A system role cannot be deleted.");
             oDB.Exec("DELETE FROM tblUserRoleLink WHERE RoleID = @p0", iRoleID);
             oDB.Exec("DELETE FROM tblRolePrivilegeLink WHERE RoleID = @p0", iRoleID);
             return true;
