@@ -3812,7 +3812,7 @@ namespace RENRATO.DMS.DataFramework
 					loFieldValue = poEncryption.OID;
 					break;
 				case "EncryptionName":
-					loFieldValue = poEncryption.Name;
+					loFieldValue = poEncryption.Name[0];
 					break;
 				case "EncryptionTypeName":
 					loFieldValue = poEncryption.EncryptionType;

@@ -42,7 +42,7 @@ namespace RENRATO.DMS.SingleItemView
         {
             idms20.CEncryption loSetting = (piItemID > 0) ? moSDKWrapper.GetEncryptionSetting(piItemID) : null;
 
-            mtxtName.Text = (loSetting != null) ? Convert.ToString(loSetting.Name) : string.Empty;
+            mtxtName.Text = (loSetting != null) ? Convert.ToString(loSetting.Name[0]) : string.Empty;
             mtxtKeyPhrase.Text = string.Empty;
             mtxtKeyPhrase.ReadOnly = (loSetting != null);
             mchkDefault.Checked = (loSetting != null) && loSetting.IsDefault;
