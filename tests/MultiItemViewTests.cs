@@ -8,6 +8,7 @@ using dmsHelper;
 using idms20;
 using Infragistics.Win.UltraWinGrid;
 using RENRATO.DMS.ConnectionManager;
+using RENRATO.DMS.DMSCache;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
@@ -159,6 +160,34 @@ namespace RENRATO.DMS.Tests
             moController.SelectItem(2);
             Assert.Equal(2, liSelected);
             Assert.Equal(moController.ItemIDList[2], moController.GetSelectedItems().Single().EntityItemID);
+        }
+
+        [Fact]
+        public void AThumbnailTheDocumentViewDrewIsReadBackFromTheCache()
+        {
+            // the data database's thumbnail cache, as the New Database form makes it
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb_cache.dqt";
+            CDBConnector loNew = new CDBConnector();
+            loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Sales_cache";
+            Assert.True(moSDK.MigrationWrapper.MigrateDB(moSDK.GenerateConnectionString(loTemplate), moSDK.GenerateConnectionString(loNew), false));
+
+            PaintFolder();
+            moController.ChangeDisplayStyle(MIViewDisplayStyle.LargeThumbnail);
+            // a second cache finds the row that the view's cache stored in tblLargeThumbs
+            ThumbnailCache loCache = new ThumbnailCache();
+            loCache.Initialize(moMgr, moSDK);
+            int liPages;
+            using (Stream loThumb = loCache.GetThumbnail(moDocs["alpha.txt"], ThumbnailSizeEum.FullSize, out liPages))
+            using (System.Drawing.Image loImage = System.Drawing.Image.FromStream(loThumb))
+            {
+                Assert.True(loImage.Width > 0);
+            }
+            loCache.Dispose();
         }
 
         [Fact]

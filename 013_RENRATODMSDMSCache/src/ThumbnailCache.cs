@@ -556,8 +556,7 @@ namespace RENRATO.DMS.DMSCache
 
             //save it to the stream in tiff format
             Leadtools.Codecs.RasterCodecs loRasterCodecs = new Leadtools.Codecs.RasterCodecs();
-            // The stream is left at its end after saving, and the insert path reads from position
-            // 0.
+            // The stream is left at its start after saving, where the insert path reads from.
             loRasterCodecs.Save(loImage, loOutStream, Leadtools.RasterImageFormat.TifLzw, 0);
             loRasterCodecs.Dispose();
 

@@ -98,7 +98,7 @@ namespace RENRATO.DMS.DMSCache
 
             Stream oMemoryStream = new MemoryStream(oImage.DataSize);
             // Output is always LZW TIFF whatever the source format; the stream is returned with
-            // its position at the end of the written data.
+            // its position at the start of the written data.
             oCodecs.Save(oImage, oMemoryStream, RasterImageFormat.TifLzw, iSaveBitsPerpixel);
 
             oCodecs.Dispose();

@@ -159,6 +159,8 @@ namespace Leadtools.Codecs
         {
             byte[] laData = Encode(PagesOf(poImage, 1, -1, piBitsPerPixel), peFormat);
             poStream.Write(laData, 0, laData.Length);
+            // The callers read the saved image from the stream at once: it goes back to its start.
+            poStream.Seek(-laData.Length, SeekOrigin.Current);
         }
 
         /// <summary>Saves the image's pages piFirstPage..piLastPage (-1 = last) into the file from page
