@@ -202,6 +202,44 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void UserViewAddsAUserWhoLogsInWithThePasswordSet()
+        {
+            int liAdded = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liAdded = e.ItemID; };
+            moController.LoadDocked("sivUser", new List<int> { -1 }, 0);
+            moController.PaintDocked(0, 1);
+            Find("utxtUserName").Text = "clerk";
+
+            // Set Password's dialog: the password typed in both boxes, then OK
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in Application.OpenForms)
+                {
+                    if (loForm is RENRATO.DMS.UtilityDialogs.frmSetUserPassword)
+                    {
+                        loTimer.Stop();
+                        foreach (Control loBox in loForm.Controls)
+                            if (loBox is Infragistics.Win.UltraWinEditors.UltraTextEditor && ((Infragistics.Win.UltraWinEditors.UltraTextEditor)loBox).PasswordChar == '*') loBox.Text = "secret";
+                        loForm.AcceptButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            loTimer.Start();
+            ((Button)Find("ubtnSetPassword")).PerformClick();
+            ((Button)Find("ubtnSave")).PerformClick();
+
+            Assert.True(liAdded > 0);
+            using (SDKWrapper loClerk = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP))
+            {
+                loClerk.Login("clerk", "secret", false);
+                Assert.Equal(liAdded, loClerk.LoggedInUser.UserID);
+            }
+        }
+
+        [Fact]
         public void EntityFieldManagerAddsANewDocumentTypeWithItsFirstField()
         {
             int liAdded = 0;

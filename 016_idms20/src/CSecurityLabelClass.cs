@@ -67,7 +67,7 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
     public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
     [DispId(1610809602)]
-    public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
     [DispId(1610809603)]
     public virtual extern LabelTypeEnum LabelType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -76,7 +76,7 @@ public class CSecurityLabelClass : _CSecurityLabel, CSecurityLabel, IPersist, _I
     public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
     [DispId(1610809605)]
-    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
     [DispId(1610809606)]
     public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }

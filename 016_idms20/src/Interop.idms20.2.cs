@@ -603,9 +603,9 @@ namespace idms20 {
         [DispId(1610809600)]
         bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809602)]
-        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809603)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -619,9 +619,9 @@ namespace idms20 {
         [DispId(1610809600)]
         public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809602)]
-        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809603)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
@@ -891,11 +891,11 @@ namespace idms20 {
         [DispId(1610809600)]
         DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809602)]
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
-        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809604)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

@@ -42,7 +42,7 @@ namespace idms20
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
-        public virtual extern string TemplateName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string TemplateName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 #endif
 

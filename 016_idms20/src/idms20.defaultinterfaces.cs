@@ -556,7 +556,7 @@ namespace idms20
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
-        string TemplateName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string TemplateName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), DefaultMember("Item"), Guid("30FDA7B5-1283-596A-9338-F9F512F56E55")]
@@ -1169,7 +1169,7 @@ namespace idms20
         bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809347)]
         LabelTypeEnum LabelType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1178,7 +1178,7 @@ namespace idms20
         DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
-        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809350)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1327,7 +1327,7 @@ namespace idms20
         int EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809346)]
-        string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809347)]
         bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; }
@@ -1336,7 +1336,7 @@ namespace idms20
         bool Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809349)]
-        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809350)]
         int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }

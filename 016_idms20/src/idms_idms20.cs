@@ -397,11 +397,11 @@ namespace idms20
         [DispId(1610809600)]
         public virtual extern DateTime CreatedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Description { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809602)]
         public virtual extern DateTime ModifiedDate { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809603)]
-        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809604)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }

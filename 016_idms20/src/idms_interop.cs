@@ -173,13 +173,13 @@ namespace idms20
         [DispId(1610809601)]
         public virtual extern int EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809602)]
-        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809603)]
         public virtual extern bool IsSystemDefined { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809604)]
         public virtual extern bool Locked { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809605)]
-        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809606)]
         public virtual extern int OID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809607)]

@@ -1,6 +1,6 @@
 // Stand-in engine (idms20): the file templates of the master database (tblFileTemplates: name,
-// file type, the file's bytes), which a new document can start from. The program reads, lists
-// and deletes them; nothing in it adds one (a file template has no members to fill).
+// file type, the file's bytes), which a new document can start from. The program reads, lists,
+// renames and deletes them; a template saved with OID 0 is added with what it carries.
 namespace idms20
 {
     using System;
@@ -29,7 +29,23 @@ namespace idms20
             return new CFileTemplateClass(t.Rows[0]);
         }
 
-        public int SaveFileTemplate(CMasterDB poMasterDB, CFileTemplate poFileTemplate) { throw new NotSupportedException(); }
+        /// <summary>Adds a template (OID 0) or stores its name; gives the template's ID.</summary>
+        public int SaveFileTemplate(CMasterDB poMasterDB, CFileTemplate poFileTemplate)
+        {
+            CFileTemplateClass o = poFileTemplate as CFileTemplateClass;
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a file template of this engine.");
+            if (String.IsNullOrEmpty(o.TemplateName)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The file template has no name.");
+            EngineDatabase oDB = Master(poMasterDB);
+            if (o.OID == 0)
+            {
+                CImageClass oImage = o.Image as CImageClass;
+                o.SetOID(oDB.Insert("INSERT INTO tblFileTemplates (TemplateName, FileType, Image, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p3)",
+                    o.TemplateName, o.FileType, (oImage != null) ? oImage.Data : new byte[0], DateTime.Now));
+            }
+            else if (oDB.Exec("UPDATE tblFileTemplates SET TemplateName = @p0, ModifiedDate = @p1 WHERE FileTemplateID = @p2", o.TemplateName, DateTime.Now, o.OID) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The file template does not exist.");
+            return o.OID;
+        }
 
         public bool DeleteFileTemplate(CMasterDB poMasterDB, _IEntity poFileTemplate)
         {
@@ -39,8 +55,8 @@ namespace idms20
 
     public partial class CFileTemplateClass : CFileTemplate
     {
-        private readonly int miOID;
-        private readonly string msTemplateName;
+        private int miOID;
+        private string msTemplateName;
         private readonly string msFileType;
         private readonly CImage moImage;
         private readonly DateTime mdCreatedDate;
@@ -61,11 +77,13 @@ namespace idms20
         }
 
         public int OID { get { return miOID; } }
-        public string TemplateName { get { return msTemplateName; } }
+        public string TemplateName { get { return msTemplateName; } set { msTemplateName = value; } }
         public string FileType { get { return msFileType; } }
         public CImage Image { get { return moImage; } }
         public DateTime CreatedDate { get { return mdCreatedDate; } }
         public DateTime ModifiedDate { get { return mdModifiedDate; } }
+
+        internal void SetOID(int piOID) { miOID = piOID; }
     }
 
     public partial class CFileTemplatesClass : EngineCollection<CFileTemplate>, CFileTemplates

@@ -97,6 +97,20 @@ namespace idms20
 
         public CSecurityLabel RetriveSecurityLabel(int plSecurityLabelID) { return EngineSecurityLabels.Load(Database, plSecurityLabelID); }
 
+        /// <summary>Adds a label (OID 0) or stores its name and description; gives the label's ID.</summary>
+        public int SaveSecurityLabel(CSecurityLabel poSecurityLabel)
+        {
+            CSecurityLabelClass o = poSecurityLabel as CSecurityLabelClass;
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a security label of this engine.");
+            if (String.IsNullOrEmpty(o.Name)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The security label has no name.");
+            EngineDatabase oDB = EngineSecurityLabels.Master(Database);
+            if (o.OID == 0)
+                o.SetOID(oDB.Insert("INSERT INTO tblSecurityLabel (Name, Description, LabelType, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p3)", o.Name, o.Description, (int)o.LabelType, DateTime.Now));
+            else if (oDB.Exec("UPDATE tblSecurityLabel SET Name = @p0, Description = @p1, ModifiedDate = @p2 WHERE SecurityLabelID = @p3", o.Name, o.Description, DateTime.Now, o.OID) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The security label does not exist.");
+            return o.OID;
+        }
+
         /// <summary>Labels are deactivated, not deleted: the items that carry one keep it.</summary>
         public bool DeactivateSecurityLabel(_IEntity poSecurityLabel, string psReason)
         {
@@ -141,9 +155,9 @@ namespace idms20
 
     public partial class CSecurityLabelClass : CSecurityLabel, dmsHelper.IPersist, IEntity
     {
-        private readonly int miOID;
-        private readonly string msName;
-        private readonly string msDescription;
+        private int miOID;
+        private string msName;
+        private string msDescription;
         private readonly LabelTypeEnum meLabelType;
         private readonly bool mbDeactivated;
         private readonly DateTime mdCreatedDate;
@@ -165,8 +179,8 @@ namespace idms20
         }
 
         public int OID { get { return miOID; } }
-        public string Name { get { return msName; } }
-        public string Description { get { return msDescription; } }
+        public string Name { get { return msName; } set { msName = value; } }
+        public string Description { get { return msDescription; } set { msDescription = value; } }
         public LabelTypeEnum LabelType { get { return meLabelType; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public DateTime CreatedDate { get { return mdCreatedDate; } }
@@ -176,6 +190,8 @@ namespace idms20
         public string EntityIDName { get { return msName; } }
         public int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.dmSecurityLabelEntityTypeCode; } }
         public string EntityTypeName { get { return "Security Label"; } }
+
+        internal void SetOID(int piOID) { miOID = piOID; }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }
         public void Update(bool pbValidate) { throw new NotSupportedException(); }

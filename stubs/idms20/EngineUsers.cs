@@ -191,9 +191,62 @@ namespace idms20
             return Database.Exec("DELETE FROM tblUserRoleLink WHERE UserID = @p0 AND RoleID = @p1", Check(poUser, SecurityPrincipalTypeEnum.User), Check(poRole, SecurityPrincipalTypeEnum.Role)) > 0;
         }
 
-        public int SaveUser(CUser poUser) { throw new NotSupportedException(); }
-        public int SaveGroup(CGroup poGroup) { throw new NotSupportedException(); }
-        public int SaveRole(CRole poRole) { throw new NotSupportedException(); }
+        /// <summary>
+        /// Adds a user (OID 0) or stores its full name and primary group; gives the user's ID. The
+        /// name is given when the user is added: the stored password rests on it. A new user has no
+        /// password until SetPassword gives one.
+        /// </summary>
+        public int SaveUser(CUser poUser)
+        {
+            CUserClass o = poUser as CUserClass;
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a user of this engine.");
+            EngineDatabase oDB = Database;
+            object oGroupID = (o.PrimaryGroup != null) ? (object)o.PrimaryGroup.ID : null;
+            if (o.OID == 0)
+            {
+                if (String.IsNullOrEmpty(o.Name)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The user has no name.");
+                if (Convert.ToInt32(oDB.Scalar("SELECT COUNT(*) FROM tblUsers WHERE UserName = @p0", o.Name)) > 0)
+                    throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A user named " + o.Name + " already exists.");
+                o.SetOID(oDB.Insert("INSERT INTO tblUsers (UserName, FullName, PrimaryGroupID, UserType, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4)",
+                    o.Name, o.FullName, oGroupID, (int)UserTypeEnum.utUser, DateTime.Now));
+            }
+            else if (oDB.Exec("UPDATE tblUsers SET FullName = @p0, PrimaryGroupID = COALESCE(@p1, PrimaryGroupID), ModifiedDate = @p2 WHERE UserID = @p3", o.FullName, oGroupID, DateTime.Now, o.OID) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The user does not exist.");
+            if (oGroupID != null) oDB.Exec("INSERT OR IGNORE INTO tblGroupUserLink (GroupID, UserID) VALUES (@p0, @p1)", oGroupID, o.OID);
+            return o.OID;
+        }
+
+        /// <summary>Adds a group (OID 0) or stores its name and description; gives the group's ID.</summary>
+        public int SaveGroup(CGroup poGroup)
+        {
+            CGroupClass o = poGroup as CGroupClass;
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a group of this engine.");
+            o.SetOID(SavePrincipal("tblGroups", "GroupID", "GroupName", o.OID, o.Name, o.Description));
+            return o.OID;
+        }
+
+        /// <summary>Adds a role (OID 0) or stores its name and description; gives the role's ID.</summary>
+        public int SaveRole(CRole poRole)
+        {
+            CRoleClass o = poRole as CRoleClass;
+            if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a role of this engine.");
+            o.SetOID(SavePrincipal("tblRoles", "RoleID", "RoleName", o.OID, o.Name, o.Description));
+            return o.OID;
+        }
+
+        /// <summary>A group's or role's row: the name is required and unique.</summary>
+        private int SavePrincipal(string psTable, string psKey, string psNameColumn, int piOID, string psName, string psDescription)
+        {
+            if (String.IsNullOrEmpty(psName)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The name is empty.");
+            EngineDatabase oDB = Database;
+            if (Convert.ToInt32(oDB.Scalar("SELECT COUNT(*) FROM " + psTable + " WHERE " + psNameColumn + " = @p0 AND " + psKey + " <> @p1", psName, piOID)) > 0)
+                throw EngineDatabase.Error(EngineDatabase.E_INVALID, psName + " already exists.");
+            if (piOID == 0)
+                return oDB.Insert("INSERT INTO " + psTable + " (" + psNameColumn + ", Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p2)", psName, psDescription, DateTime.Now);
+            if (oDB.Exec("UPDATE " + psTable + " SET " + psNameColumn + " = @p0, Description = @p1, ModifiedDate = @p2 WHERE " + psKey + " = @p3", psName, psDescription, DateTime.Now, piOID) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The item does not exist.");
+            return piOID;
+        }
     }
 
     /// <summary>
@@ -257,7 +310,6 @@ namespace idms20
         public CSecureEntity RetriveSecureEntityByTypecode(string psDBGUID, int plEntityTypeCode) { throw new NotSupportedException(); }
         public bool DeleteSecureEntity(_IEntity poSecureEntity, string psReason) { throw new NotSupportedException(); }
         public int SaveSecureEntity(CSecureEntity poSecureEntity) { throw new NotSupportedException(); }
-        public int SaveSecurityLabel(CSecurityLabel poSecurityLabel) { throw new NotSupportedException(); }
         public int SaveSecurityLabelAce(CSecurityLabelAce poSecurityLabelAce) { throw new NotSupportedException(); }
     }
 
@@ -358,13 +410,15 @@ namespace idms20
         protected string msName;
 
         public int OID { get { return miOID; } }
-        public string Name { get { return msName; } }
+        public string Name { get { return msName; } set { msName = value; } }
         public int ID { get { return miOID; } }
         public int EntityID { get { return miOID; } }
         public string EntityIDName { get { return msName; } }
         public abstract SecurityPrincipalTypeEnum PrincipalType { get; }
         public abstract int EntityTypeCode { get; }
         public string EntityTypeName { get { return PrincipalType.ToString(); } }
+
+        internal void SetOID(int piOID) { miOID = piOID; }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }
         public void Update(bool pbValidate) { throw new NotSupportedException(); }
@@ -398,12 +452,13 @@ namespace idms20
             int.TryParse(EngineDatabase.Str(r, "EmailID"), out miEmailID);
         }
 
-        public string FullName { get { return msFullName; } }
+        public string FullName { get { return msFullName; } set { msFullName = value; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public bool Locked { get { return mbLocked; } }
         public bool IsSystemDefined { get { return mbIsSystemDefined; } }
         public int EmailID { get { return miEmailID; } }
-        public ISecurityPrincipal PrimaryGroup { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        /// <summary>The primary group to set on save; null keeps the stored one.</summary>
+        public ISecurityPrincipal PrimaryGroup { get; set; }
         public CRoles Roles { get { throw new NotSupportedException(); } }
         public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.User; } }
         public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode; } }
@@ -426,7 +481,7 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
         }
 
-        public string Description { get { return msDescription; } }
+        public string Description { get { return msDescription; } set { msDescription = value; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.Group; } }
         public override int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode; } }
@@ -471,7 +526,7 @@ namespace idms20
             mdModifiedDate = EngineDatabase.Date(r, "ModifiedDate");
         }
 
-        public string Description { get { return msDescription; } }
+        public string Description { get { return msDescription; } set { msDescription = value; } }
         public DateTime CreatedDate { get { return mdCreatedDate; } }
         public DateTime ModifiedDate { get { return mdModifiedDate; } }
         public override SecurityPrincipalTypeEnum PrincipalType { get { return SecurityPrincipalTypeEnum.Role; } }

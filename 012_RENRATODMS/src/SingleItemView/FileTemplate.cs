@@ -8,7 +8,8 @@ namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
     /// Single item view of a file template (sivFileTemplate): its name, file type and dates. The
-    /// engine's template object gives no values to set, so the view only shows the template.
+    /// name is saved; a template is made from a file, which the view has none to pick, so a new
+    /// one is not saved.
     /// </summary>
     public class FileTemplate : ItemView
     {
@@ -31,7 +32,8 @@ namespace RENRATO.DMS.SingleItemView
             mtxtName = new UltraTextEditor();
             mtxtFileType = new UltraTextEditor();
             mtxtModified = new UltraTextEditor();
-            mtxtName.ReadOnly = mtxtFileType.ReadOnly = mtxtModified.ReadOnly = true;
+            mtxtFileType.ReadOnly = mtxtModified.ReadOnly = true;
+            WatchChanges(mtxtName);
             return CreateFieldPanel("Name:", mtxtName, "File Type:", mtxtFileType, "Modified:", mtxtModified);
         }
 
@@ -46,7 +48,14 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int SaveItem()
         {
-            return 0;
+            idms20.CFileTemplate loTemplate = (miItemID > 0) ? moSDKWrapper.GetFileTemplate(miItemID) : null;
+            if (loTemplate == null || !IsFilled(mtxtName.Text, "Name"))
+            {
+                return 0;
+            }
+
+            loTemplate.TemplateName = mtxtName.Text;
+            return moSDKWrapper.SaveFileTemplate(loTemplate);
         }
     }
 }

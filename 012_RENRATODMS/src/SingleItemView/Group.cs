@@ -6,8 +6,8 @@ using dmsHelper;
 namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
-    /// Single item view of a group (sivGroup) on frmGroup: its name and description. The engine's
-    /// group object gives no values to set, so the view only shows the group.
+    /// Single item view of a group (sivGroup) on frmGroup: its name and description, saved on the
+    /// group or on a new one.
     /// </summary>
     public class Group : ItemView
     {
@@ -26,8 +26,7 @@ namespace RENRATO.DMS.SingleItemView
         protected override Control CreateView()
         {
             mfrmGroup = new frmGroup();
-            mfrmGroup.utxtGroupName.ReadOnly = true;
-            mfrmGroup.utxtDescription.ReadOnly = true;
+            WatchChanges(mfrmGroup.utxtGroupName, mfrmGroup.utxtDescription);
             return mfrmGroup;
         }
 
@@ -41,7 +40,20 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int SaveItem()
         {
-            return 0;
+            if (!IsFilled(mfrmGroup.utxtGroupName.Text, "Group Name"))
+            {
+                return 0;
+            }
+
+            idms20.CGroup loGroup = (miItemID > 0) ? moSDKWrapper.GetGroup(miItemID) : new idms20.CGroup();
+            if (loGroup == null)
+            {
+                return 0;
+            }
+
+            loGroup.Name = mfrmGroup.utxtGroupName.Text;
+            loGroup.Description = mfrmGroup.utxtDescription.Text;
+            return moSDKWrapper.SaveGroup(loGroup);
         }
     }
 }

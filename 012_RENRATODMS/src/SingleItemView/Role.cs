@@ -7,8 +7,9 @@ using dmsHelper;
 namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
-    /// Single item view of a role (sivRole) on frmRole: its name, description and privileges, each
-    /// with its level. Saving writes the changed privilege levels.
+    /// Single item view of a role (sivRole) on frmRole: its name, description and the system
+    /// privileges, each with the role's level. Saving writes the name, the description and the
+    /// changed levels, on the role or on a new one.
     /// </summary>
     public class Role : ItemView
     {
@@ -31,13 +32,13 @@ namespace RENRATO.DMS.SingleItemView
         protected override Control CreateView()
         {
             mfrmRole = new frmRole();
-            mfrmRole.utxtRoleName.ReadOnly = true;
-            mfrmRole.utxtDescription.ReadOnly = true;
+            WatchChanges(mfrmRole.utxtRoleName, mfrmRole.utxtDescription);
 
             moPrivileges = new DataTable();
             moPrivileges.Columns.Add(C_PRIVILEGE, typeof(int));
             moPrivileges.Columns.Add(C_LEVEL, typeof(idms20.PrivilegeLevelEnum));
-            moPrivileges.ColumnChanged += delegate(object sender, DataColumnChangeEventArgs e) { Control_Changed(sender, e); };
+            // the grid writes a cell's value back when it is left: only a new value is a change
+            moPrivileges.ColumnChanging += delegate(object sender, DataColumnChangeEventArgs e) { if (!Equals(e.ProposedValue, e.Row[e.Column])) Control_Changed(sender, e); };
             mfrmRole.ugCorePrivileges.DataSource = moPrivileges;
             return mfrmRole;
         }
@@ -50,11 +51,18 @@ namespace RENRATO.DMS.SingleItemView
             mfrmRole.utxtDescription.Text = (loRole != null) ? loRole.Description : string.Empty;
 
             moPrivileges.Rows.Clear();
+            foreach (idms20.CPrivilege loSystemPrivilege in moSDKWrapper.GetSystemPrivileges())
+            {
+                moPrivileges.Rows.Add(loSystemPrivilege.OID, idms20.PrivilegeLevelEnum.plNone);
+            }
             if (loRole != null)
             {
                 foreach (idms20.CRolePrivilege loPrivilege in moSDKWrapper.GetRolePrivileges(piItemID))
                 {
-                    moPrivileges.Rows.Add(loPrivilege.PrivilegeID, loPrivilege.PrivilegeLevel);
+                    foreach (DataRow loRow in moPrivileges.Select(C_PRIVILEGE + " = " + loPrivilege.PrivilegeID))
+                    {
+                        loRow[C_LEVEL] = loPrivilege.PrivilegeLevel;
+                    }
                 }
             }
             moPrivileges.AcceptChanges();
@@ -62,27 +70,41 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int SaveItem()
         {
-            if (miItemID <= 0)
+            if (!IsFilled(mfrmRole.utxtRoleName.Text, "Role Name"))
             {
                 return 0;
             }
 
-            foreach (idms20.CRolePrivilege loPrivilege in moSDKWrapper.GetRolePrivileges(miItemID))
+            idms20.CRole loRole = (miItemID > 0) ? moSDKWrapper.GetRole(miItemID) : new idms20.CRole();
+            if (loRole == null)
             {
-                foreach (DataRow loRow in moPrivileges.Rows)
+                return 0;
+            }
+
+            loRole.Name = mfrmRole.utxtRoleName.Text;
+            loRole.Description = mfrmRole.utxtDescription.Text;
+            int liRoleID = moSDKWrapper.SaveRole(loRole);
+            if (liRoleID <= 0)
+            {
+                return 0;
+            }
+
+            foreach (DataRow loRow in moPrivileges.Rows)
+            {
+                if (loRow.RowState == DataRowState.Modified && !Equals(loRow[C_LEVEL], loRow[C_LEVEL, DataRowVersion.Original]))
                 {
-                    if (loRow.RowState == DataRowState.Modified && (int)loRow[C_PRIVILEGE] == loPrivilege.PrivilegeID)
+                    idms20.CRolePrivilege loPrivilege = new idms20.CRolePrivilege();
+                    loPrivilege.RoleID = liRoleID;
+                    loPrivilege.PrivilegeID = (int)loRow[C_PRIVILEGE];
+                    loPrivilege.PrivilegeLevel = (idms20.PrivilegeLevelEnum)loRow[C_LEVEL];
+                    if (moSDKWrapper.SaveRolePrivilege(loPrivilege) <= 0)
                     {
-                        loPrivilege.PrivilegeLevel = (idms20.PrivilegeLevelEnum)loRow[C_LEVEL];
-                        if (moSDKWrapper.SaveRolePrivilege(loPrivilege) <= 0)
-                        {
-                            return 0;
-                        }
+                        return 0;
                     }
                 }
             }
 
-            return miItemID;
+            return liRoleID;
         }
     }
 }

@@ -8,7 +8,7 @@ namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
     /// Single item view of a security label (sivSecurityLabel): its name, description and type.
-    /// The engine's label object gives no values to set, so the view only shows the label.
+    /// The name and description are saved on the label or on a new one.
     /// </summary>
     public class SecurityLabel : ItemView
     {
@@ -31,7 +31,8 @@ namespace RENRATO.DMS.SingleItemView
             mtxtName = new UltraTextEditor();
             mtxtDescription = new UltraTextEditor();
             mtxtLabelType = new UltraTextEditor();
-            mtxtName.ReadOnly = mtxtDescription.ReadOnly = mtxtLabelType.ReadOnly = true;
+            mtxtLabelType.ReadOnly = true;
+            WatchChanges(mtxtName, mtxtDescription);
             return CreateFieldPanel("Name:", mtxtName, "Description:", mtxtDescription, "Type:", mtxtLabelType);
         }
 
@@ -46,7 +47,20 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int SaveItem()
         {
-            return 0;
+            if (!IsFilled(mtxtName.Text, "Name"))
+            {
+                return 0;
+            }
+
+            idms20.CSecurityLabel loLabel = (miItemID > 0) ? moSDKWrapper.GetSecurityLabel(miItemID) : new idms20.CSecurityLabel();
+            if (loLabel == null)
+            {
+                return 0;
+            }
+
+            loLabel.Name = mtxtName.Text;
+            loLabel.Description = mtxtDescription.Text;
+            return moSDKWrapper.SaveSecurityLabel(loLabel);
         }
     }
 }
