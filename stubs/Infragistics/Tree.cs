@@ -448,7 +448,9 @@ namespace Infragistics.Win.UltraWinTree
 
         public void Clear()
         {
-            foreach (UltraTreeNode lo in Items()) lo.Remove();
+            if (moTree != null) moTree.mbClearing = true;
+            try { foreach (UltraTreeNode lo in Items()) lo.Remove(); }
+            finally { if (moTree != null) moTree.mbClearing = false; }
             UpdatePlaceholder();
         }
 
@@ -757,9 +759,16 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
 
+        /// <summary>
+        /// Set while a node collection is cleared: Mono's tree selects the next node as each
+        /// selected one goes, where clearing the nodes selects none.
+        /// </summary>
+        internal bool mbClearing;
+
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
+            if (mbClearing) return;
             if (AfterSelect != null) AfterSelect(this, new SelectEventArgs(new SelectedNodesCollection(UltraTreeNode.From(e.Node))));
         }
 
