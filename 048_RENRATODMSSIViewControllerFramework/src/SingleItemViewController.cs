@@ -135,6 +135,7 @@ namespace RENRATO.DMS.SIViewControllerFramework
             frmBase lfrmView = new frmBase();
             lfrmView.Text = Global.AppName;
             lfrmView.StartPosition = FormStartPosition.CenterParent;
+            lfrmView.Size = new System.Drawing.Size(800, 850);
 
             ISingleItemView loSIView = CreateSIView(psSIViewID, lfrmView);
             if (loSIView == null)
