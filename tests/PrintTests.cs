@@ -92,8 +92,12 @@ namespace RENRATO.DMS.Tests
                 {
                     loTable.Columns.Add(loColumn.ID, typeof(string));
                 }
-                loTable.Rows.Add(loTable.NewRow());
-                loTable.Rows.Add(loTable.NewRow());
+                foreach (int liID in new[] { 1, 2 })
+                {
+                    DataRow loRow = loTable.NewRow();
+                    loRow["DocumentID"] = liID;
+                    loTable.Rows.Add(loRow);
+                }
                 UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
                 loGrid.DataSource = loTable;
 
@@ -129,6 +133,58 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(lsPrinter, lsDocumentPrinter);
                 Assert.Equal("Documents\t" + DateTime.Now.ToShortDateString() + "\tPage 1", loHeaders[0]);
                 Assert.DoesNotContain("&[", loFooters[0]);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
+        public void WizardWithSelectionChosenPrintsOnlyTheSelectedRow()
+        {
+            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+            MetaDataManager loMgr = BuildMetaData(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            idms20.CDBConnector loTemplate = new idms20.CDBConnector();
+            loTemplate.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            idms20.CDBConnector loNew = new idms20.CDBConnector();
+            loNew.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Sales.gxdb";
+            Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
+            loSDK.OpenDB(loSDK.SaveDB(loNew));
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                // The page fetched as the wizard fetches it, with two rows added.
+                typeof(frmPrintWizard).GetMethod("FetchPageData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loForm, new object[] { 1, LoadMode.ColumnAndData });
+                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
+                DataTable loTable = (DataTable)loGrid.DataSource;
+                foreach (int liID in new[] { 1, 2 })
+                {
+                    DataRow loRow = loTable.NewRow();
+                    loRow["DocumentID"] = liID;
+                    loTable.Rows.Add(loRow);
+                }
+                loGrid.Rows[1].Selected = true;
+                Find<UltraOptionSet>(loForm, "uosScope").CheckedIndex = 2;
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+
+                int liPrinted = -1;
+                loGrid.InitializePrint += (s, e) => e.PrintDocument.PrintController = new PreviewPrintController();
+                loGrid.InitializeLogicalPrintPage += (s, e) => liPrinted = loGrid.Rows.Count;
+                Find<Button>(loForm, "ubtnPrint").PerformClick();
+
+                Assert.Equal(1, liPrinted);
             }
             finally
             {

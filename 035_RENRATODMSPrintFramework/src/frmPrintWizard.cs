@@ -1833,9 +1833,29 @@ namespace RENRATO.DMS.PrintFramework
                         this.moPrintProfile.SelectedRows.Add(Convert.ToInt32(row.Cells[lsIdColumnName].Value));
                     }
                 }
+
+                // The rows not selected leave the preview's table, as Export drops them.
+                for (int i = this.mucColumnOptions.ugDataPreview.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (!this.mucColumnOptions.ugDataPreview.Rows[i].Selected)
+                    {
+                        this.mucColumnOptions.ugDataPreview.Rows[i].Delete(false);
+                    }
+                }
+            }
+            else if (this.moPrintProfile.Scope == PrintScope.AllPages)
+            {
+                // The fetcher refills the preview's table with every row (page size -1).
+                this.moDataFetcher.FetchData(this.msItemTypeID, this.msGridColumnsID, this.msRelatedItemTypeID, this.miRelatedItemID, this.moUIFilter, 1, -1, LoadMode.DataOnly);
             }
 
             this.mucColumnOptions.ugDataPreview.Print();
+
+            // The preview shows its page again.
+            if (this.moPrintProfile.Scope != PrintScope.CurrentPage)
+            {
+                this.FetchPageData(this.miDataPageNumber, LoadMode.DataOnly);
+            }
         }
 
         private void ubtnPrevious_Click(object sender, EventArgs e)
