@@ -37,6 +37,22 @@ namespace RENRATO.DMS.Tests
             return (T)poParent.Controls.Find(psName, true)[0];
         }
 
+        /// <summary>A data database made from the template and opened, as the New DB form makes one.</summary>
+        private void OpenSalesDB(SDKWrapper poSDK)
+        {
+            idms20.CDBConnector loTemplate = new idms20.CDBConnector();
+            loTemplate.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = msFolder;
+            loTemplate.DBName = "datadb.dqt";
+            idms20.CDBConnector loNew = new idms20.CDBConnector();
+            loNew.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(msFolder, "Data");
+            loNew.DBName = "Sales.gxdb";
+            loNew.DisplayName = "Sales";
+            Assert.True(poSDK.MigrationWrapper.MigrateDB(poSDK.GenerateConnectionString(loTemplate), poSDK.GenerateConnectionString(loNew), true));
+            poSDK.OpenDB(poSDK.SaveDB(loNew));
+        }
+
         /// <summary>The collections read as 008 Program.CreateMetaDataCollections reads them.</summary>
         private static MetaDataManager BuildMetaData(SDKWrapper poSDKWrapper)
         {
@@ -76,8 +92,9 @@ namespace RENRATO.DMS.Tests
             MetaDataManager loMgr = BuildMetaData(loSDK);
             loSDK.Login("superadmin", "superadmin", false);
             loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            OpenSalesDB(loSDK);
 
-            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK, ItemTypeConstants.Document,
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
@@ -148,17 +165,8 @@ namespace RENRATO.DMS.Tests
             MetaDataManager loMgr = BuildMetaData(loSDK);
             loSDK.Login("superadmin", "superadmin", false);
             loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-            idms20.CDBConnector loTemplate = new idms20.CDBConnector();
-            loTemplate.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
-            loTemplate.DBLocation = msFolder;
-            loTemplate.DBName = "datadb.dqt";
-            idms20.CDBConnector loNew = new idms20.CDBConnector();
-            loNew.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
-            loNew.DBLocation = Path.Combine(msFolder, "Data");
-            loNew.DBName = "Sales.gxdb";
-            Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
-            loSDK.OpenDB(loSDK.SaveDB(loNew));
-            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK, ItemTypeConstants.Document,
+            OpenSalesDB(loSDK);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
@@ -202,19 +210,9 @@ namespace RENRATO.DMS.Tests
             loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
 
             // A new data database made from the template and opened, as the New Database form does.
-            idms20.CDBConnector loTemplate = new idms20.CDBConnector();
-            loTemplate.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
-            loTemplate.DBLocation = msFolder;
-            loTemplate.DBName = "datadb.dqt";
-            idms20.CDBConnector loNew = new idms20.CDBConnector();
-            loNew.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
-            loNew.DBLocation = Path.Combine(msFolder, "Data");
-            loNew.DBName = "Sales.gxdb";
-            loNew.DisplayName = "Sales";
-            Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
-            loSDK.OpenDB(loSDK.SaveDB(loNew));
+            OpenSalesDB(loSDK);
 
-            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK, ItemTypeConstants.Document,
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
                 string.Empty, null, string.Empty, 0, 1);
             try
             {

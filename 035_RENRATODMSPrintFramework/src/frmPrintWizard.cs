@@ -179,7 +179,7 @@ namespace RENRATO.DMS.PrintFramework
 
             // A context-menu start begins at Login. Any other start skips Login and ProfileDB and
             // opens on ColumnOptions.
-            if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
+            if (this.meAddOnInitiator == AddOnInitiator.StandAlone)
             {
                 this.meFirstPage = WizardPage.Login;
             }
@@ -341,7 +341,7 @@ namespace RENRATO.DMS.PrintFramework
 
                     // A context-menu start lists every profile. Otherwise each profile is parsed,
                     // and only those for the current item type are listed.
-                    if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
+                    if (this.meAddOnInitiator == AddOnInitiator.StandAlone)
                     {
                         lbAddItem = true;
                     }
@@ -1151,7 +1151,7 @@ namespace RENRATO.DMS.PrintFramework
 
                 // Only a context-menu start checks the profile's database: it must match an entry
                 // in the database combo. Other starts return true unless parsing throws.
-                if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
+                if (this.meAddOnInitiator == AddOnInitiator.StandAlone)
                 {
                     bool lbPrintProfileRelatedtoThisDB = false;
                     foreach (ValueListItem loItem in this.mucProfileDB.ucmbDB.Items)
@@ -1357,7 +1357,7 @@ namespace RENRATO.DMS.PrintFramework
             this.mucPrinterSettings.ucmbSaveProfile.SelectedIndex = lucombo.SelectedIndex;
             this.mucProfileDB.ubtnExportSaveProfile.Enabled = true;
 
-            if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
+            if (this.meAddOnInitiator == AddOnInitiator.StandAlone)
             {
                 ValueListItem loItem = this.mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(this.moPrintProfile.DBID);
                 if (loItem != null)
