@@ -566,6 +566,24 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
 
+        private TreeNode moSelectionKept;
+
+        /// <summary>
+        /// The selected node. Mono's TreeView forgets it once its handle is gone (a dialog that has
+        /// closed), so the node selected when the handle went is kept and answered until then.
+        /// </summary>
+        public new TreeNode SelectedNode
+        {
+            get { return !IsHandleCreated && base.SelectedNode == null && moSelectionKept != null && moSelectionKept.TreeView == this ? moSelectionKept : base.SelectedNode; }
+            set { moSelectionKept = null; base.SelectedNode = value; }
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            moSelectionKept = base.SelectedNode;
+            base.OnHandleDestroyed(e);
+        }
+
         public UltraTreeNode ActiveNode
         {
             get { return UltraTreeNode.From(SelectedNode); }
