@@ -54,6 +54,20 @@ namespace RENRATO.DMS.FileTarget
         }
         #endregion
 
+        /// <summary>
+        /// Mono's modal loop disables every open form, this one too when it sits inside the dialog
+        /// being shown; as a child it stays enabled while its parent is.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            if (!Enabled && !TopLevel && Parent != null && Parent.Enabled)
+            {
+                Enabled = true;
+                return;
+            }
+            base.OnEnabledChanged(e);
+        }
+
         /// <summary>Puts a label and its editor on one row, the editor taking the rest of the width.</summary>
         private static int AddRow(Control poParent, Label poLabel, string psText, Control poEditor, int piTop)
         {

@@ -38,7 +38,11 @@ namespace idms20
     {
         public CDB DB { get; set; }
 
-        public CVirtualFolder Retrive(int plFolderID) { return EngineFolders.Load(EngineFolders.Open(DB), plFolderID); }
+        /// <summary>
+        /// The folder; an ID of 0 or below (the top of the tree, or the private and public roots that
+        /// the program asks about as folders) gives an unsaved folder, not public, with nothing in it.
+        /// </summary>
+        public CVirtualFolder Retrive(int plFolderID) { return plFolderID <= 0 ? new CVirtualFolderClass() : EngineFolders.Load(EngineFolders.Open(DB), plFolderID); }
 
         /// <summary>The folders that match the query, sorted as it says (by ID otherwise).</summary>
         public CVirtualFolders BulkRetrive(dmsHelper.IQuery poQuery)
