@@ -31,6 +31,14 @@ namespace RENRATO.DMS.ExportFramework
 
         public event EventHandler<ExportProgressEventArgs> ExportProgress;
 
+        /// <summary>
+        /// The writer whose options the wizard's options dialog edited; the export writes through it.
+        /// </summary>
+        public RENRATO.DMS.WriterFramework.IWriter Writer
+        {
+            set { moWriter = value; }
+        }
+
         public Export(RENRATO.DMS.MetaDataFramework.MetaDataManager poMetaDataMgr, RENRATO.DMS.SDK.SDKWrapper poSDKWrapper)
         {
             moMetaDataMgr = poMetaDataMgr;
@@ -168,7 +176,8 @@ namespace RENRATO.DMS.ExportFramework
         private void StartExport(string psDstFile)
         {
             LoadData(psDstFile);
-            moWriter = WriterClassFactory.CreateWriter(moExportProfile.OutputFormat);
+            if (moWriter == null)
+                moWriter = WriterClassFactory.CreateWriter(moExportProfile.OutputFormat);
             SetFormatOptions(ref moWriter);
             if (moWriter is CSVWriter && moExportProfile.OutputFormatOptions.ContainsKey("separator"))
             {

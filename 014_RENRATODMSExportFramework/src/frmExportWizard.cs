@@ -1706,6 +1706,7 @@ namespace RENRATO.DMS.ExportFramework
             // right after it.
             moExport = new Export(moMetaDataMgr, moSDKWrapper);
             moExport.ExportProgress += new EventHandler<ExportProgressEventArgs>(moExport_ExportProgress);
+            moExport.Writer = moWriter;
             moExport.ExportData(moExportProfile, mucDestination.utxbDestination.Text);
 
             ShowPage(WizardPage.PostExport);

@@ -33,8 +33,9 @@ namespace RENRATO.DMS.ImportFramework
         public void Show()
         {
             Form loForm = mfrmImportWizard as Form;
-            // Shown modelessly, as its caller expects; Show returns once the wizard is open.
-            loForm.Show();
+            // Shown modally, as the export wizard is: the form's Cancel/Close button closes it through
+            // its DialogResult, which closes only a modal form.
+            loForm.ShowDialog();
         }
     }
 }

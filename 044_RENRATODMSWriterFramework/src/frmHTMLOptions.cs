@@ -51,6 +51,9 @@ namespace RENRATO.DMS.WriterFramework
 			moHTMLWriter.Options.GenerateIndexPage = uchkGenerateIndexPage.Checked;
 			moHTMLWriter.Options.DataPageFooterHTML = utxbDataPageFooterHTML.Text;
 			moHTMLWriter.Options.DataPageHeaderHTML = utxbDataPageHeaderHTML.Text;
+			// The writer takes the custom header and footer only when their option says UserProvided.
+			moHTMLWriter.Options.DataPageHeaderFooterOptions = (uchkCustomDataPageHeaderHTML.Checked || uchkCustomDataPageFooterHTML.Checked) ? HTMLHeaderFooterOptions.UserProvided : HTMLHeaderFooterOptions.GenerateDefault;
+			moHTMLWriter.Options.IndexPageHeaderFooterOptions = (uchkCustomIndexPageHeaderHTML.Checked || uchkCustomIndexPageFooterHTML.Checked) ? HTMLHeaderFooterOptions.UserProvided : HTMLHeaderFooterOptions.GenerateDefault;
 			// The editor is limited to 1..500, and entries outside that range raise
 			// ValidationError instead of being accepted.
 			moHTMLWriter.Options.ItemsPerPage = Convert.ToInt32(uneNoOfItems.Text);
