@@ -259,12 +259,18 @@ namespace RENRATO.DMS.Tests
         {
             OpenDatabaseWithLetterType();
             string sFile = WriteSourceFile();
-            // The ribbon's import action opens the wizard on the database that is open.
-            Assert.Equal(Result.Success, new RENRATO.DMS.ActionFramework.ActionImportWizard(null, moWrapper).Execute());
+            // The ribbon's import action opens the wizard (modal) on the database that is open; it
+            // is driven once it shows, then closed.
             frmImportWizard oWizard = null;
+            Exception oError = null;
+            EventHandler oDrive = null;
+            oDrive = delegate
+            {
             foreach (System.Windows.Forms.Form o in System.Windows.Forms.Application.OpenForms)
                 if (o is frmImportWizard) oWizard = (frmImportWizard)o;
-            using (oWizard)
+            if (oWizard == null) return;
+            System.Windows.Forms.Application.Idle -= oDrive;
+            try
             {
                 Infragistics.Win.Misc.UltraButton oNext = (Infragistics.Win.Misc.UltraButton)oWizard.Controls.Find("ubtnNext", true)[0];
                 Control<Infragistics.Win.UltraWinEditors.UltraTextEditor>(oWizard, "mucSourceProfile", "utxtSourceDataFile").Text = sFile;
@@ -304,6 +310,12 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal("1", Control<Infragistics.Win.Misc.UltraLabel>(oWizard, "mucImport", "ulblTotalRecordsSkipped").Text);
                 Assert.Equal("3", Control<Infragistics.Win.Misc.UltraLabel>(oWizard, "mucImport", "ulblTotalRecordsImported").Text);
             }
+            catch (Exception ex) { oError = ex; }
+            finally { oWizard.Close(); }
+            };
+            System.Windows.Forms.Application.Idle += oDrive;
+            Assert.Equal(Result.Success, new RENRATO.DMS.ActionFramework.ActionImportWizard(null, moWrapper).Execute());
+            if (oError != null) throw oError;
         }
 
         /// <summary>
