@@ -36,7 +36,7 @@ namespace RENRATO.DMS.ActionFramework
                 return Result.Failure;
             }
 
-            // Shown modelessly, so OK means only that the wizard opened.
+            // The wizard is shown as a dialog (its Close button closes it through its DialogResult); OK means only that it was shown.
             moImportWizard.Show();
 
             return Result.Success;

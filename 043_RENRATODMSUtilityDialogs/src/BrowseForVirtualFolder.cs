@@ -80,7 +80,7 @@ namespace RENRATO.DMS.UtilityDialogs
           loRootNode.Expanded = true;
           loRootNode.Selected = true;
         }
-        else if(Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
+        else if(Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
         {
           //Add the Root Node. Will contain two subfolders; Private & Public.
           loRootNode = mutrvFolders.Nodes.Add("-1", "Private Folders");
@@ -223,7 +223,7 @@ namespace RENRATO.DMS.UtilityDialogs
         VirtualFolderAttributeEnum AttribEnum = VirtualFolderAttributeEnum.vaNotset;
         // Only PROFESSIONAL creates private-attribute folders; PROFESSIONALX and the other
         // editions create normal ones.
-        if (Global.AppEdition == Editions.Professional)
+        if (Global.AppEdition == Editions.EnterpriseCore)
         {
           AttribEnum = VirtualFolderAttributeEnum.EDMS_PRIVATE_FOLDER;
         }
@@ -300,7 +300,7 @@ namespace RENRATO.DMS.UtilityDialogs
         loCVirtualFolder = moSDKWrapper.GetFolder(loProxy.EntityID);
         lsFolderPath = loCVirtualFolder.OID + "\\" + lsFolderPath;
         loProxy = loCVirtualFolder.Parent as CEntityProxy;
-        if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
+        if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
         {
           if (loCVirtualFolder.DisplayMask == 1)
           {
@@ -379,7 +379,7 @@ namespace RENRATO.DMS.UtilityDialogs
       loNewNode.Text = string.Empty;
      
       Image loImage = Desktop.Images18.Images["icFolder.png"];
-      if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
+      if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
       {
         if (!IsRootFolderPublic(loSelectedNode))
         {
@@ -404,7 +404,7 @@ namespace RENRATO.DMS.UtilityDialogs
     {
       Int32 liCounter = 1;
       string lsRootFolderName = StringRes.NewFolder;
-      if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
+      if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
       {
         lsRootFolderName = moSDKWrapper.LoggedInUser.UserName + "'s Folder";
       }
@@ -437,7 +437,7 @@ namespace RENRATO.DMS.UtilityDialogs
     private bool IsRootFolderPublic(UltraTreeNode poTreeNode)
     {
       bool lbPublic = false;
-      if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
+      if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
       {
         UltraTreeNode loRootNode = poTreeNode.RootNode;
         // This is a direct unboxing cast, so a Tag that is not a boxed Int32 throws here.
