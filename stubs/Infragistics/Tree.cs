@@ -814,6 +814,8 @@ namespace Infragistics.Win.UltraWinTree
 
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
+            // Mono draws an owner-drawn node's selection in the highlight text colour but no highlight behind it.
+            if (e.Node != null && e.Node.IsSelected) e.Graphics.FillRectangle(Focused ? SystemBrushes.Highlight : SystemBrushes.Control, e.Bounds);
             e.DrawDefault = true;
             base.OnDrawNode(e);
             if (moDrawFilter == null || e.Node == null || e.Node.Nodes.Count == 0 || e.Bounds.IsEmpty) return;
