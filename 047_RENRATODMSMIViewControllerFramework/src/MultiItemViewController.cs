@@ -247,6 +247,8 @@ namespace RENRATO.DMS.MIViewControllerFramework
         {
             if (moActiveView == null) return;
 
+            // The item type's context menu, which the view hangs on its list, is painted first.
+            if (moParentToolbarController != null && !string.IsNullOrEmpty(poItemType.ContextMenuID)) moParentToolbarController.Paint(new string[] { poItemType.ContextMenuID }, string.Empty);
             moActiveView.Load(poItemType.ID, poItemType.GridColumnsID, moUIMainFilter, msRelatedItemTypeID, miRelatedItemID, peLoadMode);
         }
 

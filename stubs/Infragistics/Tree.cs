@@ -728,6 +728,8 @@ namespace Infragistics.Win.UltraWinTree
             UltraTreeNode lo = UltraTreeNode.From(e.Node);
             // Nothing came in BeforeExpand: the placeholder goes, and with it the plus box.
             if (e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Tag == null) e.Node.Nodes.RemoveAt(0);
+            // Mono repaints only the rows it counted before the handlers changed the nodes.
+            Invalidate();
             if (lo != null && AfterExpand != null) AfterExpand(this, new NodeEventArgs(lo));
         }
 
@@ -814,8 +816,9 @@ namespace Infragistics.Win.UltraWinTree
 
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
-            // Mono draws an owner-drawn node's selection in the highlight text colour but no highlight behind it.
-            if (e.Node != null && e.Node.IsSelected) e.Graphics.FillRectangle(Focused ? SystemBrushes.Highlight : SystemBrushes.Control, e.Bounds);
+            // Mono draws no back colour behind an owner-drawn node's text, and the focused selected node's text in the highlight text colour.
+            Color loBack = e.Node == null ? Color.Empty : e.Node.IsSelected ? (Focused ? SystemColors.Highlight : SystemColors.Control) : e.Node.BackColor;
+            if (!loBack.IsEmpty) using (Brush lo = new SolidBrush(loBack)) e.Graphics.FillRectangle(lo, e.Bounds);
             e.DrawDefault = true;
             base.OnDrawNode(e);
             if (moDrawFilter == null || e.Node == null || e.Node.Nodes.Count == 0 || e.Bounds.IsEmpty) return;
