@@ -242,6 +242,8 @@ namespace Infragistics.Win.UltraWinTree
         public void Remove()
         {
             UltraTreeNode loParent = Parent;
+            // Mono selects a neighbour when the selected node goes, raising AfterSelect; the tree is left with none.
+            if (moNode.TreeView != null && moNode.TreeView.SelectedNode == moNode) moNode.TreeView.SelectedNode = null;
             moNode.Remove();
             if (loParent != null) loParent.Nodes.UpdatePlaceholder();
         }
