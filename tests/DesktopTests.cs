@@ -7,7 +7,6 @@ using idms20;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using RENRATO.DMS.ActionFramework;
 using RENRATO.DMS.ActionMetaFramework;
 using RENRATO.DMS.ClassFactory;
 using RENRATO.DMS.FileTypeFramework;
@@ -16,9 +15,11 @@ using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.MIViewControllerFramework;
 using RENRATO.DMS.NavigationFramework;
+using RENRATO.DMS.ObserverFramework;
 using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.RolesFramework;
 using RENRATO.DMS.SDK;
+using RENRATO.DMS.SIViewControllerFramework;
 using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
@@ -26,11 +27,11 @@ using Xunit;
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
-    /// The main window's controllers made and joined as frmMain (045) makes them: the ribbon on a
-    /// toolbars manager of its own, the navigation and main toolbar controllers sharing one, the
-    /// filter on a third, the multi-item view controller in a panel. The Observer that joins them
-    /// in the program is not built yet (its actions are not), so the tests pass each event on as
-    /// its handlers do.
+    /// The main window's controllers made as frmMain (045) makes them: the ribbon on a toolbars
+    /// manager of its own, the navigation and main toolbar controllers sharing one, the filter on
+    /// a third, the multi-item view controller in a panel. The tree and search tests pass the
+    /// navigation and filter events on as the Observer's handlers do; the ribbon test joins the
+    /// real Observer to them as frmMain does and runs the ribbon's actions through it.
     /// </summary>
     public class DesktopTests : IDisposable
     {
@@ -50,6 +51,7 @@ namespace RENRATO.DMS.Tests
         public void Dispose()
         {
             Global.AppState = AppState.None;
+            Desktop.MainForm = null;
             if (moForm != null) moForm.Dispose();
             if (moSDK != null) moSDK.Dispose();
             try { Directory.Delete(msFolder, true); } catch (IOException) { }
@@ -100,7 +102,6 @@ namespace RENRATO.DMS.Tests
             moSDK = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
             moMgr = ReadMetaData();
             moSDK.Login("superadmin", "superadmin", false);
-            moMgr.LoadUserSystemSettings(moSDK.LoggedInUser.UserID);
 
             CDBConnector oTemplate = new CDBConnector();
             oTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
@@ -129,9 +130,14 @@ namespace RENRATO.DMS.Tests
             return iFolderID;
         }
 
-        /// <summary>The window's managers, explorer bar and panels, and its controllers on them.</summary>
-        private void MakeWindow()
+        /// <summary>
+        /// The window's managers, explorer bar and panels, and its controllers on them; with an
+        /// Observer, the controllers take its metadata manager and are handed to it, as in frmMain.
+        /// </summary>
+        private void MakeWindow(Observer poObserver = null)
         {
+            if (poObserver != null) moMgr = poObserver.MetaDataMgr;
+            moMgr.LoadUserSystemSettings(moSDK.LoggedInUser.UserID);
             moForm = new Form();
             moForm.Size = new System.Drawing.Size(1000, 700);
             SplitContainer lsplMain = new SplitContainer();
@@ -164,6 +170,17 @@ namespace RENRATO.DMS.Tests
             moFilter.Initialize(moMgr, moSDK, moFilterBar, lpnlFilter);
             moList = new MultiItemViewController();
             moList.Initialize(moMgr, moSDK, lpnlList, loMainToolbar);
+            if (poObserver != null)
+            {
+                ISingleItemViewController loDetails = new SingleItemViewController();
+                loDetails.Initialize(moMgr, moSDK, new Panel());
+                poObserver.RibbonBarController = moRibbon;
+                poObserver.MainToolbarController = loMainToolbar;
+                poObserver.NavigationController = moNavigation;
+                poObserver.FilterController = moFilter;
+                poObserver.MultiItemController = moList;
+                poObserver.SingleItemController = loDetails;
+            }
             moForm.Show();
         }
 
@@ -294,35 +311,34 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
-        /// The ribbon's Close Database and its database list give the actions the Observer's
-        /// switch runs for them (DoCloseDB, DoOpenDB), and those close and open the database.
+        /// With the real Observer joined, the ribbon's database list and its Close Database run
+        /// the Observer's DoOpenDB and DoCloseDB: the database opens with the window's title and
+        /// the navigation tree painted for it, then closes.
         /// </summary>
         [Fact]
-        public void RibbonClosesAndOpensTheDatabase()
+        public void RibbonOpensAndClosesTheDatabaseThroughTheObserver()
         {
             LogInWithADatabase();
             int liSalesID = moSDK.DB.DBConnector.OID;
-            MakeWindow();
-            PaintAsTheObserver();
-            moRibbon.ItemClicked += delegate(object sender, ActionListItemClickedEventArgs e)
-            {
-                switch (e.ActionID)
-                {
-                    case "acOpenDB":
-                        Assert.Equal(Result.Success, new ActionOpenDB(ref moSDK, e.SelectedItems[0].EntityItemID).Execute());
-                        break;
-                    case "acCloseDB":
-                        Assert.Equal(Result.Success, new ActionCloseDB(moSDK).Execute());
-                        break;
-                }
-            };
+            moSDK.CloseDB(moSDK.DB);
+            Observer loObserver = new Observer(moMgr, moSDK);
+            MakeWindow(loObserver);
+            Desktop.MainForm = moForm;
+            // what DoLogin does after its login form
+            Global.AppState = AppState.LoggedIn;
+            loObserver.PaintRibbonbar();
+            moRibbon.PaintDBList();
+            moNavigation.Load("ngcMainForm");
 
             ((ToolStripDropDownButton)FindItem(moForm, i => i.Name == "ApplicationMenu")).ShowDropDown();
-            FindItem(moForm, i => i.Name == "amiCloseDB").PerformClick();
-            Assert.Null(moSDK.DB);
-
             FindItem(moForm, i => i.Text.EndsWith("Sales.gxdb")).PerformClick();
             Assert.Equal(liSalesID, moSDK.DB.DBConnector.OID);
+            Assert.EndsWith("Sales.gxdb", moForm.Text);
+            Assert.NotNull(FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Contracts"));
+
+            FindItem(moForm, i => i.Name == "amiCloseDB").PerformClick();
+            Assert.Null(moSDK.DB);
+            Assert.Equal(AppState.LoggedIn, Global.AppState);
         }
     }
 }
