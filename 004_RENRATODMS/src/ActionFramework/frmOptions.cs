@@ -248,7 +248,7 @@ namespace RENRATO.DMS.ActionFramework
         {
             // The checkout folder is checked only where its group is shown. It must be non-empty
             // after trimming and must already exist.
-            if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.Professional)
+            if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.EnterpriseCore)
             {
                 string sCheckoutFolder = utxtCheckoutFolder.Text.Trim();
                 if (String.IsNullOrEmpty(sCheckoutFolder))
@@ -301,7 +301,7 @@ namespace RENRATO.DMS.ActionFramework
             moNavController.Load("ngcMainForm");
             moNavController.Paint();
 
-            if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.ProfessionalPlus)
+            if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus)
             {
                 ugpbxCheckoutFolder.Visible = false;
                 ugpbxEncryption.Visible = false;
@@ -404,7 +404,7 @@ namespace RENRATO.DMS.ActionFramework
                     // The checkout folder and the versioning, encryption and auditing groups are
                     // hidden for WORKGROUP and EXPRESSION. They are read back only for these two
                     // editions.
-                    if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.Professional)
+                    if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.EnterpriseCore)
                     {
                         moMetaDataMgr.LoggedInUserSystemOptions.CheckoutFolder = utxtCheckoutFolder.Text.Trim();
                     }
@@ -447,7 +447,7 @@ namespace RENRATO.DMS.ActionFramework
                     }
                     //End of Selected Node
 
-                    if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.Professional)
+                    if (Global.AppEdition == Editions.EnterpriseSuite || Global.AppEdition == Editions.EnterpriseCore)
                     {
                         if (uchkEnableDocumentVersioning.Checked == true)
                         {
