@@ -212,6 +212,15 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void AUserAddedWhileDocumentsAreListedStaysOutOfTheList()
+        {
+            PaintFolder();
+            moController.AddItem((int)EntityTypeCodeEnum.UserEntityTypeCode, moSDK.LoggedInUser.UserID);
+            Assert.Equal(3, ActiveGrid().Rows.Count);
+            Assert.Equal(3, moController.ItemIDList.Count);
+        }
+
+        [Fact]
         public void TheUsersGroupsAndRolesAdminItemsListTheirRows()
         {
             moController.Paint("itUser", null, string.Empty, 0, LoadMode.ColumnAndData);

@@ -254,6 +254,8 @@ namespace RENRATO.DMS.Tests
 
             Assert.Equal("Contract", moSDK.DocTypeEntityList[liAdded]);
             Assert.Equal("Party", moSDK.GetField(liAdded, "Party").FieldName);
+            // its own item type, which its navigation node lists, is kept with the DB item types
+            Assert.Contains("\"itDocumentTypeItem_" + moSDK.GetEntitySchemaName(liAdded) + "\"", moSDK.GetDBCacheValue("DBItemTypes", "0", "MetaData"));
         }
 
         /// <summary>The message of a message box window, from the string fields of its form.</summary>

@@ -306,6 +306,11 @@ namespace RENRATO.DMS.MultiItemView
 
         public void AddItem(int piEntityTypeCode, int piEntityItemID)
         {
+            // An item goes only into a list of its kind: its entity type code is the list's, or it
+            // is a document of a document type (itDocumentTypeItem_…) and the list holds documents.
+            if (piEntityTypeCode != ParentEntityTypeCode && !(ParentEntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY
+                && moMetaDataMgr.GetItemTypeIDForEntity(piEntityTypeCode).StartsWith("itDocumentTypeItem_"))) return;
+
             // The fetcher adds the row at the end of its table; the ID goes at the end of the list.
             if (moDataFetcher.AddItem(piEntityTypeCode, piEntityItemID))
             {

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinEditors;
 
 using RENRATO.DMS.Globals;
+using RENRATO.DMS.NavigationFramework;
 
 namespace RENRATO.DMS.SingleItemView
 {
@@ -11,7 +13,10 @@ namespace RENRATO.DMS.SingleItemView
     /// Single item view of a custom entity's fields (sivEntityDetails): the item is the entity
     /// type code; its fields are listed, and saving adds the field named and typed below the list.
     /// A negative item is a new entity, as the observer's New gives it: -2 a stack type, any other
-    /// a document type; saving makes the entity (and its first field when one is named).
+    /// a document type; saving makes the entity (and its first field when one is named) and its
+    /// own item type, which its navigation node lists. The item events carry the code of the
+    /// type lists (document types or stack types), not the entity's, which documents and records
+    /// of the entity carry.
     /// </summary>
     public class EntityFieldManager : ItemView
     {
@@ -29,7 +34,7 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int EntityTypeCode
         {
-            get { return miItemID; }
+            get { return (moSDKWrapper.GetEntityByTypeCode(miItemID).EntityType == idms20.EntityTypeEnum.edocStackTypeID) ? (int)dmsHelper.EntityTypeCodeEnum.StackType : (int)dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID; }
         }
 
         protected override Control CreateView()
@@ -100,6 +105,10 @@ namespace RENRATO.DMS.SingleItemView
                 idms20.EntityTypeEnum leEntityType = (miItemID == -2) ? idms20.EntityTypeEnum.edocStackTypeID : idms20.EntityTypeEnum.esdkDocTypeID;
                 string lsPluralName = string.IsNullOrEmpty(mtxtPluralName.Text) ? mtxtEntityName.Text : mtxtPluralName.Text;
                 liEntityTypeCode = moSDKWrapper.SaveEntity(-1, leEntityType, mtxtEntityName.Text, lsPluralName, mtxtEntityName.Text, string.Empty, idms20.AssociatedEntityLinkMaskEnum.lmNone);
+                if (liEntityTypeCode > 0)
+                {
+                    AddItemType(liEntityTypeCode, (miItemID == -2) ? "itStack" : "itDocumentTypeItem", lsPluralName);
+                }
                 if (liEntityTypeCode <= 0 || string.IsNullOrEmpty(mtxtFieldName.Text))
                 {
                     return liEntityTypeCode;
@@ -115,6 +124,58 @@ namespace RENRATO.DMS.SingleItemView
             loFieldInfo.ValueRequired = mchkRequired.Checked;
 
             return (moSDKWrapper.AddField(loFieldInfo, liEntityTypeCode) != null) ? liEntityTypeCode : 0;
+        }
+
+        /// <summary>
+        /// The new entity's item type, named as its navigation node and the delete actions name it
+        /// (base item type, "_", schema name): the base's views, tabs, columns and grid and quick
+        /// filter columns at DB level, a document type's with the document's default fields the
+        /// upgrade adds; saved to the DB item types as the delete actions save their removal.
+        /// </summary>
+        private void AddItemType(int piEntityTypeCode, string psBaseItemTypeID, string psPluralName)
+        {
+            ItemTypeMetadata loBase = moMetaDataMgr.ItemTypeCollection[psBaseItemTypeID];
+            string lsSchemaName = moSDKWrapper.GetEntitySchemaName(piEntityTypeCode);
+            string lsID = psBaseItemTypeID + "_" + lsSchemaName;
+            ItemTypeMetadata loItemType = new ItemTypeMetadata(lsID, piEntityTypeCode, lsSchemaName, loBase.ActionListCollectionID, loBase.ContextMenuID,
+                "g" + lsID, "qf" + lsID, ItemLevel.DB, mtxtEntityName.Text, psPluralName, loBase.IsExportable, loBase.IsImportable);
+            foreach (ColumnMetaData loColumn in loBase.Columns.Values)
+            {
+                loItemType.AddColumn(loColumn.ID, loColumn.ColumnType, loColumn.Caption, loColumn.DisplayStyle, loColumn.PickListID, loColumn.IsFilterColumn, loColumn.IsPKColumn);
+            }
+            foreach (KeyValuePair<string, string> loView in loBase.MultiItemViews)
+            {
+                loItemType.MultiItemViews.Add(loView.Key, loView.Value);
+            }
+            foreach (KeyValuePair<string, string> loView in loBase.SingleItemViews)
+            {
+                loItemType.SingleItemViews.Add(loView.Key, loView.Value);
+            }
+            loItemType.DefaultMIView = loBase.DefaultMIView;
+            loItemType.DefaultSIView = loBase.DefaultSIView;
+            loItemType.RibbonTabs.AddRange(loBase.RibbonTabs);
+
+            GridColumns loGridColumns = new GridColumns(loItemType.GridColumnsID, ItemLevel.DB);
+            foreach (GridColumnMetaData loColumn in moMetaDataMgr.GridColumnsManager.GridColumnsCollection[loBase.GridColumnsID].Columns.Values)
+            {
+                loGridColumns.Columns.Add(loColumn.ID, new GridColumnMetaData(loColumn.ID, loColumn.IsVisible, loColumn.Width));
+            }
+            QuickFilterColumnItemCollection loFilterColumns = new QuickFilterColumnItemCollection(loItemType.QuickFilterColumnsID, true, ItemLevel.DB);
+            foreach (QuickFilterColumnItem loColumn in moMetaDataMgr.QuickFilterColumnCollection[loBase.QuickFilterColumnsID].Columns.Values)
+            {
+                loFilterColumns.Columns.Add(loColumn.ID, new QuickFilterColumnItem(loColumn.ID, loColumn.Include));
+            }
+            if (psBaseItemTypeID == "itDocumentTypeItem")
+            {
+                moMetaDataMgr.AddDefaultDocumentFieldsDBItemTypes(loItemType);
+                moMetaDataMgr.AddDefaultDocumentFieldsToGridColumn(loGridColumns);
+                moMetaDataMgr.AddDefaultDocumentFieldsToQuickFilterColumns(loFilterColumns);
+            }
+
+            moMetaDataMgr.ItemTypeCollection.Add(loItemType);
+            moMetaDataMgr.GridColumnsManager.GridColumnsCollection.Add(loGridColumns.ID, loGridColumns);
+            moMetaDataMgr.QuickFilterColumnCollection.Add(loFilterColumns);
+            moMetaDataMgr.RefreshDBItemTypeMetaData();
         }
     }
 }
