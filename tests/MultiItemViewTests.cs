@@ -240,6 +240,20 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void TheDocumentTypesAndStackTypesListsListTheirOwnTypes()
+        {
+            int liDocType = moSDK.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Invoice", "Invoices", "Invoice", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            int liStackType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Box", "Boxes", "Box", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+
+            // the nodes' default filters, as the observer gives them
+            moController.Paint("itDocumentType", moMgr.DefaultFilterCollection.DefaultFilters["CustomDocumentTypes"], string.Empty, 0, LoadMode.ColumnAndData);
+            Assert.Equal(liDocType, moController.ItemIDList.Single());
+            Assert.Equal("Invoice", ActiveGrid().Rows.Single().Cells["EntityName"].Value);
+            moController.Paint("itStackType", moMgr.DefaultFilterCollection.DefaultFilters["CustomStacks"], string.Empty, 0, LoadMode.ColumnAndData);
+            Assert.Equal(liStackType, moController.ItemIDList.Single());
+        }
+
+        [Fact]
         public void EachViewSortsByTitleBothWaysAndPagesByTwo()
         {
             moMgr.LoggedInUserSystemOptions.ItemsPerPage = 2;

@@ -40,6 +40,8 @@ namespace idms20
         // The built-in entities of a data database: type code, table, name, plural name.
         private static readonly object[][] BUILT_IN = new object[][]
         {
+            // tblEntity itself: the document type and stack type lists (item types itDocumentType, itStackType) query it.
+            new object[] { dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID, "tblEntity", "Entity", "Entities" },
             new object[] { dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, "tblDocument", "Document", "Documents" },
             new object[] { dmsHelper.EntityTypeCodeEnum.FolderTypeCode, "tblFolder", "Folder", "Folders" },
             new object[] { dmsHelper.EntityTypeCodeEnum.TAGENTITY, "tblTag", "Tag", "Tags" },
