@@ -266,7 +266,7 @@ namespace RENRATO.DMS.Tests
             PaintAsTheObserver();
 
             TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
-            foreach (string lsRoot in new string[] { "All Documents", "Folders", "Tags", "Document Types", "Saved Searches" })
+            foreach (string lsRoot in new string[] { "All Documents", "Private Folders", "Public Folders", "Tags", "Document Types", "Saved Searches" })
             {
                 Assert.NotNull(FindNode(loNodes, lsRoot));
             }

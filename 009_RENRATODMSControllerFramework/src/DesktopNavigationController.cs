@@ -2956,7 +2956,8 @@ namespace RENRATO.DMS.ControllerFramework
 
         if (moMainToolbarController != null)
         {
-          if (loSelNode.ID == "niFolders")
+          // The folder roots: niFolders, or the private and public roots of the editions that have them.
+          if (loSelNode.ID == "niFolders" || loSelNode.ID == "niPrivateFolders" || loSelNode.ID == "niPublicFolders")
           {
             moMainToolbarController.SetContextMenu(mutreeNavigation, "alContextVirtualFolder");
           }

@@ -506,6 +506,16 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        /// <summary>
+        /// Arrange skips strips that are not visible, and none is while the form is not yet shown:
+        /// the toolbars painted before the form shows are stacked again when it does.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) Arrange();
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);

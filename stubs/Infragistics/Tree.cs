@@ -231,8 +231,14 @@ namespace Infragistics.Win.UltraWinTree
         {
             TreeView lo = moNode.TreeView;
             if (lo == null) return;
+            UltraTree loTree = lo as UltraTree;
+            // BeforeLabelEdit runs before the edit box opens (the TreeView fills the box first), so
+            // the text a handler sets there is the text edited.
+            if (loTree != null && !loTree.RaiseBeforeLabelEdit(this)) return;
             lo.LabelEdit = true;
-            moNode.BeginEdit();
+            if (loTree != null) loTree.mbBeforeLabelEditRaised = true;
+            try { moNode.BeginEdit(); }
+            finally { if (loTree != null) loTree.mbBeforeLabelEditRaised = false; }
         }
 
         public void EndEdit(bool pbCancel) { moNode.EndEdit(pbCancel); }
@@ -803,12 +809,19 @@ namespace Infragistics.Win.UltraWinTree
                 e.CancelEdit = true;
                 return;
             }
-            if (BeforeLabelEdit != null)
-            {
-                CancelableNodeEventArgs loArgs = new CancelableNodeEventArgs(lo);
-                BeforeLabelEdit(this, loArgs);
-                e.CancelEdit = loArgs.Cancel;
-            }
+            if (!mbBeforeLabelEditRaised) e.CancelEdit = !RaiseBeforeLabelEdit(lo);
+        }
+
+        /// <summary>Set while UltraTreeNode.BeginEdit opens the box after raising BeforeLabelEdit itself.</summary>
+        internal bool mbBeforeLabelEditRaised;
+
+        /// <summary>Raises BeforeLabelEdit; false when a handler cancels the edit.</summary>
+        internal bool RaiseBeforeLabelEdit(UltraTreeNode poNode)
+        {
+            if (BeforeLabelEdit == null) return true;
+            CancelableNodeEventArgs loArgs = new CancelableNodeEventArgs(poNode);
+            BeforeLabelEdit(this, loArgs);
+            return !loArgs.Cancel;
         }
 
         protected override void OnAfterLabelEdit(NodeLabelEditEventArgs e)
