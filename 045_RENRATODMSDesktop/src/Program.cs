@@ -41,8 +41,8 @@ namespace RENRATO.DMS.Desktop
                 Global.AppHelpFile = Application.StartupPath + @"\help\" + Global.AppName + ".chm";
                 Global.AppVersion = Application.ProductVersion;
                 Global.AppImagesFolder = Application.StartupPath + @"\_img";
-                // The edition whose navigation (private and public folders) the metadata holds.
-                Global.AppEdition = Editions.EnterpriseCore;
+                // The fullest edition, whose navigation (private and public folders) the metadata holds.
+                Global.AppEdition = Editions.EnterpriseSuite;
 
                 //-- Instantiate the global SDK object 
                 objSDKWrapper = new SDKWrapper(Application.StartupPath, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
