@@ -8,12 +8,14 @@ using dmsHelper;
 using idms20;
 using Leadtools;
 using Leadtools.Codecs;
+using Leadtools.WinForms;
 using Infragistics.Win.UltraWinEditors;
 using RENRATO.DMS.Annotations;
-using RENRATO.DMS.FileManager;
+using RENRATO.DMS.FileViewControllerFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.Imaging;
 using RENRATO.DMS.InterfaceManager;
+using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.SDK;
 using Xunit;
 
@@ -27,6 +29,7 @@ namespace RENRATO.DMS.Tests
     {
         private readonly string msFolder = Path.Combine(Path.GetTempPath(), "ViewerTests_" + Guid.NewGuid().ToString("N"));
         private SDKWrapper moWrapper;
+        private MetaDataManager moMetaData;
 
         public void Dispose()
         {
@@ -76,14 +79,24 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void RectangleNoteAndLineOnPageOneAreSavedAndReadBackForTheVersion()
+        public void DocumentOpensThroughTheFileViewControllerAndItsAnnotationsAreSavedAndReadBack()
         {
             int liDocumentID = NewTwoPageTiffDocument();
             IDocument loDocument = moWrapper.GetDocument(liDocumentID);
             int liVersionID = loDocument.CurrentVersion.OID;
-            // The viewer's own fetch gives the stored file.
-            string lsLocal = new FileFetcher(moWrapper).FetchFile(liDocumentID, false, String.Empty, String.Empty);
-            Assert.Equal(File.ReadAllBytes(Path.Combine(msFolder, "two.tif")), File.ReadAllBytes(lsLocal));
+            // The document opens through the file view controller in the image viewer, as the
+            // document view previews it, and pages forward.
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewController loController = FileViewControllerClassFactory.CreateFileViewController();
+                loController.Initialize(moMetaData, moWrapper, loForm);
+                loController.Paint(liDocumentID.ToString(), ViewerMode.Document, true, true);
+                RasterImageViewer loViewer = FindViewer(loForm);
+                Assert.Equal(400, loViewer.Image.Width);
+                loController.PaintPage(2);
+                Assert.Equal(300, loViewer.Image.Width);
+            }
 
             using (Bitmap loSurface = new Bitmap(300, 300))
             using (Graphics loGraphics = Graphics.FromImage(loSurface))
@@ -180,11 +193,26 @@ namespace RENRATO.DMS.Tests
             return loAnn;
         }
 
-        /// <summary>Logs in, makes a data database with a file store and adds a two-page TIFF to it.</summary>
+        private static RasterImageViewer FindViewer(Control poParent)
+        {
+            foreach (Control loChild in poParent.Controls)
+            {
+                RasterImageViewer loViewer = loChild as RasterImageViewer ?? FindViewer(loChild);
+                if (loViewer != null) return loViewer;
+            }
+            return null;
+        }
+
+        /// <summary>Reads the metadata as the programs do, logs in, makes a data database with a file store and adds a two-page TIFF to it.</summary>
         private int NewTwoPageTiffDocument()
         {
+            Global.AppImagesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "_img");
             moWrapper = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            moMetaData = new MetaDataManager(moWrapper);
+            Assert.True((bool)typeof(RENRATO.DMS.ConnectionManager.frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { moMetaData, moWrapper }));
             moWrapper.Login("superadmin", "superadmin", false);
+            moMetaData.LoadUserSystemSettings(moWrapper.LoggedInUser.UserID);
             CDBConnector loTemplate = new CDBConnector();
             loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
             loTemplate.DBLocation = msFolder;
@@ -195,6 +223,11 @@ namespace RENRATO.DMS.Tests
             loNew.DBName = "Scans.gxdb";
             loNew.DisplayName = "Scans";
             Assert.True(moWrapper.MigrationWrapper.MigrateDB(moWrapper.GenerateConnectionString(loTemplate), moWrapper.GenerateConnectionString(loNew), true));
+            // and its thumbnail cache, which the viewer's thumbnails read, as frmNewDB makes it
+            loTemplate.DBName = "datadb_cache.dqt";
+            loNew.DBName = "Scans_cache";
+            Assert.True(moWrapper.MigrationWrapper.MigrateDB(moWrapper.GenerateConnectionString(loTemplate), moWrapper.GenerateConnectionString(loNew), true));
+            loNew.DBName = "Scans.gxdb";
             moWrapper.OpenDB(moWrapper.SaveDB(loNew));
             CFileStore loStore = moWrapper.CreateNewFileStore(Path.Combine(msFolder, "Store"));
             loStore.FileStoreName = "Store";

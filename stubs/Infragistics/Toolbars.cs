@@ -504,6 +504,13 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        /// <summary>Strips of a form not yet shown count as hidden: they are stacked again when it shows.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) Arrange();
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);

@@ -536,7 +536,8 @@ namespace Leadtools.WinForms
         {
             if (Items == null) { return; }
             int liRows = (Items.Count + Columns - 1) / Columns;
-            AutoScrollMinSize = new Size(0, ItemSpacingSize.Height + liRows * (ItemSize.Height + ItemSpacingSize.Height));
+            // As wide as its columns: with no width, Mono's scroll bars fail on a list narrower than a scroll bar.
+            AutoScrollMinSize = new Size(ItemSpacingSize.Width + Columns * (ItemSize.Width + ItemSpacingSize.Width), ItemSpacingSize.Height + liRows * (ItemSize.Height + ItemSpacingSize.Height));
             Invalidate();
         }
 

@@ -6,6 +6,7 @@ using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinToolbars;
 
 using RENRATO.DMS.ToolbarControllerFramework;
+using RENRATO.DMS.FileViewControllerFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.InterfaceManager;
 
@@ -15,7 +16,7 @@ namespace RENRATO.DMS.SingleItemView
     /// Single item view of a document (sivDocument): its properties, the fields of its document
     /// type through IndexingControls (with their pick lists and validation), its notes through
     /// Notes, the documents linked to it through Links, its events through EventLog, and its versions through DocumentList (whose file view controller previews a
-    /// version).
+    /// version), and the document itself in the file viewer docked at its right.
     /// Changed field values are saved with the document type item. Documents are added by the
     /// add actions, not here: item 0 shows nothing.
     /// </summary>
@@ -29,6 +30,7 @@ namespace RENRATO.DMS.SingleItemView
         private Links moLinks;
         private EventLog moEventLog;
         private IndexingControls moIndexingControls;
+        private IFileViewController moFileViewController;
         private int miDocTypeCode;
 
         #endregion ---------------- VARIABLE DECLARATION / INITIALISATION ZONE
@@ -94,6 +96,16 @@ namespace RENRATO.DMS.SingleItemView
             mlblProperties.Height = 70;
             lpnlView.Controls.Add(mlblProperties);
 
+            Splitter lsplPreview = new Splitter();
+            lsplPreview.Dock = DockStyle.Right;
+            lpnlView.Controls.Add(lsplPreview);
+            Panel lpnlPreview = new Panel();
+            lpnlPreview.Dock = DockStyle.Right;
+            lpnlPreview.Width = 500;
+            lpnlView.Controls.Add(lpnlPreview);
+            moFileViewController = FileViewControllerClassFactory.CreateFileViewController();
+            moFileViewController.Initialize(moMetaDataMgr, moSDKWrapper, lpnlPreview);
+
             moIndexingControls = new IndexingControls(moMetaDataMgr, moSDKWrapper, new UltraToolTipManager(), lpnlIndexControls);
             moIndexingControls.DataChanged += new EventHandler(Control_Changed);
 
@@ -114,6 +126,7 @@ namespace RENRATO.DMS.SingleItemView
                 moNotes.Clear();
                 moLinks.Clear(ClearMode.ContentOnly);
                 moEventLog.Clear();
+                moFileViewController.Clear();
                 return;
             }
 
@@ -128,6 +141,7 @@ namespace RENRATO.DMS.SingleItemView
             moNotes.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moLinks.Paint(miDocTypeCode, piItemID, loDocument.DocumentTitle);
             moEventLog.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
+            moFileViewController.Paint(piItemID.ToString(), ViewerMode.Document, true, true);
 
             // Only typed documents (codes above 2) have fields of their own.
             if (miDocTypeCode > 2)
