@@ -101,8 +101,9 @@ namespace RENRATO.DMS.SingleItemView
             lpnlView.Controls.Add(lsplPreview);
             Panel lpnlPreview = new Panel();
             lpnlPreview.Dock = DockStyle.Right;
-            lpnlPreview.Width = 500;
             lpnlView.Controls.Add(lpnlPreview);
+            // Half the view, so that in a small undocked window no part is left without width.
+            lpnlView.Resize += delegate { lpnlPreview.Width = lpnlView.Width / 2; };
             moFileViewController = FileViewControllerClassFactory.CreateFileViewController();
             moFileViewController.Initialize(moMetaDataMgr, moSDKWrapper, lpnlPreview);
 
