@@ -1753,7 +1753,7 @@ namespace RENRATO.DMS.FileViewerFramework
 
 			lsFileLocation = String.Empty;
 
-			if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.ProfessionalPlus) {
+			if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite) {
 				if (moDocument.DocumentState.Value == (int) DocState.DocImageStored) {
 					SelectedItems loSelItems = new SelectedItems();
 					loSelItems.ContentEntityTypeCode = moDocument.DocumentTypeCode.Value;
