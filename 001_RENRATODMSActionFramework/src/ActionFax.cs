@@ -112,7 +112,9 @@ namespace RENRATO.DMS.ActionFramework
 		/// </summary>
 		private void moPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			System.Drawing.Image image = System.Drawing.Image.FromFile(msFileToPrint, true);
+			// Read through a managed stream: the fetched file's path is built with backslashes,
+			// which only the managed file calls map (libgdiplus opens the path as it is).
+			System.Drawing.Image image = System.Drawing.Image.FromStream(System.IO.File.OpenRead(msFileToPrint), true);
 			e.Graphics.DrawImage(image, e.MarginBounds);
 		}
 	}
