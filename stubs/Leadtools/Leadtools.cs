@@ -132,6 +132,8 @@ namespace Leadtools
         internal static Bitmap CopyBitmap(Image poImage)
         {
             Bitmap loCopy = new Bitmap(poImage.Width, poImage.Height, PixelFormat.Format32bppArgb);
+            // The copy keeps the image's resolution (libgdiplus gives a new bitmap none; 96 dpi then).
+            loCopy.SetResolution(poImage.HorizontalResolution > 0 ? poImage.HorizontalResolution : 96, poImage.VerticalResolution > 0 ? poImage.VerticalResolution : 96);
             using (Graphics loGraphics = Graphics.FromImage(loCopy))
             {
                 loGraphics.DrawImage(poImage, new Rectangle(0, 0, poImage.Width, poImage.Height));

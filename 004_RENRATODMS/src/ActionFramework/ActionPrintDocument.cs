@@ -189,10 +189,12 @@ namespace RENRATO.DMS.ActionFramework
             float fHeight = oImageToPrint.Height * 100 / oImageToPrint.VerticalResolution;
 
             float fX = fWidth, fY = fHeight;
-            float fLeft = e.PageSettings.PrintableArea.Left;
-            float fTop = e.PageSettings.PrintableArea.Top;
-            float fPrintableWidth = e.PageSettings.PrintableArea.Width;
-            float fPrintableHeight = e.PageSettings.PrintableArea.Height;
+            // The page's bounds: Mono leaves PageSettings.PrintableArea empty, which scaled every
+            // image to nothing.
+            float fLeft = e.PageSettings.Bounds.Left;
+            float fTop = e.PageSettings.Bounds.Top;
+            float fPrintableWidth = e.PageSettings.Bounds.Width;
+            float fPrintableHeight = e.PageSettings.Bounds.Height;
 
             if (e.PageSettings.Landscape == true)
             {
