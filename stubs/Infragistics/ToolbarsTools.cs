@@ -279,7 +279,13 @@ namespace Infragistics.Win.UltraWinToolbars
         internal virtual ToolStripItem CreateItem(ToolPlace pePlace)
         {
             ToolStripItem loItem = pePlace == ToolPlace.Menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            loItem.Click += delegate { OnItemClick(); };
+            loItem.Click += delegate
+            {
+                // A button in a strip's overflow closes it first, as a menu closes before its command runs.
+                ToolStripDropDown loOverflow = loItem.IsOnOverflow ? loItem.GetCurrentParent() as ToolStripDropDown : null;
+                if (loOverflow != null) loOverflow.Close();
+                OnItemClick();
+            };
             return loItem;
         }
 
