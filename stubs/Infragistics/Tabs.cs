@@ -294,6 +294,8 @@ namespace Infragistics.Win.UltraWinTabControl
             set
             {
                 if (value != null && value.TabPage != null && TabPages.Contains(value.TabPage)) base.SelectedTab = value.TabPage;
+                // Mono moves the selection silently when pages are taken out: a change not yet raised is raised now.
+                if (SelectedTab != moLastSelected) OnSelectedIndexChanged(EventArgs.Empty);
             }
         }
 
