@@ -265,7 +265,7 @@ namespace idms20 {
 
         etQuery = 11,
 
-        etDocument = 12,
+        etDocument = 2,
 
         etDocType = 13,
 

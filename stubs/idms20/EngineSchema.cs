@@ -57,6 +57,8 @@ namespace idms20
             new object[] { dmsHelper.EntityTypeCodeEnum.etcCache, "tblClientCache", "Cache", "Cache" },
             new object[] { dmsHelper.EntityTypeCodeEnum.etcEncryptionSetting, "tblEncryption", "Encryption Setting", "Encryption Settings" },
             new object[] { (dmsHelper.EntityTypeCodeEnum)EngineAudit.AUDIT_EVENT_ENTITY, "tblAuditEvent", "Audit Event", "Audit Events" },
+            // The audit trail: the system and database event logs (item types itSystemEventLog, itDBEventLog) query it.
+            new object[] { (dmsHelper.EntityTypeCodeEnum)(EngineAudit.AUDIT_EVENT_ENTITY + 1), "tblAuditTrail", "Event Log", "Event Logs" },
         };
 
         private static readonly HashSet<string> moReady = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
