@@ -241,7 +241,10 @@ namespace RENRATO.DMS.Desktop
             // 
             // pnlFilter
             // 
-            this.pnlFilter.AutoSize = true;
+            // A fixed height, hidden until the advanced search button shows it: Mono sizes an
+            // auto-sized panel by its children's bounds, and the filter table that fills it had none.
+            this.pnlFilter.Height = 150;
+            this.pnlFilter.Visible = false;
             this.pnlFilter.Dock = DockStyle.Top;
             this.pnlFilter.Name = "pnlFilter";
             this.pnlFilter.TabIndex = 1;
