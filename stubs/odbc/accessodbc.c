@@ -17,16 +17,28 @@
 typedef short (*ColAttributeFn)(void *, unsigned short, unsigned short, void *, short, short *, long *);
 typedef short (*DriverConnectFn)(void *, void *, char *, short, char *, short, short *, unsigned short);
 
+/* The SQLite driver's own function of that name (its library is loaded once). */
+static void *SQLiteFunction(const char *psName)
+{
+    static void *poLibrary;
+    if (poLibrary == NULL)
+        poLibrary = dlopen("libsqlite3odbc.so", RTLD_LAZY);
+    return dlsym(poLibrary, psName);
+}
+
 short SQLDriverConnect(void *hdbc, void *hwnd, char *psIn, short iInLen, char *psOut,
                        short iOutMax, short *piOutLen, unsigned short iCompletion)
 {
     char sConn[4096];
     char *s;
     size_t iLen = (iInLen < 0) ? strlen(psIn) : (size_t)iInLen;
-    DriverConnectFn fnConnect = (DriverConnectFn)dlsym(dlopen("libsqlite3odbc.so", RTLD_LAZY), "SQLDriverConnect");
+    static DriverConnectFn fnConnect;
 
-    if (iLen >= sizeof(sConn))
-        iLen = sizeof(sConn) - 1;
+    if (fnConnect == NULL)
+        fnConnect = (DriverConnectFn)SQLiteFunction("SQLDriverConnect");
+    /* Room is kept for the five characters that "Database=" adds to "Dbq=". */
+    if (iLen >= sizeof(sConn) - 5)
+        iLen = sizeof(sConn) - 6;
     memcpy(sConn, psIn, iLen);
     sConn[iLen] = '\0';
     /* "Dbq=" becomes "Database=" and the file's backslashes slashes. */
@@ -49,7 +61,10 @@ short SQLDriverConnect(void *hdbc, void *hwnd, char *psIn, short iInLen, char *p
 short SQLColAttribute(void *hstmt, unsigned short iColumn, unsigned short iField, void *pValue,
                       short iBufferLen, short *piStringLen, long *piNumeric)
 {
-    ColAttributeFn fnColAttribute = (ColAttributeFn)dlsym(dlopen("libsqlite3odbc.so", RTLD_LAZY), "SQLColAttribute");
+    static ColAttributeFn fnColAttribute;
+
+    if (fnColAttribute == NULL)
+        fnColAttribute = (ColAttributeFn)SQLiteFunction("SQLColAttribute");
 
     /* SQL_COLUMN_TYPE (2) is SQL_DESC_CONCISE_TYPE (1002). */
     return fnColAttribute(hstmt, iColumn, iField == 2 ? 1002 : iField, pValue, iBufferLen, piStringLen, piNumeric);
