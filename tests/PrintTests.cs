@@ -37,9 +37,16 @@ namespace RENRATO.DMS.Tests
             return (T)poParent.Controls.Find(psName, true)[0];
         }
 
-        /// <summary>A data database made from the template and opened, as the New DB form makes one.</summary>
-        private void OpenSalesDB(SDKWrapper poSDK)
+        /// <summary>
+        /// superadmin logged in with a data database made from the template and opened, as the New DB
+        /// form makes one and as the Desktop has one open when it starts the wizard.
+        /// </summary>
+        private MetaDataManager LogInToSalesDB(out SDKWrapper poSDK)
         {
+            poSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+            MetaDataManager loMgr = BuildMetaData(poSDK);
+            poSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(poSDK.LoggedInUser.UserID);
             idms20.CDBConnector loTemplate = new idms20.CDBConnector();
             loTemplate.DBType = idms20.DBTypeEnum.dqtMSAccessDB;
             loTemplate.DBLocation = msFolder;
@@ -51,6 +58,7 @@ namespace RENRATO.DMS.Tests
             loNew.DisplayName = "Sales";
             Assert.True(poSDK.MigrationWrapper.MigrateDB(poSDK.GenerateConnectionString(loTemplate), poSDK.GenerateConnectionString(loNew), true));
             poSDK.OpenDB(poSDK.SaveDB(loNew));
+            return loMgr;
         }
 
         /// <summary>The collections read as 008 Program.CreateMetaDataCollections reads them.</summary>
@@ -88,11 +96,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void WizardPrintsTwoRowsOnOnePageWithTheHeaderAndFooterTokensFilledIn()
         {
-            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
-            MetaDataManager loMgr = BuildMetaData(loSDK);
-            loSDK.Login("superadmin", "superadmin", false);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-            OpenSalesDB(loSDK);
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
 
             frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
                 string.Empty, null, string.Empty, 0, 1);
@@ -161,11 +166,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void WizardWithSelectionChosenPrintsOnlyTheSelectedRow()
         {
-            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
-            MetaDataManager loMgr = BuildMetaData(loSDK);
-            loSDK.Login("superadmin", "superadmin", false);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-            OpenSalesDB(loSDK);
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
             frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
                 string.Empty, null, string.Empty, 0, 1);
             try
@@ -204,13 +206,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void PrintProfileSavedInTheWizardIsListedAgainForItsDatabase()
         {
-            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
-            MetaDataManager loMgr = BuildMetaData(loSDK);
-            loSDK.Login("superadmin", "superadmin", false);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-
-            // A new data database made from the template and opened, as the New Database form does.
-            OpenSalesDB(loSDK);
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
 
             frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
                 string.Empty, null, string.Empty, 0, 1);
