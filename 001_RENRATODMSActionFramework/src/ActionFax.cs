@@ -84,7 +84,9 @@ namespace RENRATO.DMS.ActionFramework
 								msFileToPrint = moFileFetcher.FetchFile(oEntityItem.EntityItemID, true, "FAX", StringRes.FaxDocument);
 							}
 
-							if (!string.IsNullOrEmpty(msFileToPrint))
+							// Each file is sent as an image (see PrintPage), so files that are not
+							// images are skipped, as Print Documents skips them.
+							if (!string.IsNullOrEmpty(msFileToPrint) && IsImageFile(msFileToPrint))
 							{
 								// PrintPage reads msFileToPrint, so the field has to hold the
 								// current file before Print is called.
@@ -105,6 +107,25 @@ namespace RENRATO.DMS.ActionFramework
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Whether the file reads as an image, which PrintPage can draw.
+		/// </summary>
+		private static bool IsImageFile(string psFileName)
+		{
+			try
+			{
+				using (System.IO.Stream loStream = System.IO.File.OpenRead(psFileName))
+				using (System.Drawing.Image.FromStream(loStream, false, false))
+				{
+					return true;
+				}
+			}
+			catch (ArgumentException)
+			{
+				return false;
+			}
+		}
 
 		/// <summary>
 		/// Each file is drawn as one image scaled to the margin bounds, so only the first frame or

@@ -153,14 +153,14 @@ namespace RENRATO.DMS.ActionFramework
                         }
                         if (string.IsNullOrEmpty(this.msFileToPrint) == false)
                         {
-                            // Page information is read before printing because the all-pages mode
-                            // needs TotalPages to know when to stop.
-                            this.moImageInfo = moCodecs.GetInformation(this.msFileToPrint, true);
-
                 			// Files that are not image types are fetched but never printed; only
                 			// printed files are deleted afterwards.
                 			if (oImageFilesTypes.Contains(Path.GetExtension(this.msFileToPrint).Substring(1).ToUpper()))
                 			{
+                                // Page information is read before printing because the all-pages mode
+                                // needs TotalPages to know when to stop.
+                                this.moImageInfo = moCodecs.GetInformation(this.msFileToPrint, true);
+
                                 // Print raises PrintPage repeatedly until HasMorePages returns
                                 // false.
                                 this.moPrintDocument.Print();
