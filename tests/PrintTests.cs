@@ -105,6 +105,9 @@ namespace RENRATO.DMS.Tests
             {
                 loForm.Show();
                 Application.DoEvents();
+                // From the saved profiles and database page on to the column options.
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
 
                 // Two rows of the item type's grid columns, bound to the preview grid as FetchPageData
                 // binds a fetched page.
@@ -174,8 +177,9 @@ namespace RENRATO.DMS.Tests
             {
                 loForm.Show();
                 Application.DoEvents();
-                // The page fetched as the wizard fetches it, with two rows added.
-                typeof(frmPrintWizard).GetMethod("FetchPageData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loForm, new object[] { 1, LoadMode.ColumnAndData });
+                // The page the column options fetch, with two rows added.
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
                 UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
                 DataTable loTable = (DataTable)loGrid.DataSource;
                 foreach (int liID in new[] { 1, 2 })
@@ -204,6 +208,43 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ColumnMovedToTheTopInTheWizardKeepsEachCellUnderItsHeader()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
+                DataTable loTable = (DataTable)loGrid.DataSource;
+                DataRow loRow = loTable.NewRow();
+                loRow["DocumentID"] = 7;
+                loRow["DocumentTitle"] = "Minutes";
+                loTable.Rows.Add(loRow);
+
+                // The list's last column moved to the top by its Top button (the bound table's columns move too).
+                Infragistics.Win.UltraWinListView.UltraListView loColumns = Find<Infragistics.Win.UltraWinListView.UltraListView>(loForm, "ulsvColumns");
+                loColumns.SelectedItems.Clear();
+                loColumns.SelectedItems.Add(loColumns.Items[loColumns.Items.Count - 1]);
+                Find<Button>(loForm, "ubtnFirst").PerformClick();
+
+                Assert.Equal(0, loTable.Columns.IndexOf(loColumns.Items[0].Key));
+                Assert.Equal("7", Convert.ToString(loGrid.Rows[0].Cells["DocumentID"].Value));
+                Assert.Equal("Minutes", loGrid.Rows[0].Cells["DocumentTitle"].Value);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void PrintProfileSavedInTheWizardIsListedAgainForItsDatabase()
         {
             SDKWrapper loSDK;
@@ -215,6 +256,7 @@ namespace RENRATO.DMS.Tests
             {
                 loForm.Show();
                 Application.DoEvents();
+                Find<Button>(loForm, "ubtnNext").PerformClick();
                 Find<Button>(loForm, "ubtnNext").PerformClick();
                 Application.DoEvents();
                 Control loSaveProfile = Find<Control>(loForm, "ucmbSaveProfile");

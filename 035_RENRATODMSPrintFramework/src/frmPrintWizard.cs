@@ -177,15 +177,15 @@ namespace RENRATO.DMS.PrintFramework
             // controls.
             this.FillPageList();
 
-            // A context-menu start begins at Login. Any other start skips Login and ProfileDB and
-            // opens on ColumnOptions.
+            // A stand-alone start begins at Login. Any other start already has a session, so it
+            // skips Login and opens on ProfileDB, where the saved profiles are chosen.
             if (this.meAddOnInitiator == AddOnInitiator.StandAlone)
             {
                 this.meFirstPage = WizardPage.Login;
             }
             else
             {
-                this.meFirstPage = WizardPage.ColumnOptions;
+                this.meFirstPage = WizardPage.ProfileDB;
             }
 
             // Only the constructor that receives an item type can load its metadata here.
@@ -1860,7 +1860,7 @@ namespace RENRATO.DMS.PrintFramework
 
         private void ubtnPrevious_Click(object sender, EventArgs e)
         {
-            // Previous does nothing on the first page, which is Login or ColumnOptions depending
+            // Previous does nothing on the first page, which is Login or ProfileDB depending
             // on how the wizard started.
             if (this.meCurrentPage == this.meFirstPage)
             {
