@@ -126,6 +126,70 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void SavedProfileChosenInTheWizardShowsItsColumnsFormatAndExportDocuments()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            frmExportWizard loForm = null;
+            try
+            {
+                MetaDataManager loMetaData = new MetaDataManager(loSDK);
+                Assert.True((bool)typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                    .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { loMetaData, loSDK }));
+                loSDK.Login("superadmin", "superadmin", false);
+                loMetaData.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+                CDBConnector loTemplate = new CDBConnector();
+                loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+                loTemplate.DBLocation = lsDir;
+                loTemplate.DBName = "datadb.dqt";
+                CDBConnector loNew = new CDBConnector();
+                loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+                loNew.DBLocation = Path.Combine(lsDir, "Data");
+                loNew.DBName = "Sales.gxdb";
+                Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
+                int liDB = loSDK.SaveDB(loNew);
+                loSDK.OpenDB(liDB);
+
+                // A profile saved for the open database, as the wizard's Save list saves one.
+                ExportProfile loProfile = new ExportProfile(string.Empty);
+                loProfile.DBID = liDB;
+                loProfile.ItemTypeID = "itDocument";
+                loProfile.SelectedColumns.AddRange(new[] { "DocumentTitle", "DocumentID" });
+                loProfile.OutputFormat = ExportFormat.XML;
+                loProfile.ExportDocuments = true;
+                loSDK.SetSystemCacheValue("Weekly", liDB.ToString(), "ExportProfile", loProfile.WriteProfileToXML());
+
+                // The wizard as the Desktop starts it: the profile chosen, then Export Saved Profile.
+                loForm = new frmExportWizard(AddOnInitiator.MainApplication, loMetaData, loSDK, "itDocument", string.Empty, null, string.Empty, 0, 1);
+                loForm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Infragistics.Win.UltraWinEditors.UltraComboEditor loSaved = (Infragistics.Win.UltraWinEditors.UltraComboEditor)loForm.Controls.Find("ucmbSavedProfiles", true)[0];
+                loSaved.SelectedIndex = 0;
+                typeof(frmExportWizard).GetMethod("ucmbSavedProfiles_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(loForm, new object[] { loSaved, EventArgs.Empty });
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnExportSaveProfile", true)[0]).PerformClick();
+                Assert.Equal("XML", loForm.Controls.Find("ucmbExportFormat", true)[0].Text);
+
+                // Back on the export options: the profile's columns checked and its Export Documents box.
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnPrevious", true)[0]).PerformClick();
+                List<string> loChecked = new List<string>();
+                foreach (Infragistics.Win.UltraWinListView.UltraListViewItem loItem in ((Infragistics.Win.UltraWinListView.UltraListView)loForm.Controls.Find("ulsvColumns", true)[0]).Items)
+                {
+                    if (loItem.CheckState == System.Windows.Forms.CheckState.Checked) loChecked.Add(loItem.Key);
+                }
+                Assert.Equal(new[] { "DocumentID", "DocumentTitle" }, loChecked.ToArray());
+                Assert.True(((Infragistics.Win.UltraWinEditors.UltraCheckEditor)loForm.Controls.Find("uchkExportDocuments", true)[0]).Checked);
+            }
+            finally
+            {
+                if (loForm != null) loForm.Dispose();
+                loSDK.Logout();
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
         public void ProfileSavedToTheSystemCacheReadsBackWhole()
         {
             string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));

@@ -210,6 +210,7 @@ namespace RENRATO.DMS.ExportFramework
             mucProfileDB.ucmbSavedProfiles.SelectionChangeCommitted += new EventHandler(ucmbSavedProfiles_SelectionChangeCommitted);
             mucProfileDB.ucmbDB.SelectionChangeCommitted += new EventHandler(ucmbDB_SelectionChangeCommitted);
             mucProfileDB.ucmbItemType.SelectionChangeCommitted += new EventHandler(ucmbItemType_SelectionChangeCommitted);
+            mucProfileDB.ubtnExportSaveProfile.Click += new EventHandler(ubtnExportSaveProfile_Click);
             
             mucExportOptions.ucmbThemes.SelectionChangeCommitted += new EventHandler(ucmbThemes_SelectionChangeCommitted);
             mucExportOptions.ucmbThemes.EditorButtonClick += new EditorButtonEventHandler(ucmbThemes_EditorButtonClick);
@@ -406,6 +407,8 @@ namespace RENRATO.DMS.ExportFramework
 
         private void FillColumnsList()
         {
+            // Filled again when a loaded profile changes the selection.
+            mucExportOptions.ulsvColumns.Items.Clear();
             for (int i = 0; i < moGridColumnsMetaData.Columns.Count; i++)
             {
                 GridColumnMetaData oGridColumnMetaData = (GridColumnMetaData)moGridColumnsMetaData.Columns[i];
@@ -840,7 +843,9 @@ namespace RENRATO.DMS.ExportFramework
                     break;
                 case WizardPage.Destination:
                     // Export sits at the same spot as Next in the footer, so exactly one of the
-                    // two is visible on this page.
+                    // two is visible on this page. Export Saved Profile comes here from the
+                    // first page, whose Previous is hidden.
+                    ubtnPrevious.Visible = true;
                     ubtnExport.Visible = true;
                     ubtnNext.Visible = false;
                     break;
@@ -1299,6 +1304,34 @@ namespace RENRATO.DMS.ExportFramework
                 RefreshItemTypeInfo();
 
                 mbProfileDBPageChanged = true;
+            }
+
+            // The loaded profile's settings are shown: its columns (the export options page fills
+            // its list again), its Export Documents and other boxes, and its format.
+            moSelectedColumns.Clear();
+            moSelectedColumns.AddRange(moExportProfile.SelectedColumns);
+            mbProfileDBPageChanged = true;
+            bool lbUseFullFilePath = moExportProfile.UseFullFilePath;
+            mucExportOptions.uchkExportDocuments.Checked = moExportProfile.ExportDocuments;
+            mucExportOptions.uchkUseFullPath.Checked = lbUseFullFilePath;
+            mucExportOptions.uchkExportColumnNames.Checked = moExportProfile.ExportColumnNames;
+            if (mucDestination.ucmbExportFormat.Items.Count == 0)
+            {
+                FillExportFormatList();
+            }
+            mucDestination.ucmbExportFormat.SelectedItem = mucDestination.ucmbExportFormat.Items.ValueList.FindByDataValue(moExportProfile.OutputFormat);
+            ucmbExportFormat_SelectionChangeCommitted(mucDestination.ucmbExportFormat, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Goes straight to the destination page with the loaded profile, where only the file is
+        /// left to name. It is enabled only after a profile verifies.
+        /// </summary>
+        private void ubtnExportSaveProfile_Click(object sender, EventArgs e)
+        {
+            if (ValidatePage())
+            {
+                ShowPage(WizardPage.Destination);
             }
         }
 
