@@ -171,8 +171,7 @@ namespace RENRATO.DMS.Tests
                 ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnExportSaveProfile", true)[0]).PerformClick();
                 Assert.Equal("XML", loForm.Controls.Find("ucmbExportFormat", true)[0].Text);
 
-                // Back on the export options: the profile's columns checked and its Export Documents box.
-                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnPrevious", true)[0]).PerformClick();
+                // The export options as Next would show them: the profile's columns and its Export Documents box.
                 List<string> loChecked = new List<string>();
                 foreach (Infragistics.Win.UltraWinListView.UltraListViewItem loItem in ((Infragistics.Win.UltraWinListView.UltraListView)loForm.Controls.Find("ulsvColumns", true)[0]).Items)
                 {
@@ -180,6 +179,11 @@ namespace RENRATO.DMS.Tests
                 }
                 Assert.Equal(new[] { "DocumentID", "DocumentTitle" }, loChecked.ToArray());
                 Assert.True(((Infragistics.Win.UltraWinEditors.UltraCheckEditor)loForm.Controls.Find("uchkExportDocuments", true)[0]).Checked);
+
+                // Only the file is left to name before the export.
+                loForm.Controls.Find("utxbDestination", true)[0].Text = Path.Combine(lsDir, "weekly.xml");
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnExport", true)[0]).PerformClick();
+                Assert.True(File.Exists(Path.Combine(lsDir, "weekly.xml")));
             }
             finally
             {

@@ -1325,12 +1325,14 @@ namespace RENRATO.DMS.ExportFramework
 
         /// <summary>
         /// Goes straight to the destination page with the loaded profile, where only the file is
-        /// left to name. It is enabled only after a profile verifies.
+        /// left to name. It is enabled only after a profile verifies. The export options page is
+        /// prepared on the way (its columns, data page and theme), as Next would show it.
         /// </summary>
         private void ubtnExportSaveProfile_Click(object sender, EventArgs e)
         {
             if (ValidatePage())
             {
+                SetPageControls(WizardPage.ExportOptions);
                 ShowPage(WizardPage.Destination);
             }
         }
