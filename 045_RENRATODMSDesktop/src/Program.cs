@@ -41,11 +41,13 @@ namespace RENRATO.DMS.Desktop
                 Global.AppHelpFile = Application.StartupPath + @"\help\" + Global.AppName + ".chm";
                 Global.AppVersion = Application.ProductVersion;
                 Global.AppImagesFolder = Application.StartupPath + @"\_img";
+                // New databases and scan profiles go to the configuration folder, beside the default database.
+                Global.DataFolderPath = Application.StartupPath;
                 // The fullest edition, whose navigation (private and public folders) the metadata holds.
                 Global.AppEdition = Editions.EnterpriseSuite;
 
                 //-- Instantiate the global SDK object 
-                objSDKWrapper = new SDKWrapper(Application.StartupPath, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+                objSDKWrapper = new SDKWrapper(Application.StartupPath, Global.AppNameVersion, idms20.AppTypeEnum.atDmsMainApp);
                 Global.APIVersion = objSDKWrapper.Version;
                 Global.RegInfo = objSDKWrapper.RegInfo;
 
