@@ -520,10 +520,10 @@ namespace RENRATO.DMS.MetaDataFramework
             moLoggedInUserSystemOptions.CheckoutFolder = moSDKWrapper.GetSystemCacheValue("CheckoutFolder", lsUserID, "UserOptions");
             if (string.IsNullOrEmpty(moLoggedInUserSystemOptions.CheckoutFolder))
             {
-                // Example default: the Personal folder, then the application name followed by "
-                // documents".
-                moLoggedInUserSystemOptions.CheckoutFolder =
-                    Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + @"\" + RENRATO.DMS.Globals.Global.AppName + " documents";
+                // The default of UserOptions: the Personal folder, then the application name
+                // followed by " documents", made when missing.
+                moLoggedInUserSystemOptions.CheckoutFolder = new UserOptions().CheckoutFolder;
+                Directory.CreateDirectory(moLoggedInUserSystemOptions.CheckoutFolder);
             }
                 
             //Default Setting - OCR Engine On This Machine

@@ -31,9 +31,9 @@ namespace RENRATO.DMS.MetaDataFramework
         public UserOptions()
         {
             msDefaultNavigationNode = "niAllDocuments";
-            // Built from the user's Documents folder plus "<AppName> documents". The folder is not
-            // created here, so code that checks documents out must cope with it not existing yet.
-            msCheckoutFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + Global.AppName + " documents";
+            // Built from the user's Documents folder plus "<AppName> documents"; the user's settings
+            // make it when they take this default.
+            msCheckoutFolder = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), Global.AppName + " documents");
             mbShowDetailsPane = true;
             mbAutoPreviewDocuments = true;
             // An empty string here means no default scanner has been chosen yet.
