@@ -34,7 +34,7 @@ namespace RENRATO.DMS.FileManager
         public FileFetcher(SDKWrapper poSDKWrapper, string psSubFolder)
         {
             moSDKWrapper = poSDKWrapper;
-            msSubFolder = @"FileFetcher\" + psSubFolder;
+            msSubFolder = Path.Combine("FileFetcher", psSubFolder);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace RENRATO.DMS.FileManager
             string lsFilename, lsFolder;
 
             // This builds the same folder as GetTempFolder and creates it if needed.
-            lsFolder = Global.LocalTempFolder + @"\" + this.msSubFolder;
+            lsFolder = Path.Combine(Global.LocalTempFolder, this.msSubFolder);
             if (!Directory.Exists(lsFolder))
             {
                 Directory.CreateDirectory(lsFolder);
@@ -290,7 +290,7 @@ namespace RENRATO.DMS.FileManager
         private string GetTempFolder()
         {
             string lsfolder = string.Empty;
-            lsfolder = Global.LocalTempFolder + @"\" + this.msSubFolder;
+            lsfolder = Path.Combine(Global.LocalTempFolder, this.msSubFolder);
 
             // CreateDirectory also creates missing parent folders, so nested subfolders such as
             // FileFetcher\Preview work on first use.
@@ -307,7 +307,7 @@ namespace RENRATO.DMS.FileManager
         private string GenerateNewFileName(string psFolder, string psFileName)
         {
             bool lExists = false;
-            string lFullPath = psFolder + @"\" + psFileName;
+            string lFullPath = Path.Combine(psFolder, psFileName);
 
             lExists = System.IO.File.Exists(lFullPath);
             int i = 0;
@@ -318,7 +318,7 @@ namespace RENRATO.DMS.FileManager
                 i++;
                 // The number goes before the extension, so the file keeps its type. A name with no
                 // extension just gets the number appended, for example "notes(1)".
-                lFullPath = psFolder + @"\" + System.IO.Path.GetFileNameWithoutExtension(psFileName) + "(" + i + ")" + System.IO.Path.GetExtension(psFileName);
+                lFullPath = Path.Combine(psFolder, System.IO.Path.GetFileNameWithoutExtension(psFileName) + "(" + i + ")" + System.IO.Path.GetExtension(psFileName));
                 lExists = System.IO.File.Exists(lFullPath);
             }
 
