@@ -1,6 +1,7 @@
 // Stand-in engine (idms20): the file templates of the master database (tblFileTemplates: name,
 // file type, the file's bytes), which a new document can start from. The program reads, lists,
-// renames and deletes them; a template saved with OID 0 is added with what it carries.
+// renames and deletes them; a template saved with OID 0 is added with what it carries: a new one's file
+// is read into its Image, and its file type is that file's name.
 namespace idms20
 {
     using System;
@@ -64,6 +65,7 @@ namespace idms20
 
         public CFileTemplateClass()
         {
+            moImage = new CImageClass();
         }
 
         internal CFileTemplateClass(DataRow r)
@@ -78,7 +80,7 @@ namespace idms20
 
         public int OID { get { return miOID; } }
         public string TemplateName { get { return msTemplateName; } set { msTemplateName = value; } }
-        public string FileType { get { return msFileType; } }
+        public string FileType { get { return msFileType ?? ((CImageClass)moImage).FileName; } }
         public CImage Image { get { return moImage; } }
         public DateTime CreatedDate { get { return mdCreatedDate; } }
         public DateTime ModifiedDate { get { return mdModifiedDate; } }

@@ -34,7 +34,27 @@ namespace RENRATO.DMS.SingleItemView
                 mfrmStampTemplate.ucmbStampType.Items.Add(leType, leType.ToString());
             }
             WatchChanges(mfrmStampTemplate.utxtTemplateName, mfrmStampTemplate.utxtImageFile);
+            mfrmStampTemplate.utxtImageFile.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(utxtImageFile_EditorButtonClick);
             return mfrmStampTemplate;
+        }
+
+        /// <summary>The Browse button of a new stamp: picks its image file and previews it.</summary>
+        private void utxtImageFile_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
+        {
+            if (mfrmStampTemplate.utxtImageFile.ReadOnly)
+            {
+                return;
+            }
+
+            using (OpenFileDialog loDialog = new OpenFileDialog())
+            {
+                loDialog.Filter = "Images|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff";
+                if (loDialog.ShowDialog() == DialogResult.OK)
+                {
+                    mfrmStampTemplate.utxtImageFile.Text = loDialog.FileName;
+                    mfrmStampTemplate.pcbStampPreview.Load(loDialog.FileName);
+                }
+            }
         }
 
         protected override void ShowItem(int piItemID)
