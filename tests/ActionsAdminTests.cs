@@ -432,6 +432,29 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(StringRes.MustSelectSingleDB, moMessages[0]);
         }
 
+        [Fact]
+        public void ANewDatabaseDefaultsToTheDataFolderTheStartSets()
+        {
+            SDKWrapper loSDK = Login();
+            string sOld = Global.DataFolderPath;
+            // the Desktop's start sets it to its configuration folder
+            Global.DataFolderPath = msFolder;
+            try
+            {
+                RunAnswering(new ActionNewDB(loSDK).Execute, f =>
+                {
+                    Find<Control>(f, "utxtDBName").Text = "Sales";
+                    Assert.Equal(msFolder, FieldOf<CDBConnector>(f, "moDstDBConnector").DBLocation);
+                    Assert.Equal(Path.Combine(msFolder, "Sales", StringRes.DefaultFileStore), Find<Control>(f, "utxtFileStoreLocation").Text.Replace('\\', '/'));
+                    return Answer(DialogResult.Cancel)(f);
+                });
+            }
+            finally
+            {
+                Global.DataFolderPath = sOld;
+            }
+        }
+
         private static T FieldOf<T>(object poForm, string psName)
         {
             return (T)poForm.GetType().GetField(psName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(poForm);

@@ -14,6 +14,7 @@ using RENRATO.DMS.NavigationFramework;
 using RENRATO.DMS.PickListFramework;
 using RENRATO.DMS.RolesFramework;
 using RENRATO.DMS.SDK;
+using RENRATO.DMS.SIViewControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
@@ -186,6 +187,76 @@ namespace RENRATO.DMS.Tests
             loTimer.Dispose();
             Assert.True(paSteps.Length == liStep, string.Join(" / ", moMessages));
             return leResult;
+        }
+
+        /// <summary>
+        /// Runs the Desktop's edition under a new application name, so that the user's default
+        /// check-out folder (the Personal folder's "&lt;AppName&gt; documents") is a new one; removes it after.
+        /// </summary>
+        private void WithANewDefaultCheckoutFolder(Action<string> poTest)
+        {
+            string sOldName = Global.AppName;
+            Editions eOldEdition = Global.AppEdition;
+            Global.AppName = "ActionsContentTests " + Guid.NewGuid().ToString("N");
+            Global.AppEdition = Editions.EnterpriseSuite;
+            string sDefault = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Global.AppName + " documents");
+            try
+            {
+                poTest(sDefault);
+            }
+            finally
+            {
+                Global.AppName = sOldName;
+                Global.AppEdition = eOldEdition;
+                if (Directory.Exists(sDefault)) Directory.Delete(sDefault, true);
+            }
+        }
+
+        [Fact]
+        public void OptionsAcceptTheDefaultCheckoutFolderOfANewInstall()
+        {
+            WithANewDefaultCheckoutFolder(sDefault =>
+            {
+                LogInWithADatabase();
+                Assert.Equal(sDefault, moMgr.LoggedInUserSystemOptions.CheckoutFolder);
+                Assert.True(Directory.Exists(sDefault));
+                RunAnswering(new ActionOptions(moMgr, moSDK).Execute, f => { Click(f, "OK"); return true; });
+                Assert.Empty(moMessages);
+            });
+        }
+
+        [Fact]
+        public void AFileTemplateMadeInItsViewGivesANewDocumentWithTheFilesContent()
+        {
+            WithANewDefaultCheckoutFolder(sDefault =>
+            {
+                LogInWithADatabase();
+                using (Form loHost = new Form())
+                {
+                    loHost.Show();
+                    SingleItemViewController loController = new SingleItemViewController();
+                    loController.Initialize(moMgr, moSDK, loHost);
+                    loController.LoadDocked("sivFileTemplate", new List<int> { -1 }, 0);
+                    loController.PaintDocked(0, 1);
+                    // the view's boxes: name, file, file type, modified
+                    Control[] laBoxes = All(loHost).OfType<Infragistics.Win.UltraWinEditors.UltraTextEditor>().ToArray();
+                    laBoxes[0].Text = "Letter";
+                    laBoxes[1].Text = NewFile("letter.txt", "Dear customer");
+                    ((Button)loHost.Controls.Find("ubtnSave", true)[0]).PerformClick();
+                    loController.Unload();
+                }
+                Assert.Equal(1, moSDK.GetFileTemplates(null).Count);
+
+                // the template picked in the list; no program here opens the new document (README)
+                RunAnswering(() =>
+                {
+                    try { return new ActionNewDocumentUsingTemplate(moMgr, moSDK).Execute(); }
+                    catch (System.ComponentModel.Win32Exception) { return Result.Failure; }
+                }, f => { All(f).OfType<ListBox>().Single().SelectedIndex = 0; Click(f, "OK"); return true; });
+                int iDocID = moMgr.UserCheckedoutFileList.Keys.Single();
+                Assert.Equal(sDefault, Path.GetDirectoryName(moMgr.UserCheckedoutFileList[iDocID]));
+                Assert.Equal("Dear customer", File.ReadAllText(moSDK.GetFileInFileStore(iDocID)));
+            });
         }
 
         [Fact]
