@@ -250,7 +250,7 @@ namespace idms20
             using (SqliteCommand cmd = Command(c, psSql, paArgs)) cmd.ExecuteNonQuery();
         }
 
-        private static void Seed(SqliteConnection c)
+        private void Seed(SqliteConnection c)
         {
             DateTime dNow = DateTime.Now;
 
@@ -291,9 +291,9 @@ namespace idms20
             // The start of the evaluation (CRegInfo).
             Run(c, "INSERT INTO tblFileHeader (Name, Value) VALUES ('EvaluationStart', @p0)", dNow.ToString("yyyy-MM-dd"));
 
-            // The master database in the list of databases.
-            Run(c, "INSERT INTO tblDBList (DBListID, DisplayName, DBName, DBLocation, DBType, DBGuid, DBAttributeMask, IsAssociated, CreatedDate, ModifiedDate) VALUES (1, 'Master', @p0, '', 0, @p1, 1, 0, @p2, @p2)",
-                FILE_NAME, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow);
+            // The master database in the list of databases, at its folder.
+            Run(c, "INSERT INTO tblDBList (DBListID, DisplayName, DBName, DBLocation, DBType, DBGuid, DBAttributeMask, IsAssociated, CreatedDate, ModifiedDate) VALUES (1, 'Master', @p0, @p3, 0, @p1, 1, 0, @p2, @p2)",
+                FILE_NAME, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow, Path.GetDirectoryName(Path.GetFullPath(msFile)));
 
             SeedClientCache(c, dNow);
         }
