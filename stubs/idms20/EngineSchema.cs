@@ -37,7 +37,7 @@ namespace idms20
             "CREATE TABLE IF NOT EXISTS tblEntityMap (EntityMapID INTEGER PRIMARY KEY AUTOINCREMENT, ParentDataEntityTypeCode INTEGER NOT NULL, ParentDataEntityObjectID INTEGER NOT NULL, DocumentEntityTypeCode INTEGER, DocumentID INTEGER NOT NULL, CreatedDate TEXT)",
         };
 
-        // The built-in entities of a data database: type code, table, name, plural name.
+        // The built-in entities of a data database: type code, table, name, plural name; the document entity is a document type.
         private static readonly object[][] BUILT_IN = new object[][]
         {
             // tblEntity itself: the document type and stack type lists (item types itDocumentType, itStackType) query it.
@@ -63,14 +63,14 @@ namespace idms20
 
         private static readonly HashSet<string> moReady = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        private const string BUILT_IN_SQL = "INSERT OR IGNORE INTO tblEntity (EntityTypeCode, EntitySchemaName, EntityName, CollectionName, Alias, Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4)";
+        private const string BUILT_IN_SQL = "INSERT OR IGNORE INTO tblEntity (EntityTypeCode, EntitySchemaName, EntityName, CollectionName, Alias, Description, CreatedDate, ModifiedDate, EntityType) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4, CASE @p1 WHEN 'tblDocument' THEN @p5 ELSE 0 END)";
 
         /// <summary>Makes the schema tables and the built-in entities in a new data database.</summary>
         internal static void Seed(Mono.Data.Sqlite.SqliteConnection c)
         {
             foreach (string sSql in TABLES) EngineDatabase.RunSeed(c, sSql);
             DateTime dNow = DateTime.Now;
-            foreach (object[] a in BUILT_IN) EngineDatabase.RunSeed(c, BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
+            foreach (object[] a in BUILT_IN) EngineDatabase.RunSeed(c, BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow, (int)EntityTypeEnum.esdkDocTypeID);
         }
 
         /// <summary>Makes the schema tables of a data database and its built-in entities when missing, once a file.</summary>
@@ -81,7 +81,7 @@ namespace idms20
                 if (moReady.Contains(poDB.FilePath)) return;
                 foreach (string sSql in TABLES) poDB.Exec(sSql);
                 DateTime dNow = DateTime.Now;
-                foreach (object[] a in BUILT_IN) poDB.Exec(BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
+                foreach (object[] a in BUILT_IN) poDB.Exec(BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow, (int)EntityTypeEnum.esdkDocTypeID);
                 moReady.Add(poDB.FilePath);
             }
         }
