@@ -265,6 +265,7 @@ namespace idms20
             get
             {
                 if (moDatabase == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The database is not mounted.");
+                moSession.Check();
                 return moDatabase;
             }
         }

@@ -32,12 +32,20 @@ namespace idms20
             moSchema = new CDBSchemaManagerClass(poDB, EngineMasterSchema.Entities());
         }
 
-        internal EngineDatabase Database { get { return moDatabase; } }
+        /// <summary>The master database, for a session that has not been disconnected.</summary>
+        internal EngineDatabase Database
+        {
+            get
+            {
+                Session.Check();
+                return moDatabase;
+            }
+        }
 
         /// <summary>The session that opened the master database.</summary>
         internal CSessionContextClass Session { get; private set; }
 
-        EngineDatabase IEngineDatabase.Database { get { return moDatabase; } }
+        EngineDatabase IEngineDatabase.Database { get { return Database; } }
 
         public CDBSchemaManager Schema { get { return moSchema; } }
 

@@ -220,6 +220,12 @@ namespace idms20
             moTicket = new CTicketClass(moDatabase, psTicketID);
         }
 
+        /// <summary>Renews the session's ticket before a call; the engine's error once the session has been disconnected.</summary>
+        internal void Check()
+        {
+            if (moTicket != null && !moTicket.RenewTicket()) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "The session has been disconnected.");
+        }
+
         /// <summary>Ends the session: its connected-user row goes.</summary>
         internal void Close()
         {
