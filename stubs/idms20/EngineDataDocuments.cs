@@ -445,7 +445,7 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblDocument WHERE DocumentID = @p0", piDocumentID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The document does not exist.");
-            EngineSecurity.Demand(poDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, PermissionEnum.pView);
+            EngineSecurity.Demand(poDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, EngineSecurity.SEE);
             return CDocTypeClass.Of(poDB, t.Rows[0]);
         }
 
@@ -570,7 +570,7 @@ namespace idms20
             CDBClass oDB = Open;
             CDocumentListClass oList = new CDocumentListClass();
             foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblDocument", poQuery, "DocumentID", oDB.Schema).Rows)
-                if (EngineSecurity.HasPermission(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, EngineDatabase.Int(r, "DocumentID"), PermissionEnum.pView)) oList.Add(CDocTypeClass.Of(oDB, r));
+                if (EngineSecurity.HasPermission(oDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, EngineDatabase.Int(r, "DocumentID"), EngineSecurity.SEE)) oList.Add(CDocTypeClass.Of(oDB, r));
             return oList;
         }
 
@@ -614,6 +614,7 @@ namespace idms20
             if (oDocument.DocumentState.Value != (int)DocState.DocImageCheckedOut)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The document is not checked out.");
             EngineDocuments.AddNextVersion(oDB, oVersion);
+            EngineEncryption.CheckedIn(oDB, oVersion.OID);
             return CancelCheckout(oDocument, string.Empty);
         }
 
@@ -860,6 +861,7 @@ namespace idms20
         private int miMajorVersion;
         private int miMinorVersion;
         private int miCreatorID;
+        private int miEncryptionID;
         private DateTime mdCreatedOn;
 
         public CDocImageClass()
@@ -874,6 +876,7 @@ namespace idms20
             miMajorVersion = EngineDatabase.Int(r, "FileMajorVersion");
             miMinorVersion = EngineDatabase.Int(r, "FileMinorVersion");
             miCreatorID = EngineDatabase.Int(r, "VersionCreatorID");
+            miEncryptionID = EngineDatabase.Int(r, "EncryptionID");
             mdCreatedOn = EngineDatabase.Date(r, "CreatedDate");
             Comment = EngineDatabase.Str(r, "VersionComment");
             Source = EngineDatabase.Str(r, "Source");
@@ -894,12 +897,15 @@ namespace idms20
 
         public void BindToDocument(_IEntity poDoc) { miDocumentID = poDoc.EntityID; }
 
-        /// <summary>A copy of the version's file.</summary>
+        /// <summary>A copy of the version's content (decrypted when the version is encrypted), for a user who may view the document.</summary>
         public CImage Copy(bool pbCopyToDistribute, string psModeOfDistribution, string psReason)
         {
             CFileClass oFile = File as CFileClass;
             if (oFile == null || !System.IO.File.Exists(oFile.FullPath)) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The version's file does not exist.");
-            return CImageClass.Of(System.IO.File.ReadAllBytes(oFile.FullPath), oFile.OriginalFileName);
+            if (moDB != null) EngineSecurity.Demand(moDB, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, miDocumentID, PermissionEnum.pView);
+            byte[] abData = System.IO.File.ReadAllBytes(oFile.FullPath);
+            if (miEncryptionID != 0) abData = EngineEncryption.Crypt(abData, EngineEncryption.Load(moDB.Database, miEncryptionID), false);
+            return CImageClass.Of(abData, oFile.OriginalFileName);
         }
 
         public int EntityID { get { return miOID; } }

@@ -7,6 +7,8 @@
 // entries that name the user, one of the user's groups or roles; otherwise those of the share
 // entries and of the item's security label's entries (EngineSecurityLabels) that name them.
 // The special group Everyone names every user. An item with no owner recorded is open to all.
+// Each permission means what its name says: peek lets a user see the item (listed, its record
+// read), view also lets the user read its content (a version's file).
 namespace idms20
 {
     using System;
@@ -17,6 +19,9 @@ namespace idms20
     {
         /// <summary>Every permission bit (the owner's).</summary>
         internal const int ALL_PERMISSIONS = 0x7FFFFFFF;
+
+        /// <summary>Either permission that lets a user see an item: peek, or view.</summary>
+        internal const PermissionEnum SEE = PermissionEnum.etPeek | PermissionEnum.pView;
 
         /// <summary>The permissions the session's user holds on an item.</summary>
         internal static int Permissions(CDBClass poDB, int piEntityTypeCode, int piEntityID)
@@ -41,7 +46,7 @@ namespace idms20
             return bRestricted ? iMask : iMask | EngineSecurityLabels.Grants(poDB, piEntityTypeCode, piEntityID, oPrincipals);
         }
 
-        /// <summary>Whether the session's user holds a permission on an item.</summary>
+        /// <summary>Whether the session's user holds a permission on an item (one of them, for several).</summary>
         internal static bool HasPermission(CDBClass poDB, int piEntityTypeCode, int piEntityID, PermissionEnum pePermission)
         {
             return (Permissions(poDB, piEntityTypeCode, piEntityID) & (int)pePermission) != 0;

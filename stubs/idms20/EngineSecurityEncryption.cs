@@ -27,6 +27,12 @@ namespace idms20
         /// <summary>Encrypts (or decrypts) the file of a version with a setting's cipher and key, in place.</summary>
         private static void Run(string psFile, CEncryptionClass poSetting, bool pbEncrypt)
         {
+            File.WriteAllBytes(psFile, Crypt(File.ReadAllBytes(psFile), poSetting, pbEncrypt));
+        }
+
+        /// <summary>Encrypts (or decrypts) bytes with a setting's cipher and key.</summary>
+        internal static byte[] Crypt(byte[] pabData, CEncryptionClass poSetting, bool pbEncrypt)
+        {
             string sPhrase = poSetting.EncryptionKeyPhrase;
             if (String.IsNullOrEmpty(sPhrase)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The encryption setting has no key phrase.");
             StringBuilder oKey = new StringBuilder();
@@ -39,11 +45,11 @@ namespace idms20
             oCrypt.InitVector = oKey.ToString(0, 16);
 
             MemBlob oInput = new MemBlob();
-            oInput.Write(File.ReadAllBytes(psFile));
+            oInput.Write(pabData);
             MemBlob oOutput = new MemBlob();
             if (pbEncrypt) oCrypt.Encrypt(oInput, oOutput);
             else oCrypt.Decrypt(oInput, oOutput);
-            File.WriteAllBytes(psFile, (byte[])oOutput.ToArray());
+            return (byte[])oOutput.ToArray();
         }
 
         private static DataRow Version(CDBClass poDB, int piDocVersionID)
@@ -65,6 +71,19 @@ namespace idms20
             poDB.Database.Exec("UPDATE tblDocVersions SET EncryptionID = @p0 WHERE DocVersionID = @p1", piEncryptionID, piDocVersionID);
             EngineAudit.Write(poDB, EngineAudit.EV_ENCRYPT, (int)dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, piDocVersionID, null);
             return true;
+        }
+
+        /// <summary>
+        /// Encrypts a checked-in version with the default setting (the first one when none is
+        /// marked) when the database's switches for document encryption and auto-encrypt on
+        /// check-in are on (on unless their registry keys hold "0") and it has a setting.
+        /// </summary>
+        internal static void CheckedIn(CDBClass poDB, int piDocVersionID)
+        {
+            foreach (DBRegKeysEnum e in new DBRegKeysEnum[] { DBRegKeysEnum.enum_REG_DOCUMENTENCRYPTION, DBRegKeysEnum.enum_REG_AUTOENCRYPT })
+                if (Convert.ToString(poDB.Database.Scalar("SELECT RegistryValue FROM tblRegistry WHERE RegistryKey = @p0", (int)e)) == "0") return;
+            object oID = poDB.Database.Scalar("SELECT EncryptionID FROM tblEncryption ORDER BY IsDefault DESC, EncryptionID LIMIT 1");
+            if (oID != null) Encrypt(poDB, piDocVersionID, Convert.ToInt32(oID));
         }
 
         /// <summary>Decrypts a version's file with the setting it was encrypted with; false when it is not encrypted.</summary>
