@@ -540,6 +540,11 @@ namespace RENRATO.DMS.ActionFramework
 						Directory.CreateDirectory(sConfigLocation);
 						CreateMultiUserConfigFile(sConfigLocation, moDstDBConnector);
 					}
+					else
+					{
+						// The converted database joins the list of databases under its name, as a new one does.
+						moSDKWrapper.SaveDB(moDstDBConnector);
+					}
 					DialogResult = DialogResult.OK;
 				}
 			}
