@@ -144,8 +144,16 @@ namespace RENRATO.DMS.Desktop
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closes the open database and logs out, saving the user's settings.
-            moObserver.Dispose();
+            // Closes the open database and logs out, saving the user's settings. When the engine
+            // refuses (a session disconnected meanwhile), its error is shown and the window closes.
+            try
+            {
+                moObserver.Dispose();
+            }
+            catch (Exception oExp)
+            {
+                ErrorDisplay.ShowError(new lanromexException(oExp.Message, oExp.Source, oExp, 0, false, ErrorLevel.Critical));
+            }
         }
 
         private void moObserver_CloseForm(object sender, EventArgs e)
