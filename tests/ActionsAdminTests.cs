@@ -489,6 +489,8 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Success, leResult);
             Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other")));
             Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other_cache")));
+            // and it joins the DB list, which the Observer repaints after the conversion
+            Assert.Contains(loSDK.GetDBList(null).Cast<CDBConnector>(), c => c.DBLocation == sServer && c.DBName == "Other");
         }
     }
 }

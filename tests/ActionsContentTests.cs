@@ -304,5 +304,23 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(new[] { "invoice.txt", "offer.txt" }, Directory.GetFiles(sDisc).Select(Path.GetFileName).OrderBy(s => s).ToArray());
             Directory.Delete(sDisc, true);
         }
+
+        [Fact]
+        public void OpenInAssociatedAppFetchesADocumentOfTheDefaultType()
+        {
+            LogInWithADatabase();
+            string lsName = "letter " + Guid.NewGuid().ToString("N") + ".txt";
+            int liDocID = AddDocument(lsName, "dear sir");
+
+            // no shell host opens the fetched file here: the shell's error ends the action
+            try
+            {
+                new ActionOpenDocumentInAssociatedApp(moSDK, Documents(liDocID), false).Execute();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
+            Assert.Equal("dear sir", File.ReadAllText(Directory.GetFiles(Global.LocalTempFolder, lsName, SearchOption.AllDirectories).Single()));
+        }
     }
 }

@@ -207,6 +207,61 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void AnEncryptedVersionIsFetchedAsItsPlainContent()
+        {
+            SDKWrapper oOwner = NewDatabase();
+            int iDocID = AddDocument(oOwner, "memo.txt", Encoding.UTF8.GetBytes("memo"));
+            oOwner.SaveEncryptionSetting(new CEncryption(), true, null);
+            Assert.True(oOwner.EncryptDocument(iDocID, 0));
+            Assert.NotEqual("memo", File.ReadAllText(oOwner.GetFileInFileStore(iDocID)));
+
+            // as the viewers, export and burn fetch it
+            string sTarget = Directory.CreateDirectory(Path.Combine(msFolder, "Fetched")).FullName;
+            using (RENRATO.DMS.FileManager.FileFetcher oFetcher = new RENRATO.DMS.FileManager.FileFetcher(oOwner))
+                Assert.Equal("memo", File.ReadAllText(oFetcher.FetchFile(iDocID, sTarget, false, string.Empty, string.Empty)));
+        }
+
+        [Fact]
+        public void ACheckInIsEncryptedWhileTheDatabaseAutoEncryptsCheckIns()
+        {
+            SDKWrapper oOwner = NewDatabase();
+            int iDocID = AddDocument(oOwner, "memo.txt", Encoding.UTF8.GetBytes("memo"));
+            oOwner.SaveEncryptionSetting(new CEncryption(), true, null);
+            // a new database reports both switches on, as the options show them
+            Assert.True(oOwner.DocumentEncryption && oOwner.AutoEncryptOnCheckIn);
+            File.WriteAllText(Path.Combine(msFolder, "second.txt"), "second");
+            Assert.True(oOwner.CheckoutDocument(iDocID));
+            Assert.True(oOwner.CheckInDocument(iDocID, Path.Combine(msFolder, "second.txt")));
+            Assert.NotEqual("second", File.ReadAllText(oOwner.GetFileInFileStore(iDocID)));
+
+            oOwner.AutoEncryptOnCheckIn = false;
+            Assert.True(oOwner.CheckoutDocument(iDocID));
+            Assert.True(oOwner.CheckInDocument(iDocID, Path.Combine(msFolder, "second.txt")));
+            Assert.Equal("second", File.ReadAllText(oOwner.GetFileInFileStore(iDocID)));
+        }
+
+        [Fact]
+        public void APlainShareShowsTheDocumentWhoseContentNeedsView()
+        {
+            AddClerk();
+            SDKWrapper oOwner = NewDatabase();
+            int iDocID = AddDocument(oOwner, "plan.txt", Encoding.UTF8.GetBytes("plan"));
+            SDKWrapper oClerk = SecondSession();
+            int iClerkID = oClerk.LoggedInUser.UserID;
+
+            // the Share form's plain share stores peek only
+            Assert.True(oOwner.Share((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID, iClerkID, SecurityPrincipalTypeEnum.User, PermissionEnum.etPeek) > 0);
+            CQuery oAll = new CQuery();
+            oAll.EntityName = oClerk.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+            oAll.MaxRows = -1;
+            Assert.Equal(1, oClerk.GetDocuments(oAll).Count);
+            Assert.Throws<lanromexException>(() => oClerk.MakeCopy(oClerk.GetDocument(iDocID).CurrentVersion, false, string.Empty, string.Empty));
+
+            Assert.True(oOwner.Share((int)EntityTypeCodeEnum.DOCUMENTENTITY, iDocID, iClerkID, SecurityPrincipalTypeEnum.User, PermissionEnum.pView) > 0);
+            Assert.Equal("plan", oClerk.MakeCopy(oClerk.GetDocument(iDocID).CurrentVersion, false, string.Empty, string.Empty).ToText());
+        }
+
+        [Fact]
         public void SignatureStampIsFoundForItsOwner()
         {
             SDKWrapper oOwner = NewDatabase();

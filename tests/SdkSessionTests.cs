@@ -68,6 +68,42 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ADisconnectedSessionsNextCallFailsWithTheEngineError()
+        {
+            SDKWrapper oAdmin = NewWrapper();
+            oAdmin.Login("superadmin", "superadmin", false);
+            SDKWrapper oOther = NewWrapper();
+            oOther.Login("superadmin", "superadmin", false);
+            // the default database of a new master database
+            oOther.OpenDB(2);
+            CQuery oAll = new CQuery();
+            oAll.EntityName = oOther.GetEntitySchemaName(dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY);
+            Assert.Equal(0, oOther.GetDocuments(oAll).Count);
+
+            Assert.True(oAdmin.DisconnectUser(TicketOf(oOther)));
+            lanromexException oError = Assert.Throws<lanromexException>(() => oOther.GetDocuments(oAll));
+            Assert.Equal(unchecked((int)0x80040404), oError.ErrorCode);
+            Assert.Throws<lanromexException>(() => oOther.GetConnectedUsers());
+            Assert.Equal(1, oAdmin.GetConnectedUsers().Count);
+            oOther.Logout();
+            oAdmin.Logout();
+        }
+
+        [Fact]
+        public void TheMasterDatabasesEntryOpensAtItsFolder()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+            oWrapper.Login("superadmin", "superadmin", false);
+            CDBConnector oMaster = oWrapper.GetDBConnector(1);
+            Assert.Equal(Path.Combine(msFolder, "master.db3"), Path.Combine(oMaster.DBLocation, oMaster.DBName));
+
+            // as its multi-user configuration opens it and lists its file stores
+            oWrapper.OpenDB(1);
+            Assert.Equal(0, oWrapper.GetFileStores().Count);
+            oWrapper.Logout();
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             SDKWrapper oWrapper = NewWrapper();
