@@ -190,6 +190,8 @@ namespace idms20
             "CREATE TABLE tblPolicy (PolicyID INTEGER PRIMARY KEY AUTOINCREMENT, PoliCatID INTEGER, PolicyName TEXT NOT NULL UNIQUE, PolicyValue TEXT)",
             "CREATE TABLE tblLogonSession (LogonSessionID INTEGER PRIMARY KEY AUTOINCREMENT, TicketID TEXT NOT NULL UNIQUE, UserID INTEGER NOT NULL, MachineName TEXT, AppType INTEGER, AppName TEXT, LicenseType INTEGER, SessionStartedOn TEXT, LastAccessedOn TEXT)",
             "CREATE TABLE tblDBList (DBListID INTEGER PRIMARY KEY AUTOINCREMENT, DisplayName TEXT, DBName TEXT, DBUserName TEXT, DBPassword TEXT, DBLocation TEXT, DBType INTEGER DEFAULT 0, ConnectionType INTEGER DEFAULT 0, DBServerPort TEXT, PromptForPassword INTEGER DEFAULT 0, AuthenticationMode INTEGER DEFAULT 0, Description TEXT, DBGuid TEXT, DBAttributeMask INTEGER DEFAULT 0, IsAssociated INTEGER DEFAULT 0, DBVersion TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
+            // The master's own file stores, which its multi-user configuration lists (none on a new one).
+            "CREATE TABLE tblFileStore (FileStoreID INTEGER PRIMARY KEY AUTOINCREMENT, FileStoreName TEXT NOT NULL, FileStorePath TEXT NOT NULL, IsActive INTEGER DEFAULT 1, IsReadOnly INTEGER DEFAULT 0, IsAssociated INTEGER DEFAULT 0, IsDefaultFileStore INTEGER DEFAULT 0, AutoCreateSubDirectories INTEGER DEFAULT 0, AutoCreateDirectoryTypeMask INTEGER DEFAULT 0, AutoCreateDirectoryThreshold INTEGER DEFAULT 0, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY AUTOINCREMENT, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue TEXT, CreatedDate TEXT, ModifiedDate TEXT)",
             "CREATE TABLE tblKeyGen (KeyGenID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER NOT NULL UNIQUE, LastAllocatedKey INTEGER NOT NULL DEFAULT 0)",
             "CREATE TABLE tblSecureEntity (SecureEntityID INTEGER PRIMARY KEY AUTOINCREMENT, EntityTypeCode INTEGER, DBGUID TEXT)",
@@ -250,7 +252,7 @@ namespace idms20
             using (SqliteCommand cmd = Command(c, psSql, paArgs)) cmd.ExecuteNonQuery();
         }
 
-        private static void Seed(SqliteConnection c)
+        private void Seed(SqliteConnection c)
         {
             DateTime dNow = DateTime.Now;
 
@@ -291,9 +293,9 @@ namespace idms20
             // The start of the evaluation (CRegInfo).
             Run(c, "INSERT INTO tblFileHeader (Name, Value) VALUES ('EvaluationStart', @p0)", dNow.ToString("yyyy-MM-dd"));
 
-            // The master database in the list of databases.
-            Run(c, "INSERT INTO tblDBList (DBListID, DisplayName, DBName, DBLocation, DBType, DBGuid, DBAttributeMask, IsAssociated, CreatedDate, ModifiedDate) VALUES (1, 'Master', @p0, '', 0, @p1, 1, 0, @p2, @p2)",
-                FILE_NAME, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow);
+            // The master database in the list of databases, at its folder.
+            Run(c, "INSERT INTO tblDBList (DBListID, DisplayName, DBName, DBLocation, DBType, DBGuid, DBAttributeMask, IsAssociated, CreatedDate, ModifiedDate) VALUES (1, 'Master', @p0, @p3, 0, @p1, 1, 0, @p2, @p2)",
+                FILE_NAME, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow, Path.GetDirectoryName(Path.GetFullPath(msFile)));
 
             SeedClientCache(c, dNow);
         }
