@@ -2500,6 +2500,10 @@ namespace RENRATO.DMS.ObserverFramework
 						DoSetMessagePriority(2);
 						break;
 					}
+				// The list's context menus carry the ribbon's action IDs (acDelete, acCheckOutDocument …).
+				default:
+					moRibbonBarController_ItemClicked(sender, e);
+					break;
 			}
 			#endregion
 		}
