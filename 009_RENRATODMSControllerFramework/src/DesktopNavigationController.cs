@@ -1879,8 +1879,8 @@ namespace RENRATO.DMS.ControllerFramework
         return DragDropEffects.None;
       }
 
-      // Items cannot be dropped onto the node they are being viewed from.
-      if (loNavNode.ID == moSelectedNavNode.ID)
+      // Items cannot be dropped onto the node they are being viewed from (a folder and a tag may share an ID).
+      if (loNavNode.ID == moSelectedNavNode.ID && loNavNode.ItemTypeID == moSelectedNavNode.ItemTypeID)
       {
         return DragDropEffects.None;
       } 

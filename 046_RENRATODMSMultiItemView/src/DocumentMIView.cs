@@ -533,7 +533,7 @@ namespace RENRATO.DMS.MultiItemView
             SelectionDrag(this, loArgs);
             if (!loArgs.Cancel)
             {
-                mlvThumbnails.DoDragDrop(new ItemBundle(ParentEntityTypeCode, GetSelectedItems()), DragDropEffects.Copy | DragDropEffects.Move);
+                mlvThumbnails.DoDragDrop(new ItemBundle(ParentEntityTypeCode, GetSelectedItems()), DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link);
             }
         }
 

@@ -634,7 +634,7 @@ namespace RENRATO.DMS.MultiItemView
             if (!loArgs.Cancel)
             {
                 // The navigation tree and the document list take the selection as an ItemBundle.
-                mugGrid.DoDragDrop(new ItemBundle(ParentEntityTypeCode, GetSelectedItems()), DragDropEffects.Copy | DragDropEffects.Move);
+                mugGrid.DoDragDrop(new ItemBundle(ParentEntityTypeCode, GetSelectedItems()), DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link);
             }
         }
 

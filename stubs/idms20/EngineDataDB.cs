@@ -198,7 +198,7 @@ namespace idms20
         /// <summary>
         /// The same, with the query's joins to entities of the schema: a row is kept when it is
         /// linked to a row of the related entity that matches the join's criteria (documents to
-        /// folders through tblFolderDocLink, to tags through tblEntityTagLink).
+        /// folders through tblFolderDocLink and back, to tags through tblEntityTagLink).
         /// </summary>
         internal static DataTable Select(EngineDatabase poDB, string psTable, dmsHelper.IQuery poQuery, string psKey, CDBSchemaManager poSchema)
         {
@@ -228,6 +228,8 @@ namespace idms20
 
             if (psTable == "tblDocument" && String.Compare(sRelated, "tblFolder", true) == 0)
                 return "DocumentID IN (SELECT DocumentID FROM tblFolderDocLink WHERE FolderID IN (SELECT FolderID FROM tblFolder" + sWhere + "))";
+            if (psTable == "tblFolder" && String.Compare(sRelated, "tblDocument", true) == 0)
+                return "FolderID IN (SELECT FolderID FROM tblFolderDocLink WHERE DocumentID IN (SELECT DocumentID FROM tblDocument" + sWhere + "))";
             if (psTable == "tblDocument" && String.Compare(sRelated, "tblTag", true) == 0)
                 return "DocumentID IN (SELECT EntityObjectID FROM tblEntityTagLink WHERE BaseEntityTypeCode = " + (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY + " AND TagID IN (SELECT TagID FROM tblTag" + sWhere + "))";
             throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No link between " + psTable + " and " + sRelated + ".");

@@ -44,12 +44,12 @@ namespace idms20
         /// </summary>
         public CVirtualFolder Retrive(int plFolderID) { return plFolderID <= 0 ? new CVirtualFolderClass() : EngineFolders.Load(EngineFolders.Open(DB), plFolderID); }
 
-        /// <summary>The folders that match the query, sorted as it says (by ID otherwise).</summary>
+        /// <summary>The folders that match the query and its joins (the folders of a document), sorted as it says (by ID otherwise).</summary>
         public CVirtualFolders BulkRetrive(dmsHelper.IQuery poQuery)
         {
             CDBClass oDB = EngineFolders.Open(DB);
             CVirtualFoldersClass oList = new CVirtualFoldersClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblFolder", poQuery, "FolderID").Rows) oList.Add(new CVirtualFolderClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblFolder", poQuery, "FolderID", oDB.Schema).Rows) oList.Add(new CVirtualFolderClass(oDB, r));
             return oList;
         }
 
