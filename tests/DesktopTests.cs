@@ -340,5 +340,61 @@ namespace RENRATO.DMS.Tests
             Assert.Null(moSDK.DB);
             Assert.Equal(AppState.LoggedIn, Global.AppState);
         }
+
+        /// <summary>
+        /// The document grid's context menu reaches the Observer through the main toolbar
+        /// controller: its Delete, answered Yes, deletes the selected document from the database.
+        /// </summary>
+        [Fact]
+        public void GridContextMenuDeleteRemovesTheDocumentThroughTheObserver()
+        {
+            LogInWithADatabase();
+            moSDK.CloseDB(moSDK.DB);
+            Observer loObserver = new Observer(moMgr, moSDK);
+            MakeWindow(loObserver);
+            Desktop.MainForm = moForm;
+            Global.AppState = AppState.LoggedIn;
+            loObserver.PaintRibbonbar();
+            moRibbon.PaintDBList();
+            moNavigation.Load("ngcMainForm");
+            ((ToolStripDropDownButton)FindItem(moForm, i => i.Name == "ApplicationMenu")).ShowDropDown();
+            FindItem(moForm, i => i.Text.EndsWith("Sales.gxdb")).PerformClick();
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "All Documents").Selected = true;
+            Assert.Equal(2, moList.ItemIDList.Count);
+            int liDocID = moList.ItemIDList[0];
+            moList.SelectItem(0);
+
+            Infragistics.Win.UltraWinGrid.UltraGrid loGrid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm);
+            loGrid.ContextMenuStrip.Show(loGrid, new System.Drawing.Point(10, 10));
+            ToolStripItem loDelete = FindItem(loGrid.ContextMenuStrip.Items, i => i.Text == "Delete");
+            loGrid.ContextMenuStrip.Close();
+            Timer loTimer = new Timer();
+            loTimer.Interval = 150;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loOpen in Application.OpenForms)
+                {
+                    Button loYes = FindControl<Button>(loOpen, b => b.Visible && b.Text.Replace("&", "") == "Yes");
+                    if (loYes != null) { loYes.PerformClick(); return; }
+                }
+            };
+            loTimer.Start();
+            loDelete.PerformClick();
+            loTimer.Dispose();
+
+            CDocumentList loLeft = moSDK.GetDocuments(null);
+            Assert.Equal(1, loLeft.Count);
+            Assert.NotEqual(liDocID, loLeft.Item(0).OID);
+        }
+
+        private static T FindControl<T>(Control poParent, Predicate<T> poMatch) where T : Control
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                T loFound = (lo is T && poMatch((T)lo)) ? (T)lo : FindControl<T>(lo, poMatch);
+                if (loFound != null) return loFound;
+            }
+            return null;
+        }
     }
 }
