@@ -277,7 +277,7 @@ namespace RENRATO.DMS.Tests
                 oNext.PerformClick();
                 Control<Infragistics.Win.UltraWinEditors.UltraOptionSet>(oWizard, "mucDBContent", "uosDataContent").CheckedIndex = 0;
                 Infragistics.Win.UltraWinEditors.UltraComboEditor oType = Control<Infragistics.Win.UltraWinEditors.UltraComboEditor>(oWizard, "mucDBContent", "ucmbExistingDoctype");
-                oType.SelectedIndex = 0;
+                oType.Text = "Letter";
                 // The user's choice in the list (the event a selection made in code does not raise).
                 oWizard.GetType().GetMethod("ucmbExistingDoctype_SelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(oWizard, new object[] { oType, EventArgs.Empty });

@@ -392,9 +392,10 @@ namespace RENRATO.DMS.UtilityDialogs
             // later branches also check the selected code, because several of those flags can be
             // set together. If no branch matches, msPrimaryItemTypeID keeps the value from the
             // previous selection.
-            if ((meLookupLookFor & LookupLookFor.Documents) > 0 && meLookupContent == LookupContent.Fields)
+            if ((meLookupLookFor & LookupLookFor.Documents) > 0 && meLookupContent == LookupContent.Records)
             {
-                msPrimaryItemTypeID = moMetaDataMgr.GetItemTypeIDForEntity(miEntityTypeCode);
+                // The folder entry lists the documents, which FetchData searches by title.
+                msPrimaryItemTypeID = (miEntityTypeCode == Convert.ToInt32(EntityTypeCodeEnum.FolderTypeCode)) ? "itDocument" : moMetaDataMgr.GetItemTypeIDForEntity(miEntityTypeCode);
             }
             else if ((meLookupLookFor & LookupLookFor.DocumentTypes) > 0)
             {
@@ -450,7 +451,7 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             try
             {
-                if ((meLookupLookFor & LookupLookFor.Documents) > 0 && meLookupContent == LookupContent.Fields)
+                if ((meLookupLookFor & LookupLookFor.Documents) > 0 && meLookupContent == LookupContent.Records)
                 {
                     // The folder code uses the fixed title search. Any other entity uses the
                     // quick-filter columns of its item type.

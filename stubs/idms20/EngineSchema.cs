@@ -65,12 +65,16 @@ namespace idms20
 
         private const string BUILT_IN_SQL = "INSERT OR IGNORE INTO tblEntity (EntityTypeCode, EntitySchemaName, EntityName, CollectionName, Alias, Description, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p2, @p2, @p4, @p4)";
 
+        // The built-in Document entity is the document type of the documents that have no type of their own.
+        private const string BUILT_IN_DOCUMENT_SQL = "UPDATE tblEntity SET EntityType = @p0 WHERE EntityTypeCode = @p1 AND IsCustomEntity = 0";
+
         /// <summary>Makes the schema tables and the built-in entities in a new data database.</summary>
         internal static void Seed(Mono.Data.Sqlite.SqliteConnection c)
         {
             foreach (string sSql in TABLES) EngineDatabase.RunSeed(c, sSql);
             DateTime dNow = DateTime.Now;
             foreach (object[] a in BUILT_IN) EngineDatabase.RunSeed(c, BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
+            EngineDatabase.RunSeed(c, BUILT_IN_DOCUMENT_SQL, (int)EntityTypeEnum.esdkDocTypeID, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY);
         }
 
         /// <summary>Makes the schema tables of a data database and its built-in entities when missing, once a file.</summary>
@@ -82,6 +86,7 @@ namespace idms20
                 foreach (string sSql in TABLES) poDB.Exec(sSql);
                 DateTime dNow = DateTime.Now;
                 foreach (object[] a in BUILT_IN) poDB.Exec(BUILT_IN_SQL, (int)(dmsHelper.EntityTypeCodeEnum)a[0], a[1], a[2], a[3], dNow);
+                poDB.Exec(BUILT_IN_DOCUMENT_SQL, (int)EntityTypeEnum.esdkDocTypeID, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY);
                 moReady.Add(poDB.FilePath);
             }
         }

@@ -511,9 +511,9 @@ namespace idms20
             return EngineLinks.Remove(Open.Database, poEntityLink.EntityID);
         }
 
-        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { return EngineLinks.List(Open.Database, poDataListItem, false); }
+        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { return EngineLinks.List(Open, poDataListItem, true); }
 
-        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { return EngineLinks.List(Open.Database, poDataListItem, true); }
+        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { return EngineLinks.List(Open, poDataListItem, false); }
 
         /// <summary>The documents related to stack items (tblEntityMap) that match the query.</summary>
         public CRelatedDocumentList BulkRetriveRelatedDocumentLink(dmsHelper.IQuery poQuery)
@@ -560,14 +560,23 @@ namespace idms20
             return poDB.Exec("DELETE FROM tblEntityLink WHERE EntityLinkID = @p0", piLinkID) > 0;
         }
 
-        /// <summary>The links from (or to) an item.</summary>
-        internal static CEntityLinkList List(EngineDatabase poDB, _IEntity poItem, bool pbFrom)
+        /// <summary>
+        /// The links from (or to) an item: LinkedTo gives the links from it (the items it is linked to are their
+        /// LinkTo), LinkedFrom the links to it (their LinkFrom), as the links list reads them; both ends carry
+        /// their items' names, which the list shows.
+        /// </summary>
+        internal static CEntityLinkList List(CDBClass poDB, _IEntity poItem, bool pbFrom)
         {
-            EngineSchema.Ensure(poDB);
+            EngineSchema.Ensure(poDB.Database);
             string sSide = pbFrom ? "From" : "To";
             CEntityLinkListClass oList = new CEntityLinkListClass();
-            foreach (DataRow r in poDB.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", poItem.EntityTypeCode, poItem.EntityID).Rows)
-                oList.Add(new CEntityLinkClass(r));
+            foreach (DataRow r in poDB.Database.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", poItem.EntityTypeCode, poItem.EntityID).Rows)
+            {
+                CEntityLinkClass oLink = new CEntityLinkClass(r);
+                ((CEntityProxyClass)oLink.LinkFrom).GetEntity(poDB);
+                ((CEntityProxyClass)oLink.LinkTo).GetEntity(poDB);
+                oList.Add(oLink);
+            }
             return oList;
         }
 
@@ -832,9 +841,9 @@ namespace idms20
 
         public bool RemoveDataListItemLink(_IEntity poEntityLink) { return EngineLinks.Remove(Open.Database, poEntityLink.EntityID); }
 
-        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { return EngineLinks.List(Open.Database, poDataListItem, false); }
+        public CEntityLinkList LinkedTo(_IEntity poDataListItem) { return EngineLinks.List(Open, poDataListItem, true); }
 
-        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { return EngineLinks.List(Open.Database, poDataListItem, true); }
+        public CEntityLinkList LinkedFrom(_IEntity poDataListItem) { return EngineLinks.List(Open, poDataListItem, false); }
 
         /// <summary>Relates a document to a stack item (the document is then regarding the item); gives the relation's ID.</summary>
         public int SaveRelatedDocumentLink(CRelatedDocument poRelatedDocument)

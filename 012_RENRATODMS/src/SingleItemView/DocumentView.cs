@@ -79,6 +79,8 @@ namespace RENRATO.DMS.SingleItemView
             loLinksToolbars.DockWithinContainer = lpnlLinks;
             IMainToolbarController loLinksToolbarController = ToolbarControllerClassFactory.CreateMainToolbarController();
             loLinksToolbarController.Initialize(moMetaDataMgr, loLinksToolbars);
+            loLinksToolbarController.Paint(new string[] { "alContextLinkDocs" }, string.Empty);
+            loLinksToolbarController.ItemClicked += new EventHandler<ActionListItemClickedEventArgs>(LinksToolbarController_ItemClicked);
             moLinks = new Links();
             moLinks.Initialize(moMetaDataMgr, moSDKWrapper, idms20.EntityTypeEnum.esdkDocTypeID, loLinksToolbarController, lpnlLinks);
             moLinks.Load();
@@ -175,6 +177,18 @@ namespace RENRATO.DMS.SingleItemView
             }
 
             return moSDKWrapper.SaveDocumentTypeItem(loDocType);
+        }
+
+        /// <summary>
+        /// The links grid's context menu: Link Existing Document links the documents picked in a
+        /// lookup to this one.
+        /// </summary>
+        private void LinksToolbarController_ItemClicked(object sender, ActionListItemClickedEventArgs e)
+        {
+            if (e.ActionID == "acLinkExistingDocument")
+            {
+                moLinks.LinkExistingDataDocument();
+            }
         }
 
         public override void Unload()

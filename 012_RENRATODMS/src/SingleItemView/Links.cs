@@ -282,7 +282,7 @@ namespace RENRATO.DMS.SingleItemView
             arrObjects[3] = poEntity.EntityIDName;
             // Rows for plain documents leave the type column empty, while other types show their
             // type name.
-            if(poEntity.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID))
+            if(poEntity.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY))
                arrObjects[4] = null;
             else
                arrObjects[4] = poEntity.EntityTypeName;
@@ -338,7 +338,7 @@ namespace RENRATO.DMS.SingleItemView
                 // Data-record panels keep linked items whose type code is in 1000..1999. Document
                 // panels keep codes of 2000 or more, plus the plain document type code.
                 if ((meLinkEntityType == idms20.EntityTypeEnum.edocMetadataTypeID && loLinkedEntity.LinkFrom.EntityTypeCode >= 1000 && loLinkedEntity.LinkFrom.EntityTypeCode <= 1999) ||
-                    (meLinkEntityType == idms20.EntityTypeEnum.esdkDocTypeID && (loLinkedEntity.LinkFrom.EntityTypeCode >= 2000 || loLinkedEntity.LinkFrom.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID))))
+                    (meLinkEntityType == idms20.EntityTypeEnum.esdkDocTypeID && (loLinkedEntity.LinkFrom.EntityTypeCode >= 2000 || loLinkedEntity.LinkFrom.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY))))
                 {
                     AddDataToDataTable(loLinkedEntity.OID, loLinkedEntity.LinkFrom);
                 }
@@ -352,7 +352,7 @@ namespace RENRATO.DMS.SingleItemView
                 // Uses the same type-code filter as FillFromData, applied to the LinkTo end of
                 // each link.
                 if ((meLinkEntityType == idms20.EntityTypeEnum.edocMetadataTypeID && loLinkedEntity.LinkTo.EntityTypeCode >= 1000 && loLinkedEntity.LinkTo.EntityTypeCode <= 1999) ||
-                    (meLinkEntityType == idms20.EntityTypeEnum.esdkDocTypeID && (loLinkedEntity.LinkTo.EntityTypeCode >= 2000 || loLinkedEntity.LinkTo.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID))))
+                    (meLinkEntityType == idms20.EntityTypeEnum.esdkDocTypeID && (loLinkedEntity.LinkTo.EntityTypeCode >= 2000 || loLinkedEntity.LinkTo.EntityTypeCode == Convert.ToInt32(dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY))))
                 {
                     AddDataToDataTable(loLinkedEntity.OID, loLinkedEntity.LinkTo);
                 }
