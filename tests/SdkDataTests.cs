@@ -163,6 +163,45 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, moWrapper.GetTags().Count);
         }
 
+        /// <summary>
+        /// A document's folders and links as the tree's drop and the document view's links read
+        /// them: the folders joined to it are its own, a link from it to another document is among
+        /// its links to (named by the other's title) and the other's links from, and plain
+        /// documents are of a document type.
+        /// </summary>
+        [Fact]
+        public void FoldersAndLinksOfADocumentAreItsOwn()
+        {
+            NewDatabaseWithFileStore();
+            moWrapper.AddVirtualFolder(0, "Archive");
+            int iFolderID = moWrapper.AddVirtualFolder(0, "Contracts");
+            int iOffer = moWrapper.AddDocument(NewFile("offer.txt", "1"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            int iLetter = moWrapper.AddDocument(NewFile("letter.txt", "2"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            moWrapper.MoveDocumentToFolder(iOffer, iFolderID);
+
+            CQuery oQuery = new CQuery();
+            oQuery.EntityName = moWrapper.GetEntitySchemaName(EntityTypeCodeEnum.FolderTypeCode);
+            CJoinExpression oJoin = new CJoinExpression();
+            oJoin.RelatedEntityName = "Document";
+            oJoin.Criteria = new ConditionExpression();
+            Condition oCondition = new Condition();
+            oCondition.AttributeName = "DocumentID";
+            oCondition.Operator = ConditionOperatorEnum.ConditionOperatorEqualTo;
+            oCondition.Value = iOffer;
+            oJoin.Criteria.Conditions.Add(oCondition);
+            oQuery.Join.Add(oJoin);
+            CVirtualFolders oFolders = moWrapper.GetVirtualFolders(oQuery);
+            Assert.Equal(1, oFolders.Count);
+            Assert.Equal(iFolderID, oFolders.Item(0).OID);
+
+            Assert.True(moWrapper.LinkDocumentTo(iOffer, (int)EntityTypeCodeEnum.DOCUMENTENTITY, iLetter) > 0);
+            IEntity oTo = moWrapper.GetToLinksForDocument(iOffer).Item(0).LinkTo;
+            Assert.Equal(iLetter, oTo.EntityID);
+            Assert.Equal("letter.txt", oTo.EntityIDName);
+            Assert.Equal(iOffer, moWrapper.GetFromLinksForDocument(iLetter).Item(0).LinkFrom.EntityID);
+            Assert.Equal(EntityTypeEnum.esdkDocTypeID, moWrapper.GetEntityByTypeCode(EntityTypeCodeEnum.DOCUMENTENTITY).EntityType);
+        }
+
         [Fact]
         public void FolderIsNotMovedIntoItsOwnSubFolder()
         {
