@@ -340,5 +340,52 @@ namespace RENRATO.DMS.Tests
             Assert.Null(moSDK.DB);
             Assert.Equal(AppState.LoggedIn, Global.AppState);
         }
+        /// <summary>
+        /// The real Observer joined to the window as in frmMain, after login, with the data
+        /// database opened by its DoOpenDB.
+        /// </summary>
+        private Observer OpenThroughTheObserver()
+        {
+            LogInWithADatabase();
+            int liSalesID = moSDK.DB.DBConnector.OID;
+            moSDK.CloseDB(moSDK.DB);
+            Observer loObserver = new Observer(moMgr, moSDK);
+            MakeWindow(loObserver);
+            Desktop.MainForm = moForm;
+            Global.AppState = AppState.LoggedIn;
+            loObserver.PaintRibbonbar();
+            moRibbon.PaintDBList();
+            moNavigation.Load("ngcMainForm");
+            Assert.True(loObserver.DoOpenDB(liSalesID));
+            return loObserver;
+        }
+
+        /// <summary>Types into the quick search box and presses Enter.</summary>
+        private static void QuickSearch(ToolStripTextBox poBox, string psText)
+        {
+            poBox.TextBox.Text = psText;
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(poBox.TextBox, new object[] { new KeyPressEventArgs('\r') });
+        }
+
+        /// <summary>
+        /// Quick searches in a row through the Observer: each lists its result, and the search box
+        /// keeps its width whatever its text (it shrank to its text's width, to nothing when empty).
+        /// </summary>
+        [Fact]
+        public void QuickSearchCanBeMadeAgainThroughTheObserver()
+        {
+            OpenThroughTheObserver();
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Contracts").Selected = true;
+            ToolStripTextBox loBox = (ToolStripTextBox)FindItem(moForm, i => i.Name == "amiQuickSearchTextBox");
+
+            QuickSearch(loBox, "offer");
+            Assert.Equal(1, moList.ItemIDList.Count);
+            QuickSearch(loBox, "zzz");
+            Assert.Equal(0, moList.ItemIDList.Count);
+            loBox.TextBox.Text = string.Empty;
+            loBox.Owner.PerformLayout();
+            Assert.Equal(125, loBox.TextBox.Width);
+        }
     }
 }

@@ -418,12 +418,18 @@ namespace Infragistics.Win.UltraWinToolbars
             return lsText ?? string.Empty;
         }
 
-        /// <summary>Sets the width of a hosted control from SharedProps.Width.</summary>
+        /// <summary>
+        /// Sets the width of a hosted control from SharedProps.Width. Mono's strip layout sizes a
+        /// hosted control by its preferred size (a text box's: its text's), so the width is also
+        /// its least and most.
+        /// </summary>
         internal void SyncWidth(ToolStripControlHost poHost)
         {
             if (SharedProps.Width > 0 && poHost.Width != SharedProps.Width)
             {
                 poHost.AutoSize = false;
+                poHost.Control.MinimumSize = new Size(SharedProps.Width, 0);
+                poHost.Control.MaximumSize = new Size(SharedProps.Width, 0);
                 poHost.Width = SharedProps.Width;
             }
         }
