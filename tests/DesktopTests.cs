@@ -342,11 +342,12 @@ namespace RENRATO.DMS.Tests
         }
         /// <summary>
         /// The real Observer joined to the window as in frmMain, after login, with the data
-        /// database opened by its DoOpenDB.
+        /// database opened by its DoOpenDB; what is to be in the database before is made first.
         /// </summary>
-        private Observer OpenThroughTheObserver()
+        private Observer OpenThroughTheObserver(Action poBefore = null)
         {
             LogInWithADatabase();
+            if (poBefore != null) poBefore();
             int liSalesID = moSDK.DB.DBConnector.OID;
             moSDK.CloseDB(moSDK.DB);
             Observer loObserver = new Observer(moMgr, moSDK);
@@ -386,6 +387,44 @@ namespace RENRATO.DMS.Tests
             loBox.TextBox.Text = string.Empty;
             loBox.Owner.PerformLayout();
             Assert.Equal(125, loBox.TextBox.Width);
+        }
+
+        /// <summary>Runs a step while a timer answers Yes to each modal window it opens.</summary>
+        private static void AnsweringYes(Action poRun)
+        {
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (loForm.Modal && loForm.Visible) loForm.DialogResult = DialogResult.Yes;
+                }
+            };
+            loTimer.Start();
+            try { poRun(); }
+            finally { loTimer.Dispose(); }
+        }
+
+        /// <summary>
+        /// A stack type deleted from the Stack Types list through the Observer leaves the tree too,
+        /// as a deleted folder's or tag's node does.
+        /// </summary>
+        [Fact]
+        public void DeletedStackTypeLeavesTheTree()
+        {
+            OpenThroughTheObserver(() => moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Box", "Boxes", "Box", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument));
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            Assert.NotNull(FindNode(loNodes, "Boxes"));
+            FindNode(loNodes, "Stack Types").Selected = true;
+            moList.SelectItem(0);
+
+            // the Delete key in the list
+            Control loGrid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm);
+            AnsweringYes(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(loGrid, new object[] { new KeyEventArgs(Keys.Delete) }));
+            Assert.Equal(0, moList.ItemIDList.Count);
+            Assert.Null(FindNode(loNodes, "Boxes"));
         }
     }
 }

@@ -458,6 +458,16 @@ namespace RENRATO.DMS.ControllerFramework
       }
     }
 
+    public void RefreshSelectedNode()
+    {
+      // The children are reloaded as the Refresh action reloads the active node's.
+      if (mutreeNavigation.SelectedNodes.Count > 0)
+      {
+        mutreeNavigation.ActiveNode = mutreeNavigation.SelectedNodes[0];
+        DoRefresh();
+      }
+    }
+
     private void PaintNavigationGroups()
     {
       string sImageKey = "";

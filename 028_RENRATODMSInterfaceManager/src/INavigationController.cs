@@ -97,6 +97,11 @@ namespace RENRATO.DMS.InterfaceManager
         void DeleteSelectedNode();
 
         /// <summary>
+        /// Reload the selected node's children
+        /// </summary>
+        void RefreshSelectedNode();
+
+        /// <summary>
         /// Add a query result node to the My Searches list
         /// </summary>
         /// <param name="piQueryID"></param>

@@ -1259,6 +1259,7 @@ namespace RENRATO.DMS.ObserverFramework
 						if (loDocumentTypeAction.Execute() == Result.Success)
 						{
 							this.moNavigationController.ReSelectItem();
+							this.moNavigationController.RefreshSelectedNode();
 						}
 
 						break;
@@ -1271,6 +1272,7 @@ namespace RENRATO.DMS.ObserverFramework
 						if (loStackTypeAction.Execute() == Result.Success)
 						{
 							this.moNavigationController.ReSelectItem();
+							this.moNavigationController.RefreshSelectedNode();
 
 							//Refresh the stack type dropdown
 							moRibbonBarController.RefreshStackDropDown();
