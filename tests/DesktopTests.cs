@@ -339,6 +339,8 @@ namespace RENRATO.DMS.Tests
             FindItem(moForm, i => i.Name == "amiCloseDB").PerformClick();
             Assert.Null(moSDK.DB);
             Assert.Equal(AppState.LoggedIn, Global.AppState);
+            // the tree keeps no node that needs the database
+            Assert.Null(FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "All Documents"));
         }
         /// <summary>
         /// The real Observer joined to the window as in frmMain, after login, with the data

@@ -371,6 +371,9 @@ namespace RENRATO.DMS.ObserverFramework
 				moMultiItemViewController.Hide();
 				moFilterController.ItemTypeID = "itNone";
 
+				// The tree is repainted, as on opening, so the nodes that need a database go.
+				moNavigationController.Paint();
+
 				return true;
 			}
 
