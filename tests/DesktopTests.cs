@@ -339,8 +339,14 @@ namespace RENRATO.DMS.Tests
             FindItem(moForm, i => i.Name == "amiCloseDB").PerformClick();
             Assert.Null(moSDK.DB);
             Assert.Equal(AppState.LoggedIn, Global.AppState);
-            // the tree keeps no node that needs the database
+            // the tree keeps no node that needs the database, and the others list without error
             Assert.Null(FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "All Documents"));
+            Assert.False(FindItem(moForm, i => i.Name == "amiQuickSearchTextBox").Available);
+            Assert.Equal(0, AnsweringYes(delegate
+            {
+                moExplorerBar.SelectedGroup = moExplorerBar.Groups[1];
+                FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Users").Selected = true;
+            }));
         }
         /// <summary>
         /// The real Observer joined to the window as in frmMain, after login, with the data
@@ -391,21 +397,27 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(125, loBox.TextBox.Width);
         }
 
-        /// <summary>Runs a step while a timer answers Yes to each modal window it opens.</summary>
-        private static void AnsweringYes(Action poRun)
+        /// <summary>Runs a step while a timer answers Yes to each modal window it opens; gives their number.</summary>
+        private static int AnsweringYes(Action poRun)
         {
+            int liAnswered = 0;
             Timer loTimer = new Timer();
             loTimer.Interval = 100;
             loTimer.Tick += delegate
             {
                 foreach (Form loForm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
-                    if (loForm.Modal && loForm.Visible) loForm.DialogResult = DialogResult.Yes;
+                    if (loForm.Modal && loForm.Visible)
+                    {
+                        loForm.DialogResult = DialogResult.Yes;
+                        liAnswered++;
+                    }
                 }
             };
             loTimer.Start();
             try { poRun(); }
             finally { loTimer.Dispose(); }
+            return liAnswered;
         }
 
         /// <summary>

@@ -385,6 +385,9 @@ namespace RENRATO.DMS.ControllerFramework
         }
       }
 
+      // Saved queries are kept in the open database: with none open the popup has no items.
+      if ((Global.AppState & AppState.DBOpened) == 0) return;
+
       // An empty list leaves the popup with no items.
       CQueryList poQueries = moSDKWrapper.GetSavedQueryList(null);
       if (poQueries.Count == 0) return;

@@ -370,6 +370,7 @@ namespace RENRATO.DMS.ObserverFramework
 				moSingleItemViewController.Unload();
 				moMultiItemViewController.Hide();
 				moFilterController.ItemTypeID = "itNone";
+				moFilterController.Hide(false);
 
 				// The tree is repainted, as on opening, so the nodes that need a database go.
 				moNavigationController.Paint();
