@@ -22,6 +22,7 @@ using RENRATO.DMS.SDK;
 using RENRATO.DMS.SIViewControllerFramework;
 using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
+using RENRATO.DMS.UtilityDialogs;
 using Xunit;
 
 namespace RENRATO.DMS.Tests
@@ -439,6 +440,96 @@ namespace RENRATO.DMS.Tests
                 .Invoke(loGrid, new object[] { new KeyEventArgs(Keys.Delete) }));
             Assert.Equal(0, moList.ItemIDList.Count);
             Assert.Null(FindNode(loNodes, "Boxes"));
+        }
+
+        /// <summary>The control with a name in the open windows but those given.</summary>
+        private static Control FindOpen(string psName, ICollection<Form> poBefore)
+        {
+            foreach (Form loForm in Application.OpenForms)
+            {
+                Control[] laFound = poBefore.Contains(loForm) ? new Control[0] : loForm.Controls.Find(psName, true);
+                if (laFound.Length > 0) return laFound[0];
+            }
+            return null;
+        }
+
+        /// <summary>Makes a stack type through the ribbon's New Stack Type and its view's Save; gives its code.</summary>
+        private int MakeStackTypeFromTheRibbon(string psName)
+        {
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            FindItem(moForm, i => i.Name == "amiNewStackType").PerformClick();
+            Control loName = FindOpen("utxtEntityName", loBefore);
+            loName.Text = psName;
+            ((Button)FindOpen("ubtnSave", loBefore)).PerformClick();
+            loName.FindForm().Close();
+            return System.Linq.Enumerable.First(moSDK.StackEntityList, p => p.Value == psName).Key;
+        }
+
+        /// <summary>
+        /// A stack type made from the ribbon's New Stack Type is offered at once in its New Stack
+        /// drop-down (the Observer refreshed it only when a database opened).
+        /// </summary>
+        [Fact]
+        public void NewStackTypeIsOfferedInNewStack()
+        {
+            OpenThroughTheObserver();
+            MakeStackTypeFromTheRibbon("Box");
+
+            PopupMenuTool loNewStack = (PopupMenuTool)moRibbonBar.Tools["amiNewStack"];
+            Assert.Equal(1, loNewStack.Tools.Count);
+            Assert.Equal("Box", loNewStack.Tools[0].SharedProps.Caption);
+        }
+
+        /// <summary>
+        /// The Stack field's Browse (FileTargetPanel) looks up stacks: Look Up offers the stack
+        /// types, finds their records and hands the chosen one back (its "Look for" list was empty).
+        /// </summary>
+        [Fact]
+        public void LookupForStacksFindsAStack()
+        {
+            OpenThroughTheObserver();
+            int liType = MakeStackTypeFromTheRibbon("Box");
+            int liStack = moSDK.SaveStack(moSDK.CreateNewStack(liType));
+            Lookup loLookup = new Lookup();
+            loLookup.Initialize(moMgr, moSDK, false);
+            int liStep = 0;
+            string lsLookFor = null;
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                // a step that failed leaves the dialog (or an error box) open: they are cancelled
+                if (liStep > 3)
+                {
+                    foreach (Form loForm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    {
+                        if (loForm.Modal && loForm.Visible) loForm.DialogResult = DialogResult.Cancel;
+                    }
+                    return;
+                }
+                Control loCombo = FindOpen("ucmbDataEntity", loBefore);
+                if (loCombo == null) return;
+                liStep++;
+                try
+                {
+                    if (liStep == 1) lsLookFor = loCombo.Text;
+                    if (liStep == 1 && lsLookFor.Length == 0) liStep = 4;
+                    if (liStep == 2) ((Button)FindOpen("ubtnFind", loBefore)).PerformClick();
+                    if (liStep == 3) ((Button)FindOpen("ubtnAdd", loBefore)).PerformClick();
+                    if (liStep == 4) ((Button)FindOpen("ubtnOK", loBefore)).PerformClick();
+                }
+                catch (Exception) { liStep = 4; }
+            };
+            loTimer.Start();
+            DialogResult leResult;
+            try { leResult = loLookup.Load(LookupLookFor.Stacks, LookupContent.Records, null); }
+            finally { loTimer.Dispose(); }
+
+            Assert.Equal("Box", lsLookFor);
+            Assert.Equal(DialogResult.OK, leResult);
+            Assert.Equal(liType, loLookup.SelectedItems[0].EntityTypeCode);
+            Assert.Equal(liStack, loLookup.SelectedItems[0].EntityItemID);
         }
     }
 }

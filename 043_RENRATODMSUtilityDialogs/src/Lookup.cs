@@ -257,6 +257,18 @@ namespace RENRATO.DMS.UtilityDialogs
                     }
                 }
 
+                if ((meLookupLookFor & LookupLookFor.Stacks) > 0)
+                {
+                    // Stacks are the records of the custom stack types.
+                    foreach (idms20.CEntity poEntity in moSDKWrapper.UserDefinedEntities)
+                    {
+                        if (poEntity.EntityType == EntityTypeEnum.edocStackTypeID && poEntity.IsCustomEntity)
+                        {
+                            mfrmLookup.ucmbDataEntity.Items.Add(poEntity.EntityTypeCode, poEntity.Name);
+                        }
+                    }
+                }
+
                 if ((meLookupLookFor & LookupLookFor.DocumentTypes) > 0)
                 {
                     if ((Global.FeatureAvailable & Features.StackTypes) > 0)
@@ -405,7 +417,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 else
                     msPrimaryItemTypeID = "itDocumentType";
             }
-            else if ((meLookupLookFor & LookupLookFor.DataCard) > 0)
+            else if ((meLookupLookFor & (LookupLookFor.DataCard | LookupLookFor.Stacks)) > 0)
             {
                 msPrimaryItemTypeID = moMetaDataMgr.GetItemTypeIDForEntity(miEntityTypeCode);
             }
@@ -467,7 +479,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 {
                     FetchEntity(mfrmLookup.utxtLookFor.Text);
                 }
-                else if ((meLookupLookFor & LookupLookFor.DataCard) > 0)
+                else if ((meLookupLookFor & (LookupLookFor.DataCard | LookupLookFor.Stacks)) > 0)
                 {
                     FetchStackRecords(miEntityTypeCode, mfrmLookup.utxtLookFor.Text);
                 }

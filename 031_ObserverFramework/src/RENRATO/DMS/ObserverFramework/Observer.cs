@@ -2365,6 +2365,12 @@ namespace RENRATO.DMS.ObserverFramework
 			{
 				moRibbonBarController.PaintDBList();
 			}
+
+			// A stack type is added. Update the stack dropdown
+			if (e.EntityTypeCode == (int)EntityTypeCodeEnum.StackType)
+			{
+				moRibbonBarController.RefreshStackDropDown();
+			}
 			
 		}
 
