@@ -185,6 +185,39 @@ namespace RENRATO.DMS.Tests
             Assert.Equal("Harbour", Value(moSDK.GetStack(liType, liAdded).Columns, "Name"));
         }
 
+        /// <summary>
+        /// A stack's record view lists the stack's documents (DocumentList in its document mode):
+        /// those put into it as Find And Add's Stack field puts them, and no other.
+        /// </summary>
+        [Fact]
+        public void RecordViewListsTheStacksDocuments()
+        {
+            int liType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Project", "Projects", "Project", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument);
+            int liStack = moSDK.SaveStack(moSDK.CreateNewStack(liType));
+            foreach (string lsName in new string[] { "plan.txt", "budget.txt", "other.txt" })
+            {
+                string lsFile = Path.Combine(msFolder, lsName);
+                File.WriteAllText(lsFile, lsName);
+                int liDoc = moSDK.AddDocument(lsFile, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+                if (lsName != "other.txt") moSDK.SetDocumentRegarding(liDoc, liType, liStack, "Harbour");
+            }
+
+            moController.LoadDocked("sivStack", new List<int> { liStack }, liType);
+            moController.PaintDocked(0, 1);
+
+            Assert.Equal(2, FindGrid(moForm).Rows.Count);
+        }
+
+        private static DataGridView FindGrid(Control poParent)
+        {
+            foreach (Control lo in poParent.Controls)
+            {
+                DataGridView loFound = lo as DataGridView ?? FindGrid(lo);
+                if (loFound != null) return loFound;
+            }
+            return null;
+        }
+
         [Fact]
         public void AdminViewsShowTheirItemAndTheFileStoreViewSavesItsName()
         {

@@ -182,6 +182,10 @@ namespace idms20
                 return Test(sColumn, poCondition.Operator, poCondition.Value, poArgs);
             if (sColumn != null && poScope.TypedColumns != null && poScope.TypedColumns.Contains(sColumn))
                 return poScope.Key + " IN (SELECT " + poScope.TypedKey + " FROM " + poScope.TypedTable + " WHERE " + Test(sColumn, poCondition.Operator, poCondition.Value, poArgs) + ")";
+            // A document's parent data entity (its stack): the one it is bound to, or one it is related to.
+            if ((sColumn == "ParentDataEntityTypeCode" || sColumn == "ParentDataEntityObjectID") && poScope.Columns.Contains("DataEntityTypeCode"))
+                return "(" + Test((sColumn == "ParentDataEntityTypeCode") ? "DataEntityTypeCode" : "DataEntityID", poCondition.Operator, poCondition.Value, poArgs)
+                    + " OR DocumentID IN (SELECT DocumentID FROM tblEntityMap WHERE " + Test(sColumn, poCondition.Operator, poCondition.Value, poArgs) + "))";
             throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown attribute '" + sColumn + "'.");
         }
 

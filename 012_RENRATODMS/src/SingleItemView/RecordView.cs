@@ -9,12 +9,13 @@ namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
     /// Single item view of a record of a stack (sivStack): the stack type's fields through
-    /// IndexingControls. The parent entity ID is the stack type's entity type code; item -1 is a
-    /// new record.
+    /// IndexingControls, and the stack's documents through DocumentList in its document mode.
+    /// The parent entity ID is the stack type's entity type code; item -1 is a new record.
     /// </summary>
     public class RecordView : ItemView
     {
         private IndexingControls moIndexingControls;
+        private DocumentList moDocumentList;
         private idms20.CDataListItem moStack;
 
         public override string ID
@@ -34,6 +35,14 @@ namespace RENRATO.DMS.SingleItemView
             lpnlView.AutoScroll = true;
             moIndexingControls = new IndexingControls(moMetaDataMgr, moSDKWrapper, new UltraToolTipManager(), lpnlView);
             moIndexingControls.DataChanged += new EventHandler(Control_Changed);
+
+            Panel lpnlDocuments = new Panel();
+            lpnlDocuments.Dock = DockStyle.Bottom;
+            lpnlDocuments.Height = 200;
+            lpnlView.Controls.Add(lpnlDocuments);
+            moDocumentList = new DocumentList();
+            moDocumentList.Initialize(moMetaDataMgr, moSDKWrapper, moParentController, lpnlDocuments);
+            moDocumentList.Load("itDocument", new string[] { "alRelatedDocs" });
             return lpnlView;
         }
 
@@ -42,6 +51,7 @@ namespace RENRATO.DMS.SingleItemView
             moStack = (piItemID > 0) ? moSDKWrapper.GetStack(miParentEntityID, piItemID) : moSDKWrapper.CreateNewStack(miParentEntityID);
             moIndexingControls.Load(miParentEntityID);
             moIndexingControls.PaintData(moStack.Columns, (piItemID > 0) ? IndexingControls.IndexingMode.Existing : IndexingControls.IndexingMode.New);
+            moDocumentList.Paint(miParentEntityID, piItemID);
         }
 
         protected override int SaveItem()
