@@ -22,6 +22,7 @@ using RENRATO.DMS.SDK;
 using RENRATO.DMS.SIViewControllerFramework;
 using RENRATO.DMS.ToolbarControllerFramework;
 using RENRATO.DMS.UIFilterFramework;
+using RENRATO.DMS.UtilityDialogs;
 using Xunit;
 
 namespace RENRATO.DMS.Tests
@@ -339,6 +340,196 @@ namespace RENRATO.DMS.Tests
             FindItem(moForm, i => i.Name == "amiCloseDB").PerformClick();
             Assert.Null(moSDK.DB);
             Assert.Equal(AppState.LoggedIn, Global.AppState);
+            // the tree keeps no node that needs the database, and the others list without error
+            Assert.Null(FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "All Documents"));
+            Assert.False(FindItem(moForm, i => i.Name == "amiQuickSearchTextBox").Available);
+            Assert.Equal(0, AnsweringYes(delegate
+            {
+                moExplorerBar.SelectedGroup = moExplorerBar.Groups[1];
+                FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Users").Selected = true;
+            }));
+        }
+        /// <summary>
+        /// The real Observer joined to the window as in frmMain, after login, with the data
+        /// database opened by its DoOpenDB; what is to be in the database before is made first.
+        /// </summary>
+        private Observer OpenThroughTheObserver(Action poBefore = null)
+        {
+            LogInWithADatabase();
+            if (poBefore != null) poBefore();
+            int liSalesID = moSDK.DB.DBConnector.OID;
+            moSDK.CloseDB(moSDK.DB);
+            Observer loObserver = new Observer(moMgr, moSDK);
+            MakeWindow(loObserver);
+            Desktop.MainForm = moForm;
+            Global.AppState = AppState.LoggedIn;
+            loObserver.PaintRibbonbar();
+            moRibbon.PaintDBList();
+            moNavigation.Load("ngcMainForm");
+            Assert.True(loObserver.DoOpenDB(liSalesID));
+            return loObserver;
+        }
+
+        /// <summary>Types into the quick search box and presses Enter.</summary>
+        private static void QuickSearch(ToolStripTextBox poBox, string psText)
+        {
+            poBox.TextBox.Text = psText;
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(poBox.TextBox, new object[] { new KeyPressEventArgs('\r') });
+        }
+
+        /// <summary>
+        /// Quick searches in a row through the Observer: each lists its result, and the search box
+        /// keeps its width whatever its text (it shrank to its text's width, to nothing when empty).
+        /// </summary>
+        [Fact]
+        public void QuickSearchCanBeMadeAgainThroughTheObserver()
+        {
+            OpenThroughTheObserver();
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Contracts").Selected = true;
+            ToolStripTextBox loBox = (ToolStripTextBox)FindItem(moForm, i => i.Name == "amiQuickSearchTextBox");
+
+            QuickSearch(loBox, "offer");
+            Assert.Equal(1, moList.ItemIDList.Count);
+            QuickSearch(loBox, "zzz");
+            Assert.Equal(0, moList.ItemIDList.Count);
+            loBox.TextBox.Text = string.Empty;
+            loBox.Owner.PerformLayout();
+            Assert.Equal(125, loBox.TextBox.Width);
+        }
+
+        /// <summary>Runs a step while a timer answers Yes to each modal window it opens; gives their number.</summary>
+        private static int AnsweringYes(Action poRun)
+        {
+            int liAnswered = 0;
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (loForm.Modal && loForm.Visible)
+                    {
+                        loForm.DialogResult = DialogResult.Yes;
+                        liAnswered++;
+                    }
+                }
+            };
+            loTimer.Start();
+            try { poRun(); }
+            finally { loTimer.Dispose(); }
+            return liAnswered;
+        }
+
+        /// <summary>
+        /// A stack type deleted from the Stack Types list through the Observer leaves the tree too,
+        /// as a deleted folder's or tag's node does.
+        /// </summary>
+        [Fact]
+        public void DeletedStackTypeLeavesTheTree()
+        {
+            OpenThroughTheObserver(() => moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Box", "Boxes", "Box", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument));
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            Assert.NotNull(FindNode(loNodes, "Boxes"));
+            FindNode(loNodes, "Stack Types").Selected = true;
+            moList.SelectItem(0);
+
+            // the Delete key in the list
+            Control loGrid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm);
+            AnsweringYes(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(loGrid, new object[] { new KeyEventArgs(Keys.Delete) }));
+            Assert.Equal(0, moList.ItemIDList.Count);
+            Assert.Null(FindNode(loNodes, "Boxes"));
+        }
+
+        /// <summary>The control with a name in the open windows but those given.</summary>
+        private static Control FindOpen(string psName, ICollection<Form> poBefore)
+        {
+            foreach (Form loForm in Application.OpenForms)
+            {
+                Control[] laFound = poBefore.Contains(loForm) ? new Control[0] : loForm.Controls.Find(psName, true);
+                if (laFound.Length > 0) return laFound[0];
+            }
+            return null;
+        }
+
+        /// <summary>Makes a stack type through the ribbon's New Stack Type and its view's Save; gives its code.</summary>
+        private int MakeStackTypeFromTheRibbon(string psName)
+        {
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            FindItem(moForm, i => i.Name == "amiNewStackType").PerformClick();
+            Control loName = FindOpen("utxtEntityName", loBefore);
+            loName.Text = psName;
+            ((Button)FindOpen("ubtnSave", loBefore)).PerformClick();
+            loName.FindForm().Close();
+            return System.Linq.Enumerable.First(moSDK.StackEntityList, p => p.Value == psName).Key;
+        }
+
+        /// <summary>
+        /// A stack type made from the ribbon's New Stack Type is offered at once in its New Stack
+        /// drop-down (the Observer refreshed it only when a database opened).
+        /// </summary>
+        [Fact]
+        public void NewStackTypeIsOfferedInNewStack()
+        {
+            OpenThroughTheObserver();
+            MakeStackTypeFromTheRibbon("Box");
+
+            PopupMenuTool loNewStack = (PopupMenuTool)moRibbonBar.Tools["amiNewStack"];
+            Assert.Equal(1, loNewStack.Tools.Count);
+            Assert.Equal("Box", loNewStack.Tools[0].SharedProps.Caption);
+        }
+
+        /// <summary>
+        /// The Stack field's Browse (FileTargetPanel) looks up stacks: Look Up offers the stack
+        /// types, finds their records and hands the chosen one back (its "Look for" list was empty).
+        /// </summary>
+        [Fact]
+        public void LookupForStacksFindsAStack()
+        {
+            OpenThroughTheObserver();
+            int liType = MakeStackTypeFromTheRibbon("Box");
+            int liStack = moSDK.SaveStack(moSDK.CreateNewStack(liType));
+            Lookup loLookup = new Lookup();
+            loLookup.Initialize(moMgr, moSDK, false);
+            int liStep = 0;
+            string lsLookFor = null;
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                // a step that failed leaves the dialog (or an error box) open: they are cancelled
+                if (liStep > 3)
+                {
+                    foreach (Form loForm in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    {
+                        if (loForm.Modal && loForm.Visible) loForm.DialogResult = DialogResult.Cancel;
+                    }
+                    return;
+                }
+                Control loCombo = FindOpen("ucmbDataEntity", loBefore);
+                if (loCombo == null) return;
+                liStep++;
+                try
+                {
+                    if (liStep == 1) lsLookFor = loCombo.Text;
+                    if (liStep == 1 && lsLookFor.Length == 0) liStep = 4;
+                    if (liStep == 2) ((Button)FindOpen("ubtnFind", loBefore)).PerformClick();
+                    if (liStep == 3) ((Button)FindOpen("ubtnAdd", loBefore)).PerformClick();
+                    if (liStep == 4) ((Button)FindOpen("ubtnOK", loBefore)).PerformClick();
+                }
+                catch (Exception) { liStep = 4; }
+            };
+            loTimer.Start();
+            DialogResult leResult;
+            try { leResult = loLookup.Load(LookupLookFor.Stacks, LookupContent.Records, null); }
+            finally { loTimer.Dispose(); }
+
+            Assert.Equal("Box", lsLookFor);
+            Assert.Equal(DialogResult.OK, leResult);
+            Assert.Equal(liType, loLookup.SelectedItems[0].EntityTypeCode);
+            Assert.Equal(liStack, loLookup.SelectedItems[0].EntityItemID);
         }
 
         /// <summary>

@@ -370,6 +370,10 @@ namespace RENRATO.DMS.ObserverFramework
 				moSingleItemViewController.Unload();
 				moMultiItemViewController.Hide();
 				moFilterController.ItemTypeID = "itNone";
+				moFilterController.Hide(false);
+
+				// The tree is repainted, as on opening, so the nodes that need a database go.
+				moNavigationController.Paint();
 
 				return true;
 			}
@@ -1259,6 +1263,7 @@ namespace RENRATO.DMS.ObserverFramework
 						if (loDocumentTypeAction.Execute() == Result.Success)
 						{
 							this.moNavigationController.ReSelectItem();
+							this.moNavigationController.RefreshSelectedNode();
 						}
 
 						break;
@@ -1271,6 +1276,7 @@ namespace RENRATO.DMS.ObserverFramework
 						if (loStackTypeAction.Execute() == Result.Success)
 						{
 							this.moNavigationController.ReSelectItem();
+							this.moNavigationController.RefreshSelectedNode();
 
 							//Refresh the stack type dropdown
 							moRibbonBarController.RefreshStackDropDown();
@@ -2358,6 +2364,12 @@ namespace RENRATO.DMS.ObserverFramework
 			if (e.EntityTypeCode == (int)idms20.EntityTypeEnum.etDBSetup)
 			{
 				moRibbonBarController.PaintDBList();
+			}
+
+			// A stack type is added. Update the stack dropdown
+			if (e.EntityTypeCode == (int)EntityTypeCodeEnum.StackType)
+			{
+				moRibbonBarController.RefreshStackDropDown();
 			}
 			
 		}
