@@ -208,6 +208,7 @@ namespace RENRATO.DMS.Tests
             moController.LoadDocked("sivUser", new List<int> { -1 }, 0);
             moController.PaintDocked(0, 1);
             Find("utxtUserName").Text = "clerk";
+            Find("utxtEmail").Text = "clerk@example.com";
 
             // Set Password's dialog: the password typed in both boxes, then OK
             Timer loTimer = new Timer();
@@ -236,6 +237,97 @@ namespace RENRATO.DMS.Tests
                 loClerk.Login("clerk", "secret", false);
                 Assert.Equal(liAdded, loClerk.LoggedInUser.UserID);
             }
+        }
+
+        /// <summary>Clicks the button; the lookup it opens gets the rows named picked, added and OK pressed.</summary>
+        private void ClickPicking(string psButton, params string[] paNames)
+        {
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in Application.OpenForms)
+                {
+                    RENRATO.DMS.UtilityDialogs.frmLookup loLookup = loForm as RENRATO.DMS.UtilityDialogs.frmLookup;
+                    if (loLookup == null || !loLookup.Visible) continue;
+                    loTimer.Stop();
+                    foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(loLookup.spltAvailable))
+                    {
+                        loGrid.ClearSelection();
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow loRow in loGrid.Rows)
+                            foreach (Infragistics.Win.UltraWinGrid.UltraGridCell loCell in loRow.Cells)
+                                if (Array.IndexOf(paNames, Convert.ToString(loCell.Value)) >= 0) loRow.Selected = true;
+                    }
+                    loLookup.ubtnAdd.PerformClick();
+                    loLookup.ubtnOK.PerformClick();
+                    return;
+                }
+            };
+            loTimer.Start();
+            ((Button)Find(psButton)).PerformClick();
+            loTimer.Stop();
+        }
+
+        private int Rows(string psPanel)
+        {
+            foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(Find(psPanel))) return loGrid.Rows.Count;
+            return -1;
+        }
+
+        [Fact]
+        public void UserViewSavesEmailAndDetailsAndReopensWithTwoGroupsAndARole()
+        {
+            int liUser = moSDK.SaveUser(new CUser { Name = "clerk", EmailID = "old@example.com" });
+            moController.LoadDocked("sivUser", new List<int> { liUser }, 0);
+            moController.PaintDocked(0, 1);
+
+            // the e-mail is required: emptied, nothing is saved
+            Find("utxtEmail").Text = string.Empty;
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate { foreach (Form f in Application.OpenForms) if (f.GetType().Name.Contains("MessageBox")) { loTimer.Stop(); f.Close(); return; } };
+            loTimer.Start();
+            ((Button)Find("ubtnSave")).PerformClick();
+            loTimer.Stop();
+            Assert.Equal("old@example.com", moSDK.GetUser(liUser).EmailID);
+
+            Find("utxtEmail").Text = "clerk@example.com";
+            Find("utxtLastName").Text = "Smith";
+            Find("utxtCity").Text = "Leeds";
+            ((CheckBox)Find("uchkUserChangePassword")).Checked = true;
+            ((Button)Find("ubtnSave")).PerformClick();
+            Infragistics.Win.UltraWinTabControl.UltraTabControl loTabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find("utcNavigation");
+            loTabs.SelectedTab = loTabs.Tabs[1];
+            ClickPicking("ubtnJoinGroup", "Administrators", "Users");
+            loTabs.SelectedTab = loTabs.Tabs[2];
+            ClickPicking("ubtnAssignRoles", "User");
+
+            moController.PaintDocked(0, 1);
+            Assert.Equal("clerk@example.com", Find("utxtEmail").Text);
+            Assert.Equal("Smith", Find("utxtLastName").Text);
+            Assert.Equal("Leeds", Find("utxtCity").Text);
+            Assert.True(((CheckBox)Find("uchkUserChangePassword")).Checked);
+            Assert.Equal(2, Rows("pnlGroupList"));
+            Assert.Equal(1, Rows("pnlRoleList"));
+        }
+
+        [Fact]
+        public void GroupViewListsTheMemberAddedAndRemoved()
+        {
+            moSDK.SaveUser(new CUser { Name = "clerk" });
+            int liGroup = moSDK.SaveGroup(new CGroup { Name = "Clerks" });
+            moController.LoadDocked("sivGroup", new List<int> { liGroup }, 0);
+            moController.PaintDocked(0, 1);
+            Assert.Equal(0, Rows("pnlUserList"));
+
+            Infragistics.Win.UltraWinTabControl.UltraTabControl loTabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Find("utcNavigation");
+            loTabs.SelectedTab = loTabs.Tabs[1];
+            ClickPicking("ubtnAddMember", "clerk");
+            Assert.Equal(1, Rows("pnlUserList"));
+
+            foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(Find("pnlUserList"))) loGrid.Rows[0].Selected = true;
+            ((Button)Find("ubtnRemoveMember")).PerformClick();
+            Assert.Equal(0, Rows("pnlUserList"));
         }
 
         [Fact]

@@ -1324,7 +1324,7 @@ namespace idms20
         bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [DispId(1610809345)]
-        int EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        string EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         [DispId(1610809346)]
         string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
@@ -1346,6 +1346,12 @@ namespace idms20
 
         [DispId(1610809352)]
         CRoles Roles { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [DispId(1610809353)]
+        bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(1610809354)]
+        CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("65DFFC28-1B88-5568-A706-A36493AA00D7")]

@@ -171,7 +171,7 @@ namespace idms20
         [DispId(1610809600)]
         public virtual extern bool Deactivated { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1610809601)]
-        public virtual extern int EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern string EmailID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809602)]
         public virtual extern string FullName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809603)]
@@ -186,6 +186,10 @@ namespace idms20
         public virtual extern ISecurityPrincipal PrimaryGroup { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(1610809608)]
         public virtual extern CRoles Roles { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(1610809609)]
+        public virtual extern bool ChangePasswordForNextLogin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(1610809610)]
+        public virtual extern CPropertyBag Properties { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 #endif
 

@@ -9,17 +9,21 @@ namespace idms20
 
     internal static class EngineUsers
     {
+        /// <summary>The user with the details kept in tblAddress (a property bag as text).</summary>
         internal static CUserClass Load(EngineDatabase poDB, int piUserID)
         {
             DataTable t = poDB.Query("SELECT * FROM tblUsers WHERE UserID = @p0", piUserID);
-            return (t.Rows.Count == 0) ? null : new CUserClass(t.Rows[0]);
+            if (t.Rows.Count == 0) return null;
+            CUserClass o = new CUserClass(t.Rows[0]);
+            o.moProperties = CPropertyBagClass.FromText(Convert.ToString(poDB.Scalar("SELECT Address FROM tblAddress WHERE UserID = @p0", piUserID)));
+            return o;
         }
 
         /// <summary>
-        /// Stores a new password; the user need not change it at the next login. The password
-        /// policy's maximum and minimum lengths apply.
+        /// Stores a new password. The user's own change clears "change at the next login"; an
+        /// administrator's reset keeps it. The password policy's maximum and minimum lengths apply.
         /// </summary>
-        internal static void SetPassword(EngineDatabase poDB, int piUserID, string psUserName, string psPassword)
+        internal static void SetPassword(EngineDatabase poDB, int piUserID, string psUserName, string psPassword, bool pbByUser = true)
         {
             int iMin = EngineAccounts.PolicyValue(poDB, "MinimumPasswordLength");
             int iMax = EngineAccounts.PolicyValue(poDB, "MaximumPasswordLength");
@@ -29,16 +33,41 @@ namespace idms20
             if (iMax > 0 && iLength > iMax)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Maximum Characters Allowed in Password is: " + iMax);
 
-            poDB.Exec("UPDATE tblUsers SET Password = @p0, PasswordChangedOn = @p1, ChangePasswordForNextLogin = 0, ModifiedDate = @p1 WHERE UserID = @p2",
-                EngineDatabase.HashPassword(psUserName, psPassword), DateTime.Now, piUserID);
+            poDB.Exec("UPDATE tblUsers SET Password = @p0, PasswordChangedOn = @p1, ChangePasswordForNextLogin = ChangePasswordForNextLogin * @p3, ModifiedDate = @p1 WHERE UserID = @p2",
+                EngineDatabase.HashPassword(psUserName, psPassword), DateTime.Now, piUserID, pbByUser ? 0 : 1);
         }
 
-        /// <summary>The rows of a table that match a query, in the order of their key.</summary>
+        /// <summary>
+        /// The rows of a table that match a query, in the order of their key. A join to users,
+        /// groups or roles keeps the rows linked to those that match its criteria (a group's
+        /// members and a user's groups through tblGroupUserLink, roles through tblUserRoleLink).
+        /// </summary>
         internal static DataTable Select(EngineDatabase poDB, string psTable, string psKey, dmsHelper.IQuery poQuery)
         {
             List<object> oArgs = new List<object>();
-            string sSql = "SELECT * FROM " + psTable + EngineQuery.Where(poDB, psTable, poQuery, oArgs) + " ORDER BY " + psKey + EngineQuery.Limit(poQuery);
+            string sWhere = EngineQuery.Where(poDB, psTable, poQuery, oArgs);
+            CQuery oQuery = poQuery as CQuery;
+            if (oQuery != null && oQuery.Join != null)
+            {
+                foreach (CJoinExpression oJoin in oQuery.Join)
+                    if (oJoin != null) sWhere += ((sWhere.Length == 0) ? " WHERE " : " AND ") + Join(poDB, psTable, psKey, oJoin, oArgs);
+            }
+            string sSql = "SELECT * FROM " + psTable + sWhere + " ORDER BY " + psKey + EngineQuery.Limit(poQuery);
             return poDB.Query(sSql, oArgs.ToArray());
+        }
+
+        private static string Join(EngineDatabase poDB, string psTable, string psKey, CJoinExpression poJoin, List<object> poArgs)
+        {
+            CEntityClass oRelated = EngineMasterSchema.Entities().Find(e => e.Name == poJoin.RelatedEntityName || e.SchemaName == poJoin.RelatedEntityName);
+            string sRelated = (oRelated == null) ? poJoin.RelatedEntityName : oRelated.SchemaName;
+            string sRelatedKey = EngineSchema.KeyColumn(poDB, sRelated);
+            string sKeys = "," + psKey + "," + sRelatedKey + ",";
+            string sLink = (sKeys.Contains(",UserID,") && sKeys.Contains(",GroupID,")) ? "tblGroupUserLink"
+                : (sKeys.Contains(",UserID,") && sKeys.Contains(",RoleID,")) ? "tblUserRoleLink" : null;
+            if (sLink == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No link between " + psTable + " and " + sRelated + ".");
+            CQueryClass oCriteria = new CQueryClass();
+            if (poJoin.Criteria != null) oCriteria.Criteria = poJoin.Criteria;
+            return psKey + " IN (SELECT " + psKey + " FROM " + sLink + " WHERE " + sRelatedKey + " IN (SELECT " + sRelatedKey + " FROM " + sRelated + EngineQuery.Where(poDB, sRelated, oCriteria, poArgs) + "))";
         }
     }
 
@@ -125,7 +154,7 @@ namespace idms20
         public bool SetPassword(_ISecurityPrincipal poUser, string psNewPassword)
         {
             int iUserID = Check(poUser, SecurityPrincipalTypeEnum.User);
-            EngineUsers.SetPassword(Database, iUserID, UserName(iUserID), psNewPassword);
+            EngineUsers.SetPassword(Database, iUserID, UserName(iUserID), psNewPassword, false);
             return true;
         }
 
@@ -195,7 +224,8 @@ namespace idms20
         }
 
         /// <summary>
-        /// Adds a user (OID 0) or stores its full name and primary group; gives the user's ID. The
+        /// Adds a user (OID 0) or stores its full name, e-mail, "change password at the next login",
+        /// details and primary group; gives the user's ID. The
         /// name is given when the user is added: the stored password rests on it. A new user has no
         /// password until SetPassword gives one.
         /// </summary>
@@ -210,11 +240,13 @@ namespace idms20
                 if (String.IsNullOrEmpty(o.Name)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The user has no name.");
                 if (Convert.ToInt32(oDB.Scalar("SELECT COUNT(*) FROM tblUsers WHERE UserName = @p0", o.Name)) > 0)
                     throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A user named " + o.Name + " already exists.");
-                o.SetOID(oDB.Insert("INSERT INTO tblUsers (UserName, FullName, PrimaryGroupID, UserType, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4)",
-                    o.Name, o.FullName, oGroupID, (int)UserTypeEnum.utUser, DateTime.Now));
+                o.SetOID(oDB.Insert("INSERT INTO tblUsers (UserName, FullName, PrimaryGroupID, UserType, CreatedDate, ModifiedDate, EmailID, ChangePasswordForNextLogin) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p5, @p6)",
+                    o.Name, o.FullName, oGroupID, (int)UserTypeEnum.utUser, DateTime.Now, o.EmailID, o.ChangePasswordForNextLogin));
             }
-            else if (oDB.Exec("UPDATE tblUsers SET FullName = @p0, PrimaryGroupID = COALESCE(@p1, PrimaryGroupID), ModifiedDate = @p2 WHERE UserID = @p3", o.FullName, oGroupID, DateTime.Now, o.OID) == 0)
+            else if (oDB.Exec("UPDATE tblUsers SET FullName = @p0, PrimaryGroupID = COALESCE(@p1, PrimaryGroupID), ModifiedDate = @p2, EmailID = @p4, ChangePasswordForNextLogin = @p5 WHERE UserID = @p3", o.FullName, oGroupID, DateTime.Now, o.OID, o.EmailID, o.ChangePasswordForNextLogin) == 0)
                 throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The user does not exist.");
+            oDB.Exec("DELETE FROM tblAddress WHERE UserID = @p0", o.OID);
+            oDB.Exec("INSERT INTO tblAddress (UserID, Address) VALUES (@p0, @p1)", o.OID, o.moProperties.ToText());
             if (oGroupID != null) oDB.Exec("INSERT OR IGNORE INTO tblGroupUserLink (GroupID, UserID) VALUES (@p0, @p1)", oGroupID, o.OID);
             return o.OID;
         }
@@ -437,7 +469,9 @@ namespace idms20
         private bool mbDeactivated;
         private bool mbLocked;
         private bool mbIsSystemDefined;
-        private int miEmailID;
+        private string msEmailID;
+        private bool mbChangePasswordForNextLogin;
+        internal CPropertyBagClass moProperties = new CPropertyBagClass();
 
         public CUserClass()
         {
@@ -451,15 +485,18 @@ namespace idms20
             mbDeactivated = EngineDatabase.Bool(r, "Deactivated");
             mbLocked = EngineDatabase.Bool(r, "Locked");
             mbIsSystemDefined = EngineDatabase.Bool(r, "IsSystemDefined");
-            // The interface gives the e-mail as a number: the column's value when it is one.
-            int.TryParse(EngineDatabase.Str(r, "EmailID"), out miEmailID);
+            msEmailID = EngineDatabase.Str(r, "EmailID");
+            mbChangePasswordForNextLogin = EngineDatabase.Bool(r, "ChangePasswordForNextLogin");
         }
 
         public string FullName { get { return msFullName; } set { msFullName = value; } }
         public bool Deactivated { get { return mbDeactivated; } }
         public bool Locked { get { return mbLocked; } }
         public bool IsSystemDefined { get { return mbIsSystemDefined; } }
-        public int EmailID { get { return miEmailID; } }
+        public string EmailID { get { return msEmailID; } set { msEmailID = value; } }
+        public bool ChangePasswordForNextLogin { get { return mbChangePasswordForNextLogin; } set { mbChangePasswordForNextLogin = value; } }
+        /// <summary>The user's details (salutation, phones, address …), kept as text in tblAddress.</summary>
+        public CPropertyBag Properties { get { return moProperties; } }
         /// <summary>The primary group to set on save; null keeps the stored one.</summary>
         public ISecurityPrincipal PrimaryGroup { get; set; }
         public CRoles Roles { get { throw new NotSupportedException(); } }
