@@ -237,6 +237,10 @@ namespace RENRATO.DMS.Tests
             Assert.Equal("first draft", File.ReadAllText(sLocal));
             Assert.Equal((int)DocState.DocImageCheckedOut, moSDK.GetDocument(iDocID).DocumentState.Value);
 
+            // Cancel on the prompt keeps the check-out
+            Assert.Equal(Result.Failure, RunAnswering(() => new ActionCancelCheckout(moMgr, moSDK, Documents(iDocID)).Execute(), f => { Click(f, "Cancel"); return true; }));
+            Assert.Equal((int)DocState.DocImageCheckedOut, moSDK.GetDocument(iDocID).DocumentState.Value);
+
             Result eCancelled = RunAnswering(() => new ActionCancelCheckout(moMgr, moSDK, Documents(iDocID)).Execute(), f =>
             {
                 All(f).OfType<TextBox>().Single().Text = "not needed";

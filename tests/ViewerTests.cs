@@ -156,6 +156,43 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ImageEditorSavesAnnotationsOnceUnderTheDocumentsCurrentVersion()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            // a second version, so that the document's and its current version's IDs differ
+            Assert.True(moWrapper.CheckoutDocument(liDocumentID) && moWrapper.CheckInDocument(liDocumentID, lsFile));
+            int liVersionID = moWrapper.GetDocument(liDocumentID).CurrentVersion.OID;
+            Assert.NotEqual(liDocumentID, liVersionID);
+            using (Bitmap loSurface = new Bitmap(300, 300))
+            using (Graphics loGraphics = Graphics.FromImage(loSurface))
+            {
+                AnnBounded loRect = Drag(new AnnotationManager(loGraphics), UIAnnotationType.Rectangle, new Point(10, 10), new Size(50, 25));
+                loRect.PageNumber = 1;
+                loRect.DocVersionID = liVersionID;
+                Assert.True(AnnotationHelper.SaveAnnotationToDB(moWrapper, loRect) > 0);
+            }
+
+            // opened in the editor and saved (annotations are saved in the Desktop's edition): the annotation stays, once, on its version
+            Editions leEdition = Global.AppEdition;
+            Global.AppEdition = Editions.EnterpriseSuite;
+            try
+            {
+                ImageEditor loEditor = new ImageEditor();
+                loEditor.Initialize(moMetaData, moWrapper);
+                loEditor.Show();
+                loEditor.Open(lsFile, liDocumentID);
+                Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loEditor, null));
+            }
+            finally
+            {
+                Global.AppEdition = leEdition;
+            }
+            Assert.Equal(1, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
+            Assert.Equal(0, moWrapper.GetAnnotations(liDocumentID, -1, new List<int>()).Count);
+        }
+
+        [Fact]
         public void EditorSavePromptAnswersNoForItsLastOptionInEveryEdition()
         {
             Editions leEdition = Global.AppEdition;

@@ -48,11 +48,14 @@ namespace RENRATO.DMS.ActionFramework
                     {
                         lsNote = loFrmVersionNote.NoteText;
                     }
+                    else if (loFrmVersionNote.ApplyToAll == true)
+                    {
+                        // Cancel keeps this item checked out, and with "apply to all" the rest too.
+                        break;
+                    }
                     else
                     {
-                        // Dismissing the dialog does not skip the item. It cancels the checkout
-                        // with an empty note.
-                        lsNote = string.Empty;
+                        continue;
                     }
 
                     if (loFrmVersionNote.ApplyToAll == true)

@@ -1008,7 +1008,7 @@ namespace RENRATO.DMS.Imaging
 			// Enterprise editions.
 			if (Global.AppEdition == Editions.Professional || Global.AppEdition == Editions.EnterpriseSuite)
 			{
-				SaveAnnotations(miDocumentID);
+				SaveAnnotations(moDocument.CurrentVersion.OID);
 				
 				// Create event args, fire event
 				opImageEditorClosed = FileSaved;
@@ -1049,10 +1049,11 @@ namespace RENRATO.DMS.Imaging
 		}
 
 		/// <summary>
-		/// Every annotation is written as a new record (ID -1) under the given document ID, even if
-		/// it was loaded from the database.
+		/// Writes the annotations under the given document version: one loaded from that version
+		/// is updated in place, any other (a new one, or one carried to a check-in's new version)
+		/// is written as a new record (ID -1).
 		/// </summary>
-		private void SaveAnnotations(int piDocumentID)
+		private void SaveAnnotations(int piVersionID)
 		{
 			IAnnotation loAnn = null;
 
@@ -1062,8 +1063,11 @@ namespace RENRATO.DMS.Imaging
 				{
 					loAnn = loPair.Value;
 
-					loAnn.ID = -1;//Generate New
-					loAnn.DocVersionID = piDocumentID;
+					if (loAnn.DocVersionID != piVersionID)
+					{
+						loAnn.ID = -1;//Generate New
+					}
+					loAnn.DocVersionID = piVersionID;
 					AnnotationHelper.SaveAnnotationToDB(moSDKWrapper, loAnn);
 				}
 			}
@@ -1453,7 +1457,7 @@ namespace RENRATO.DMS.Imaging
 			}
 
 			// DocVersionID holds a generated number only until SaveAnnotations sets the real
-			// document ID.
+			// version ID.
 			loAnn.DocVersionID = GenerateUniqueAnnotationID();
 			loAnn.Creator = moSDKWrapper.LoggedInUser.UserName;
 			loAnn.CreatedDate = DateTime.Now;
