@@ -1113,6 +1113,25 @@ namespace Infragistics.Win.UltraWinEditors
                 SetNull(false);
                 OnValueChanged(e);
             };
+            // An empty editor has no parts to type into or spin: a key or the spin buttons first give
+            // it the date it holds. Its calendar opens on the earliest date, so that any day picked,
+            // Today too, is a change.
+            moPicker.PreviewKeyDown += delegate { Fill(); };
+            moPicker.MouseDown += delegate { if (moPicker.ShowUpDown) Fill(); };
+            moPicker.DropDown += delegate
+            {
+                if (!mbNull) return;
+                mbSyncing = true;
+                moPicker.Value = moPicker.MinDate;
+                mbSyncing = false;
+            };
+        }
+
+        private void Fill()
+        {
+            if (!mbNull) return;
+            SetNull(false);
+            OnValueChanged(EventArgs.Empty);
         }
 
         /// <summary>"{date}", "{time}" or "{date} {time}".</summary>

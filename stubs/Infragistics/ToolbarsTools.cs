@@ -450,9 +450,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override ToolStripItem CreateItem(ToolPlace pePlace)
         {
-            ToolStripLabel loLabel = new ToolStripLabel();
-            loLabel.Click += delegate { OnItemClick(); };
-            return loLabel;
+            // a label (a caption, a header) raises no ToolClick
+            return new ToolStripLabel();
         }
     }
 

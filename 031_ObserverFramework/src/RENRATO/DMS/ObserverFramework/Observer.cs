@@ -1958,6 +1958,9 @@ namespace RENRATO.DMS.ObserverFramework
 				case "acOptions":
 					DoOptionsDialog();
 					break;
+				case "acPasswordPolicy":
+					DoPasswordPolicy();
+					break;
 				case "acOpenDB":
 					// Uses the first selected entry of the clicked list item as the database ID.
 					DoOpenDB(e.SelectedItems[0].EntityItemID);
