@@ -163,6 +163,22 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void APressOnASelectedRowKeepsTheGridsSelectionForADragUntilLetGo()
+        {
+            PaintFolder();
+            moController.ChangeView("mivGrid");
+            UltraGrid loGrid = ActiveGrid();
+            loGrid.Rows[0].Selected = true;
+            loGrid.Rows[2].Selected = true;
+            System.Drawing.Rectangle loCell = loGrid.GetCellDisplayRectangle(loGrid.DisplayLayout.Bands[0].Columns["DocumentTitle"].Index, 2, false);
+            MouseEventArgs loPress = new MouseEventArgs(MouseButtons.Left, 1, loCell.X + loCell.Width / 2, loCell.Y + loCell.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loGrid, new object[] { loPress });
+            Assert.Equal(new[] { moController.ItemIDList[0], moController.ItemIDList[2] }.OrderBy(i => i), moController.GetSelectedItems().Select(i => i.EntityItemID).OrderBy(i => i));
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loGrid, new object[] { loPress });
+            Assert.Equal(moController.ItemIDList[2], moController.GetSelectedItems().Single().EntityItemID);
+        }
+
+        [Fact]
         public void AThumbnailTheDocumentViewDrewIsReadBackFromTheCache()
         {
             // the data database's thumbnail cache, as the New Database form makes it
