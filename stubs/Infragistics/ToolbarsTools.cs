@@ -815,6 +815,14 @@ namespace Infragistics.Win.UltraWinToolbars
                 loItem = loButton;
             }
             FillMenu(loItem.DropDownItems);
+            // The drop-down opens only if it has items: they are made before the check (a menu emptied at its start gets some later).
+            loItem.DropDownOpening += delegate { FillMenu(loItem.DropDownItems); };
+            // An item clicked in the menu of a tool in a strip's overflow closes the overflow too, as a button there does.
+            loItem.DropDownItemClicked += delegate
+            {
+                ToolStripDropDown loOverflow = loItem.IsOnOverflow ? loItem.GetCurrentParent() as ToolStripDropDown : null;
+                if (loOverflow != null) loOverflow.Close();
+            };
             loItem.DropDown.Opening += delegate(object sender, System.ComponentModel.CancelEventArgs e)
             {
                 if (Manager == null || Manager.RaiseBeforeToolDropdown(this))
