@@ -481,6 +481,25 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// New Stack, its menu empty when the ribbon was painted, opens on a stack type made in the
+        /// session, and its item opens a new stack's view (Mono opened no drop-down without items).
+        /// </summary>
+        [Fact]
+        public void NewStackOpensAndMakesAStack()
+        {
+            OpenThroughTheObserver();
+            MakeStackTypeFromTheRibbon("Box");
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            ToolStripDropDownItem loNewStack = (ToolStripDropDownItem)FindItem(moForm, i => i.Name == "amiNewStack");
+            loNewStack.ShowDropDown();
+            Assert.True(loNewStack.DropDown.Visible);
+            loNewStack.DropDownItems[0].PerformClick();
+            Control loSave = FindOpen("ubtnSave", loBefore);
+            Assert.NotNull(loSave);
+            loSave.FindForm().Close();
+        }
+
+        /// <summary>
         /// The Stack field's Browse (FileTargetPanel) looks up stacks: Look Up offers the stack
         /// types, finds their records and hands the chosen one back (its "Look for" list was empty).
         /// </summary>
