@@ -1095,29 +1095,43 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>A date and/or time editor on a DateTimePicker; null when empty.</summary>
     public class UltraDateTimeEditor : EditorControlBase
     {
-        private readonly DateTimePicker moPicker;
+        private readonly Picker moPicker;
         private string msMaskInput;
         private ButtonDisplayStyle moSpinButtonDisplayStyle;
         private bool mbNull;
         private bool mbSyncing;
 
-        public UltraDateTimeEditor() : this(new DateTimePicker()) { }
+        /// <summary>Mono's DateTimePicker, which takes typed digits only into a part picked by a click or the Left and Right keys.</summary>
+        private class Picker : DateTimePicker
+        {
+            /// <summary>Picks the next part (the first when none is picked), as the Right key does.</summary>
+            public void PickNextPart() { OnKeyDown(new KeyEventArgs(Keys.Right)); }
+        }
 
-        private UltraDateTimeEditor(DateTimePicker poPicker) : base(poPicker, true)
+        public UltraDateTimeEditor() : this(new Picker()) { }
+
+        private UltraDateTimeEditor(Picker poPicker) : base(poPicker, true)
         {
             moPicker = poPicker;
-            moPicker.Format = DateTimePickerFormat.Short;
+            ApplyFormat();
             moPicker.ValueChanged += delegate(object s, EventArgs e)
             {
                 if (mbSyncing) return;
                 SetNull(false);
                 OnValueChanged(e);
             };
-            // An empty editor has no parts to type into or spin: a key or the spin buttons first give
-            // it the date it holds. Its calendar opens on the earliest date, so that any day picked,
-            // Today too, is a change.
-            moPicker.PreviewKeyDown += delegate { Fill(); };
-            moPicker.MouseDown += delegate { if (moPicker.ShowUpDown) Fill(); };
+            // An empty editor has no parts to type into or spin: a digit, Up, Down or the spin buttons first
+            // give it the date it holds and pick its first part, which the digit then goes into. Its calendar
+            // opens on the earliest date, so that any day picked, Today too, is a change.
+            moPicker.KeyDown += delegate(object s, KeyEventArgs e)
+            {
+                Keys lk = e.KeyCode;
+                if (lk >= Keys.D0 && lk <= Keys.D9 || lk >= Keys.NumPad0 && lk <= Keys.NumPad9 || lk == Keys.Up || lk == Keys.Down) Fill();
+            };
+            moPicker.MouseDown += delegate(object s, MouseEventArgs e)
+            {
+                if (moPicker.ShowUpDown && e.X >= moPicker.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 2) Fill();
+            };
             moPicker.DropDown += delegate
             {
                 if (!mbNull) return;
@@ -1132,6 +1146,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (!mbNull) return;
             SetNull(false);
             OnValueChanged(EventArgs.Empty);
+            moPicker.PickNextPart();
         }
 
         /// <summary>"{date}", "{time}" or "{date} {time}".</summary>
@@ -1154,37 +1169,18 @@ namespace Infragistics.Win.UltraWinEditors
             string lsMask = msMaskInput ?? string.Empty;
             bool lbDate = lsMask.Contains("{date}"), lbTime = lsMask.Contains("{time}");
             DateTimeFormatInfo loInfo = CultureInfo.CurrentCulture.DateTimeFormat;
-            if (lbDate && lbTime)
-            {
-                moPicker.Format = DateTimePickerFormat.Custom;
-                moPicker.CustomFormat = loInfo.ShortDatePattern + " " + loInfo.LongTimePattern;
-            }
-            else if (lbTime) moPicker.Format = DateTimePickerFormat.Time;
-            else moPicker.Format = DateTimePickerFormat.Short;
-            SetNull(mbNull);
+            // The picker keeps a custom format, blank when empty: Mono's picker is made anew on a change of
+            // Format, losing the focus and the key being typed.
+            moPicker.Format = DateTimePickerFormat.Custom;
+            if (mbNull) moPicker.CustomFormat = " ";
+            else if (lbDate && lbTime) moPicker.CustomFormat = loInfo.ShortDatePattern + " " + loInfo.LongTimePattern;
+            else moPicker.CustomFormat = lbTime ? loInfo.LongTimePattern : loInfo.ShortDatePattern;
         }
 
         private void SetNull(bool pbNull)
         {
             mbNull = pbNull;
-            // An empty editor shows a blank custom format.
-            if (pbNull)
-            {
-                moPicker.Format = DateTimePickerFormat.Custom;
-                moPicker.CustomFormat = " ";
-            }
-            else if (moPicker.CustomFormat == " ")
-            {
-                moPicker.CustomFormat = null;
-                string lsMask = msMaskInput ?? string.Empty;
-                if (lsMask.Contains("{date}") && lsMask.Contains("{time}"))
-                {
-                    DateTimeFormatInfo loInfo = CultureInfo.CurrentCulture.DateTimeFormat;
-                    moPicker.Format = DateTimePickerFormat.Custom;
-                    moPicker.CustomFormat = loInfo.ShortDatePattern + " " + loInfo.LongTimePattern;
-                }
-                else moPicker.Format = lsMask.Contains("{time}") ? DateTimePickerFormat.Time : DateTimePickerFormat.Short;
-            }
+            ApplyFormat();
         }
 
         /// <summary>The date (a DateTime), or null when empty. Strings are parsed.</summary>
