@@ -558,17 +558,7 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void GridContextMenuDeleteRemovesTheDocumentThroughTheObserver()
         {
-            LogInWithADatabase();
-            moSDK.CloseDB(moSDK.DB);
-            Observer loObserver = new Observer(moMgr, moSDK);
-            MakeWindow(loObserver);
-            Desktop.MainForm = moForm;
-            Global.AppState = AppState.LoggedIn;
-            loObserver.PaintRibbonbar();
-            moRibbon.PaintDBList();
-            moNavigation.Load("ngcMainForm");
-            ((ToolStripDropDownButton)FindItem(moForm, i => i.Name == "ApplicationMenu")).ShowDropDown();
-            FindItem(moForm, i => i.Text.EndsWith("Sales.gxdb")).PerformClick();
+            OpenThroughTheObserver();
             FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "All Documents").Selected = true;
             Assert.Equal(2, moList.ItemIDList.Count);
             int liDocID = moList.ItemIDList[0];
@@ -578,33 +568,11 @@ namespace RENRATO.DMS.Tests
             loGrid.ContextMenuStrip.Show(loGrid, new System.Drawing.Point(10, 10));
             ToolStripItem loDelete = FindItem(loGrid.ContextMenuStrip.Items, i => i.Text == "Delete");
             loGrid.ContextMenuStrip.Close();
-            Timer loTimer = new Timer();
-            loTimer.Interval = 150;
-            loTimer.Tick += delegate
-            {
-                foreach (Form loOpen in Application.OpenForms)
-                {
-                    Button loYes = FindControl<Button>(loOpen, b => b.Visible && b.Text.Replace("&", "") == "Yes");
-                    if (loYes != null) { loYes.PerformClick(); return; }
-                }
-            };
-            loTimer.Start();
-            loDelete.PerformClick();
-            loTimer.Dispose();
+            Assert.Equal(1, AnsweringYes(loDelete.PerformClick));
 
             CDocumentList loLeft = moSDK.GetDocuments(null);
             Assert.Equal(1, loLeft.Count);
             Assert.NotEqual(liDocID, loLeft.Item(0).OID);
-        }
-
-        private static T FindControl<T>(Control poParent, Predicate<T> poMatch) where T : Control
-        {
-            foreach (Control lo in poParent.Controls)
-            {
-                T loFound = (lo is T && poMatch((T)lo)) ? (T)lo : FindControl<T>(lo, poMatch);
-                if (loFound != null) return loFound;
-            }
-            return null;
         }
     }
 }
