@@ -236,6 +236,14 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(0, loTable.Columns.IndexOf(loColumns.Items[0].Key));
                 Assert.Equal("7", Convert.ToString(loGrid.Rows[0].Cells["DocumentID"].Value));
                 Assert.Equal("Minutes", loGrid.Rows[0].Cells["DocumentTitle"].Value);
+
+                // With a column unchecked, the top column moved on to the bottom by its Last button is the last one shown.
+                loColumns.Items[1].CheckState = CheckState.Unchecked;
+                string lsKey = loColumns.Items[0].Key;
+                loColumns.SelectedItems.Clear();
+                loColumns.SelectedItems.Add(loColumns.Items[0]);
+                Find<Button>(loForm, "ubtnLast").PerformClick();
+                Assert.Equal(lsKey, loGrid.DisplayLayout.Bands[0].Columns.Where(lo => !lo.Hidden).OrderBy(lo => lo.Header.VisiblePosition).Last().Key);
             }
             finally
             {
