@@ -171,13 +171,13 @@ namespace RENRATO.DMS.Tests
                 ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnExportSaveProfile", true)[0]).PerformClick();
                 Assert.Equal("XML", loForm.Controls.Find("ucmbExportFormat", true)[0].Text);
 
-                // The export options as Next would show them: the profile's columns and its Export Documents box.
+                // The export options as Next would show them: the profile's columns in its order and its Export Documents box.
                 List<string> loChecked = new List<string>();
                 foreach (Infragistics.Win.UltraWinListView.UltraListViewItem loItem in ((Infragistics.Win.UltraWinListView.UltraListView)loForm.Controls.Find("ulsvColumns", true)[0]).Items)
                 {
                     if (loItem.CheckState == System.Windows.Forms.CheckState.Checked) loChecked.Add(loItem.Key);
                 }
-                Assert.Equal(new[] { "DocumentID", "DocumentTitle" }, loChecked.ToArray());
+                Assert.Equal(new[] { "DocumentTitle", "DocumentID" }, loChecked.ToArray());
                 Assert.True(((Infragistics.Win.UltraWinEditors.UltraCheckEditor)loForm.Controls.Find("uchkExportDocuments", true)[0]).Checked);
 
                 // Only the file is left to name before the export.

@@ -409,6 +409,7 @@ namespace RENRATO.DMS.ExportFramework
         {
             // Filled again when a loaded profile changes the selection.
             mucExportOptions.ulsvColumns.Items.Clear();
+            List<UltraListViewItem> oItems = new List<UltraListViewItem>();
             for (int i = 0; i < moGridColumnsMetaData.Columns.Count; i++)
             {
                 GridColumnMetaData oGridColumnMetaData = (GridColumnMetaData)moGridColumnsMetaData.Columns[i];
@@ -421,8 +422,18 @@ namespace RENRATO.DMS.ExportFramework
                     UltraListViewItem oItem = new UltraListViewItem(oGridColumnMetaData.ID);
                     oItem.CheckState = moSelectedColumns.Contains(oGridColumnMetaData.ID) ? CheckState.Checked : CheckState.Unchecked;
                     oItem.Value = moItemTypeMetaData.Columns[oGridColumnMetaData.ID].Caption;
-                    mucExportOptions.ulsvColumns.Items.Add(oItem);
+                    oItems.Add(oItem);
                 }
+            }
+
+            // The checked columns take their places in the order of moSelectedColumns, which a loaded
+            // profile keeps; the unchecked ones stay where the metadata puts them.
+            List<UltraListViewItem> oChecked = oItems.FindAll(o => o.CheckState == CheckState.Checked);
+            oChecked.Sort((a, b) => moSelectedColumns.IndexOf(a.Key).CompareTo(moSelectedColumns.IndexOf(b.Key)));
+            int iChecked = 0;
+            foreach (UltraListViewItem oItem in oItems)
+            {
+                mucExportOptions.ulsvColumns.Items.Add(oItem.CheckState == CheckState.Checked ? oChecked[iChecked++] : oItem);
             }
         }
 
@@ -521,6 +532,12 @@ namespace RENRATO.DMS.ExportFramework
                 {
                     oColumn.Format = "g";
                 }
+            }
+
+            // The shown columns stand in the order of moSelectedColumns, as the list does.
+            for (int i = 0; i < moSelectedColumns.Count; i++)
+            {
+                oBand.Columns[moSelectedColumns[i]].Header.SetVisiblePosition(i, false);
             }
 
             // Only sort indicators are set from the metadata.
