@@ -24,6 +24,33 @@ namespace RENRATO.DMS.Tests
     /// </summary>
     public class ExportTests
     {
+        /// <summary>
+        /// The metadata as the programs read it, a login, and a new data database "Sales" opened;
+        /// answers the database's ID.
+        /// </summary>
+        private static int LogInToANewDatabase(SDKWrapper poSDK, string psDir, out MetaDataManager poMetaData)
+        {
+            poMetaData = new MetaDataManager(poSDK);
+            Assert.True((bool)typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
+                .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { poMetaData, poSDK }));
+            poSDK.Login("superadmin", "superadmin", false);
+            poMetaData.LoadUserSystemSettings(poSDK.LoggedInUser.UserID);
+            CDBConnector loTemplate = new CDBConnector();
+            loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
+            loTemplate.DBLocation = psDir;
+            loTemplate.DBName = "datadb.dqt";
+            CDBConnector loNew = new CDBConnector();
+            loNew.DBType = DBTypeEnum.dqtMSAccessDB;
+            loNew.DBLocation = Path.Combine(psDir, "Data");
+            loNew.DBName = "Sales.gxdb";
+            loNew.DisplayName = "Sales";
+            Assert.True(poSDK.MigrationWrapper.MigrateDB(poSDK.GenerateConnectionString(loTemplate), poSDK.GenerateConnectionString(loNew), true));
+            int liDB = poSDK.SaveDB(loNew);
+            poSDK.OpenDB(liDB);
+            return liDB;
+        }
+
         [Fact]
         public void ExportWritesTheDocumentsOfAFolderToEachFormat()
         {
@@ -32,24 +59,8 @@ namespace RENRATO.DMS.Tests
             try
             {
                 // The metadata as the programs read it, then a user's session on a new database.
-                MetaDataManager loMetaData = new MetaDataManager(loSDK);
-                Assert.True((bool)typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
-                    .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { loMetaData, loSDK }));
-                loSDK.Login("superadmin", "superadmin", false);
-                loMetaData.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-
-                CDBConnector loTemplate = new CDBConnector();
-                loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
-                loTemplate.DBLocation = lsDir;
-                loTemplate.DBName = "datadb.dqt";
-                CDBConnector loNew = new CDBConnector();
-                loNew.DBType = DBTypeEnum.dqtMSAccessDB;
-                loNew.DBLocation = Path.Combine(lsDir, "Data");
-                loNew.DBName = "Sales.gxdb";
-                loNew.DisplayName = "Sales";
-                Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
-                loSDK.OpenDB(loSDK.SaveDB(loNew));
+                MetaDataManager loMetaData;
+                LogInToANewDatabase(loSDK, lsDir, out loMetaData);
                 CFileStore loStore = loSDK.CreateNewFileStore(Path.Combine(lsDir, "Store"));
                 loStore.FileStoreName = "Default File Store";
                 loStore.IsDefaultFileStore = true;
@@ -133,23 +144,8 @@ namespace RENRATO.DMS.Tests
             frmExportWizard loForm = null;
             try
             {
-                MetaDataManager loMetaData = new MetaDataManager(loSDK);
-                Assert.True((bool)typeof(frmConnectionManager).Assembly.GetType("RENRATO.DMS.ConnectionManager.Program")
-                    .GetMethod("CreateMetaDataCollections", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { loMetaData, loSDK }));
-                loSDK.Login("superadmin", "superadmin", false);
-                loMetaData.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-                CDBConnector loTemplate = new CDBConnector();
-                loTemplate.DBType = DBTypeEnum.dqtMSAccessDB;
-                loTemplate.DBLocation = lsDir;
-                loTemplate.DBName = "datadb.dqt";
-                CDBConnector loNew = new CDBConnector();
-                loNew.DBType = DBTypeEnum.dqtMSAccessDB;
-                loNew.DBLocation = Path.Combine(lsDir, "Data");
-                loNew.DBName = "Sales.gxdb";
-                Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loNew), true));
-                int liDB = loSDK.SaveDB(loNew);
-                loSDK.OpenDB(liDB);
+                MetaDataManager loMetaData;
+                int liDB = LogInToANewDatabase(loSDK, lsDir, out loMetaData);
 
                 // A profile saved for the open database, as the wizard's Save list saves one.
                 ExportProfile loProfile = new ExportProfile(string.Empty);
