@@ -102,7 +102,8 @@ namespace RENRATO.DMS.Tests
         {
             OpenNewDatabase();
             int iType = moWrapper.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Invoice", "Invoices", "Invoice", "Invoices received", AssociatedEntityLinkMaskEnum.lmNone);
-            Assert.True(iType > 0);
+            // Document types are numbered from 2000: the program reads 1000 to 1999 as stack and record types.
+            Assert.True(iType >= 2000);
             Assert.Equal("Invoice", moWrapper.DocTypeEntityList[iType]);
 
             Assert.Equal("Supplier", moWrapper.AddField(Field("Supplier", UIFieldTypes.Text), iType).SchemaName);

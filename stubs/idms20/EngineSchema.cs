@@ -17,6 +17,9 @@ namespace idms20
         /// <summary>Type code of the first custom entity (the migration hides entities from this code on).</summary>
         internal const int FIRST_CUSTOM_TYPE_CODE = 1000;
 
+        /// <summary>Type code of the first custom document type: the program reads 1000 to 1999 as stack and record types.</summary>
+        internal const int FIRST_DOCUMENT_TYPE_CODE = 2000;
+
         /// <summary>Key column of a document type's table: the ID of the document whose values it holds.</summary>
         internal const string DOCUMENT_KEY = "DocumentID";
 
@@ -236,8 +239,10 @@ namespace idms20
             DateTime dNow = DateTime.Now;
             if (o.EntityTypeCode == 0)
             {
-                object oMax = oDB.Scalar("SELECT MAX(EntityTypeCode) FROM tblEntity");
-                int iCode = Math.Max(EngineSchema.FIRST_CUSTOM_TYPE_CODE, (oMax == null ? 0 : Convert.ToInt32(oMax)) + 1);
+                bool bDocumentType = o.EntityType == EntityTypeEnum.esdkDocTypeID;
+                int iFirst = bDocumentType ? EngineSchema.FIRST_DOCUMENT_TYPE_CODE : EngineSchema.FIRST_CUSTOM_TYPE_CODE;
+                object oMax = oDB.Scalar("SELECT MAX(EntityTypeCode) FROM tblEntity WHERE EntityTypeCode < @p0", bDocumentType ? int.MaxValue : EngineSchema.FIRST_DOCUMENT_TYPE_CODE);
+                int iCode = Math.Max(iFirst, (oMax == null ? 0 : Convert.ToInt32(oMax)) + 1);
                 string sTable = "tblCustom" + iCode.ToString();
                 EngineSchema.CreateEntityTable(oDB, sTable, o.EntityType);
                 oDB.Exec("INSERT INTO tblEntity (EntityTypeCode, EntitySchemaName, EntityName, CollectionName, Alias, Description, EntityType, IsCustomEntity, IsSecured, AssociatedEntityLinkMask, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 1, @p7, @p8, @p9, @p9)",
