@@ -319,17 +319,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void RibbonOpensAndClosesTheDatabaseThroughTheObserver()
         {
-            LogInWithADatabase();
-            int liSalesID = moSDK.DB.DBConnector.OID;
-            moSDK.CloseDB(moSDK.DB);
-            Observer loObserver = new Observer(moMgr, moSDK);
-            MakeWindow(loObserver);
-            Desktop.MainForm = moForm;
-            // what DoLogin does after its login form
-            Global.AppState = AppState.LoggedIn;
-            loObserver.PaintRibbonbar();
-            moRibbon.PaintDBList();
-            moNavigation.Load("ngcMainForm");
+            int liSalesID;
+            JoinTheObserver(null, out liSalesID);
 
             ((ToolStripDropDownButton)FindItem(moForm, i => i.Name == "ApplicationMenu")).ShowDropDown();
             FindItem(moForm, i => i.Text.EndsWith("Sales.gxdb")).PerformClick();
@@ -349,25 +340,33 @@ namespace RENRATO.DMS.Tests
                 FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Users").Selected = true;
             }));
         }
+
         /// <summary>
         /// The real Observer joined to the window as in frmMain, after login, with the data
-        /// database opened by its DoOpenDB; what is to be in the database before is made first.
+        /// database closed (its ID given); what is to be in the database before is made first.
         /// </summary>
-        private Observer OpenThroughTheObserver(Action poBefore = null)
+        private Observer JoinTheObserver(Action poBefore, out int piDatabaseID)
         {
             LogInWithADatabase();
             if (poBefore != null) poBefore();
-            int liSalesID = moSDK.DB.DBConnector.OID;
+            piDatabaseID = moSDK.DB.DBConnector.OID;
             moSDK.CloseDB(moSDK.DB);
             Observer loObserver = new Observer(moMgr, moSDK);
             MakeWindow(loObserver);
             Desktop.MainForm = moForm;
+            // what DoLogin does after its login form
             Global.AppState = AppState.LoggedIn;
             loObserver.PaintRibbonbar();
             moRibbon.PaintDBList();
             moNavigation.Load("ngcMainForm");
-            Assert.True(loObserver.DoOpenDB(liSalesID));
             return loObserver;
+        }
+
+        /// <summary>The same, with the data database opened by the Observer's DoOpenDB.</summary>
+        private void OpenThroughTheObserver(Action poBefore = null)
+        {
+            int liDatabaseID;
+            Assert.True(JoinTheObserver(poBefore, out liDatabaseID).DoOpenDB(liDatabaseID));
         }
 
         /// <summary>Types into the quick search box and presses Enter.</summary>
