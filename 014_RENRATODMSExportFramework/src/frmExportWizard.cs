@@ -1328,6 +1328,7 @@ namespace RENRATO.DMS.ExportFramework
             moSelectedColumns.Clear();
             moSelectedColumns.AddRange(moExportProfile.SelectedColumns);
             mbProfileDBPageChanged = true;
+            // read first: unticking Export Documents clears the full-path box, and with it the profile's flag
             bool lbUseFullFilePath = moExportProfile.UseFullFilePath;
             mucExportOptions.uchkExportDocuments.Checked = moExportProfile.ExportDocuments;
             mucExportOptions.uchkUseFullPath.Checked = lbUseFullFilePath;
