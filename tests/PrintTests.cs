@@ -295,6 +295,50 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void SavedProfileChosenInTheWizardPrintsItsColumnsInItsOrderWithItsScope()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            // A profile saved for the open database, as the wizard's Save Settings To saves one.
+            PrintProfile loProfile = new PrintProfile(string.Empty);
+            loProfile.DBID = loSDK.DB.DBConnector.OID;
+            loProfile.ItemTypeID = ItemTypeConstants.Document;
+            loProfile.Scope = PrintScope.AllPages;
+            loProfile.SelectedColumns = new List<string> { "FileName", "DocState", "DocumentID" };
+            loSDK.SetSystemCacheValue("Three columns", loProfile.DBID.ToString(), "PrintProfile", loProfile.WriteProfileToXML());
+
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                // The profile chosen, then Export Saved Profile, which goes on to the printer page.
+                UltraComboEditor loSaved = Find<UltraComboEditor>(loForm, "ucmbSavedProfiles");
+                loSaved.SelectedIndex = 0;
+                typeof(frmPrintWizard).GetMethod("ucmbSavedProfiles_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(loForm, new object[] { loSaved, EventArgs.Empty });
+                Find<Button>(loForm, "ubtnExportSaveProfile").PerformClick();
+                Assert.True(Find<Control>(loForm, "ucmbPrinterList").Visible);
+                Assert.Equal(1, Find<UltraOptionSet>(loForm, "uosScope").CheckedIndex);
+
+                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
+                List<string> loPrinted = null;
+                loGrid.InitializePrint += (s, e) => e.PrintDocument.PrintController = new PreviewPrintController();
+                loGrid.InitializeLogicalPrintPage += (s, e) => loPrinted = loGrid.DisplayLayout.Bands[0].Columns
+                    .Where(lo => !lo.Hidden).OrderBy(lo => lo.Header.VisiblePosition).Select(lo => lo.Key).ToList();
+                Find<Button>(loForm, "ubtnPrint").PerformClick();
+
+                Assert.Equal(new[] { "FileName", "DocState", "DocumentID" }, loPrinted);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void HeaderDialogPutsThePageTokenInTheFocusedSectionAndKeepsAnAsterisk()
         {
             // Header text as the dialog saves it: left, centre and right joined by &[TAB].

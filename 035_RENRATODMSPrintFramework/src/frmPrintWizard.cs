@@ -236,6 +236,7 @@ namespace RENRATO.DMS.PrintFramework
             this.mucProfileDB.ucmbDB.SelectionChangeCommitted += new EventHandler(this.ucmbDB_SelectionChangeCommitted);
             this.mucProfileDB.ucmbItemType.SelectionChangeCommitted +=
                 new EventHandler(this.ucmbItemType_SelectionChangeCommitted);
+            this.mucProfileDB.ubtnExportSaveProfile.Click += new EventHandler(this.ubtnExportSaveProfile_Click);
 
             this.mucColumnOptions.ucmbThemes.SelectionChangeCommitted +=
                 new EventHandler(this.ucmbThemes_SelectionChangeCommitted);
@@ -434,6 +435,9 @@ namespace RENRATO.DMS.PrintFramework
 
         private void FillColumnsList()
         {
+            // Filled again when a loaded profile changes the selection.
+            this.mucColumnOptions.ulsvColumns.Items.Clear();
+            List<UltraListViewItem> loItems = new List<UltraListViewItem>();
             for (int i = 0; i < this.moGridColumnsMetaData.Columns.Count; i++)
             {
                 GridColumnMetaData loGridColumnMetaData = (GridColumnMetaData)this.moGridColumnsMetaData.Columns[i];
@@ -443,7 +447,17 @@ namespace RENRATO.DMS.PrintFramework
                 loListViewItem.CheckState = this.moSelectedColumns.Contains(loGridColumnMetaData.ID) ? CheckState.Checked : CheckState.Unchecked;
                 loListViewItem.Value = this.moItemTypeMetaData.Columns[loGridColumnMetaData.ID].Caption;
 
-                this.mucColumnOptions.ulsvColumns.Items.Add(loListViewItem);
+                loItems.Add(loListViewItem);
+            }
+
+            // The checked columns take their places in the order of moSelectedColumns, which a loaded
+            // profile keeps; the unchecked ones stay where the metadata puts them.
+            List<UltraListViewItem> loChecked = loItems.FindAll(lo => lo.CheckState == CheckState.Checked);
+            loChecked.Sort((a, b) => this.moSelectedColumns.IndexOf(a.Key).CompareTo(this.moSelectedColumns.IndexOf(b.Key)));
+            int liChecked = 0;
+            foreach (UltraListViewItem loListViewItem in loItems)
+            {
+                this.mucColumnOptions.ulsvColumns.Items.Add(loListViewItem.CheckState == CheckState.Checked ? loChecked[liChecked++] : loListViewItem);
             }
         }
 
@@ -573,6 +587,12 @@ namespace RENRATO.DMS.PrintFramework
                 {
                     loColumn.Format = "g";
                 }
+            }
+
+            // The shown columns stand in the order of moSelectedColumns, as the list does.
+            for (int i = 0; i < this.moSelectedColumns.Count; i++)
+            {
+                loBand.Columns[this.moSelectedColumns[i]].Header.SetVisiblePosition(i, false);
             }
 
             // Sort indicators are taken from the metadata's sorted columns.
@@ -1375,6 +1395,27 @@ namespace RENRATO.DMS.PrintFramework
                 // Forces the ColumnOptions page to rebuild its columns and reload data for the
                 // profile's item type.
                 this.mbProfileDBPageChanged = true;
+            }
+
+            // The loaded profile's columns in its order (the ColumnOptions page fills its list
+            // again) and its scope; the options follow PrintScope's order after None.
+            this.moSelectedColumns.Clear();
+            this.moSelectedColumns.AddRange(this.moPrintProfile.SelectedColumns);
+            this.mbProfileDBPageChanged = true;
+            this.mucColumnOptions.uosScope.CheckedIndex = (int)this.moPrintProfile.Scope - 1;
+        }
+
+        /// <summary>
+        /// Goes straight to the printer page with the loaded profile; a profile that fails to verify
+        /// disables it. The ColumnOptions page is prepared on the way (its columns and data page),
+        /// as Next would show it.
+        /// </summary>
+        private void ubtnExportSaveProfile_Click(object sender, EventArgs e)
+        {
+            if (this.ValidatePage())
+            {
+                this.SetPageControls(WizardPage.ColumnOptions);
+                this.ShowPage(WizardPage.PrinterSettings);
             }
         }
 
