@@ -242,7 +242,17 @@ namespace RENRATO.DMS.SingleItemView
 
         private bool Save()
         {
-            int liSavedID = SaveItem();
+            int liSavedID;
+            try
+            {
+                liSavedID = SaveItem();
+            }
+            catch (lanromexException loEx)
+            {
+                // The engine's refusal (a password the policy refuses and the like) is shown.
+                ErrorDisplay.ShowError(loEx);
+                return false;
+            }
             if (liSavedID <= 0)
             {
                 return false;
