@@ -129,7 +129,8 @@ namespace idms20
 
         /// <summary>
         /// Checks a user's name and password. A wrong password counts against the account's
-        /// lockout threshold (policy AccountLockoutThreshold, 0 for none).
+        /// lockout threshold (policy AccountLockoutThreshold, the logon attempts allowed before
+        /// locking, 0 for none): the one past it locks the account, unless a system-defined one.
         /// </summary>
         internal static CUserAccountClass Authenticate(EngineDatabase poDB, string psUserName, string psPassword)
         {
@@ -148,7 +149,7 @@ namespace idms20
             {
                 int iThreshold = PolicyValue(poDB, "AccountLockoutThreshold");
                 int iFailed = EngineDatabase.Int(r, "FailedLogonCount") + 1;
-                bool bLock = iThreshold > 0 && iFailed >= iThreshold;
+                bool bLock = iThreshold > 0 && iFailed > iThreshold && !EngineDatabase.Bool(r, "IsSystemDefined");
                 poDB.Exec("UPDATE tblUsers SET FailedLogonCount = @p0, Locked = CASE WHEN @p1 THEN 1 ELSE Locked END WHERE UserID = @p2", iFailed, bLock, iUserID);
                 throw EngineDatabase.Error(EngineDatabase.E_LOGIN_FAILED, "Login failed. The user name or password is incorrect.");
             }
