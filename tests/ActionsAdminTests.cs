@@ -515,5 +515,49 @@ namespace RENRATO.DMS.Tests
             // and it joins the DB list, which the Observer repaints after the conversion
             Assert.Contains(loSDK.GetDBList(null).Cast<CDBConnector>(), c => c.DBLocation == sServer && c.DBName == "Other");
         }
+
+        [Fact]
+        public void APasswordPolicySavedOnOkIsReadBackAndEnforced()
+        {
+            int[] laUsers = AddUsers("clerk");
+            SDKWrapper loSDK = Login();
+            Func<Result> loRun = () =>
+            {
+                ActionPasswordPolicy loAction = new ActionPasswordPolicy(PasswordPolicyType.SystemLevel);
+                loAction.Ticket = loSDK.SessionContext.Ticket;
+                return loAction.Execute();
+            };
+            Func<Form, string, Infragistics.Win.UltraWinEditors.UltraNumericEditor> loEditor = (f, s) => FieldOf<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, s);
+
+            // logon attempts 2, minimum length 6, OK; then read back, changed and cancelled
+            Assert.Equal(Result.Success, RunAnswering(loRun, f =>
+            {
+                Assert.Equal(0, loEditor(f, "uneMinPasswordLength").Value);
+                loEditor(f, "uneMaxLogonAttempts").Value = 2;
+                loEditor(f, "uneMinPasswordLength").Value = 6;
+                f.BeginInvoke(new Action(FieldOf<Button>(f, "ubtnOK").PerformClick));
+                return true;
+            }));
+            Assert.Equal(Result.Failure, RunAnswering(loRun, f =>
+            {
+                Assert.Equal(new object[] { 0, 6, 2 }, new[] { "uneMaxPasswordAge", "uneMinPasswordLength", "uneMaxLogonAttempts" }.Select(s => loEditor(f, s).Value).ToArray());
+                loEditor(f, "uneMinPasswordLength").Value = 10;
+                return Answer(DialogResult.Cancel)(f);
+            }));
+
+            // the engine refuses a 3-character password, takes a 6-character one, and locks at the third wrong password
+            Assert.Equal("The password must have at least 6 characters.", Assert.Throws<lanromexException>(() => loSDK.SetUserPassword(laUsers[0], "abc")).Message);
+            Assert.True(loSDK.SetUserPassword(laUsers[0], "clerk1"));
+            SDKWrapper loClerk = NewWrapper();
+            for (int i = 1; i <= 3; i++)
+            {
+                Assert.False(loSDK.GetUser(laUsers[0]).Locked);
+                Assert.Throws<lanromexException>(() => loClerk.Login("clerk", "wrong", false));
+            }
+            Assert.True(loSDK.GetUser(laUsers[0]).Locked);
+            // a system-defined user is never locked
+            for (int i = 1; i <= 3; i++) Assert.Throws<lanromexException>(() => loClerk.Login("superadmin", "wrong", false));
+            loClerk.Login("superadmin", "superadmin", false);
+        }
     }
 }

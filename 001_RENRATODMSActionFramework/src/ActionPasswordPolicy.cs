@@ -17,6 +17,14 @@ namespace RENRATO.DMS.ActionFramework
             mfrmPasswordPolicy = new frmPasswordPolicy(pePasswordPolicyType);
         }
 
+        /// <summary>
+        /// Ticket of the session that saves the policy
+        /// </summary>
+        public idms20.CTicket Ticket
+        {
+            set { mfrmPasswordPolicy.Ticket = value; }
+        }
+
         #region IAction Members
 
         public Result Execute()

@@ -60,5 +60,12 @@ public partial class CPolicyClass : _CPolicy, CPolicy, dmsHelper.IPersist
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern bool Validate();
+
+    /// <summary>
+    /// The policy's value is text, whatever its kind (as PolicyValue of the policy management
+    /// service gives it).
+    /// </summary>
+    [System.Runtime.InteropServices.DispId(1610809344)]
+    public virtual extern string Value { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 }
 #endif

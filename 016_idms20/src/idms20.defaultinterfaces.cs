@@ -974,6 +974,8 @@ namespace idms20
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("541F5B39-00A8-5A6D-965F-C17FEF4F11A4")]
     public interface _CPolicy
     {
+        [DispId(1610809344)]
+        string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("8D2A94F6-C2E7-58F6-AEBC-CE427C30F1CD")]

@@ -8,5 +8,9 @@ namespace RENRATO.DMS.Globals
         PasswordAge = 1,
         PasswordLength = 2,
         LogonAttempts = 3,
+        /// <summary>
+        /// The system's whole password policy, as the administrator sees and sets it.
+        /// </summary>
+        SystemLevel = 4,
     }
 }

@@ -775,7 +775,8 @@ namespace RENRATO.DMS.ObserverFramework
 
 		private bool DoPasswordPolicy()
 		{
-			ActionPasswordPolicy loAction = new ActionPasswordPolicy(PasswordPolicyType.PasswordAge);
+			ActionPasswordPolicy loAction = new ActionPasswordPolicy(PasswordPolicyType.SystemLevel);
+			loAction.Ticket = moSDKWrapper.SessionContext.Ticket;
 
 			if (loAction.Execute() == Result.Success)
 			{
