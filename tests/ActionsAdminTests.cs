@@ -313,14 +313,14 @@ namespace RENRATO.DMS.Tests
             foreach (string s in new[] { "a.txt", "b.txt", "c.txt" })
                 Assert.True(loSDK.SetSecurityLabel(3, (int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, s)));
 
-            // the log's list (item type itDBEventLog on tblAuditTrail) as the view fetches it
+            // the log's list (item type itDBEventLog on tblAuditTrail) as the view fetches it: each adding and labelling
             RENRATO.DMS.DataFramework.DataFetcher loFetcher = new RENRATO.DMS.DataFramework.DataFetcher(loMgr, loSDK);
             int[] laIDs = loFetcher.FetchData("itDBEventLog", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["AuditTrailID"])).ToArray();
-            Assert.Equal(3, laIDs.Length);
+            Assert.Equal(6, laIDs.Length);
 
             Result leResult = RunAnswering(new ActionDeleteEventLog(loSDK, Items(0, laIDs[0], laIDs[1]), EntitySchemaType.UserDefined).Execute, Answer(DialogResult.Yes));
             Assert.Equal(Result.Success, leResult);
-            Assert.Equal(new[] { laIDs[2] }, loFetcher.FetchData("itDBEventLog", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["AuditTrailID"])).ToArray());
+            Assert.Equal(laIDs.Skip(2).ToArray(), loFetcher.FetchData("itDBEventLog", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["AuditTrailID"])).ToArray());
         }
 
         [Fact]

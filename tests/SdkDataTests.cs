@@ -122,6 +122,14 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(new[] { "offer.txt" }, Titles(moWrapper.GetFolder(iFolderID).LinkedDocuments));
             Assert.Throws<lanromexException>(() => moWrapper.GetDocument(iSecond));
             Assert.Equal(2, Directory.GetFiles(sStore, "*", SearchOption.AllDirectories).Length);
+
+            // each audited in the database's event log under the interop's codes, the newest first
+            CQuery oAll = new CQuery();
+            oAll.MaxRows = -1;
+            CAuditTrail oLog = moWrapper.GetDBEventLog(oAll);
+            List<AuditEventEnum> oEvents = new List<AuditEventEnum>();
+            for (int i = 0; i < oLog.Count; i++) oEvents.Add((AuditEventEnum)oLog.Item(i).EventCode.Value);
+            Assert.Equal(new[] { AuditEventEnum.document_delete, AuditEventEnum.document_checkin, AuditEventEnum.document_checkout, AuditEventEnum.document_add, AuditEventEnum.document_add }, oEvents.ToArray());
         }
 
         [Fact]
@@ -233,7 +241,7 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void TextOfATextFileIsIndexedAndOcrTextReplacesIt()
+        public void TextOfATextOrPdfFileIsIndexedAndOcrTextReplacesIt()
         {
             NewDatabaseWithFileStore();
             int iTextID = moWrapper.AddDocument(NewFile("minutes.txt", "minutes of the meeting"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
@@ -248,6 +256,15 @@ namespace RENRATO.DMS.Tests
 
             Assert.True(moWrapper.SetOCRText(iScanVersionID, "recognised words"));
             Assert.Equal("recognised words", moWrapper.GetDocumentText(iScanVersionID));
+
+            // a PDF's text, as PdfPig reads it
+            UglyToad.PdfPig.Writer.PdfDocumentBuilder oPdf = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+            oPdf.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("quarterly invoice", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), oPdf.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
+            string sPdf = Path.Combine(msFolder, "invoice.pdf");
+            File.WriteAllBytes(sPdf, oPdf.Build());
+            int iPdfID = moWrapper.AddDocument(sPdf, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            Assert.True(moWrapper.ExtractDocumentTextAndIndex(iPdfID));
+            Assert.Contains("invoice", moWrapper.GetDocumentText(moWrapper.GetDocument(iPdfID).CurrentVersion.OID));
         }
 
         [Fact]

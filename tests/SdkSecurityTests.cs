@@ -163,7 +163,7 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(iNoteID, oOwner.GetComment(iNoteID).OID);
 
             List<string> oEvents = EventLabels(oOwner);
-            Assert.Equal(new[] { "Add Note", "Decrypt Version", "Encrypt Version", "Restrict", "Share" }, oEvents.ToArray());
+            Assert.Equal(new[] { "Add Note", "Decrypt Version", "Encrypt Version", "Restrict", "Share", "Add Document" }, oEvents.ToArray());
 
             // A row of the log is deleted from it.
             CAuditTrail oTrail = oOwner.GetDBEventLog(new CQuery());
@@ -183,13 +183,13 @@ namespace RENRATO.DMS.Tests
             Assert.Throws<lanromexException>(() => oOwner.DeleteEncryptionSetting(iSettingID));
             Assert.True(oOwner.DecryptDocument(iDocID));
             Assert.False(oOwner.DecryptDocument(iDocID));
-            Assert.Equal(new[] { "Decrypt Version", "Encrypt Version" }, EventLabels(oOwner).ToArray());
+            Assert.Equal(new[] { "Decrypt Version", "Encrypt Version", "Add Document" }, EventLabels(oOwner).ToArray());
 
             // With the database's event auditing off, no rows are written.
             oOwner.EventAuditing = false;
             Assert.True(oOwner.EncryptDocument(iDocID, 0));
             Assert.True(oOwner.DecryptDocument(iDocID));
-            Assert.Equal(2, EventLabels(oOwner).Count);
+            Assert.Equal(3, EventLabels(oOwner).Count);
             Assert.True(oOwner.DeleteEncryptionSetting(iSettingID));
             Assert.Equal(0, oOwner.GetEncryptionSettings(null).Count);
 

@@ -96,11 +96,66 @@ namespace RENRATO.DMS.Tests
             oWrapper.Login("superadmin", "superadmin", false);
             CDBConnector oMaster = oWrapper.GetDBConnector(1);
             Assert.Equal(Path.Combine(msFolder, "master.db3"), Path.Combine(oMaster.DBLocation, oMaster.DBName));
+            // of the engine's own kind, whose folder the multi-user configuration lists
+            Assert.Equal(DBTypeEnum.FileStd, oMaster.DBType);
 
             // as its multi-user configuration opens it and lists its file stores
             oWrapper.OpenDB(1);
             Assert.Equal(0, oWrapper.GetFileStores().Count);
             oWrapper.Logout();
+        }
+
+        /// <summary>
+        /// A server's (SQL Server, MySQL) databases lie in its folder beside the master database,
+        /// and a server answers the test when its name resolves on this machine.
+        /// </summary>
+        [Fact]
+        public void ServerDatabasesLieBesideTheMasterAndAServerThatResolvesAnswersTheTest()
+        {
+            NewWrapper();
+            Assert.Equal(Path.Combine(msFolder, "localhost", "SqlDB1"), mrg.DbFiles.PathOf("localhost", "SqlDB1"));
+
+            CDBConnector oServer = new CDBConnector();
+            oServer.DBType = DBTypeEnum.dqtMSSQLServerDB;
+            oServer.DBLocation = "localhost";
+            oServer.DBName = "tempdb";
+            Assert.True(((IDBConnector)oServer).TestConnection());
+            oServer.DBLocation = "no-such-server.invalid";
+            Assert.False(((IDBConnector)oServer).TestConnection());
+        }
+
+        /// <summary>
+        /// The system events are written on the master database under the interop's codes, with
+        /// their user and result, while their event is audited.
+        /// </summary>
+        [Fact]
+        public void SystemEventsAreLoggedOnTheMasterWhileAudited()
+        {
+            SDKWrapper oAdmin = NewWrapper();
+            Assert.Throws<lanromexException>(() => oAdmin.Login("superadmin", "wrong", false));
+            oAdmin.Login("superadmin", "superadmin", false);
+            CUser oUser = new CUser();
+            oUser.Name = "clerk";
+            int iUserID = oAdmin.SaveUser(oUser);
+            Assert.True(oAdmin.LockUser(iUserID));
+            Assert.True(oAdmin.UnlockUser(iUserID));
+            SDKWrapper oOther = NewWrapper();
+            oOther.Login("superadmin", "superadmin", false);
+            Assert.True(oAdmin.DisconnectUser(TicketOf(oOther)));
+
+            CQuery oAll = new CQuery();
+            oAll.MaxRows = -1;
+            CAuditTrail oLog = oAdmin.GetSystemEventLog(oAll);
+            AuditEventEnum[] aEvents = new AuditEventEnum[oLog.Count];
+            for (int i = 0; i < oLog.Count; i++) aEvents[i] = (AuditEventEnum)oLog.Item(i).EventCode.Value;
+            Assert.Equal(new[] { AuditEventEnum.sys_disconnectuser, AuditEventEnum.sys_login, AuditEventEnum.users_modify, AuditEventEnum.users_modify, AuditEventEnum.users_add, AuditEventEnum.sys_login, AuditEventEnum.sys_login }, aEvents);
+            Assert.Equal("superadmin", oLog.Item(0).AuditUser.Name);
+            Assert.Equal((int)EventResultEnum.erFailed, oLog.Item(6).EventResult.Value);
+
+            // a log-in no longer audited is not written
+            Assert.True(oAdmin.EnableDisableSystemAuditEvent(oAdmin.GetSystemAuditEventList().GetEventByCode((int)AuditEventEnum.sys_login).OID, false) > 0);
+            NewWrapper().Login("superadmin", "superadmin", false);
+            Assert.Equal(7, oAdmin.GetSystemEventLog(new CQuery()).Count);
         }
 
         [Fact]

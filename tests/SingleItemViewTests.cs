@@ -120,10 +120,10 @@ namespace RENRATO.DMS.Tests
             moSDK.AddComment("Check figures", (int)EntityTypeCodeEnum.DOCUMENTENTITY, liDoc);
             OpenDocumentView(liDoc);
 
-            // its one version, its one note and the one audited event of its adding are listed; it has no links
+            // its one version, its one note and the two audited events of its adding and its note's are listed; it has no links
             List<int> loRows = new List<int>();
             foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(moForm)) loRows.Add(loGrid.Rows.Count);
-            Assert.Equal(new List<int> { 1, 1, 0, 1 }, loRows);
+            Assert.Equal(new List<int> { 1, 1, 0, 2 }, loRows);
 
             Find("Supplier").Text = "Acme";
             ((Button)Find("ubtnSave")).PerformClick();

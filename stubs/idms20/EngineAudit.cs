@@ -1,9 +1,11 @@
 // Stand-in engine (idms20): the audit. A database (data or master) lists the events it can audit
 // in tblAuditEvent, each on or off (IsAudited), and keeps the audit trail in tblAuditTrail: one
 // row for each audited action, with its event, result, date, user, item and comment. DBMask is 0
-// on a data database and 1 on the master database, as the SDK's queries ask. The engine writes
-// the rows itself as the actions happen (sharing, restricting, assigning, encrypting, notes),
-// unless the data database's event auditing is switched off.
+// on a data database and 1 on the master database, as the SDK's queries ask. The events are the
+// interop's AuditEventEnum codes: the system events (log in and out, users, groups, roles,
+// passwords, disconnects, database connectors) on the master database, the document events on
+// the data database. The engine writes the rows itself as the actions happen, each only while its
+// event is audited (and, on a data database, while its event auditing is switched on).
 namespace idms20
 {
     using System;
@@ -15,32 +17,42 @@ namespace idms20
         /// <summary>The entity type code of the audit events (the SDK asks for 47).</summary>
         internal const int AUDIT_EVENT_ENTITY = 47;
 
-        internal const int EV_SHARE = 101;
-        internal const int EV_REMOVE_SHARE = 102;
-        internal const int EV_RESTRICT = 103;
-        internal const int EV_REMOVE_RESTRICTION = 104;
-        internal const int EV_ASSIGN = 105;
-        internal const int EV_SET_LABEL = 106;
-        internal const int EV_ENCRYPT = 111;
-        internal const int EV_DECRYPT = 112;
-        internal const int EV_NOTE_ADD = 121;
-        internal const int EV_NOTE_MODIFY = 122;
-        internal const int EV_NOTE_DELETE = 123;
-
-        /// <summary>The events a database can audit: code, name, group.</summary>
+        /// <summary>The events a database can audit: code, name, group, DBMask.</summary>
         private static readonly object[][] EVENTS = new object[][]
         {
-            new object[] { EV_SHARE, "Share", EventGroupEnum.egModify },
-            new object[] { EV_REMOVE_SHARE, "Remove Share", EventGroupEnum.egModify },
-            new object[] { EV_RESTRICT, "Restrict", EventGroupEnum.egModify },
-            new object[] { EV_REMOVE_RESTRICTION, "Remove Restriction", EventGroupEnum.egModify },
-            new object[] { EV_ASSIGN, "Assign", EventGroupEnum.egModify },
-            new object[] { EV_SET_LABEL, "Set Security Label", EventGroupEnum.egModify },
-            new object[] { EV_ENCRYPT, "Encrypt Version", EventGroupEnum.egTransaction },
-            new object[] { EV_DECRYPT, "Decrypt Version", EventGroupEnum.egTransaction },
-            new object[] { EV_NOTE_ADD, "Add Note", EventGroupEnum.egModify },
-            new object[] { EV_NOTE_MODIFY, "Modify Note", EventGroupEnum.egModify },
-            new object[] { EV_NOTE_DELETE, "Delete Note", EventGroupEnum.egModify },
+            new object[] { AuditEventEnum.sys_login, "Log In", EventGroupEnum.egOther, 1 },
+            new object[] { AuditEventEnum.sys_logout, "Log Out", EventGroupEnum.egOther, 1 },
+            new object[] { AuditEventEnum.sys_disconnectuser, "Disconnect User", EventGroupEnum.egOther, 1 },
+            new object[] { AuditEventEnum.users_add, "Add User", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.users_modify, "Modify User", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.groups_add, "Add Group", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.groups_modify, "Modify Group", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.roles_add, "Add Role", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.roles_modify, "Modify Role", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.roles_delete, "Delete Role", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.sys_changepassword, "Change Password", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.sys_resetpassword, "Reset Password", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.sys_changepasswordpolicy, "Change Password Policy", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.sys_registerdbconnector, "Register Database", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.sys_modifydbconnector, "Modify Database", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.sys_unregisterdbconnector, "Unregister Database", EventGroupEnum.egModify, 1 },
+            new object[] { AuditEventEnum.document_add, "Add Document", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_modify, "Modify Document", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_delete, "Delete Document", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_checkout, "Check Out", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_checkin, "Check In", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_canclecheckout, "Cancel Check Out", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_addversion, "Add Version", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_deleteversion, "Delete Version", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_share, "Share", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_restrict, "Restrict", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_assign, "Assign", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_setsecuritylabel, "Set Security Label", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_encrypt, "Encrypt Version", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_decrypt, "Decrypt Version", EventGroupEnum.egTransaction, 0 },
+            new object[] { AuditEventEnum.document_addcomment, "Add Note", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_modifycomment, "Modify Note", EventGroupEnum.egModify, 0 },
+            new object[] { AuditEventEnum.document_deletecomment, "Delete Note", EventGroupEnum.egModify, 0 },
         };
 
         private static readonly string[] MASTER_TABLES = new string[]
@@ -54,14 +66,20 @@ namespace idms20
         {
             IEngineDatabase o = poDB as IEngineDatabase;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "No database is open.");
-            EngineDatabase oDB = o.Database;
             piDBMask = (poDB is CDBClass) ? 0 : 1;
+            return Open(o.Database, piDBMask);
+        }
+
+        /// <summary>The database with its event list of the DBMask in place (an event missing from it is added, audited).</summary>
+        private static EngineDatabase Open(EngineDatabase poDB, int piDBMask)
+        {
             if (piDBMask == 1)
-                foreach (string s in MASTER_TABLES) oDB.Exec(s);
-            if (Convert.ToInt32(oDB.Scalar("SELECT COUNT(*) FROM tblAuditEvent WHERE DBMask = @p0", piDBMask)) == 0)
+                foreach (string s in MASTER_TABLES) poDB.Exec(s);
+            if (Convert.ToInt32(poDB.Scalar("SELECT COUNT(*) FROM tblAuditEvent WHERE DBMask = @p0 AND EventCode >= 1000", piDBMask)) < Array.FindAll(EVENTS, a => (int)a[3] == piDBMask).Length)
                 foreach (object[] a in EVENTS)
-                    oDB.Exec("INSERT INTO tblAuditEvent (EventCode, DisplayName, EventGroup, IsAudited, DBMask) VALUES (@p0, @p1, @p2, 1, @p3)", a[0], a[1], (int)(EventGroupEnum)a[2], piDBMask);
-            return oDB;
+                    if ((int)a[3] == piDBMask)
+                        poDB.Exec("INSERT INTO tblAuditEvent (EventCode, DisplayName, EventGroup, IsAudited, DBMask) SELECT @p0, @p1, @p2, 1, @p3 WHERE NOT EXISTS (SELECT 1 FROM tblAuditEvent WHERE EventCode = @p0 AND DBMask = @p3)", (int)(AuditEventEnum)a[0], a[1], (int)(EventGroupEnum)a[2], piDBMask);
+            return poDB;
         }
 
         /// <summary>Whether an event is audited on the database.</summary>
@@ -71,18 +89,43 @@ namespace idms20
             return o != null && !(o is DBNull) && Convert.ToInt32(o) != 0;
         }
 
-        /// <summary>Writes a row of the trail for a successful action of the session's user, when its event is audited.</summary>
-        internal static void Write(CDBClass poDB, int piEventCode, int piEntityTypeCode, int piEntityID, string psComment)
+        /// <summary>Writes a row of the data database's trail for a successful action of the session's user, when its event is audited.</summary>
+        internal static void Write(CDBClass poDB, AuditEventEnum peEvent, int piEntityTypeCode, int piEntityID, string psComment)
         {
             int iMask;
             EngineDatabase oDB = Open(poDB, out iMask);
             // The database's event auditing switch (its registry key; on unless it holds "0").
             object oSwitch = oDB.Scalar("SELECT RegistryValue FROM tblRegistry WHERE RegistryKey = @p0", (int)DBRegKeysEnum.enum_REG_EVENTAUDITING);
             if (Convert.ToString(oSwitch) == "0") return;
-            if (!IsAudited(oDB, iMask, piEventCode)) return;
-            object oGroup = oDB.Scalar("SELECT EventGroup FROM tblAuditEvent WHERE EventCode = @p0 AND DBMask = @p1", piEventCode, iMask);
-            oDB.Exec("INSERT INTO tblAuditTrail (EventCodeMask, EventGroup, EventResult, EventDate, UserAuditID, EntityTypeCode, EntityObjectID, Comment, DBMask) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
-                piEventCode, oGroup, (int)EventResultEnum.erSuccess, DateTime.Now, poDB.UserID, piEntityTypeCode, piEntityID, psComment, iMask);
+            Write(oDB, iMask, poDB.UserID, peEvent, EventResultEnum.erSuccess, piEntityTypeCode, piEntityID, psComment);
+        }
+
+        /// <summary>Writes a row of the master database's trail (a system event) for a successful action of the session's user, when its event is audited.</summary>
+        internal static void Write(CMasterDB poMasterDB, AuditEventEnum peEvent, int piEntityTypeCode, int piEntityID, string psComment)
+        {
+            CMasterDBClass o = (CMasterDBClass)poMasterDB;
+            Write(o.Database, o.Session.WhoAmI.UserID, peEvent, EventResultEnum.erSuccess, piEntityTypeCode, piEntityID, psComment);
+        }
+
+        /// <summary>Writes a row of the master database's trail (a system event) for the user, when its event is audited.</summary>
+        internal static void Write(EngineDatabase poMaster, int piUserID, AuditEventEnum peEvent, EventResultEnum peResult, int piEntityTypeCode, int piEntityID, string psComment)
+        {
+            Write(Open(poMaster, 1), 1, piUserID, peEvent, peResult, piEntityTypeCode, piEntityID, psComment);
+        }
+
+        private static void Write(EngineDatabase poDB, int piDBMask, int piUserID, AuditEventEnum peEvent, EventResultEnum peResult, int piEntityTypeCode, int piEntityID, string psComment)
+        {
+            if (!IsAudited(poDB, piDBMask, (int)peEvent)) return;
+            object oGroup = poDB.Scalar("SELECT EventGroup FROM tblAuditEvent WHERE EventCode = @p0 AND DBMask = @p1", (int)peEvent, piDBMask);
+            poDB.Exec("INSERT INTO tblAuditTrail (EventCodeMask, EventGroup, EventResult, EventDate, UserAuditID, EntityTypeCode, EntityObjectID, Comment, DBMask) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
+                (int)peEvent, oGroup, (int)peResult, DateTime.Now, piUserID, piEntityTypeCode, piEntityID, psComment, piDBMask);
+        }
+
+        /// <summary>A log-in of the named user on the master database, good or failed (the name given in the comment).</summary>
+        internal static void LogIn(EngineDatabase poMaster, string psUserName, EventResultEnum peResult)
+        {
+            object o = poMaster.Scalar("SELECT UserID FROM tblUsers WHERE UserName = @p0", psUserName ?? string.Empty);
+            Write(poMaster, (o == null) ? 0 : Convert.ToInt32(o), AuditEventEnum.sys_login, peResult, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, (o == null) ? 0 : Convert.ToInt32(o), psUserName);
         }
 
         internal static string EventName(EngineDatabase poDB, int piDBMask, int piEventCode)

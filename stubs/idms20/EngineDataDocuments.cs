@@ -9,6 +9,7 @@ namespace idms20
     using System.Collections.Generic;
     using System.Data;
     using System.IO;
+    using System.Linq;
     using System.Text;
 
     #region Lists
@@ -550,6 +551,7 @@ namespace idms20
             {
                 oDB.Database.Exec("UPDATE tblDocument SET DocumentTitle = @p0, DataEntityTypeCode = @p1, DataEntityID = @p2, DataEntityIDName = @p3, ModifiedByUserID = @p4, ModifiedDate = @p5 WHERE DocumentID = @p6", a);
                 CDocTypeClass.Saved(oDB, o, o.OID);
+                EngineAudit.Write(oDB, AuditEventEnum.document_modify, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, o.OID, o.DocumentTitle);
                 return o.OID;
             }
 
@@ -559,6 +561,7 @@ namespace idms20
             EngineDocuments.AddVersion(oDB, iID, oFile, o.CurrentVersion.Comment, o.CurrentVersion.Source, 1, 0);
             CDocTypeClass.Saved(oDB, o, iID);
             o.Reload(EngineDocuments.Load(oDB, iID));
+            EngineAudit.Write(oDB, AuditEventEnum.document_add, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, iID, o.DocumentTitle);
             return iID;
         }
 
@@ -593,6 +596,7 @@ namespace idms20
             CDocTypeClass.Deleting(oDB, oDocument.OID);
             bool bDeleted = oDB.Database.Exec("DELETE FROM tblDocument WHERE DocumentID = @p0", oDocument.OID) > 0;
             foreach (string s in oFiles) EngineFileStores.Delete(s);
+            if (bDeleted) EngineAudit.Write(oDB, AuditEventEnum.document_delete, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oDocument.OID, oDocument.DocumentTitle);
             return bDeleted;
         }
 
@@ -600,8 +604,10 @@ namespace idms20
         public bool CheckOutDocument(_IEntity poDocument)
         {
             CDBClass oDB = Open;
-            return oDB.Database.Exec("UPDATE tblDocument SET DocState = @p0, CheckedOutBy = @p1, CheckedOutDate = @p2 WHERE DocumentID = @p3 AND DocState = @p4",
+            bool bDone = oDB.Database.Exec("UPDATE tblDocument SET DocState = @p0, CheckedOutBy = @p1, CheckedOutDate = @p2 WHERE DocumentID = @p3 AND DocState = @p4",
                 (int)DocState.DocImageCheckedOut, oDB.UserID, DateTime.Now, poDocument.EntityID, (int)DocState.DocImageStored) > 0;
+            if (bDone) EngineAudit.Write(oDB, AuditEventEnum.document_checkout, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, poDocument.EntityID, null);
+            return bDone;
         }
 
         /// <summary>Stores the version's file as the next version of the checked-out document and releases it.</summary>
@@ -615,20 +621,28 @@ namespace idms20
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The document is not checked out.");
             EngineDocuments.AddNextVersion(oDB, oVersion);
             EngineEncryption.CheckedIn(oDB, oVersion.OID);
-            return CancelCheckout(oDocument, string.Empty);
+            return Release(oDocument.OID, AuditEventEnum.document_checkin);
         }
 
-        public bool CancelCheckout(_IEntity poDocument, string psReason)
+        public bool CancelCheckout(_IEntity poDocument, string psReason) { return Release(poDocument.EntityID, AuditEventEnum.document_canclecheckout); }
+
+        /// <summary>Releases a checked-out document, audited under the event (check-in or cancel).</summary>
+        private bool Release(int piDocumentID, AuditEventEnum peEvent)
         {
-            return Open.Database.Exec("UPDATE tblDocument SET DocState = @p0, CheckedOutBy = NULL, CheckedOutDate = NULL WHERE DocumentID = @p1 AND DocState = @p2",
-                (int)DocState.DocImageStored, poDocument.EntityID, (int)DocState.DocImageCheckedOut) > 0;
+            CDBClass oDB = Open;
+            bool bDone = oDB.Database.Exec("UPDATE tblDocument SET DocState = @p0, CheckedOutBy = NULL, CheckedOutDate = NULL WHERE DocumentID = @p1 AND DocState = @p2",
+                (int)DocState.DocImageStored, piDocumentID, (int)DocState.DocImageCheckedOut) > 0;
+            if (bDone) EngineAudit.Write(oDB, peEvent, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, null);
+            return bDone;
         }
 
         public bool AddVersion(CDocImage poDocVersion)
         {
             CDocImageClass oVersion = poDocVersion as CDocImageClass;
             if (oVersion == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a version of this engine.");
-            return EngineDocuments.AddNextVersion(Open, oVersion);
+            bool bDone = EngineDocuments.AddNextVersion(Open, oVersion);
+            EngineAudit.Write(Open, AuditEventEnum.document_addversion, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oVersion.DocumentID, null);
+            return bDone;
         }
 
         /// <summary>Deletes a version and its file; the document's only version stays, and the highest left becomes current.</summary>
@@ -644,6 +658,7 @@ namespace idms20
             oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4 WHERE DocumentID = @p5",
                 EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "FileMajorVersion"), EngineDatabase.Int(r, "FileMinorVersion"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "VersionComment"), oVersion.DocumentID);
             EngineFileStores.Delete(((CFileClass)oVersion.File).FullPath);
+            EngineAudit.Write(oDB, AuditEventEnum.document_deleteversion, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oVersion.DocumentID, oVersion.EntityIDName);
             return true;
         }
 
@@ -918,12 +933,16 @@ namespace idms20
         public bool Decrypt(CDB poDB) { throw new NotSupportedException(); }
         /// <summary>
         /// Extracts the version's text into the full text index. The stand-in reads the text of
-        /// text files; other files have no text extractor and are left out (false).
+        /// text files, and of PDF files through PdfPig; other files have no text extractor and are
+        /// left out (false).
         /// </summary>
         public bool Index(CDB poDB)
         {
             CDBClass oDB = EngineFolders.Open(poDB);
             CFileClass oFile = File as CFileClass;
+            if (oFile != null && Path.GetExtension(oFile.FileName).ToLowerInvariant() == ".pdf")
+                using (UglyToad.PdfPig.PdfDocument oPdf = UglyToad.PdfPig.PdfDocument.Open(oFile.FullPath))
+                    return EngineDocuments.SaveText(oDB, miOID, String.Join(Environment.NewLine, oPdf.GetPages().Select(p => p.Text)));
             if (oFile == null || !EngineDocuments.IsTextFile(oFile.FileName)) return false;
             return EngineDocuments.SaveText(oDB, miOID, System.IO.File.ReadAllText(oFile.FullPath));
         }

@@ -293,9 +293,9 @@ namespace idms20
             // The start of the evaluation (CRegInfo).
             Run(c, "INSERT INTO tblFileHeader (Name, Value) VALUES ('EvaluationStart', @p0)", dNow.ToString("yyyy-MM-dd"));
 
-            // The master database in the list of databases, at its folder.
-            Run(c, "INSERT INTO tblDBList (DBListID, DisplayName, DBName, DBLocation, DBType, DBGuid, DBAttributeMask, IsAssociated, CreatedDate, ModifiedDate) VALUES (1, 'Master', @p0, @p3, 0, @p1, 1, 0, @p2, @p2)",
-                FILE_NAME, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow, Path.GetDirectoryName(Path.GetFullPath(msFile)));
+            // The master database in the list of databases, at its folder, of the engine's own kind (a file database).
+            Run(c, "INSERT INTO tblDBList (DBListID, DisplayName, DBName, DBLocation, DBType, DBGuid, DBAttributeMask, IsAssociated, CreatedDate, ModifiedDate) VALUES (1, 'Master', @p0, @p3, @p4, @p1, 1, 0, @p2, @p2)",
+                FILE_NAME, Guid.NewGuid().ToString("B").ToUpperInvariant(), dNow, Path.GetDirectoryName(Path.GetFullPath(msFile)), (int)DBTypeEnum.FileStd);
 
             SeedClientCache(c, dNow);
         }

@@ -153,13 +153,18 @@ namespace idms20
         {
             CDBConnectorClass o = poConnector as CDBConnectorClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a connector of this engine.");
-            return o.Save(Database);
+            AuditEventEnum e = (o.OID == 0) ? AuditEventEnum.sys_registerdbconnector : AuditEventEnum.sys_modifydbconnector;
+            o.Save(Database);
+            EngineAudit.Write(MasterDB, e, (int)dmsHelper.EntityTypeCodeEnum.DatabaseEntity, o.OID, o.DisplayName);
+            return o.OID;
         }
 
         public bool DeleteConnector(_IEntity poConnector, string psReason)
         {
             if (poConnector.EntityID == 1) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The master database cannot be removed from the list.");
-            return Database.Exec("DELETE FROM tblDBList WHERE DBListID = @p0", poConnector.EntityID) > 0;
+            if (Database.Exec("DELETE FROM tblDBList WHERE DBListID = @p0", poConnector.EntityID) == 0) return false;
+            EngineAudit.Write(MasterDB, AuditEventEnum.sys_unregisterdbconnector, (int)dmsHelper.EntityTypeCodeEnum.DatabaseEntity, poConnector.EntityID, poConnector.EntityIDName);
+            return true;
         }
 
         /// <summary>Saves the master database's own entry (it is in the list like any other).</summary>
@@ -252,10 +257,23 @@ namespace idms20
         public int EntityTypeCode { get { return (int)dmsHelper.EntityTypeCodeEnum.DatabaseEntity; } }
         public string EntityTypeName { get { return "Database"; } }
 
-        /// <summary>The stand-in's databases are files; the connection works when the file is there.</summary>
+        /// <summary>
+        /// The stand-in's databases are files: a file database's connection works when the file is
+        /// there; a server's (SQL Server, MySQL) when its name resolves on this machine, as the
+        /// stand-in serves every such server from a folder (mrg.DbFiles).
+        /// </summary>
         public bool TestConnection()
         {
-            return System.IO.File.Exists(System.IO.Path.Combine(DBLocation ?? string.Empty, DBName ?? string.Empty));
+            if (DBType != DBTypeEnum.dqtMSSQLServerDB && DBType != DBTypeEnum.dqtMySQLDB)
+                return System.IO.File.Exists(System.IO.Path.Combine(DBLocation ?? string.Empty, DBName ?? string.Empty));
+            try
+            {
+                return System.Net.Dns.GetHostAddresses(DBLocation ?? string.Empty).Length > 0;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                return false;
+            }
         }
 
         public void Insert(bool pbValidate) { throw new NotSupportedException(); }

@@ -31,7 +31,7 @@ namespace idms20
             if (o.OID != 0)
             {
                 oDB.Database.Exec("UPDATE tblComment SET Comment = @p0, ModifiedDate = @p1 WHERE CommentID = @p2", o.Comment, dNow, o.OID);
-                EngineAudit.Write(oDB, EngineAudit.EV_NOTE_MODIFY, o.TargetTypeCode, o.TargetID, null);
+                EngineAudit.Write(oDB, AuditEventEnum.document_modifycomment, o.TargetTypeCode, o.TargetID, null);
                 return o.OID;
             }
             if (o.TargetTypeCode == 0) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The comment is bound to no item.");
@@ -39,7 +39,7 @@ namespace idms20
             int iID = oDB.Database.Insert("INSERT INTO tblComment (EntityTypeCode, EntityObjectID, Comment, CommentBy, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4)",
                 o.TargetTypeCode, o.TargetID, o.Comment, oDB.UserID, dNow);
             o.Reload(Load(oDB, iID));
-            EngineAudit.Write(oDB, EngineAudit.EV_NOTE_ADD, o.TargetTypeCode, o.TargetID, null);
+            EngineAudit.Write(oDB, AuditEventEnum.document_addcomment, o.TargetTypeCode, o.TargetID, null);
             return iID;
         }
 
@@ -50,7 +50,7 @@ namespace idms20
             DataTable t = oDB.Database.Query("SELECT * FROM tblComment WHERE CommentID = @p0", poComment.EntityID);
             if (t.Rows.Count == 0) return false;
             bool bDone = oDB.Database.Exec("DELETE FROM tblComment WHERE CommentID = @p0", poComment.EntityID) > 0;
-            if (bDone) EngineAudit.Write(oDB, EngineAudit.EV_NOTE_DELETE, EngineDatabase.Int(t.Rows[0], "EntityTypeCode"), EngineDatabase.Int(t.Rows[0], "EntityObjectID"), null);
+            if (bDone) EngineAudit.Write(oDB, AuditEventEnum.document_deletecomment, EngineDatabase.Int(t.Rows[0], "EntityTypeCode"), EngineDatabase.Int(t.Rows[0], "EntityObjectID"), null);
             return bDone;
         }
 

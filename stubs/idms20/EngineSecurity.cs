@@ -139,7 +139,7 @@ namespace idms20
             int iID = EngineDatabase.Int(r, "EntityObjectID");
             Demand(poDB, iTypeCode, iID, pbShare ? PermissionEnum.pShare : PermissionEnum.pRestrict);
             bool bDone = poDB.Database.Exec("DELETE FROM tblEntityAccessAce WHERE EntityAccessAceID = @p0", piAceID) > 0;
-            if (bDone) EngineAudit.Write(poDB, pbShare ? EngineAudit.EV_REMOVE_SHARE : EngineAudit.EV_REMOVE_RESTRICTION, iTypeCode, iID, null);
+            if (bDone) EngineAudit.Write(poDB, pbShare ? AuditEventEnum.document_share : AuditEventEnum.document_restrict, iTypeCode, iID, "Removed");
             return bDone;
         }
 
@@ -161,7 +161,7 @@ namespace idms20
                 default:
                     throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The item has no owner to assign.");
             }
-            if (iRows > 0) EngineAudit.Write(poDB, EngineAudit.EV_ASSIGN, poEntity.EntityTypeCode, poEntity.EntityID, null);
+            if (iRows > 0) EngineAudit.Write(poDB, AuditEventEnum.document_assign, poEntity.EntityTypeCode, poEntity.EntityID, null);
             return iRows > 0;
         }
 
@@ -181,7 +181,7 @@ namespace idms20
             CDBClass oDB = EngineSecurity.Data(poDB);
             CEntityAccessAceClass oAce = poAce as CEntityAccessAceClass;
             int iID = EngineSecurity.SaveAce(oDB, oAce, AceTypeEnum.atShare);
-            EngineAudit.Write(oDB, EngineAudit.EV_SHARE, oAce.Target.EntityTypeCode, oAce.Target.EntityID, null);
+            EngineAudit.Write(oDB, AuditEventEnum.document_share, oAce.Target.EntityTypeCode, oAce.Target.EntityID, null);
             return iID;
         }
 
@@ -192,7 +192,7 @@ namespace idms20
             CEntityAccessAceClass oAce = poAce as CEntityAccessAceClass;
             AceTypeEnum eType = (oAce != null && oAce.AceTypeMask != AceTypeEnum.atShare && oAce.AceTypeMask != AceTypeEnum.atNotset) ? oAce.AceTypeMask : AceTypeEnum.atRestrict;
             bool bDone = EngineSecurity.SaveAce(oDB, oAce, eType) > 0;
-            EngineAudit.Write(oDB, EngineAudit.EV_RESTRICT, oAce.Target.EntityTypeCode, oAce.Target.EntityID, null);
+            EngineAudit.Write(oDB, AuditEventEnum.document_restrict, oAce.Target.EntityTypeCode, oAce.Target.EntityID, null);
             return bDone;
         }
 

@@ -69,7 +69,7 @@ namespace idms20
             CEncryptionClass oSetting = Load(poDB.Database, piEncryptionID);
             Run(Path.Combine(EngineDatabase.Str(r, "FilePath"), EngineDatabase.Str(r, "FileName")), oSetting, true);
             poDB.Database.Exec("UPDATE tblDocVersions SET EncryptionID = @p0 WHERE DocVersionID = @p1", piEncryptionID, piDocVersionID);
-            EngineAudit.Write(poDB, EngineAudit.EV_ENCRYPT, (int)dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, piDocVersionID, null);
+            EngineAudit.Write(poDB, AuditEventEnum.document_encrypt, (int)dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, piDocVersionID, null);
             return true;
         }
 
@@ -96,7 +96,7 @@ namespace idms20
             if (iEncryptionID == 0) return false;
             Run(Path.Combine(EngineDatabase.Str(r, "FilePath"), EngineDatabase.Str(r, "FileName")), Load(poDB.Database, iEncryptionID), false);
             poDB.Database.Exec("UPDATE tblDocVersions SET EncryptionID = NULL WHERE DocVersionID = @p0", piDocVersionID);
-            EngineAudit.Write(poDB, EngineAudit.EV_DECRYPT, (int)dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, piDocVersionID, null);
+            EngineAudit.Write(poDB, AuditEventEnum.document_decrypt, (int)dmsHelper.EntityTypeCodeEnum.dmDocVersionEntityTypeCode, piDocVersionID, null);
             return true;
         }
     }

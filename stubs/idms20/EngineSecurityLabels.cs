@@ -53,7 +53,7 @@ namespace idms20
                 poEntity.EntityTypeCode, poEntity.EntityID, oLabel.OID, pbContent ? 1 : 0);
             if (!pbContent && poEntity.EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY)
                 poDB.Database.Exec("UPDATE tblDocument SET SecurityLabelID = @p0 WHERE DocumentID = @p1", oLabel.OID, poEntity.EntityID);
-            EngineAudit.Write(poDB, EngineAudit.EV_SET_LABEL, poEntity.EntityTypeCode, poEntity.EntityID, oLabel.Name);
+            EngineAudit.Write(poDB, AuditEventEnum.document_setsecuritylabel, poEntity.EntityTypeCode, poEntity.EntityID, oLabel.Name);
             return true;
         }
 

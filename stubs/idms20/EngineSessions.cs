@@ -25,6 +25,7 @@ namespace idms20
         public void Read(string psConfigFolderPath)
         {
             EngineDatabase.ConfigFolder = psConfigFolderPath;
+            mrg.DbFiles.ServerFolder = psConfigFolderPath;
             EngineDatabase oDB = EngineDatabase.OpenMaster();
             EngineDatabase.CreateDataTemplates(psConfigFolderPath);
             EngineDatabase.CreateDefaultDataDB(oDB, psConfigFolderPath);
@@ -81,7 +82,17 @@ namespace idms20
                     throw EngineDatabase.Error(EngineDatabase.E_LOGIN_FAILED, "View Only users cannot login as maximum allowed View Only users are already logged in.");
             }
 
-            CUserAccountClass oAccount = EngineAccounts.Authenticate(oDB, loCredentials.UserName, loCredentials.Password);
+            CUserAccountClass oAccount;
+            try
+            {
+                oAccount = EngineAccounts.Authenticate(oDB, loCredentials.UserName, loCredentials.Password);
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                EngineAudit.LogIn(oDB, loCredentials.UserName, EventResultEnum.erFailed);
+                throw;
+            }
+            EngineAudit.LogIn(oDB, loCredentials.UserName, EventResultEnum.erSuccess);
             string sTicket = EngineAccounts.OpenLogonSession(oDB, oAccount.UserID, loCredentials, peRequestedAccess);
             return new CSessionContextClass(oDB, oAccount, sTicket);
         }
@@ -90,6 +101,7 @@ namespace idms20
         {
             CSessionContextClass oSession = poSession as CSessionContextClass;
             if (oSession == null) return false;
+            if (oSession.Ticket.TicketID != null) EngineAudit.Write(oSession.Database, oSession.WhoAmI.UserID, AuditEventEnum.sys_logout, EventResultEnum.erSuccess, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, oSession.WhoAmI.UserID, null);
             oSession.Close();
             return true;
         }
@@ -109,8 +121,10 @@ namespace idms20
             }
             catch (System.Runtime.InteropServices.COMException)
             {
+                EngineAudit.LogIn(oSession.Database, loCredentials.UserName, EventResultEnum.erFailed);
                 return false;
             }
+            EngineAudit.LogIn(oSession.Database, loCredentials.UserName, EventResultEnum.erSuccess);
             oSession.Close();
             oSession.Open(oAccount, EngineAccounts.OpenLogonSession(oSession.Database, oAccount.UserID, loCredentials, AccessTypeEnum.atFullAccess));
             return true;
@@ -431,7 +445,10 @@ namespace idms20
         /// <summary>Ends the session of the ticket; false when there is no such session.</summary>
         public bool DisconnectUser(string psTicketID, string psReason)
         {
-            return Database.Exec("DELETE FROM tblLogonSession WHERE TicketID = @p0", psTicketID ?? string.Empty) > 0;
+            DataTable t = Database.Query("SELECT s.UserID, u.UserName FROM tblLogonSession s JOIN tblUsers u ON u.UserID = s.UserID WHERE s.TicketID = @p0", psTicketID ?? string.Empty);
+            if (Database.Exec("DELETE FROM tblLogonSession WHERE TicketID = @p0", psTicketID ?? string.Empty) == 0) return false;
+            EngineAudit.Write(MasterDB, AuditEventEnum.sys_disconnectuser, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, EngineDatabase.Int(t.Rows[0], "UserID"), EngineDatabase.Str(t.Rows[0], "UserName"));
+            return true;
         }
     }
 

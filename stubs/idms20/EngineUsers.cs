@@ -155,6 +155,7 @@ namespace idms20
         {
             int iUserID = Check(poUser, SecurityPrincipalTypeEnum.User);
             EngineUsers.SetPassword(Database, iUserID, UserName(iUserID), psNewPassword, false);
+            EngineAudit.Write(MasterDB, AuditEventEnum.sys_resetpassword, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, iUserID, UserName(iUserID));
             return true;
         }
 
@@ -164,7 +165,9 @@ namespace idms20
             CMasterDBClass oMasterDB = MasterDB as CMasterDBClass;
             if (oMasterDB == null || oMasterDB.Session == null || oMasterDB.Session.WhoAmI == null)
                 throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "No user is logged in.");
-            return oMasterDB.Session.WhoAmI.ChangePassword(oMasterDB, psOldPassword, psNewPassword);
+            bool bChanged = oMasterDB.Session.WhoAmI.ChangePassword(oMasterDB, psOldPassword, psNewPassword);
+            if (bChanged) EngineAudit.Write(oMasterDB, AuditEventEnum.sys_changepassword, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, oMasterDB.Session.WhoAmI.UserID, null);
+            return bChanged;
         }
 
         /// <summary>A system-defined user is never locked or deactivated.</summary>
@@ -175,7 +178,9 @@ namespace idms20
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The user does not exist.");
             if (pbValue && Convert.ToInt32(o) != 0)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A system defined user cannot be locked or deactivated.");
-            return Database.Exec("UPDATE tblUsers SET " + psColumn + " = @p0, FailedLogonCount = 0, ModifiedDate = @p1 WHERE UserID = @p2", pbValue, DateTime.Now, iUserID) > 0;
+            if (Database.Exec("UPDATE tblUsers SET " + psColumn + " = @p0, FailedLogonCount = 0, ModifiedDate = @p1 WHERE UserID = @p2", pbValue, DateTime.Now, iUserID) == 0) return false;
+            EngineAudit.Write(MasterDB, AuditEventEnum.users_modify, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, iUserID, UserName(iUserID) + (pbValue ? " " : " un") + psColumn.ToLowerInvariant());
+            return true;
         }
 
         public bool LockUserAccount(_ISecurityPrincipal poUser) { return SetUserFlag(poUser, "Locked", true); }
@@ -189,6 +194,7 @@ namespace idms20
             int iGroupID = Check(poGroup, SecurityPrincipalTypeEnum.Group);
             if (Database.Exec("UPDATE tblGroups SET Deactivated = 1, ModifiedDate = @p0 WHERE GroupID = @p1 AND IsSystemDefined = 0", DateTime.Now, iGroupID) == 0)
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A system group cannot be deactivated.");
+            EngineAudit.Write(MasterDB, AuditEventEnum.groups_modify, (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode, iGroupID, "Deactivated");
             return true;
         }
 
@@ -200,27 +206,36 @@ namespace idms20
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A system role cannot be deleted.");
             oDB.Exec("DELETE FROM tblUserRoleLink WHERE RoleID = @p0", iRoleID);
             oDB.Exec("DELETE FROM tblRolePrivilegeLink WHERE RoleID = @p0", iRoleID);
+            EngineAudit.Write(MasterDB, AuditEventEnum.roles_delete, (int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode, iRoleID, poRole.Name);
             return true;
         }
 
         public bool AddUserGroupLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poGroup)
         {
-            return Database.Exec("INSERT OR IGNORE INTO tblGroupUserLink (GroupID, UserID) VALUES (@p0, @p1)", Check(poGroup, SecurityPrincipalTypeEnum.Group), Check(poUser, SecurityPrincipalTypeEnum.User)) > 0;
+            return Link("INSERT OR IGNORE INTO tblGroupUserLink (GroupID, UserID) VALUES (@p0, @p1)", Check(poGroup, SecurityPrincipalTypeEnum.Group), Check(poUser, SecurityPrincipalTypeEnum.User), AuditEventEnum.groups_modify, (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode, "Added ");
         }
 
         public bool RemoveUserGroupLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poGroup)
         {
-            return Database.Exec("DELETE FROM tblGroupUserLink WHERE GroupID = @p0 AND UserID = @p1", Check(poGroup, SecurityPrincipalTypeEnum.Group), Check(poUser, SecurityPrincipalTypeEnum.User)) > 0;
+            return Link("DELETE FROM tblGroupUserLink WHERE GroupID = @p0 AND UserID = @p1", Check(poGroup, SecurityPrincipalTypeEnum.Group), Check(poUser, SecurityPrincipalTypeEnum.User), AuditEventEnum.groups_modify, (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode, "Removed ");
         }
 
         public bool AddUserRoleLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poRole)
         {
-            return Database.Exec("INSERT OR IGNORE INTO tblUserRoleLink (UserID, RoleID) VALUES (@p0, @p1)", Check(poUser, SecurityPrincipalTypeEnum.User), Check(poRole, SecurityPrincipalTypeEnum.Role)) > 0;
+            return Link("INSERT OR IGNORE INTO tblUserRoleLink (RoleID, UserID) VALUES (@p0, @p1)", Check(poRole, SecurityPrincipalTypeEnum.Role), Check(poUser, SecurityPrincipalTypeEnum.User), AuditEventEnum.roles_modify, (int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode, "Added ");
         }
 
         public bool RemoveUserRoleLink(_ISecurityPrincipal poUser, _ISecurityPrincipal poRole)
         {
-            return Database.Exec("DELETE FROM tblUserRoleLink WHERE UserID = @p0 AND RoleID = @p1", Check(poUser, SecurityPrincipalTypeEnum.User), Check(poRole, SecurityPrincipalTypeEnum.Role)) > 0;
+            return Link("DELETE FROM tblUserRoleLink WHERE RoleID = @p0 AND UserID = @p1", Check(poRole, SecurityPrincipalTypeEnum.Role), Check(poUser, SecurityPrincipalTypeEnum.User), AuditEventEnum.roles_modify, (int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode, "Removed ");
+        }
+
+        /// <summary>Adds or removes a user's link to a group or role (@p0, @p1: its ID, the user's); audited on the group or role, naming the user.</summary>
+        private bool Link(string psSql, int piID, int piUserID, AuditEventEnum peEvent, int piEntityTypeCode, string psComment)
+        {
+            if (Database.Exec(psSql, piID, piUserID) == 0) return false;
+            EngineAudit.Write(MasterDB, peEvent, piEntityTypeCode, piID, psComment + UserName(piUserID));
+            return true;
         }
 
         /// <summary>
@@ -235,7 +250,8 @@ namespace idms20
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a user of this engine.");
             EngineDatabase oDB = Database;
             object oGroupID = (o.PrimaryGroup != null) ? (object)o.PrimaryGroup.ID : null;
-            if (o.OID == 0)
+            bool bNew = o.OID == 0;
+            if (bNew)
             {
                 if (String.IsNullOrEmpty(o.Name)) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The user has no name.");
                 if (Convert.ToInt32(oDB.Scalar("SELECT COUNT(*) FROM tblUsers WHERE UserName = @p0", o.Name)) > 0)
@@ -248,6 +264,7 @@ namespace idms20
             oDB.Exec("DELETE FROM tblAddress WHERE UserID = @p0", o.OID);
             oDB.Exec("INSERT INTO tblAddress (UserID, Address) VALUES (@p0, @p1)", o.OID, o.moProperties.ToText());
             if (oGroupID != null) oDB.Exec("INSERT OR IGNORE INTO tblGroupUserLink (GroupID, UserID) VALUES (@p0, @p1)", oGroupID, o.OID);
+            EngineAudit.Write(MasterDB, bNew ? AuditEventEnum.users_add : AuditEventEnum.users_modify, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, o.OID, o.Name);
             return o.OID;
         }
 
@@ -256,7 +273,9 @@ namespace idms20
         {
             CGroupClass o = poGroup as CGroupClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a group of this engine.");
+            AuditEventEnum e = (o.OID == 0) ? AuditEventEnum.groups_add : AuditEventEnum.groups_modify;
             o.SetOID(SavePrincipal("tblGroups", "GroupID", "GroupName", o.OID, o.Name, o.Description));
+            EngineAudit.Write(MasterDB, e, (int)dmsHelper.EntityTypeCodeEnum.GroupEntityTypeCode, o.OID, o.Name);
             return o.OID;
         }
 
@@ -265,7 +284,9 @@ namespace idms20
         {
             CRoleClass o = poRole as CRoleClass;
             if (o == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a role of this engine.");
+            AuditEventEnum e = (o.OID == 0) ? AuditEventEnum.roles_add : AuditEventEnum.roles_modify;
             o.SetOID(SavePrincipal("tblRoles", "RoleID", "RoleName", o.OID, o.Name, o.Description));
+            EngineAudit.Write(MasterDB, e, (int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode, o.OID, o.Name);
             return o.OID;
         }
 

@@ -3,8 +3,10 @@
 // wrapper calls. The work is done on SQLite through Mono's Mono.Data.Sqlite.
 // Which database: the connection string's dblocation and dbname (as 039's
 // GenerateConnectionString writes them: "dbtype=...;dblocation=...;dbname=...;") pick the SQLite
-// file <dblocation>/<dbname>, whatever dbtype says (Access, SQL Server, MySQL); the stand-in
-// engine keeps every database in that same file. DbFiles.PathOf is that one rule.
+// file <dblocation>/<dbname>, whatever dbtype says (Access, SQL Server, MySQL); a dblocation that
+// is no path but a server's name stands for the folder of that name under ServerFolder, which the
+// stand-in engine sets beside its master database. The stand-in engine keeps every database in
+// that same file. DbFiles.PathOf is that one rule.
 // Tables are copied for real (their CREATE statements and indexes, then the rows); pass-through
 // SQL runs as given; query conditions become parameterised SQL. Values of BLOB-like columns (and
 // any byte[] value) are read as DbBlob; DbBlob.text reads them as UTF-8.
@@ -43,10 +45,14 @@ namespace mrg
     /// <summary>The one rule for where a database lives: the SQLite file dblocation/dbname.</summary>
     public static class DbFiles
     {
+        /// <summary>The one folder that holds a folder for each server's databases (none: the working folder).</summary>
+        public static string ServerFolder { get; set; }
+
         public static string PathOf(string psLocation, string psName)
         {
             if (string.IsNullOrEmpty(psName)) return psLocation ?? "";
             if (string.IsNullOrEmpty(psLocation)) return psName;
+            if (!Path.IsPathRooted(psLocation) && ServerFolder != null) psLocation = Path.Combine(ServerFolder, psLocation);
             return Path.Combine(psLocation, psName);
         }
 
