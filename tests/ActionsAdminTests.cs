@@ -538,6 +538,7 @@ namespace RENRATO.DMS.Tests
                 f.BeginInvoke(new Action(FieldOf<Button>(f, "ubtnOK").PerformClick));
                 return true;
             }));
+            Assert.Equal((int)AuditEventEnum.sys_changepasswordpolicy, loSDK.GetSystemEventLog(new CQuery()).Item(0).EventCode.Value);
             Assert.Equal(Result.Failure, RunAnswering(loRun, f =>
             {
                 Assert.Equal(new object[] { 0, 6, 2 }, new[] { "uneMaxPasswordAge", "uneMinPasswordLength", "uneMaxLogonAttempts" }.Select(s => loEditor(f, s).Value).ToArray());

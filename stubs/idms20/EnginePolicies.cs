@@ -35,7 +35,9 @@ namespace idms20
         {
             if (poTicket == null || !poTicket.RenewTicket()) throw EngineDatabase.Error(EngineDatabase.E_NOT_LOGGED_IN, "The session has been disconnected.");
             CPolicyClass oPolicy = (CPolicyClass)poPolicy;
-            EngineDatabase.OpenMaster().Exec("UPDATE tblPolicy SET PolicyValue = @p0 WHERE PolicyName = @p1", oPolicy.Value, oPolicy.Name);
+            EngineDatabase oDB = EngineDatabase.OpenMaster();
+            oDB.Exec("UPDATE tblPolicy SET PolicyValue = @p0 WHERE PolicyName = @p1", oPolicy.Value, oPolicy.Name);
+            EngineAudit.Write(oDB, Convert.ToInt32(oDB.Scalar("SELECT UserID FROM tblLogonSession WHERE TicketID = @p0", poTicket.TicketID)), AuditEventEnum.sys_changepasswordpolicy, EventResultEnum.erSuccess, 0, 0, oPolicy.Name);
             return 0;
         }
     }
