@@ -457,7 +457,10 @@ namespace Infragistics.Win.UltraWinToolbars
             if (moDropDown == null)
             {
                 moDropDown = new ToolStripDropDown();
-                moDropDown.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+                // One row, left to right: Mono's drop-down has no overflow button, and its horizontal stack layout throws for want of one.
+                moDropDown.LayoutStyle = ToolStripLayoutStyle.Flow;
+                ((FlowLayoutSettings)moDropDown.LayoutSettings).FlowDirection = FlowDirection.LeftToRight;
+                ((FlowLayoutSettings)moDropDown.LayoutSettings).WrapContents = false;
             }
             if (!moDropDown.Visible)
             {
