@@ -351,7 +351,6 @@ namespace RENRATO.DMS.ActionFramework
 			// ubtnClose
 			// 
 			this.ubtnClose.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ubtnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.ubtnClose.Location = new System.Drawing.Point(647, 437);
 			this.ubtnClose.Name = "ubtnClose";
 			this.ubtnClose.Size = new System.Drawing.Size(75, 23);
