@@ -242,8 +242,20 @@ namespace RENRATO.DMS.Tests
             moController.PaintDocked(0, 1);
             Find("utxtUserName").Text = "clerk";
             Find("utxtEmail").Text = "clerk@example.com";
+            SetPassword("secret");
+            ((Button)Find("ubtnSave")).PerformClick();
 
-            // Set Password's dialog: the password typed in both boxes, then OK
+            Assert.True(liAdded > 0);
+            using (SDKWrapper loClerk = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP))
+            {
+                loClerk.Login("clerk", "secret", false);
+                Assert.Equal(liAdded, loClerk.LoggedInUser.UserID);
+            }
+        }
+
+        /// <summary>Set Password's dialog: the password typed in both boxes, then OK.</summary>
+        private void SetPassword(string psPassword)
+        {
             Timer loTimer = new Timer();
             loTimer.Interval = 100;
             loTimer.Tick += delegate
@@ -254,7 +266,7 @@ namespace RENRATO.DMS.Tests
                     {
                         loTimer.Stop();
                         foreach (Control loBox in loForm.Controls)
-                            if (loBox is Infragistics.Win.UltraWinEditors.UltraTextEditor && ((Infragistics.Win.UltraWinEditors.UltraTextEditor)loBox).PasswordChar == '*') loBox.Text = "secret";
+                            if (loBox is Infragistics.Win.UltraWinEditors.UltraTextEditor && ((Infragistics.Win.UltraWinEditors.UltraTextEditor)loBox).PasswordChar == '*') loBox.Text = psPassword;
                         loForm.AcceptButton.PerformClick();
                         return;
                     }
@@ -262,13 +274,44 @@ namespace RENRATO.DMS.Tests
             };
             loTimer.Start();
             ((Button)Find("ubtnSetPassword")).PerformClick();
-            ((Button)Find("ubtnSave")).PerformClick();
+        }
 
-            Assert.True(liAdded > 0);
+        [Fact]
+        public void UserViewShowsAPasswordTheEngineRefusesAndSavesNothingOfIt()
+        {
+            int liUser = moSDK.SaveUser(new CUser { Name = "clerk", EmailID = "old@example.com" });
+            moSDK.SetUserPassword(liUser, "secret");
+            moController.LoadDocked("sivUser", new List<int> { liUser }, 0);
+            moController.PaintDocked(0, 1);
+            Find("utxtEmail").Text = "clerk@example.com";
+            SetPassword("sixteen-letters!");
+
+            // the engine's refusal in the error box, which is closed
+            string lsShown = null;
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in Application.OpenForms)
+                {
+                    frmErrorBox loBox = loForm as frmErrorBox;
+                    if (loBox == null || !loBox.Visible) continue;
+                    loTimer.Stop();
+                    lsShown = Convert.ToString(loBox.uflblErrorMessage.Value);
+                    loBox.Close();
+                    return;
+                }
+            };
+            loTimer.Start();
+            ((Button)Find("ubtnSave")).PerformClick();
+            loTimer.Stop();
+
+            Assert.Equal("Maximum Characters Allowed in Password is: 15", lsShown);
+            Assert.True(Find("ubtnSave").Enabled);
+            Assert.Equal("old@example.com", moSDK.GetUser(liUser).EmailID);
             using (SDKWrapper loClerk = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP))
             {
                 loClerk.Login("clerk", "secret", false);
-                Assert.Equal(liAdded, loClerk.LoggedInUser.UserID);
             }
         }
 
@@ -374,10 +417,16 @@ namespace RENRATO.DMS.Tests
             moController.PaintDocked(0, 1);
             Find("utxtEntityName").Text = "Contract";
             Find("utxtFieldName").Text = "Party";
+            // its Type picked with the keys: Down, then Enter, on which Mono's editable combo forgets its index
+            ComboBox loType = null;
+            foreach (Control lo in Find("utxtFieldName").Parent.Controls) if (lo is Infragistics.Win.UltraWinEditors.UltraComboEditor) loType = (ComboBox)lo.Controls[0];
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loType, new object[] { new KeyEventArgs(Keys.Down) });
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loType), new object[] { new KeyPressEventArgs('\r') });
             ((Button)Find("ubtnSave")).PerformClick();
 
             Assert.Equal("Contract", moSDK.DocTypeEntityList[liAdded]);
-            Assert.Equal("Party", moSDK.GetField(liAdded, "Party").FieldName);
+            Assert.Equal(DBFieldTypeEnum.igftLargeText, moSDK.GetField(liAdded, "Party").FieldType);
             // its own item type, which its navigation node lists, is kept with the DB item types
             Assert.Contains("\"itDocumentTypeItem_" + moSDK.GetEntitySchemaName(liAdded) + "\"", moSDK.GetDBCacheValue("DBItemTypes", "0", "MetaData"));
         }

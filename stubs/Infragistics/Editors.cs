@@ -477,15 +477,19 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>
+        /// The item shown: Mono's editable combo forgets its index, with no event, on a key that leaves its text
+        /// as it is (Enter after a pick with the arrow keys), still showing the item picked.
+        /// </summary>
         public int SelectedIndex
         {
-            get { return moCombo.SelectedIndex; }
+            get { return (moCombo.SelectedIndex < 0 && moCombo.Text.Length > 0) ? FindStringExact(moCombo.Text) : moCombo.SelectedIndex; }
             set { moCombo.SelectedIndex = value; }
         }
 
         public ValueListItem SelectedItem
         {
-            get { return moCombo.SelectedItem as ValueListItem; }
+            get { return SelectedIndex < 0 ? null : moValueList.ValueListItems[SelectedIndex]; }
             set { moCombo.SelectedIndex = value == null ? -1 : moCombo.Items.IndexOf(value); }
         }
 

@@ -112,8 +112,13 @@ namespace RENRATO.DMS.SingleItemView
             }
             loUser.Properties.SetValue("ViewOnlyAccess", mfrmUser.uchkViewOnlyAccess.Checked ? "1" : "0", 0);
 
+            // a saved user's new password goes first, so that a password the engine refuses leaves the user as it was
+            if (miItemID > 0 && msPassword != null && !moSDKWrapper.SetUserPassword(miItemID, msPassword))
+            {
+                return 0;
+            }
             int liUserID = moSDKWrapper.SaveUser(loUser);
-            if (liUserID > 0 && msPassword != null && !moSDKWrapper.SetUserPassword(liUserID, msPassword))
+            if (liUserID > 0 && miItemID <= 0 && msPassword != null && !moSDKWrapper.SetUserPassword(liUserID, msPassword))
             {
                 return 0;
             }
