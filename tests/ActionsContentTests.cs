@@ -267,7 +267,9 @@ namespace RENRATO.DMS.Tests
             string sOffer = NewFile("offer.txt", "an offer");
             string sInvoice = NewFile("invoice.txt", "an invoice");
 
-            // the file dialog: both files typed in its name box, then Open
+            // the file dialog: both files typed in its name box, then Open. Mono's dialog opens in the folder it last
+            // showed (kept in its settings file), and hangs where that folder is gone: it is set to the test's own.
+            Type.GetType("System.Windows.Forms.MWFConfig, " + typeof(Form).Assembly.FullName).GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", msFolder });
             RunAnswering(() => new ActionAddFilesFromDisk(moSDK, iFolderID, "sales").Execute(), f =>
             {
                 ComboBox loName = All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
