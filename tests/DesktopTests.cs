@@ -452,13 +452,14 @@ namespace RENRATO.DMS.Tests
             return null;
         }
 
-        /// <summary>Makes a stack type through the ribbon's New Stack Type and its view's Save; gives its code.</summary>
-        private int MakeStackTypeFromTheRibbon(string psName)
+        /// <summary>Makes a stack type (with its first field, when named) through the ribbon's New Stack Type and its view's Save; gives its code.</summary>
+        private int MakeStackTypeFromTheRibbon(string psName, string psField = null)
         {
             List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
             FindItem(moForm, i => i.Name == "amiNewStackType").PerformClick();
             Control loName = FindOpen("utxtEntityName", loBefore);
             loName.Text = psName;
+            if (psField != null) FindOpen("utxtFieldName", loBefore).Text = psField;
             ((Button)FindOpen("ubtnSave", loBefore)).PerformClick();
             loName.FindForm().Close();
             return System.Linq.Enumerable.First(moSDK.StackEntityList, p => p.Value == psName).Key;
@@ -496,6 +497,40 @@ namespace RENRATO.DMS.Tests
             Control loSave = FindOpen("ubtnSave", loBefore);
             Assert.NotNull(loSave);
             loSave.FindForm().Close();
+        }
+
+        /// <summary>
+        /// A stack type's own field, made with it from the ribbon, is a column of its list with
+        /// each stack's value (the list had only the base type's date and user columns).
+        /// </summary>
+        [Fact]
+        public void StackTypeFieldIsAColumnOfItsList()
+        {
+            OpenThroughTheObserver();
+            int liType = MakeStackTypeFromTheRibbon("Project", "ProjCode");
+            CDataListItem loStack = moSDK.CreateNewStack(liType);
+            ((CStringValue)loStack.Columns["ProjCode"]).Value = "P-100";
+            moSDK.SaveStack(loStack);
+
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Project").Selected = true;
+            Infragistics.Win.UltraWinGrid.UltraGrid loGrid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm);
+            Assert.Equal("P-100", Convert.ToString(loGrid.Rows[0].Cells["ProjCode"].Value));
+        }
+
+        /// <summary>
+        /// The ribbon's Delete Folder runs the folder action of the tree's context menu through the
+        /// Observer: answered Yes, the selected folder leaves the database and the tree.
+        /// </summary>
+        [Fact]
+        public void RibbonDeleteFolderDeletesTheSelectedFolder()
+        {
+            OpenThroughTheObserver();
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            FindNode(loNodes, "Contracts").Selected = true;
+
+            Assert.Equal(1, AnsweringYes(FindItem(moForm, i => i.Name == "amiDeleteFolder").PerformClick));
+            Assert.Null(FindNode(loNodes, "Contracts"));
+            Assert.Equal(0, moSDK.GetVirtualFolders(0).Count);
         }
 
         /// <summary>

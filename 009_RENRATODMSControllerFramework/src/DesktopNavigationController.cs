@@ -468,6 +468,11 @@ namespace RENRATO.DMS.ControllerFramework
       }
     }
 
+    public void RenameSelectedNode()
+    {
+      DoRename();
+    }
+
     private void PaintNavigationGroups()
     {
       string sImageKey = "";
@@ -759,6 +764,20 @@ namespace RENRATO.DMS.ControllerFramework
         {
           loNode.Nodes[1].Expanded = false;
           loNode.Nodes[1].Expanded = true;
+        }
+      }
+    }
+
+    public void RefreshEntityNodes()
+    {
+      // Their expansion fills them only while they are empty, so a type made later is added here.
+      foreach (string lsKey in new string[] { "niDocumentTypes", "niStackTypes" })
+      {
+        UltraTreeNode loNode = mutreeNavigation.GetNodeByKey(lsKey);
+        if (loNode != null)
+        {
+          loNode.Nodes.Clear();
+          FillEntity(loNode, (NavigationNode)loNode.Tag, (lsKey == "niStackTypes") ? EntityTypeEnum.edocStackTypeID : EntityTypeEnum.esdkDocTypeID);
         }
       }
     }

@@ -102,6 +102,11 @@ namespace RENRATO.DMS.InterfaceManager
         void RefreshSelectedNode();
 
         /// <summary>
+        /// Starts the edit of the selected node's name, as the tree's Rename Folder does
+        /// </summary>
+        void RenameSelectedNode();
+
+        /// <summary>
         /// Add a query result node to the My Searches list
         /// </summary>
         /// <param name="piQueryID"></param>
@@ -113,6 +118,11 @@ namespace RENRATO.DMS.InterfaceManager
         /// Refreshes the custom search node.
         /// </summary>
         void RefreshCustomSearchNode();
+
+        /// <summary>
+        /// Reloads the document types' and stack types' nodes, with the types made since
+        /// </summary>
+        void RefreshEntityNodes();
 
         /// <summary>
         /// Selects the specified saved search.

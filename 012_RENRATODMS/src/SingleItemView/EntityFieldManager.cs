@@ -123,7 +123,30 @@ namespace RENRATO.DMS.SingleItemView
             loFieldInfo.FieldType = (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue;
             loFieldInfo.ValueRequired = mchkRequired.Checked;
 
-            return (moSDKWrapper.AddField(loFieldInfo, liEntityTypeCode) != null) ? liEntityTypeCode : 0;
+            idms20.IField loField = moSDKWrapper.AddField(loFieldInfo, liEntityTypeCode);
+            if (loField == null)
+            {
+                return 0;
+            }
+            AddFieldColumn(liEntityTypeCode, loField, loFieldInfo.FieldType);
+            return liEntityTypeCode;
+        }
+
+        /// <summary>
+        /// The field's column in the entity's item type, by its schema name as the lists read a
+        /// type's field values: shown in its grid (its list and Look Up's), a filter column, and a
+        /// text field searched by the quick filter (Look Up's Find); saved as AddItemType saves.
+        /// </summary>
+        private void AddFieldColumn(int piEntityTypeCode, idms20.IField poField, UIFieldTypes peFieldType)
+        {
+            ItemTypeMetadata loItemType = moMetaDataMgr.ItemTypeCollection[moMetaDataMgr.GetItemTypeIDForEntity(piEntityTypeCode)];
+            loItemType.AddColumn(poField.SchemaName, peFieldType, poField.FieldName, ColumnDisplayStyle.Default, string.Empty, true, false);
+            moMetaDataMgr.GridColumnsManager.GridColumnsCollection[loItemType.GridColumnsID].Columns.Add(poField.SchemaName, new GridColumnMetaData(poField.SchemaName, true, 100));
+            if (peFieldType <= UIFieldTypes.Memo)
+            {
+                moMetaDataMgr.QuickFilterColumnCollection[loItemType.QuickFilterColumnsID].Columns.Add(poField.SchemaName, new QuickFilterColumnItem(poField.SchemaName, true));
+            }
+            moMetaDataMgr.RefreshDBItemTypeMetaData();
         }
 
         /// <summary>

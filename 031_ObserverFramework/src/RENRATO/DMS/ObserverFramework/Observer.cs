@@ -2178,6 +2178,16 @@ namespace RENRATO.DMS.ObserverFramework
 				case "acNewDocumentFromTemplate":
 					DoNewDocumentUsingTemplate();
 					break;
+				// The folder and tag actions are the main toolbar's (the tree's context menus), whose
+				// switch has a case for each, so it hands none of them back here.
+				case "acRename":
+				case "acDeleteTag":
+				case "acDeleteFolder":
+				case "acShareFolder":
+				case "acRestrictFolder":
+				case "acSetSecurityLabelFolder":
+					moMainToolbarController_ItemClicked(sender, e);
+					break;
 			}
 		}
 
@@ -2374,6 +2384,12 @@ namespace RENRATO.DMS.ObserverFramework
 			{
 				moRibbonBarController.RefreshStackDropDown();
 			}
+
+			// A document or stack type is added: its node comes in the tree
+			if (e.EntityTypeCode == (int)EntityTypeCodeEnum.StackType || e.EntityTypeCode == (int)EntityTypeCodeEnum.edocDocumentTypeID)
+			{
+				moNavigationController.RefreshEntityNodes();
+			}
 			
 		}
 
@@ -2457,9 +2473,9 @@ namespace RENRATO.DMS.ObserverFramework
 			#region Home TabPage commands
 			switch (e.ActionID)
 			{
-				// Rename has no handling here.
 				case "acRename":
 					{
+						moNavigationController.RenameSelectedNode();
 						break;
 					}
 				case "acDeleteTag":
