@@ -620,10 +620,43 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
-    /// <summary>A ToolStrip that gives the spare width to its spring tools.</summary>
+    /// <summary>A ToolStrip that gives the spare width to its spring tools and opens its overflow as wide as itself.</summary>
     internal class ToolbarStrip : ToolStrip
     {
         private bool mbSpringing;
+
+        public ToolbarStrip()
+        {
+            OverflowButton.DropDownOpening += OverflowButton_DropDownOpening;
+        }
+
+        /// <summary>
+        /// Mono lays the overflow out 200 wide, a tool or two a row, so that many tools (the ribbon's
+        /// in a 1400 x 900 window) run past the screen's foot: its rows are wrapped at the strip's
+        /// width (the screen's at most) instead, and it is sized to them.
+        /// </summary>
+        private void OverflowButton_DropDownOpening(object sender, EventArgs e)
+        {
+            ToolStripDropDown loOverflow = OverflowButton.DropDown;
+            Padding loPadding = loOverflow.Padding;
+            int liWidth = Math.Min(Math.Max(Width, 200), Screen.FromControl(this).WorkingArea.Width);
+            int liX = loPadding.Left, liY = loPadding.Top, liRow = 0;
+            foreach (ToolStripItem loItem in Items)
+            {
+                if (loItem.Placement != ToolStripItemPlacement.Overflow || !loItem.Available) continue;
+                Size loSize = loItem.GetPreferredSize(Size.Empty) + loItem.Margin.Size;
+                if (liX > loPadding.Left && liX + loSize.Width > liWidth - loPadding.Right)
+                {
+                    liX = loPadding.Left;
+                    liY += liRow;
+                    liRow = 0;
+                }
+                liX += loSize.Width;
+                liRow = Math.Max(liRow, loSize.Height);
+            }
+            loOverflow.AutoSize = false;
+            loOverflow.Size = new Size(liWidth, liY + liRow + loPadding.Bottom);
+        }
 
         protected override void OnLayout(LayoutEventArgs e)
         {
