@@ -268,8 +268,8 @@ namespace RENRATO.DMS.Tests
             string sInvoice = NewFile("invoice.txt", "an invoice");
 
             // the file dialog: both files typed in its name box, then Open. Mono's dialog opens in the folder it last
-            // showed (kept in its settings file), and hangs where that folder is gone: it is set to the test's own.
-            Type.GetType("System.Windows.Forms.MWFConfig, " + typeof(Form).Assembly.FullName).GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", msFolder });
+            // showed (kept in its settings file), and hangs where that folder is gone or large: it is set to the home folder.
+            Type.GetType("System.Windows.Forms.MWFConfig, " + typeof(Form).Assembly.FullName).GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.GetFolderPath(Environment.SpecialFolder.Personal) });
             RunAnswering(() => new ActionAddFilesFromDisk(moSDK, iFolderID, "sales").Execute(), f =>
             {
                 ComboBox loName = All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);

@@ -287,24 +287,29 @@ namespace RENRATO.DMS.Tests
             SetPassword("sixteen-letters!");
 
             // the engine's refusal in the error box, which is closed
-            string lsShown = null;
-            Timer loTimer = new Timer();
-            loTimer.Interval = 100;
-            loTimer.Tick += delegate
+            Func<string> loSaveShowing = () =>
             {
-                foreach (Form loForm in Application.OpenForms)
+                string lsShown = null;
+                Timer loTimer = new Timer();
+                loTimer.Interval = 100;
+                loTimer.Tick += delegate
                 {
-                    frmErrorBox loBox = loForm as frmErrorBox;
-                    if (loBox == null || !loBox.Visible) continue;
-                    loTimer.Stop();
-                    lsShown = Convert.ToString(loBox.uflblErrorMessage.Value);
-                    loBox.Close();
-                    return;
-                }
+                    foreach (Form loForm in Application.OpenForms)
+                    {
+                        frmErrorBox loBox = loForm as frmErrorBox;
+                        if (loBox == null || !loBox.Visible) continue;
+                        loTimer.Stop();
+                        lsShown = Convert.ToString(loBox.uflblErrorMessage.Value);
+                        loBox.Close();
+                        return;
+                    }
+                };
+                loTimer.Start();
+                ((Button)Find("ubtnSave")).PerformClick();
+                loTimer.Stop();
+                return lsShown;
             };
-            loTimer.Start();
-            ((Button)Find("ubtnSave")).PerformClick();
-            loTimer.Stop();
+            string lsShown = loSaveShowing();
 
             Assert.Equal("Maximum Characters Allowed in Password is: 15", lsShown);
             Assert.True(Find("ubtnSave").Enabled);
@@ -312,6 +317,21 @@ namespace RENRATO.DMS.Tests
             using (SDKWrapper loClerk = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP))
             {
                 loClerk.Login("clerk", "secret", false);
+            }
+
+            // a new user is made before its password: the view goes on to it, and a password set again is saved
+            moController.LoadDocked("sivUser", new List<int> { -1 }, 0);
+            moController.PaintDocked(0, 1);
+            Find("utxtUserName").Text = "typist";
+            Find("utxtEmail").Text = "typist@example.com";
+            SetPassword("sixteen-letters!");
+            Assert.Equal("Maximum Characters Allowed in Password is: 15", loSaveShowing());
+            Assert.True(((Infragistics.Win.UltraWinEditors.UltraTextEditor)Find("utxtUserName")).ReadOnly);
+            SetPassword("typist");
+            Assert.Null(loSaveShowing());
+            using (SDKWrapper loTypist = new SDKWrapper(msFolder, Global.AppNameVersion, AppTypeEnum.dtATREGAPP))
+            {
+                loTypist.Login("typist", "typist", false);
             }
         }
 

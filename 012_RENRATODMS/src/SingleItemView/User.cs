@@ -118,9 +118,17 @@ namespace RENRATO.DMS.SingleItemView
                 return 0;
             }
             int liUserID = moSDKWrapper.SaveUser(loUser);
-            if (liUserID > 0 && miItemID <= 0 && msPassword != null && !moSDKWrapper.SetUserPassword(liUserID, msPassword))
+            try
             {
-                return 0;
+                if (liUserID > 0 && miItemID <= 0 && msPassword != null && !moSDKWrapper.SetUserPassword(liUserID, msPassword))
+                {
+                    return 0;
+                }
+            }
+            catch (lanromexException loEx)
+            {
+                // a new user is made before its password: the view goes on to show it, where a password is set again
+                ErrorDisplay.ShowError(loEx);
             }
             if (liUserID > 0 && mfrmUser.uchkAccountDisabled.Checked != loUser.Locked
                 && !(mfrmUser.uchkAccountDisabled.Checked ? moSDKWrapper.LockUser(liUserID) : moSDKWrapper.UnlockUser(liUserID)))
