@@ -95,7 +95,7 @@ namespace RENRATO.DMS.Tests
             Exception loInner;
             try { throw new InvalidOperationException("The file store is full."); }
             catch (InvalidOperationException loEx) { loInner = loEx; }
-            string[] laShown = ShowInErrorBox(new lanromexException("The document could not be saved.", "GlobalsTests", loInner, 4165, false, ErrorLevel.Critical));
+            string[] laShown = ShowInErrorBox(() => ErrorDisplay.ShowError(new lanromexException("The document could not be saved.", "GlobalsTests", loInner, 4165, false, ErrorLevel.Critical)));
             Assert.Equal("The document could not be saved.", laShown[0]);
             string lsDetails = laShown[1].Replace("\r\n", "\n");
             Assert.Contains("ErrorCode: 4165", lsDetails);
@@ -106,13 +106,14 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void ErrorWithoutInnerExceptionStillShowsItsDetails()
         {
-            string[] laShown = ShowInErrorBox(new lanromexException("No inner exception."));
+            string[] laShown = ShowInErrorBox(() => ErrorDisplay.ShowError(new lanromexException("No inner exception.")));
             Assert.Equal("No inner exception.", laShown[0]);
             Assert.Contains("StackTrace:", laShown[1]);
         }
 
-        // ShowError shows the box modally: a timer inside its message loop reads it and closes it.
-        private static string[] ShowInErrorBox(lanromexException poError)
+        // ShowError shows the box modally: a timer inside its message loop reads it (message, details) and
+        // closes it; nothing is read where the step shows none.
+        internal static string[] ShowInErrorBox(Action poStep)
         {
             string[] laShown = new string[2];
             Timer loTimer = new Timer();
@@ -131,7 +132,7 @@ namespace RENRATO.DMS.Tests
                 }
             };
             loTimer.Start();
-            ErrorDisplay.ShowError(poError);
+            poStep();
             loTimer.Dispose();
             return laShown;
         }

@@ -287,28 +287,7 @@ namespace RENRATO.DMS.Tests
             SetPassword("sixteen-letters!");
 
             // the engine's refusal in the error box, which is closed
-            Func<string> loSaveShowing = () =>
-            {
-                string lsShown = null;
-                Timer loTimer = new Timer();
-                loTimer.Interval = 100;
-                loTimer.Tick += delegate
-                {
-                    foreach (Form loForm in Application.OpenForms)
-                    {
-                        frmErrorBox loBox = loForm as frmErrorBox;
-                        if (loBox == null || !loBox.Visible) continue;
-                        loTimer.Stop();
-                        lsShown = Convert.ToString(loBox.uflblErrorMessage.Value);
-                        loBox.Close();
-                        return;
-                    }
-                };
-                loTimer.Start();
-                ((Button)Find("ubtnSave")).PerformClick();
-                loTimer.Stop();
-                return lsShown;
-            };
+            Func<string> loSaveShowing = () => GlobalsTests.ShowInErrorBox(((Button)Find("ubtnSave")).PerformClick)[0];
             string lsShown = loSaveShowing();
 
             Assert.Equal("Maximum Characters Allowed in Password is: 15", lsShown);
