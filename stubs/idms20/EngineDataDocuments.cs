@@ -640,8 +640,9 @@ namespace idms20
         {
             CDocImageClass oVersion = poDocVersion as CDocImageClass;
             if (oVersion == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Not a version of this engine.");
-            bool bDone = EngineDocuments.AddNextVersion(Open, oVersion);
-            EngineAudit.Write(Open, AuditEventEnum.document_addversion, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oVersion.DocumentID, null);
+            CDBClass oDB = Open;
+            bool bDone = EngineDocuments.AddNextVersion(oDB, oVersion);
+            if (bDone) EngineAudit.Write(oDB, AuditEventEnum.document_addversion, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oVersion.DocumentID, null);
             return bDone;
         }
 
