@@ -303,6 +303,36 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2L, Scalar(Path.Combine(msFolder, "Data", "Actions.gxdb"), "SELECT COUNT(*) FROM tblEntitySecurityLabel WHERE SecurityLabelID = 3 AND IsContentLabel = 0"));
         }
 
+        /// <summary>Restrict to a group picked under Look for Groups is stored, and Restrict opened again lists it.</summary>
+        [Fact]
+        public void RestrictsADocumentToAGroup()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, "a.txt"));
+
+            Result leResult = RunAnswering(new ActionRestrict(loMgr, loSDK, loDocs).Execute,
+                f => { ((frmRestrict)f).BeginInvoke(new Action(((frmRestrict)f).ubtnAdd.PerformClick)); return true; },
+                f =>
+                {
+                    ComboBox loCombo = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "ucmbDataEntity").Controls.OfType<ComboBox>().Single();
+                    loCombo.SelectedIndex = loCombo.FindStringExact("Groups");
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loCombo, new object[] { EventArgs.Empty });
+                    return PickInLookup(f, "Administrators");
+                },
+                f => { ((frmRestrict)f).ubtnOK.PerformClick(); return true; });
+            Assert.Equal(Result.Success, leResult);
+            CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetRestrictAces(loDocs[0].EntityTypeCode, loDocs[0].EntityItemID);
+            Assert.Equal(SecurityPrincipalTypeEnum.Group, loAces.Item(0).PrincipalAccess.SecurityPrincipal.PrincipalType);
+
+            string lsListed = null;
+            RunAnswering(new ActionRestrict(loMgr, loSDK, loDocs).Execute,
+                f => { lsListed = ((frmRestrict)f).ulsvUserList.Items[0].Text; return Answer(DialogResult.Cancel)(f); });
+            Assert.Equal("Administrators", lsListed);
+        }
+
         [Fact]
         public void ListsTheDatabaseEventLogAndDeletesTwoEntries()
         {
