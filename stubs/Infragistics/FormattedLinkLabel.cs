@@ -169,7 +169,12 @@ namespace Infragistics.Win.FormattedLinkLabel
             if (loArgs.AddToVisitedLinks) e.Link.Visited = true;
             if (loArgs.OpenLink && lsRef.Length > 0 && !lsRef.StartsWith("#"))
             {
-                Process.Start(lsRef);
+                try { Process.Start(lsRef); }
+                catch (System.ComponentModel.Win32Exception loEx)
+                {
+                    // No program here opens the link: the label says so and the program goes on.
+                    MessageBox.Show(FindForm(), "The link " + lsRef + " can't be opened: " + loEx.Message, lsText, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
         }
     }
