@@ -235,7 +235,8 @@ namespace Infragistics.Win.UltraWinTree
             // BeforeLabelEdit runs before the edit box opens (the TreeView fills the box first), so
             // the text a handler sets there is the text edited.
             if (loTree != null && !loTree.RaiseBeforeLabelEdit(this)) return;
-            lo.LabelEdit = true;
+            // Mono's TreeView opens the box whatever its LabelEdit, which stays the override's, so
+            // that a second click on a selected node edits only where the program allows it.
             if (loTree != null) loTree.mbBeforeLabelEditRaised = true;
             try { moNode.BeginEdit(); }
             finally { if (loTree != null) loTree.mbBeforeLabelEditRaised = false; }
