@@ -48,6 +48,7 @@ namespace RENRATO.DMS.Tests
         private INavigationController moNavigation;
         private IFilterController moFilter;
         private IMultiItemViewController moList;
+        private Panel mpnlDetails;
 
         public void Dispose()
         {
@@ -174,7 +175,8 @@ namespace RENRATO.DMS.Tests
             if (poObserver != null)
             {
                 ISingleItemViewController loDetails = new SingleItemViewController();
-                loDetails.Initialize(moMgr, moSDK, new Panel());
+                mpnlDetails = new Panel();
+                loDetails.Initialize(moMgr, moSDK, mpnlDetails);
                 poObserver.RibbonBarController = moRibbon;
                 poObserver.MainToolbarController = loMainToolbar;
                 poObserver.NavigationController = moNavigation;
@@ -515,6 +517,27 @@ namespace RENRATO.DMS.Tests
             FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Project").Selected = true;
             Infragistics.Win.UltraWinGrid.UltraGrid loGrid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm);
             Assert.Equal("P-100", Convert.ToString(loGrid.Rows[0].Cells["ProjCode"].Value));
+        }
+
+        /// <summary>
+        /// A stack type's node, the session's first stack list, shows its first stack's fields
+        /// with no message, the document view docked before (the list's first page was taken
+        /// for a page change, which selected the stack while the document view was docked).
+        /// </summary>
+        [Fact]
+        public void StackTypeNodeShowsItsFirstStack()
+        {
+            OpenThroughTheObserver();
+            CDataListItem loStack = moSDK.CreateNewStack(MakeStackTypeFromTheRibbon("Box", "Shelf"));
+            ((CStringValue)loStack.Columns["Shelf"]).Value = "A1";
+            moSDK.SaveStack(loStack);
+            CDocumentList loDocuments = moSDK.GetDocuments(null);
+            for (int i = 0; i < loDocuments.Count; i++) moSDK.DeleteDocument(loDocuments.Item(i).OID, string.Empty);
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            FindNode(loNodes, "All Documents").Selected = true;
+
+            Assert.Equal(0, AnsweringYes(() => FindNode(loNodes, "Box").Selected = true));
+            Assert.Equal("A1", Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(mpnlDetails).Text);
         }
 
         /// <summary>

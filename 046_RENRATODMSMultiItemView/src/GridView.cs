@@ -195,6 +195,9 @@ namespace RENRATO.DMS.MultiItemView
             miRelatedItemID = psRelatedItemID;
             moItemTypeMetadata = moMetaDataMgr.ItemTypeCollection[psPrimaryItemTypeID];
             miRequestedPage = 1;
+            // A new list is no page change: the Observer selects its first row once the item
+            // type's details view is docked.
+            miCurrentPage = 0;
 
             if (moParentToolbarController != null && !string.IsNullOrEmpty(moItemTypeMetadata.ContextMenuID))
             {
@@ -237,7 +240,7 @@ namespace RENRATO.DMS.MultiItemView
                 miCurrentPage = moDataFetcher.CurrentPageNumber;
                 miRequestedPage = (miCurrentPage > 0) ? miCurrentPage : 1;
                 ShowPager();
-                if (miCurrentPage != liPreviousPage && PageChanged != null)
+                if (miCurrentPage != liPreviousPage && liPreviousPage > 0 && PageChanged != null)
                 {
                     MIViewPageChangedEventArgs loArgs = new MIViewPageChangedEventArgs(miCurrentPage);
                     loArgs.PreviousPage = liPreviousPage;
@@ -257,6 +260,8 @@ namespace RENRATO.DMS.MultiItemView
         /// </summary>
         public void Clear(ClearMode peClearMode)
         {
+            // Rows going raise no selection change (at logout the item types are gone).
+            mbSelecting = true;
             if (mdtData != null)
             {
                 mdtData.Rows.Clear();
@@ -268,6 +273,7 @@ namespace RENRATO.DMS.MultiItemView
             {
                 mugGrid.DataSource = null;
             }
+            mbSelecting = false;
         }
 
         /// <summary>
