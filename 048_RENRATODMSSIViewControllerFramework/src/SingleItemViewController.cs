@@ -119,14 +119,15 @@ namespace RENRATO.DMS.SIViewControllerFramework
 
         /// <summary>
         /// Shows the selected item in an undocked view of its own. An item already shown undocked
-        /// in a view of the same ID is brought to the front instead.
+        /// in a view of the same ID is brought to the front instead; a new item (no ID yet) always
+        /// gets a view of its own.
         /// </summary>
         public void LoadUndocked(string psSIViewID, List<int> palItemIDs, int piParentEntityID, int piSelectedItemIndex)
         {
             int liItemID = (piSelectedItemIndex >= 0 && piSelectedItemIndex < palItemIDs.Count) ? palItemIDs[piSelectedItemIndex] : 0;
             string lsKey = psSIViewID + liItemID.ToString();
 
-            if (Desktop.UndockedSIViews.Contains(lsKey))
+            if (liItemID > 0 && Desktop.UndockedSIViews.Contains(lsKey))
             {
                 ((ISingleItemView)Desktop.UndockedSIViews[lsKey]).BringToFront();
                 return;
