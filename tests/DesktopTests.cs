@@ -609,6 +609,47 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// Look Up's Find with one stack's Shelf value lists that stack (the conditions on the
+        /// stack type's columns were joined with And, so the term had to match every column).
+        /// </summary>
+        [Fact]
+        public void LookupFindsAStackByItsFieldValue()
+        {
+            OpenThroughTheObserver();
+            int liType = MakeStackTypeFromTheRibbon("Box", "Shelf");
+            foreach (string lsShelf in new string[] { "A1", "B2" })
+            {
+                CDataListItem loStack = moSDK.CreateNewStack(liType);
+                ((CStringValue)loStack.Columns["Shelf"]).Value = lsShelf;
+                moSDK.SaveStack(loStack);
+            }
+            Lookup loLookup = new Lookup();
+            loLookup.Initialize(moMgr, moSDK, false);
+            int liFound = -1;
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                Control loFind = FindOpen("ubtnFind", loBefore);
+                if (loFind == null) return;
+                loTimer.Stop();
+                try
+                {
+                    FindOpen("utxtLookFor", loBefore).Text = "A1";
+                    ((Button)loFind).PerformClick();
+                    liFound = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(FindOpen("spltAvailable", loBefore)).Rows.Count;
+                }
+                finally { loFind.FindForm().DialogResult = DialogResult.Cancel; }
+            };
+            loTimer.Start();
+            try { loLookup.Load(LookupLookFor.Stacks, LookupContent.Records, null); }
+            finally { loTimer.Dispose(); }
+
+            Assert.Equal(1, liFound);
+        }
+
+        /// <summary>
         /// The document grid's context menu reaches the Observer through the main toolbar
         /// controller: its Delete, answered Yes, deletes the selected document from the database.
         /// </summary>

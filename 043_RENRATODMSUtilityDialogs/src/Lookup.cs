@@ -672,9 +672,6 @@ namespace RENRATO.DMS.UtilityDialogs
             UIFilterCondition oUIFilterCondition = null;
             UIConditionExpression oUIConditionExpression = null;
             UIFilter oFilter = new UIFilter();
-            // Or is set on the outer expression, which holds at most one nested group. The nested
-            // group of per-column conditions keeps its default operator.
-            oFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
 
             // msPrimaryItemTypeID must name an item type present in the metadata, or the next
@@ -686,6 +683,8 @@ namespace RENRATO.DMS.UtilityDialogs
             if (!string.IsNullOrEmpty(psSearchTerm))
             {
                 oUIConditionExpression = new UIConditionExpression();
+                // Or makes a row match when the term is like any one of the columns.
+                oUIConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
                 // One Like condition per quick-filter column, each with the same term. Zero
                 // columns give an empty nested group.
@@ -712,7 +711,6 @@ namespace RENRATO.DMS.UtilityDialogs
             UIFilterCondition oUIFilterCondition = null;
             UIConditionExpression oUIConditionExpression = null;
             UIFilter oFilter = new UIFilter();
-            oFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
 
             oItemTypeMD = (ItemTypeMetadata)moMetaDataMgr.ItemTypeCollection[msPrimaryItemTypeID];
@@ -722,6 +720,7 @@ namespace RENRATO.DMS.UtilityDialogs
             if (!string.IsNullOrEmpty(psSearchTerm))
             {
                 oUIConditionExpression = new UIConditionExpression();
+                oUIConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
 
                 for (int liIndex = 0; liIndex < oQuickFilterColumns.Columns.Count; liIndex++)
                 {

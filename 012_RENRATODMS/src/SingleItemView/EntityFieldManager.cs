@@ -135,7 +135,8 @@ namespace RENRATO.DMS.SingleItemView
         /// <summary>
         /// The field's column in the entity's item type, by its schema name as the lists read a
         /// type's field values: shown in its grid (its list and Look Up's), a filter column, and a
-        /// text field searched by the list's quick search; saved as AddItemType saves.
+        /// text field searched by the list's quick search and Look Up's Find; saved as AddItemType
+        /// saves.
         /// </summary>
         private void AddFieldColumn(int piEntityTypeCode, idms20.IField poField, UIFieldTypes peFieldType)
         {
