@@ -178,6 +178,8 @@ namespace idms20
         private static string Condition(Condition poCondition, Scope poScope, List<object> poArgs)
         {
             string sColumn = poCondition.AttributeName;
+            // A user's full name and e-mail under the names the user list gives them (UserFullName, UserEmailID).
+            if ((sColumn == "UserFullName" || sColumn == "UserEmailID") && poScope.Columns.Contains("FullName")) sColumn = sColumn.Substring(4);
             if (sColumn != null && poScope.Columns.Contains(sColumn))
                 return Test(sColumn, poCondition.Operator, poCondition.Value, poArgs);
             if (sColumn != null && poScope.TypedColumns != null && poScope.TypedColumns.Contains(sColumn))
@@ -240,7 +242,8 @@ namespace idms20
                 case ConditionOperatorEnum.coIsLike:
                 case ConditionOperatorEnum.coMatches:
                 case ConditionOperatorEnum.coLiteralLike:
-                    return sColumn + " LIKE " + Param(oValue, poArgs);
+                    // Look Up's Find gives the term the user typed: it may stand anywhere in the value.
+                    return sColumn + " LIKE '%' || " + Param(oValue, poArgs) + " || '%'";
                 case ConditionOperatorEnum.coNotLike:
                 case ConditionOperatorEnum.coIsNotLike:
                 case ConditionOperatorEnum.coNotMatches:
