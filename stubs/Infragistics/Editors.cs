@@ -303,8 +303,6 @@ namespace Infragistics.Win.UltraWinEditors
             Button loButton = new Button();
             loButton.Dock = poSide;
             loButton.TabStop = false;
-            loButton.FlatStyle = FlatStyle.Flat;
-            loButton.FlatAppearance.BorderSize = 0;
             loButton.Click += delegate { poButton.PerformClick(); };
             poButton.moButton = loButton;
             poButton.Refresh();
