@@ -48,6 +48,7 @@ namespace RENRATO.DMS.Tests
         private INavigationController moNavigation;
         private IFilterController moFilter;
         private IMultiItemViewController moList;
+        private Panel mpnlDetails;
 
         public void Dispose()
         {
@@ -174,7 +175,8 @@ namespace RENRATO.DMS.Tests
             if (poObserver != null)
             {
                 ISingleItemViewController loDetails = new SingleItemViewController();
-                loDetails.Initialize(moMgr, moSDK, new Panel());
+                mpnlDetails = new Panel();
+                loDetails.Initialize(moMgr, moSDK, mpnlDetails);
                 poObserver.RibbonBarController = moRibbon;
                 poObserver.MainToolbarController = loMainToolbar;
                 poObserver.NavigationController = moNavigation;
@@ -518,6 +520,27 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A stack type's node, the session's first stack list, shows its first stack's fields
+        /// with no message, the document view docked before (the list's first page was taken
+        /// for a page change, which selected the stack while the document view was docked).
+        /// </summary>
+        [Fact]
+        public void StackTypeNodeShowsItsFirstStack()
+        {
+            OpenThroughTheObserver();
+            CDataListItem loStack = moSDK.CreateNewStack(MakeStackTypeFromTheRibbon("Box", "Shelf"));
+            ((CStringValue)loStack.Columns["Shelf"]).Value = "A1";
+            moSDK.SaveStack(loStack);
+            CDocumentList loDocuments = moSDK.GetDocuments(null);
+            for (int i = 0; i < loDocuments.Count; i++) moSDK.DeleteDocument(loDocuments.Item(i).OID, string.Empty);
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            FindNode(loNodes, "All Documents").Selected = true;
+
+            Assert.Equal(0, AnsweringYes(() => FindNode(loNodes, "Box").Selected = true));
+            Assert.Equal("A1", Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(mpnlDetails).Text);
+        }
+
+        /// <summary>
         /// The ribbon's Delete Folder runs the folder action of the tree's context menu through the
         /// Observer: answered Yes, the selected folder leaves the database and the tree.
         /// </summary>
@@ -583,6 +606,47 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(DialogResult.OK, leResult);
             Assert.Equal(liType, loLookup.SelectedItems[0].EntityTypeCode);
             Assert.Equal(liStack, loLookup.SelectedItems[0].EntityItemID);
+        }
+
+        /// <summary>
+        /// Look Up's Find with one stack's Shelf value lists that stack (the conditions on the
+        /// stack type's columns were joined with And, so the term had to match every column).
+        /// </summary>
+        [Fact]
+        public void LookupFindsAStackByItsFieldValue()
+        {
+            OpenThroughTheObserver();
+            int liType = MakeStackTypeFromTheRibbon("Box", "Shelf");
+            foreach (string lsShelf in new string[] { "A1", "B2" })
+            {
+                CDataListItem loStack = moSDK.CreateNewStack(liType);
+                ((CStringValue)loStack.Columns["Shelf"]).Value = lsShelf;
+                moSDK.SaveStack(loStack);
+            }
+            Lookup loLookup = new Lookup();
+            loLookup.Initialize(moMgr, moSDK, false);
+            int liFound = -1;
+            List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                Control loFind = FindOpen("ubtnFind", loBefore);
+                if (loFind == null) return;
+                loTimer.Stop();
+                try
+                {
+                    FindOpen("utxtLookFor", loBefore).Text = "A1";
+                    ((Button)loFind).PerformClick();
+                    liFound = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(FindOpen("spltAvailable", loBefore)).Rows.Count;
+                }
+                finally { loFind.FindForm().DialogResult = DialogResult.Cancel; }
+            };
+            loTimer.Start();
+            try { loLookup.Load(LookupLookFor.Stacks, LookupContent.Records, null); }
+            finally { loTimer.Dispose(); }
+
+            Assert.Equal(1, liFound);
         }
 
         /// <summary>
