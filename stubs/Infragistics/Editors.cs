@@ -470,11 +470,8 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 mbSyncing = false;
             }
-            if (loSelected != null && moCombo.SelectedItem == null)
-            {
-                SelectionChanged?.Invoke(this, EventArgs.Empty);
-                OnValueChanged(EventArgs.Empty);
-            }
+            // The value is gone with its item; SelectionChanged is for an item chosen or set, not for none left.
+            if (loSelected != null && moCombo.SelectedItem == null) OnValueChanged(EventArgs.Empty);
         }
 
         /// <summary>
