@@ -397,6 +397,38 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(125, loBox.TextBox.Width);
         }
 
+        /// <summary>
+        /// The text that Extract And Index takes out of a text file and a PDF is searched by the quick
+        /// search through the Observer: a word of each finds its document, a word of neither nothing.
+        /// </summary>
+        [Fact]
+        public void QuickSearchFindsAWordOfTheExtractedText()
+        {
+            int liTextID = 0, liPdfID = 0;
+            OpenThroughTheObserver(delegate
+            {
+                string lsText = Path.Combine(msFolder, "notes.txt");
+                File.WriteAllText(lsText, "the quick echidna jumps");
+                liTextID = moSDK.AddDocument(lsText, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+                UglyToad.PdfPig.Writer.PdfDocumentBuilder loPdf = new UglyToad.PdfPig.Writer.PdfDocumentBuilder();
+                loPdf.AddPage(UglyToad.PdfPig.Content.PageSize.A4).AddText("platypus report", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), loPdf.AddStandard14Font(UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font.Helvetica));
+                string lsPdf = Path.Combine(msFolder, "animals.pdf");
+                File.WriteAllBytes(lsPdf, loPdf.Build());
+                liPdfID = moSDK.AddDocument(lsPdf, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+                Assert.True(moSDK.ExtractDocumentTextAndIndex(liTextID));
+                Assert.True(moSDK.ExtractDocumentTextAndIndex(liPdfID));
+            });
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "All Documents").Selected = true;
+            ToolStripTextBox loBox = (ToolStripTextBox)FindItem(moForm, i => i.Name == "amiQuickSearchTextBox");
+
+            QuickSearch(loBox, "echidna");
+            Assert.Equal(new List<int> { liTextID }, moList.ItemIDList);
+            QuickSearch(loBox, "platypus");
+            Assert.Equal(new List<int> { liPdfID }, moList.ItemIDList);
+            QuickSearch(loBox, "wombat");
+            Assert.Equal(0, moList.ItemIDList.Count);
+        }
+
         /// <summary>Runs a step while a timer answers Yes to each modal window it opens; gives their number.</summary>
         private static int AnsweringYes(Action poRun)
         {

@@ -941,9 +941,14 @@ namespace idms20
         {
             CDBClass oDB = EngineFolders.Open(poDB);
             CFileClass oFile = File as CFileClass;
+            // A page's text in reading order, its lines apart; a file that is no PDF is refused.
             if (oFile != null && Path.GetExtension(oFile.FileName).ToLowerInvariant() == ".pdf")
-                using (UglyToad.PdfPig.PdfDocument oPdf = UglyToad.PdfPig.PdfDocument.Open(oFile.FullPath))
-                    return EngineDocuments.SaveText(oDB, miOID, String.Join(Environment.NewLine, oPdf.GetPages().Select(p => p.Text)));
+                try
+                {
+                    using (UglyToad.PdfPig.PdfDocument oPdf = UglyToad.PdfPig.PdfDocument.Open(oFile.FullPath))
+                        return EngineDocuments.SaveText(oDB, miOID, String.Join(Environment.NewLine, oPdf.GetPages().Select(p => UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor.ContentOrderTextExtractor.GetText(p))));
+                }
+                catch (UglyToad.PdfPig.Core.PdfDocumentFormatException) { throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The file is not a PDF file."); }
             if (oFile == null || !EngineDocuments.IsTextFile(oFile.FileName)) return false;
             return EngineDocuments.SaveText(oDB, miOID, System.IO.File.ReadAllText(oFile.FullPath));
         }

@@ -186,6 +186,9 @@ namespace idms20
             if ((sColumn == "ParentDataEntityTypeCode" || sColumn == "ParentDataEntityObjectID") && poScope.Columns.Contains("DataEntityTypeCode"))
                 return "(" + Test((sColumn == "ParentDataEntityTypeCode") ? "DataEntityTypeCode" : "DataEntityID", poCondition.Operator, poCondition.Value, poArgs)
                     + " OR DocumentID IN (SELECT DocumentID FROM tblEntityMap WHERE " + Test(sColumn, poCondition.Operator, poCondition.Value, poArgs) + "))";
+            // A document's text: the text extracted from its current version into the full text index.
+            if (sColumn == "DocumentText" && poScope.Columns.Contains("CurrentVersionID"))
+                return "CurrentVersionID IN (SELECT DocVersionID FROM tblEntityIndex WHERE " + Test("IndexText", poCondition.Operator, poCondition.Value, poArgs) + ")";
             throw EngineDatabase.Error(EngineDatabase.E_INVALID, "Unknown attribute '" + sColumn + "'.");
         }
 
