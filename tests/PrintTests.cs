@@ -167,7 +167,7 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void WizardWithSelectionChosenPrintsOnlyTheSelectedRow()
+        public void WizardWithSelectionChosenPrintsTheTwoSelectedRowsOfFive()
         {
             SDKWrapper loSDK;
             MetaDataManager loMgr = LogInToSalesDB(out loSDK);
@@ -177,28 +177,31 @@ namespace RENRATO.DMS.Tests
             {
                 loForm.Show();
                 Application.DoEvents();
-                // The page the column options fetch, with two rows added.
+                // The page the column options fetch, with five rows added, the second and fourth selected
+                // as a click and a Ctrl+click select them (the fourth active).
                 Find<Button>(loForm, "ubtnNext").PerformClick();
                 Application.DoEvents();
                 UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
                 DataTable loTable = (DataTable)loGrid.DataSource;
-                foreach (int liID in new[] { 1, 2 })
+                foreach (int liID in new[] { 1, 2, 3, 4, 5 })
                 {
                     DataRow loRow = loTable.NewRow();
                     loRow["DocumentID"] = liID;
                     loTable.Rows.Add(loRow);
                 }
+                loGrid.Rows[3].Activate();
                 loGrid.Rows[1].Selected = true;
+                loGrid.Rows[3].Selected = true;
                 Find<UltraOptionSet>(loForm, "uosScope").CheckedIndex = 2;
                 Find<Button>(loForm, "ubtnNext").PerformClick();
                 Application.DoEvents();
 
-                int liPrinted = -1;
+                string lsPrinted = null;
                 loGrid.InitializePrint += (s, e) => e.PrintDocument.PrintController = new PreviewPrintController();
-                loGrid.InitializeLogicalPrintPage += (s, e) => liPrinted = loGrid.Rows.Count;
+                loGrid.InitializeLogicalPrintPage += (s, e) => lsPrinted = string.Join(",", loGrid.Rows.Select(lo => Convert.ToString(lo.Cells["DocumentID"].Value)));
                 Find<Button>(loForm, "ubtnPrint").PerformClick();
 
-                Assert.Equal(1, liPrinted);
+                Assert.Equal("2,4", lsPrinted);
             }
             finally
             {

@@ -1875,13 +1875,19 @@ namespace RENRATO.DMS.PrintFramework
                     }
                 }
 
-                // The rows not selected leave the preview's table, as Export drops them.
+                // The rows not selected leave the preview's table, as Export drops them. They are
+                // found before any is deleted, as a delete drops the other rows' selection.
+                List<int> loUnselected = new List<int>();
                 for (int i = this.mucColumnOptions.ugDataPreview.Rows.Count - 1; i >= 0; i--)
                 {
                     if (!this.mucColumnOptions.ugDataPreview.Rows[i].Selected)
                     {
-                        this.mucColumnOptions.ugDataPreview.Rows[i].Delete(false);
+                        loUnselected.Add(i);
                     }
+                }
+                foreach (int i in loUnselected)
+                {
+                    this.mucColumnOptions.ugDataPreview.Rows[i].Delete(false);
                 }
             }
             else if (this.moPrintProfile.Scope == PrintScope.AllPages)
