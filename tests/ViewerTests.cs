@@ -193,6 +193,42 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ImageEditorSavedTwiceWritesTheAnnotationDrawnInItOnce()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            int liVersionID = moWrapper.GetDocument(liDocumentID).CurrentVersion.OID;
+            Editions leEdition = Global.AppEdition;
+            Global.AppEdition = Editions.EnterpriseSuite;
+            try
+            {
+                ImageEditor loEditor = new ImageEditor();
+                loEditor.Initialize(moMetaData, moWrapper);
+                loEditor.Show();
+                loEditor.Open(lsFile, liDocumentID);
+                // a rectangle dragged on the picture with Ann Rectangle, through the editor's handlers of its viewer's mouse
+                BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+                RasterImageViewer loViewer = (RasterImageViewer)typeof(ImageEditor).GetField("miivImage", leFlags).GetValue(loEditor);
+                Point loStart = loViewer.PhysicalViewRectangle.Location + new Size(10, 10);
+                typeof(ImageEditor).GetMethod("SetAnnotationType", leFlags).Invoke(loEditor, new object[] { UIAnnotationType.Rectangle });
+                foreach (string lsHandler in new[] { "miivImage_MouseDown", "miivImage_MouseMove", "miivImage_MouseUp" })
+                {
+                    Point lo = lsHandler == "miivImage_MouseDown" ? loStart : loStart + new Size(40, 30);
+                    typeof(ImageEditor).GetMethod(lsHandler, leFlags).Invoke(loEditor, new object[] { loViewer, new MouseEventArgs(MouseButtons.Left, 1, lo.X, lo.Y, 0) });
+                }
+
+                // Save, then Save Checkin, which saves before it checks in
+                Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", leFlags).Invoke(loEditor, null));
+                Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", leFlags).Invoke(loEditor, null));
+            }
+            finally
+            {
+                Global.AppEdition = leEdition;
+            }
+            Assert.Equal(1, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
+        }
+
+        [Fact]
         public void EditorSavePromptAnswersNoForItsLastOptionInEveryEdition()
         {
             Editions leEdition = Global.AppEdition;

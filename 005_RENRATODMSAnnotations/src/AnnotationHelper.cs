@@ -345,7 +345,8 @@ namespace RENRATO.DMS.Annotations
 
         /// <summary>
         /// Creates (ID of zero or less) or updates the annotation in the database and returns its
-        /// ID, or 0 when the SDK did not save it. The geometry, colour, width, font and stamp type
+        /// ID, or 0 when the SDK did not save it; a created annotation takes its new ID, so that a
+        /// second save updates it. The geometry, colour, width, font and stamp type
         /// go into the property bag under the names that AnnotationManager reads back; the kind,
         /// page and text, which the engine's annotation has no setters for, go there too.
         /// </summary>
@@ -398,7 +399,10 @@ namespace RENRATO.DMS.Annotations
             if (loStamp != null)
                 loProps.SetValue("StampType", loStamp.StampType.ToString(), 0);
 
-            return poSDKWrapper.SaveAnnotation(poAnn.DocVersionID, loAnn);
+            int liID = poSDKWrapper.SaveAnnotation(poAnn.DocVersionID, loAnn);
+            if (liID > 0)
+                poAnn.ID = liID;
+            return liID;
         }
 
         /// <summary>The engine's kind of a UI annotation; a signature is stored as a stamp.</summary>

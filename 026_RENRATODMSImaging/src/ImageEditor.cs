@@ -1049,8 +1049,8 @@ namespace RENRATO.DMS.Imaging
 		}
 
 		/// <summary>
-		/// Writes the annotations under the given document version: one loaded from that version
-		/// is updated in place, any other (a new one, or one carried to a check-in's new version)
+		/// Writes the annotations under the given document version: one loaded from or saved under
+		/// that version is updated in place, any other (a new one, or one carried to a check-in's new version)
 		/// is written as a new record (ID -1).
 		/// </summary>
 		private void SaveAnnotations(int piVersionID)
@@ -1070,6 +1070,12 @@ namespace RENRATO.DMS.Imaging
 					loAnn.DocVersionID = piVersionID;
 					AnnotationHelper.SaveAnnotationToDB(moSDKWrapper, loAnn);
 				}
+
+				// The manager finds an annotation by its ID, which the save gave the new ones.
+				List<IAnnotation> loSaved = new List<IAnnotation>(moAnnotationMgr.Annotations.Values);
+				moAnnotationMgr.Annotations.Clear();
+				foreach (IAnnotation loSavedAnn in loSaved)
+					moAnnotationMgr.AddAnnotation(loSavedAnn);
 			}
 		}
 
