@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
@@ -149,6 +150,8 @@ namespace RENRATO.DMS.Annotations
 
         #region Drag frames on a device context
 
+        private static readonly Dictionary<IntPtr, string> moLastFrames = new Dictionary<IntPtr, string>();
+
         public static void DrawRectangle(IntPtr piDC, Rectangle poRect, IntPtr piPen)
         {
             DrawRectangle(piDC, poRect, piPen, IntPtr.Zero, DrawAPI.R2_NOTXORPEN);
@@ -156,11 +159,14 @@ namespace RENRATO.DMS.Annotations
 
         /// <summary>
         /// Draws the frame with a pen of DrawAPI; a brush of zero leaves the inside unfilled.
-        /// GDI+ has no raster operations, so piRop is not applied: drawing a frame again does not
-        /// erase it, and old frames go at the viewer's next repaint.
+        /// GDI+ has no raster operations, so piRop is not applied: the frame last drawn on the
+        /// device context, drawn again to erase it, is not drawn, and the viewer paints its picture
+        /// again under the frames while the mouse drags and when it is released.
         /// </summary>
         public static void DrawRectangle(IntPtr piDC, Rectangle poRect, IntPtr piPen, IntPtr piBrush, int piRop)
         {
+            if (IsErase(piDC, "R" + poRect))
+                return;
             using (Graphics loGraphics = Graphics.FromHdc(piDC))
             {
                 loGraphics.DrawRectangle(DrawAPI.GetPen(piPen), poRect);
@@ -169,6 +175,8 @@ namespace RENRATO.DMS.Annotations
 
         public static void DrawEllipse(IntPtr piDC, Rectangle poRect, IntPtr piPen)
         {
+            if (IsErase(piDC, "E" + poRect))
+                return;
             using (Graphics loGraphics = Graphics.FromHdc(piDC))
             {
                 loGraphics.DrawEllipse(DrawAPI.GetPen(piPen), poRect);
@@ -177,9 +185,30 @@ namespace RENRATO.DMS.Annotations
 
         public static void DrawPath(IntPtr piDC, GraphicsPath poPath, IntPtr piPen)
         {
+            if (IsErase(piDC, "P" + string.Join(";", poPath.PathPoints)))
+                return;
             using (Graphics loGraphics = Graphics.FromHdc(piDC))
             {
                 loGraphics.DrawPath(DrawAPI.GetPen(piPen), poPath);
+            }
+        }
+
+        /// <summary>
+        /// True when the frame is the one last drawn on the device context, which drawing it again
+        /// erases; it is then forgotten. Otherwise the frame becomes the one last drawn.
+        /// </summary>
+        private static bool IsErase(IntPtr piDC, string psFrame)
+        {
+            lock (moLastFrames)
+            {
+                string ls;
+                if (moLastFrames.TryGetValue(piDC, out ls) && ls == psFrame)
+                {
+                    moLastFrames.Remove(piDC);
+                    return true;
+                }
+                moLastFrames[piDC] = psFrame;
+                return false;
             }
         }
 

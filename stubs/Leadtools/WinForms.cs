@@ -296,6 +296,9 @@ namespace Leadtools.WinForms
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            // GDI+ draws no XOR frames: while a button is held the picture is painted again before the
+            // handlers draw the frame of a drag on it, which takes the last one away.
+            if (e.Button != MouseButtons.None) { Refresh(); }
             base.OnMouseMove(e);
             if (!mbDragging) { return; }
             if (InteractiveMode == RasterViewerInteractiveMode.Pan)
@@ -337,9 +340,9 @@ namespace Leadtools.WinForms
                         if (InteractiveScale != null) { InteractiveScale(this, new RasterViewerLineEventArgs(moDragStart, e.Location)); }
                     }
                 }
-                Invalidate();
             }
             base.OnMouseUp(e);
+            Invalidate();
         }
         #endregion
     }
