@@ -1132,6 +1132,12 @@ namespace Infragistics.Win.UltraWinEditors
                 Keys lk = e.KeyCode;
                 if (lk >= Keys.D0 && lk <= Keys.D9 || lk >= Keys.NumPad0 && lk <= Keys.NumPad9 || lk == Keys.Up || lk == Keys.Down) Fill();
             };
+            // Mono's picker stays in its part at a separator: a typed separator picks the next part, so that a
+            // date typed with its separators is taken whole.
+            moPicker.KeyPress += delegate(object s, KeyPressEventArgs e)
+            {
+                if (!char.IsLetterOrDigit(e.KeyChar) && moPicker.CustomFormat.IndexOf(e.KeyChar) >= 0) moPicker.PickNextPart();
+            };
             moPicker.MouseDown += delegate(object s, MouseEventArgs e)
             {
                 if (moPicker.ShowUpDown && e.X >= moPicker.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 2) Fill();
