@@ -13,7 +13,8 @@ namespace RENRATO.DMS.SingleItemView
     /// </summary>
     public class Role : ItemView
     {
-        private const string C_PRIVILEGE = "Privilege";
+        private const string C_PRIVILEGE = "PrivilegeID";
+        private const string C_NAME = "Privilege";
         private const string C_LEVEL = "Level";
 
         private frmRole mfrmRole;
@@ -36,10 +37,13 @@ namespace RENRATO.DMS.SingleItemView
 
             moPrivileges = new DataTable();
             moPrivileges.Columns.Add(C_PRIVILEGE, typeof(int));
+            moPrivileges.Columns.Add(C_NAME, typeof(string));
             moPrivileges.Columns.Add(C_LEVEL, typeof(idms20.PrivilegeLevelEnum));
             // the grid writes a cell's value back when it is left: only a new value is a change
             moPrivileges.ColumnChanging += delegate(object sender, DataColumnChangeEventArgs e) { if (!Equals(e.ProposedValue, e.Row[e.Column])) Control_Changed(sender, e); };
             mfrmRole.ugCorePrivileges.DataSource = moPrivileges;
+            // a privilege is shown by its name; its number stays for the saves
+            mfrmRole.ugCorePrivileges.DisplayLayout.Bands[0].Columns[C_PRIVILEGE].Hidden = true;
             return mfrmRole;
         }
 
@@ -53,7 +57,7 @@ namespace RENRATO.DMS.SingleItemView
             moPrivileges.Rows.Clear();
             foreach (idms20.CPrivilege loSystemPrivilege in moSDKWrapper.GetSystemPrivileges())
             {
-                moPrivileges.Rows.Add(loSystemPrivilege.OID, idms20.PrivilegeLevelEnum.plNone);
+                moPrivileges.Rows.Add(loSystemPrivilege.OID, ((idms20.PrivilegeGroupEnum)loSystemPrivilege.OID).ToString(), idms20.PrivilegeLevelEnum.plNone);
             }
             if (loRole != null)
             {
