@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 using dmsHelper;
 
+using RENRATO.DMS.FileManager;
+
 namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
@@ -66,7 +68,15 @@ namespace RENRATO.DMS.SingleItemView
             mfrmStampTemplate.ucmbStampType.Enabled = (loStamp == null);
             mfrmStampTemplate.utxtImageFile.Text = string.Empty;
             mfrmStampTemplate.utxtImageFile.ReadOnly = (loStamp != null);
-            mfrmStampTemplate.pcbStampPreview.Image = null;
+            // a saved stamp shows its image, fetched as the template manager fetches it
+            if (loStamp != null)
+            {
+                mfrmStampTemplate.pcbStampPreview.Load(new FileFetcher(moSDKWrapper, "stamps").FetchStamp(piItemID));
+            }
+            else
+            {
+                mfrmStampTemplate.pcbStampPreview.Image = null;
+            }
         }
 
         protected override int SaveItem()
