@@ -26,6 +26,8 @@ namespace idms20
         {
             EngineDatabase.ConfigFolder = psConfigFolderPath;
             mrg.DbFiles.ServerFolder = psConfigFolderPath;
+            // The ODBC drivers' stand-in (stubs/odbc) finds a server's databases (its thumbnail cache) there too.
+            Environment.SetEnvironmentVariable("IDMS20_SERVER_FOLDER", psConfigFolderPath);
             EngineDatabase oDB = EngineDatabase.OpenMaster();
             EngineDatabase.CreateDataTemplates(psConfigFolderPath);
             EngineDatabase.CreateDefaultDataDB(oDB, psConfigFolderPath);
