@@ -517,6 +517,21 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void TestingAServerWhoseNameDoesNotResolveShowsTheEnginesErrorNamingIt()
+        {
+            RunAnswering(() => new RENRATO.DMS.UtilityDialogs.frmMSSQLDBSettings(false).ShowDialog() == DialogResult.OK ? Result.Success : Result.Failure,
+                f =>
+                {
+                    FieldOf<Control>(f, "ucmbMachineName").Text = "nosuchhostxyz";
+                    f.BeginInvoke(new Action(FieldOf<Button>(f, "ubtnTest").PerformClick));
+                    return true;
+                },
+                Answer(DialogResult.OK),
+                Answer(DialogResult.Cancel));
+            Assert.Contains("'nosuchhostxyz'", moMessages.Single());
+        }
+
+        [Fact]
         public void APasswordPolicySavedOnOkIsReadBackAndEnforced()
         {
             int[] laUsers = AddUsers("clerk");

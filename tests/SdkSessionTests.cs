@@ -120,8 +120,6 @@ namespace RENRATO.DMS.Tests
             oServer.DBLocation = "localhost";
             oServer.DBName = "tempdb";
             Assert.True(((IDBConnector)oServer).TestConnection());
-            oServer.DBLocation = "no-such-server.invalid";
-            Assert.False(((IDBConnector)oServer).TestConnection());
         }
 
         /// <summary>

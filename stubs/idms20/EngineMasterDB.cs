@@ -260,7 +260,8 @@ namespace idms20
         /// <summary>
         /// The stand-in's databases are files: a file database's connection works when the file is
         /// there; a server's (SQL Server, MySQL) when its name resolves on this machine, as the
-        /// stand-in serves every such server from a folder (mrg.DbFiles).
+        /// stand-in serves every such server from a folder (mrg.DbFiles), and one whose name does
+        /// not resolve is refused with the engine's error naming it.
         /// </summary>
         public bool TestConnection()
         {
@@ -272,7 +273,7 @@ namespace idms20
             }
             catch (System.Net.Sockets.SocketException)
             {
-                return false;
+                throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The server '" + DBLocation + "' does not exist or cannot be reached.");
             }
         }
 
