@@ -103,7 +103,7 @@ namespace idms20
         {
             CSessionContextClass oSession = poSession as CSessionContextClass;
             if (oSession == null) return false;
-            if (oSession.Ticket.TicketID != null) EngineAudit.Write(oSession.Database, oSession.WhoAmI.UserID, AuditEventEnum.sys_logout, EventResultEnum.erSuccess, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, oSession.WhoAmI.UserID, null);
+            if (oSession.Ticket.TicketID != null && oSession.Database.Scalar("SELECT 1 FROM tblLogonSession WHERE TicketID = @p0", oSession.Ticket.TicketID) != null) EngineAudit.Write(oSession.Database, oSession.WhoAmI.UserID, AuditEventEnum.sys_logout, EventResultEnum.erSuccess, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, oSession.WhoAmI.UserID, null);
             oSession.Close();
             return true;
         }
