@@ -342,6 +342,29 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void TheNotesOfACancelledCheckOutAndADeletedVersionAreInTheEventLog()
+        {
+            LogInWithADatabase();
+            int iDocID = AddDocument("draft.txt", "first draft");
+            Assert.True(moSDK.CheckoutDocument(iDocID));
+            Func<string, Func<Form, bool>> oNote = s => f => { All(f).OfType<TextBox>().Single().Text = s; Click(f, "OK"); return true; };
+            Assert.Equal(Result.Success, RunAnswering(() => new ActionCancelCheckout(moMgr, moSDK, Documents(iDocID)).Execute(), oNote("not needed")));
+            Assert.True(moSDK.AddNewVersion(iDocID, NewFile("draft2.txt", "second draft"), "second"));
+            SelectedItems oVersions = new SelectedItems();
+            oVersions.Add((int)EntityTypeCodeEnum.dmDocVersionEntityTypeCode, moSDK.GetDocument(iDocID).Versions.Item(0).OID);
+            Assert.Equal(Result.Success, RunAnswering(() => new ActionDeleteVersion(moSDK, oVersions).Execute(), oNote("superseded")));
+
+            // the event log, newest first: the version deleted, the version added, the check-out cancelled
+            CQuery oAll = new CQuery();
+            oAll.MaxRows = -1;
+            CAuditTrail oLog = moSDK.GetDBEventLog(oAll);
+            Assert.Equal((int)AuditEventEnum.document_deleteversion, oLog.Item(0).EventCode.Value);
+            Assert.Equal("superseded", oLog.Item(0).Comment);
+            Assert.Equal((int)AuditEventEnum.document_canclecheckout, oLog.Item(2).EventCode.Value);
+            Assert.Equal("not needed", oLog.Item(2).Comment);
+        }
+
+        [Fact]
         public void AddingFoldersFromDiskWithNoFolderTickedGivesTheFormsOwnMessage()
         {
             LogInWithADatabase();

@@ -621,18 +621,18 @@ namespace idms20
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The document is not checked out.");
             EngineDocuments.AddNextVersion(oDB, oVersion);
             EngineEncryption.CheckedIn(oDB, oVersion.OID);
-            return Release(oDocument.OID, AuditEventEnum.document_checkin);
+            return Release(oDocument.OID, AuditEventEnum.document_checkin, null);
         }
 
-        public bool CancelCheckout(_IEntity poDocument, string psReason) { return Release(poDocument.EntityID, AuditEventEnum.document_canclecheckout); }
+        public bool CancelCheckout(_IEntity poDocument, string psReason) { return Release(poDocument.EntityID, AuditEventEnum.document_canclecheckout, psReason); }
 
-        /// <summary>Releases a checked-out document, audited under the event (check-in or cancel).</summary>
-        private bool Release(int piDocumentID, AuditEventEnum peEvent)
+        /// <summary>Releases a checked-out document, audited under the event (check-in or cancel) with its note.</summary>
+        private bool Release(int piDocumentID, AuditEventEnum peEvent, string psComment)
         {
             CDBClass oDB = Open;
             bool bDone = oDB.Database.Exec("UPDATE tblDocument SET DocState = @p0, CheckedOutBy = NULL, CheckedOutDate = NULL WHERE DocumentID = @p1 AND DocState = @p2",
                 (int)DocState.DocImageStored, piDocumentID, (int)DocState.DocImageCheckedOut) > 0;
-            if (bDone) EngineAudit.Write(oDB, peEvent, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, null);
+            if (bDone) EngineAudit.Write(oDB, peEvent, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piDocumentID, psComment);
             return bDone;
         }
 
@@ -659,7 +659,7 @@ namespace idms20
             oDB.Database.Exec("UPDATE tblDocument SET CurrentVersionID = @p0, MajorVersion = @p1, MinorVersion = @p2, FileName = @p3, VersionComment = @p4 WHERE DocumentID = @p5",
                 EngineDatabase.Int(r, "DocVersionID"), EngineDatabase.Int(r, "FileMajorVersion"), EngineDatabase.Int(r, "FileMinorVersion"), EngineDatabase.Str(r, "FileName"), EngineDatabase.Str(r, "VersionComment"), oVersion.DocumentID);
             EngineFileStores.Delete(((CFileClass)oVersion.File).FullPath);
-            EngineAudit.Write(oDB, AuditEventEnum.document_deleteversion, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oVersion.DocumentID, oVersion.EntityIDName);
+            EngineAudit.Write(oDB, AuditEventEnum.document_deleteversion, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, oVersion.DocumentID, psReason);
             return true;
         }
 
