@@ -26,6 +26,8 @@ namespace idms20
         {
             EngineDatabase.ConfigFolder = psConfigFolderPath;
             mrg.DbFiles.ServerFolder = psConfigFolderPath;
+            // The ODBC drivers' stand-in (stubs/odbc) finds a server's databases (its thumbnail cache) there too.
+            Environment.SetEnvironmentVariable("IDMS20_SERVER_FOLDER", psConfigFolderPath);
             EngineDatabase oDB = EngineDatabase.OpenMaster();
             EngineDatabase.CreateDataTemplates(psConfigFolderPath);
             EngineDatabase.CreateDefaultDataDB(oDB, psConfigFolderPath);
@@ -101,7 +103,7 @@ namespace idms20
         {
             CSessionContextClass oSession = poSession as CSessionContextClass;
             if (oSession == null) return false;
-            if (oSession.Ticket.TicketID != null) EngineAudit.Write(oSession.Database, oSession.WhoAmI.UserID, AuditEventEnum.sys_logout, EventResultEnum.erSuccess, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, oSession.WhoAmI.UserID, null);
+            if (oSession.Ticket.TicketID != null && oSession.Database.Scalar("SELECT 1 FROM tblLogonSession WHERE TicketID = @p0", oSession.Ticket.TicketID) != null) EngineAudit.Write(oSession.Database, oSession.WhoAmI.UserID, AuditEventEnum.sys_logout, EventResultEnum.erSuccess, (int)dmsHelper.EntityTypeCodeEnum.UserEntityTypeCode, oSession.WhoAmI.UserID, null);
             oSession.Close();
             return true;
         }
