@@ -164,7 +164,8 @@ namespace RENRATO.DMS.Tests
             loTimer.Tick += delegate
             {
                 Form loTop = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Modal || f.GetType().Name == "MessageBoxForm"));
-                if (loTop == null) return;
+                // a form is answered once its Load has run (Mono's is_loaded): a Load that lets events through, as the Options' does, is not done
+                if (loTop == null || !(bool)typeof(Form).GetField("is_loaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loTop)) return;
                 if (loTop.GetType().Name == "MessageBoxForm" && loTop != loLast)
                 {
                     // Mono's message box draws its text, kept in a field of its own
