@@ -704,5 +704,26 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(1, loLeft.Count);
             Assert.NotEqual(liDocID, loLeft.Item(0).OID);
         }
+
+        /// <summary>
+        /// The advanced search's "+" adds a condition row whose operator list is filled for its
+        /// field, with no error shown (the new row was read at -1 while the layout was suspended).
+        /// </summary>
+        [Fact]
+        public void AdvancedSearchPlusAddsARowWithItsOperators()
+        {
+            LogInWithADatabase();
+            MakeWindow();
+            PaintAsTheObserver();
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Contracts").Selected = true;
+            FindItem(moForm, i => i.Text == "Advanced Search").PerformClick();
+            TableLayoutPanel loRows = (TableLayoutPanel)moForm.Controls.Find("FieldsDropDown", true)[0].Parent;
+
+            Control loPlus = loRows.GetControlFromPosition(4, 0);
+            Assert.Equal(0, AnsweringYes(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(loPlus, new object[] { EventArgs.Empty })));
+            Assert.Equal(2, loRows.RowCount);
+            Assert.NotEqual(0, ((Infragistics.Win.UltraWinEditors.UltraComboEditor)loRows.GetControlFromPosition(1, 1)).Items.Count);
+        }
     }
 }

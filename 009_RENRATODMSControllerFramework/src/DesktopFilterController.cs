@@ -2078,7 +2078,9 @@ namespace RENRATO.DMS.ControllerFramework
       try
       {
         UltraComboEditor lucmbField = (UltraComboEditor)sender;
-        TableLayoutPanelCellPosition pos = tblpnlConditions.GetPositionFromControl(lucmbField);
+        // The cell set for the combo: lubtnAddConditions_Click adds its row with the layout suspended,
+        // and GetPositionFromControl reads the last layout, where the new row is not yet (-1).
+        TableLayoutPanelCellPosition pos = tblpnlConditions.GetCellPosition(lucmbField);
         int row = pos.Row;
         // The combo shows only captions, so the caption is mapped back to its column ID through
         // moFieldCaptions. PopulateFieldDataDictionary keys that map by caption, so two filter
