@@ -104,8 +104,10 @@ namespace RENRATO.DMS.SingleItemView
             Panel lpnlPreview = new Panel();
             lpnlPreview.Dock = DockStyle.Right;
             lpnlView.Controls.Add(lpnlPreview);
-            // Half the view, so that in a small undocked window no part is left without width.
-            lpnlView.Resize += delegate { lpnlPreview.Width = lpnlView.Width / 2; };
+            // Half the view, so that in a small undocked window no part is left without width; set as the
+            // view is laid out, before its docked parts, but for the splitter's own drag (a hosted form left
+            // at none width for a moment, as the vertical layout did, and given width again, made Mono crash).
+            lpnlView.Layout += delegate(object s, LayoutEventArgs e) { if (e.AffectedControl != lpnlPreview) lpnlPreview.Width = lpnlView.Width / 2; };
             moFileViewController = FileViewControllerClassFactory.CreateFileViewController();
             moFileViewController.Initialize(moMetaDataMgr, moSDKWrapper, lpnlPreview);
 
