@@ -37,6 +37,7 @@ namespace RENRATO.DMS.MultiItemView
         private ListView mlvThumbnails;
         private ImageList milThumbnails;
         private IThumbnailCache moThumbnailCache;
+        private object moThumbnailCacheDB;
         private string msPrimaryItemTypeID;
         private MIViewDisplayStyle meDisplayStyle = MIViewDisplayStyle.List;
         private bool mbLoading;
@@ -329,10 +330,13 @@ namespace RENRATO.DMS.MultiItemView
                 }
                 milThumbnails.ImageSize = new Size(Math.Min(256, Math.Max(16, loBox.Width)), Math.Min(256, Math.Max(16, loBox.Height)));
 
-                if (moThumbnailCache == null)
+                // The cache is the open database's: another database opened since gets its own.
+                if (moThumbnailCache == null || moThumbnailCacheDB != moSDKWrapper.DB)
                 {
+                    if (moThumbnailCache != null) moThumbnailCache.Dispose();
                     moThumbnailCache = new ThumbnailCache();
                     moThumbnailCache.Initialize(moMetaDataMgr, moSDKWrapper);
+                    moThumbnailCacheDB = moSDKWrapper.DB;
                 }
 
                 List<int> loSelected = new List<int>();
