@@ -173,21 +173,8 @@ namespace RENRATO.DMS.Tests
                 Assert.True(AnnotationHelper.SaveAnnotationToDB(moWrapper, loRect) > 0);
             }
 
-            // opened in the editor and saved (annotations are saved in the Desktop's edition): the annotation stays, once, on its version
-            Editions leEdition = Global.AppEdition;
-            Global.AppEdition = Editions.EnterpriseSuite;
-            try
-            {
-                ImageEditor loEditor = new ImageEditor();
-                loEditor.Initialize(moMetaData, moWrapper);
-                loEditor.Show();
-                loEditor.Open(lsFile, liDocumentID);
-                Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loEditor, null));
-            }
-            finally
-            {
-                Global.AppEdition = leEdition;
-            }
+            // opened in the editor and saved: the annotation stays, once, on its version
+            OpenInTheImageEditorAndSave(lsFile, liDocumentID, 1, null);
             Assert.Equal(1, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
             Assert.Equal(0, moWrapper.GetAnnotations(liDocumentID, -1, new List<int>()).Count);
         }
@@ -198,15 +185,10 @@ namespace RENRATO.DMS.Tests
             int liDocumentID = NewTwoPageTiffDocument();
             string lsFile = Path.Combine(msFolder, "two.tif");
             int liVersionID = moWrapper.GetDocument(liDocumentID).CurrentVersion.OID;
-            Editions leEdition = Global.AppEdition;
-            Global.AppEdition = Editions.EnterpriseSuite;
-            try
+            // a rectangle dragged on the picture with Ann Rectangle, through the editor's handlers of its viewer's mouse;
+            // then Save, and Save Checkin, which saves before it checks in
+            OpenInTheImageEditorAndSave(lsFile, liDocumentID, 2, loEditor =>
             {
-                ImageEditor loEditor = new ImageEditor();
-                loEditor.Initialize(moMetaData, moWrapper);
-                loEditor.Show();
-                loEditor.Open(lsFile, liDocumentID);
-                // a rectangle dragged on the picture with Ann Rectangle, through the editor's handlers of its viewer's mouse
                 BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
                 RasterImageViewer loViewer = (RasterImageViewer)typeof(ImageEditor).GetField("miivImage", leFlags).GetValue(loEditor);
                 Point loStart = loViewer.PhysicalViewRectangle.Location + new Size(10, 10);
@@ -216,16 +198,34 @@ namespace RENRATO.DMS.Tests
                     Point lo = lsHandler == "miivImage_MouseDown" ? loStart : loStart + new Size(40, 30);
                     typeof(ImageEditor).GetMethod(lsHandler, leFlags).Invoke(loEditor, new object[] { loViewer, new MouseEventArgs(MouseButtons.Left, 1, lo.X, lo.Y, 0) });
                 }
+            });
+            Assert.Equal(1, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
+        }
 
-                // Save, then Save Checkin, which saves before it checks in
-                Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", leFlags).Invoke(loEditor, null));
-                Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", leFlags).Invoke(loEditor, null));
+        /// <summary>
+        /// Opens the document in the image editor in the Desktop's edition (annotations are saved
+        /// in it), runs the step on it, and saves it the given number of times.
+        /// </summary>
+        private void OpenInTheImageEditorAndSave(string psFile, int piDocumentID, int piSaves, Action<ImageEditor> poStep)
+        {
+            Editions leEdition = Global.AppEdition;
+            Global.AppEdition = Editions.EnterpriseSuite;
+            try
+            {
+                ImageEditor loEditor = new ImageEditor();
+                loEditor.Initialize(moMetaData, moWrapper);
+                loEditor.Show();
+                loEditor.Open(psFile, piDocumentID);
+                if (poStep != null) poStep(loEditor);
+                for (int i = 0; i < piSaves; i++)
+                {
+                    Assert.True((bool)typeof(ImageEditor).GetMethod("SaveFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loEditor, null));
+                }
             }
             finally
             {
                 Global.AppEdition = leEdition;
             }
-            Assert.Equal(1, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
         }
 
         [Fact]
