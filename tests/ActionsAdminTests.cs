@@ -463,6 +463,16 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ConvertDBWithNoDatabaseOpenAsksToConvertTheMasterDatabase()
+        {
+            SDKWrapper loSDK = Login();
+            Assert.Null(loSDK.DB);
+            int liMasterID = loSDK.SessionContext.MasterDB.DBConnector.OID;
+            Assert.Equal(Result.Failure, RunAnswering(new ActionConvertDB(loSDK, Items(0, liMasterID)).Execute, Answer(DialogResult.No)));
+            Assert.Equal(new[] { StringRes.ConfirmMasterDBConvertLogout }, moMessages.ToArray());
+        }
+
+        [Fact]
         public void ANewDatabaseDefaultsToTheDataFolderTheStartSets()
         {
             SDKWrapper loSDK = Login();

@@ -84,7 +84,7 @@ namespace RENRATO.DMS.ActionFramework
 
             // If the selected database is already open, the user's wrapper is reused; otherwise a
             // CONFIGADMIN wrapper sharing the session context opens it.
-            if (moSDKWrapper.DB.DBConnector.OID == liDBID)
+            if (moSDKWrapper.DB != null && moSDKWrapper.DB.DBConnector.OID == liDBID)
             {
                 loSDKWrapper = moSDKWrapper;
             }

@@ -40,7 +40,7 @@ namespace RENRATO.DMS.ActionFramework
             int liSelectedDBID = moSelectedItems[0].EntityItemID;
 
             bool lbIsOpenedDB = false;
-            if (moSDKWrapper.DB.DBConnector.OID == liSelectedDBID) lbIsOpenedDB = true;
+            if (moSDKWrapper.DB != null && moSDKWrapper.DB.DBConnector.OID == liSelectedDBID) lbIsOpenedDB = true;
 
             CDBConnector loDBConnector = null;
             // The open database's connector is reused rather than fetched again.
