@@ -211,6 +211,55 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void WizardPrintsOnlyThePagesOfThePrinterSettingsRange()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
+                DataTable loTable = (DataTable)loGrid.DataSource;
+                for (int i = 1; i <= 80; i++)
+                {
+                    DataRow loRow = loTable.NewRow();
+                    loRow["DocumentID"] = i;
+                    loTable.Rows.Add(loRow);
+                }
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+
+                // pages 2 to 2, as the printer dialog of the printer list hands them to the profile
+                PrintProfile loProfile = (PrintProfile)typeof(frmPrintWizard)
+                    .GetField("moPrintProfile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loForm);
+                loProfile.HeaderText = "Page " + PrintGlobals.C_PAGE;
+                List<string> loHeaders = new List<string>();
+                PreviewPrintController loController = new PreviewPrintController();
+                loGrid.InitializePrint += (s, e) => e.PrintDocument.PrintController = loController;
+                loGrid.InitializeLogicalPrintPage += (s, e) => loHeaders.Add(e.LogicalPageLayoutInfo.PageHeader);
+                Find<Button>(loForm, "ubtnPrint").PerformClick();
+                Assert.True(loHeaders.Count > 1);
+
+                loHeaders.Clear();
+                loProfile.PrinterSettings.PrintRange = PrintRange.SomePages;
+                loProfile.PrinterSettings.FromPage = loProfile.PrinterSettings.ToPage = 2;
+                Find<Button>(loForm, "ubtnPrint").PerformClick();
+                Assert.Equal(1, loController.GetPreviewPageInfo().Length);
+                Assert.Equal("Page 2", loHeaders[1]);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void ColumnMovedToTheTopInTheWizardKeepsEachCellUnderItsHeader()
         {
             SDKWrapper loSDK;
