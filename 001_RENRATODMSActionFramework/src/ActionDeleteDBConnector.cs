@@ -73,7 +73,7 @@ namespace RENRATO.DMS.ActionFramework
                     {
                         // The currently open database is never deleted; with several items
                         // selected it is skipped silently.
-                        if (loEntityItem.EntityItemID == moSDKWrapper.DB.DBConnector.OID)
+                        if (moSDKWrapper.DB != null && loEntityItem.EntityItemID == moSDKWrapper.DB.DBConnector.OID)
                         {
                             if (moSelectedItems.Count == 1)
                             {
