@@ -213,8 +213,8 @@ namespace RENRATO.DMS.FileTarget
 		{
 			if (ValidateData() == false)
 			{
-				// The OK button's DialogResult is OK, so without resetting it here the form would
-				// close even though validation failed.
+				// The OK button carries no DialogResult (under Mono a modal form whose result was
+				// set closes even when reset): the form stays open when validation fails.
 				this.DialogResult = DialogResult.None;
 				return;
 			}
@@ -433,7 +433,6 @@ namespace RENRATO.DMS.FileTarget
 			// ubtnOK
 			// 
 			this.ubtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ubtnOK.Location = new System.Drawing.Point(316, 202);
 			this.ubtnOK.Name = "ubtnOK";
 			this.ubtnOK.Size = new System.Drawing.Size(75, 23);

@@ -44,8 +44,8 @@ namespace RENRATO.DMS.ScanFramework
     }
 
     /// <summary>
-    /// The Save button carries DialogResult.OK, so the form closes after this handler unless
-    /// DialogResult is reset to None, which keeps it open for another try.
+    /// The Save button carries no DialogResult (under Mono a modal form whose result was set
+    /// closes even when reset): the form stays open for another try and closes with OK only below.
     /// </summary>
     private void btnOK_Click(object sender, EventArgs e)
     {
@@ -119,7 +119,6 @@ namespace RENRATO.DMS.ScanFramework
       // btnOK
       // 
       this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.btnOK.Location = new System.Drawing.Point(190, 78);
       this.btnOK.Name = "btnOK";
       this.btnOK.Size = new System.Drawing.Size(75, 23);

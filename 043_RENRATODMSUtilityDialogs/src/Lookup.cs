@@ -936,8 +936,8 @@ namespace RENRATO.DMS.UtilityDialogs
 
             if (mdtData.Rows.Count == 0)
             {
-                // Resetting the form's DialogResult to None keeps the modal dialog open while
-                // nothing is selected.
+                // OK carries no DialogResult, so the modal dialog stays open while nothing is
+                // selected.
                 mfrmLookup.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }

@@ -8,8 +8,8 @@ using RENRATO.DMS.Globals;
 namespace RENRATO.DMS.UtilityDialogs
 {
 	/// <summary>
-	/// Lookup dialog. OK and Cancel carry DialogResult values, so when shown modally either button
-	/// closes it and returns that result.
+	/// Lookup dialog. Cancel carries its DialogResult; OK carries none (under Mono a modal form whose
+	/// result was set closes even when reset), its handler in Lookup setting OK once items are selected.
 	/// </summary>
 	public class frmLookup : frmBase
 	{
@@ -143,7 +143,6 @@ namespace RENRATO.DMS.UtilityDialogs
 			// ubtnOK
 			// 
 			this.ubtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ubtnOK.Location = new System.Drawing.Point(384, 11);
 			this.ubtnOK.Name = "ubtnOK";
 			this.ubtnOK.Size = new System.Drawing.Size(75, 23);

@@ -136,8 +136,8 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             if (!ValidateData())
             {
-                // The OK button's own DialogResult is OK, which would close the form, so resetting
-                // it to None keeps the dialog open after a failed check.
+                // The OK button carries no DialogResult (under Mono a modal form whose result was
+                // set closes even when reset): the dialog stays open after a failed check.
                 DialogResult = DialogResult.None;
                 return;
             }

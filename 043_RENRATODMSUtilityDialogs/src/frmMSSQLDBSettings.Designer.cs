@@ -239,7 +239,6 @@ namespace RENRATO.DMS.UtilityDialogs
             // ubtnOK
             // 
             this.ubtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ubtnOK.Location = new System.Drawing.Point(226, 249);
             this.ubtnOK.Name = "ubtnOK";
             this.ubtnOK.Size = new System.Drawing.Size(75, 23);

@@ -175,8 +175,8 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             if (ValidateData() == false)
             {
-                // ubtnOK has DialogResult.OK set in the designer, so the click would close the
-                // form. Resetting to None keeps the dialog open after a failed validation.
+                // ubtnOK carries no DialogResult (under Mono a modal form whose result was set
+                // closes even when reset): the dialog stays open after a failed validation.
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -437,7 +437,6 @@ namespace RENRATO.DMS.UtilityDialogs
             // ubtnOK
             // 
             this.ubtnOK.Anchor = ((AnchorStyles) ((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ubtnOK.Location = new System.Drawing.Point(226, 148);
             this.ubtnOK.Name = "ubtnOK";
             this.ubtnOK.Size = new System.Drawing.Size(75, 23);

@@ -475,9 +475,9 @@ namespace RENRATO.DMS.ActionFramework
 		}
 
 		/// <summary>
-		/// Runs as the OK button's click handler; setting DialogResult to None on a failed check
-		/// keeps the form open, so the caller's ShowDialog only returns Success once every listed
-		/// principal has a permission.
+		/// Runs as the OK button's click handler; the button carries no DialogResult, so the form
+		/// stays open on a failed check and the caller's ShowDialog only returns OK once every
+		/// listed principal has a permission.
 		/// </summary>
 		private void ubtnOK_Click(object sender, EventArgs e)
 		{
@@ -494,6 +494,7 @@ namespace RENRATO.DMS.ActionFramework
 				idms20.CAce oAce = (idms20.CAce)item.Tag;
 				moSelectedShareAces.Add(oAce);
 			}
+			mfrmShare.DialogResult = DialogResult.OK;
 		}
 
 		private void ubtnHelp_Click(object sender, EventArgs e)

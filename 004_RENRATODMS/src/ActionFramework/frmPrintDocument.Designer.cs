@@ -88,7 +88,6 @@ namespace RENRATO.DMS.ActionFramework
 			// ubtnOK
 			// 
 			this.ubtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ubtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ubtnOK.Location = new System.Drawing.Point(370, 286);
 			this.ubtnOK.Name = "ubtnOK";
 			this.ubtnOK.Size = new System.Drawing.Size(75, 23);

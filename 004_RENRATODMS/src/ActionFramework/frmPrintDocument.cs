@@ -262,8 +262,8 @@ namespace RENRATO.DMS.ActionFramework
 
 			if (!ValidateData())
 			{
-				// The OK button has DialogResult.OK set in the designer; resetting to None keeps
-				// the dialog open after a validation failure.
+				// The OK button carries no DialogResult (under Mono a modal form whose result was
+				// set closes even when reset): the dialog stays open after a validation failure.
 				this.DialogResult = DialogResult.None;
 				return;
 			}

@@ -105,7 +105,6 @@ namespace RENRATO.DMS.ActionFramework
             // 
             // ubtnOK
             // 
-            this.ubtnOK.DialogResult = DialogResult.OK;
             this.ubtnOK.Location = new Point(179, 238);
             this.ubtnOK.Size = new Size(75, 23);
             this.ubtnOK.Text = "OK";
