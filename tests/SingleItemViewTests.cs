@@ -430,6 +430,40 @@ namespace RENRATO.DMS.Tests
             Assert.Contains("\"itDocumentTypeItem_" + moSDK.GetEntitySchemaName(liAdded) + "\"", moSDK.GetDBCacheValue("DBItemTypes", "0", "MetaData"));
         }
 
+        [Fact]
+        public void ATypesIntegerAndDecimalValuesAreListedWithItsDocuments()
+        {
+            // the type with its Integer field, then its Decimal field, each picked from the Type list
+            int liType = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liType = e.ItemID; };
+            foreach (object[] la in new[] { new object[] { -1 * (int)EntityTypeEnum.etDocType, "Count", UIFieldTypes.Integer }, new object[] { 0, "Weight", UIFieldTypes.Decimal } })
+            {
+                moController.LoadDocked("sivEntityDetails", new List<int> { ((int)la[0] < 0) ? (int)la[0] : liType }, 0);
+                moController.PaintDocked(0, 1);
+                Find("utxtEntityName").Text = "Parcel";
+                Find("utxtFieldName").Text = (string)la[1];
+                foreach (Control lo in Find("utxtFieldName").Parent.Controls)
+                    if (lo is Infragistics.Win.UltraWinEditors.UltraComboEditor) ((Infragistics.Win.UltraWinEditors.UltraComboEditor)lo).SelectedIndex = (UIFieldTypes)la[2] - UIFieldTypes.Text;
+                ((Button)Find("ubtnSave")).PerformClick();
+            }
+            string lsFile = Path.Combine(msFolder, "parcel.txt");
+            File.WriteAllText(lsFile, "parcel");
+            int liDoc = moSDK.AddDocument(lsFile, liType, "Disk");
+            CDocType loDoc = moSDK.GetDocumentTypeItem(liType, liDoc);
+            foreach (IFieldValue lo in loDoc.Columns)
+            {
+                if (lo is CIntegerValue) ((CIntegerValue)lo).Value = 3;
+                if (lo is CDoubleValue) ((CDoubleValue)lo).Value = 2.5;
+            }
+            moSDK.SaveDocumentTypeItem(loDoc);
+
+            // the type's node lists its documents as the list view fetches them
+            System.Data.DataTable loRows = new RENRATO.DMS.DataFramework.DataFetcher(moMgr, moSDK)
+                .FetchData("itDocumentTypeItem_" + moSDK.GetEntitySchemaName(liType), "", "", 0, null, 1, 0, LoadMode.ColumnAndData);
+            Assert.Equal(1, loRows.Rows.Count);
+            Assert.Equal(new object[] { 3, 2.5m }, new[] { loRows.Rows[0]["Count"], loRows.Rows[0]["Weight"] });
+        }
+
         /// <summary>The message of a message box window, from the string fields of its form.</summary>
         private static string MessageText(Form poForm)
         {

@@ -83,7 +83,7 @@ namespace idms20
     {
         public CIntegerValueClass() : base(null) { }
         internal CIntegerValueClass(EngineField poField) : base(poField) { }
-        public override FieldValueTypeEnum FieldValueType { get { return FieldValueTypeEnum.Numeric; } }
+        public override FieldValueTypeEnum FieldValueType { get { return FieldValueTypeEnum.BigInteger; } }
         public int Value { get { return As<int>(0); } set { moValue = value; } }
     }
 
@@ -91,7 +91,7 @@ namespace idms20
     {
         public CDoubleValueClass() : base(null) { }
         internal CDoubleValueClass(EngineField poField) : base(poField) { }
-        public override FieldValueTypeEnum FieldValueType { get { return FieldValueTypeEnum.Decimal; } }
+        public override FieldValueTypeEnum FieldValueType { get { return FieldValueTypeEnum.Numeric; } }
         public double Value { get { return As<double>(0); } set { moValue = value; } }
     }
 
