@@ -278,6 +278,26 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ARestrictedFolderIsListedOnlyForTheUsersItNames()
+        {
+            AddClerk();
+            SDKWrapper oOwner = NewDatabase();
+            int iMine = oOwner.AddVirtualFolder(0, "Mine");
+            int iTheirs = oOwner.AddVirtualFolder(0, "Theirs");
+            oOwner.AddVirtualFolder(0, "Open");
+            SDKWrapper oClerk = SecondSession();
+            // as the Restrict form stores its users: every permission
+            foreach (int[] a in new[] { new[] { iMine, oOwner.LoggedInUser.UserID }, new[] { iTheirs, oClerk.LoggedInUser.UserID } })
+                Assert.True(oOwner.Restrict((int)EntityTypeCodeEnum.FolderTypeCode, a[0], oOwner.CreatePrincipalAccess(a[1], SecurityPrincipalTypeEnum.User, oOwner.AllPermissionBits)));
+
+            CVirtualFolders oListed = oClerk.GetVirtualFolders(0);
+            Assert.Equal(new[] { "Open", "Theirs" }, new[] { oListed.Item(0).Name, oListed.Item(1).Name });
+            Assert.Equal(2, oListed.Count);
+            Assert.Throws<lanromexException>(() => oClerk.RenameFolder(iMine, "Taken"));
+            Assert.Equal(3, oOwner.GetVirtualFolders(0).Count);
+        }
+
+        [Fact]
         public void PublicFolderContentLabelLetsEveryoneSeeItsDocuments()
         {
             AddClerk();

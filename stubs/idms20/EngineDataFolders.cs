@@ -14,7 +14,27 @@ namespace idms20
         {
             DataTable t = poDB.Database.Query("SELECT * FROM tblFolder WHERE FolderID = @p0", piFolderID);
             if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The folder does not exist.");
+            Demand(poDB, piFolderID, EngineSecurity.SEE);
             return new CVirtualFolderClass(poDB, t.Rows[0]);
+        }
+
+        /// <summary>
+        /// Whether the session's user holds the permission on the folder: a folder with restrict
+        /// entries gives it only to its owner and the users they name (EngineSecurity), any other
+        /// folder to every user.
+        /// </summary>
+        internal static bool HasPermission(CDBClass poDB, int piFolderID, PermissionEnum pePermission)
+        {
+            int iTypeCode = (int)dmsHelper.EntityTypeCodeEnum.FolderTypeCode;
+            return poDB.Database.Scalar("SELECT EntityAccessAceID FROM tblEntityAccessAce WHERE EntityTypeCode = @p0 AND EntityObjectID = @p1 AND AceType <> @p2", iTypeCode, piFolderID, (int)AceTypeEnum.atShare) == null
+                || EngineSecurity.HasPermission(poDB, iTypeCode, piFolderID, pePermission);
+        }
+
+        /// <summary>An access-denied error unless the session's user holds the permission on the folder.</summary>
+        internal static void Demand(CDBClass poDB, int piFolderID, PermissionEnum pePermission)
+        {
+            if (!HasPermission(poDB, piFolderID, pePermission))
+                throw EngineDatabase.Error(EngineSecurity.E_ACCESS_DENIED, "Access to the folder is denied.");
         }
 
         internal static CTagClass LoadTag(CDBClass poDB, int piTagID)
@@ -44,12 +64,13 @@ namespace idms20
         /// </summary>
         public CVirtualFolder Retrive(int plFolderID) { return plFolderID <= 0 ? new CVirtualFolderClass() : EngineFolders.Load(EngineFolders.Open(DB), plFolderID); }
 
-        /// <summary>The folders that match the query and its joins (the folders of a document), sorted as it says (by ID otherwise).</summary>
+        /// <summary>The folders that match the query and its joins (the folders of a document) that the user may see, sorted as it says (by ID otherwise).</summary>
         public CVirtualFolders BulkRetrive(dmsHelper.IQuery poQuery)
         {
             CDBClass oDB = EngineFolders.Open(DB);
             CVirtualFoldersClass oList = new CVirtualFoldersClass();
-            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblFolder", poQuery, "FolderID", oDB.Schema).Rows) oList.Add(new CVirtualFolderClass(oDB, r));
+            foreach (DataRow r in EngineDataSchema.Select(oDB.Database, "tblFolder", poQuery, "FolderID", oDB.Schema).Rows)
+                if (EngineFolders.HasPermission(oDB, EngineDatabase.Int(r, "FolderID"), EngineSecurity.SEE)) oList.Add(new CVirtualFolderClass(oDB, r));
             return oList;
         }
 
@@ -70,11 +91,14 @@ namespace idms20
             if (o.OID == 0)
                 o.SetOID(oDB.Database.Insert("INSERT INTO tblFolder (FolderName, FolderParentID, DisplayMask, FolderAttribute, OwnerID, ModifiedByUserID, CreatedDate, ModifiedDate) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p5, @p5)", a));
             else
+            {
+                EngineFolders.Demand(oDB, o.OID, PermissionEnum.pModify);
                 oDB.Database.Exec("UPDATE tblFolder SET FolderName = @p0, FolderParentID = @p1, DisplayMask = @p2, FolderAttribute = @p3, ModifiedByUserID = @p4, ModifiedDate = @p5 WHERE FolderID = @p6", a);
+            }
             return o.OID;
         }
 
-        /// <summary>Deletes the folder with its sub-folders and their document links (the documents stay).</summary>
+        /// <summary>Deletes the folder with its sub-folders and their document links (the documents stay), when the user may delete each.</summary>
         public bool Delete(IEntity poEntity, string psValue2)
         {
             CDBClass oDB = EngineFolders.Open(DB);
@@ -83,6 +107,7 @@ namespace idms20
             oFolders.Add(poEntity.EntityID);
             for (int i = 0; i < oFolders.Count; i++)
                 foreach (DataRow r in oDB.Database.Query("SELECT FolderID FROM tblFolder WHERE FolderParentID = @p0", oFolders[i]).Rows) oFolders.Add(EngineDatabase.Int(r, "FolderID"));
+            foreach (int iFolderID in oFolders) EngineFolders.Demand(oDB, iFolderID, PermissionEnum.pDelete);
             foreach (int iFolderID in oFolders)
             {
                 oDB.Database.Exec("DELETE FROM tblFolderDocLink WHERE FolderID = @p0", iFolderID);
@@ -175,7 +200,8 @@ namespace idms20
                 if (moSubFolders != null) return moSubFolders;
                 CVirtualFoldersClass oList = new CVirtualFoldersClass();
                 if (miOID == 0) return oList;
-                foreach (DataRow r in moDB.Database.Query("SELECT * FROM tblFolder WHERE FolderParentID = @p0 ORDER BY FolderName", miOID).Rows) oList.Add(new CVirtualFolderClass(moDB, r));
+                foreach (DataRow r in moDB.Database.Query("SELECT * FROM tblFolder WHERE FolderParentID = @p0 ORDER BY FolderName", miOID).Rows)
+                    if (EngineFolders.HasPermission(moDB, EngineDatabase.Int(r, "FolderID"), EngineSecurity.SEE)) oList.Add(new CVirtualFolderClass(moDB, r));
                 moSubFolders = oList;
                 return oList;
             }

@@ -68,13 +68,15 @@ namespace idms20
 
         /// <summary>
         /// The permissions the entries of an item's label give a user of the given principals; for
-        /// a document also those of the content labels of the folders it is filed in.
+        /// a document also those of the content labels of the folders it is filed in
+        /// that the user may see.
         /// </summary>
         internal static int Grants(CDBClass poDB, int piEntityTypeCode, int piEntityID, System.Collections.Generic.HashSet<string> poPrincipals)
         {
             DataTable tLabels = poDB.Database.Query("SELECT SecurityLabelID FROM tblEntitySecurityLabel WHERE EntityTypeCode = @p0 AND EntityObjectID = @p1 AND IsContentLabel = 0", piEntityTypeCode, piEntityID);
             if (piEntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY)
-                tLabels.Merge(poDB.Database.Query("SELECT SecurityLabelID FROM tblEntitySecurityLabel WHERE IsContentLabel = 1 AND EntityObjectID IN (SELECT FolderID FROM tblFolderDocLink WHERE DocumentID = @p0)", piEntityID));
+                foreach (DataRow f in poDB.Database.Query("SELECT SecurityLabelID, EntityObjectID FROM tblEntitySecurityLabel WHERE IsContentLabel = 1 AND EntityObjectID IN (SELECT FolderID FROM tblFolderDocLink WHERE DocumentID = @p0)", piEntityID).Rows)
+                    if (EngineFolders.HasPermission(poDB, EngineDatabase.Int(f, "EntityObjectID"), EngineSecurity.SEE)) tLabels.Rows.Add(f["SecurityLabelID"]);
             int iMask = 0;
             foreach (DataRow l in tLabels.Rows)
                 foreach (DataRow r in poDB.MasterDatabase.Query("SELECT * FROM tblSecurityLabelAce WHERE SecurityLabelID = @p0", EngineDatabase.Int(l, "SecurityLabelID")).Rows)
