@@ -399,6 +399,47 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(125, loBox.TextBox.Width);
         }
 
+        /// <summary>Presses and lets go the mouse on a tool strip item, piX from its left.</summary>
+        private static void Press(ToolStripItem poItem, int piX)
+        {
+            MouseEventArgs loPress = new MouseEventArgs(MouseButtons.Left, 1, poItem.Bounds.X + piX, poItem.Bounds.Y + poItem.Height / 2, 0);
+            foreach (string lsEvent in new string[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(lsEvent, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(poItem.Owner, new object[] { loPress });
+        }
+
+        /// <summary>
+        /// The Quick Search button's face applies the typed search; a saved search picked from the
+        /// menu of its arrow selects its node and lists its result (the menu kept the saved-search
+        /// tools that the face's search had replaced, whose click ran nothing).
+        /// </summary>
+        [Fact]
+        public void ASavedSearchPickedFromTheQuickSearchMenuRuns()
+        {
+            int liQueryID = 0;
+            OpenThroughTheObserver(delegate
+            {
+                CQuery loQuery = new CQuery();
+                loQuery.EntityName = moSDK.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+                loQuery.MaxRows = -1;
+                Condition loCondition = new Condition();
+                loCondition.AttributeName = "DocumentTitle";
+                loCondition.Operator = ConditionOperatorEnum.coContains;
+                loCondition.Value = "offer";
+                loQuery.Criteria.Conditions.Add(loCondition);
+                liQueryID = moSDK.SaveQuery(0, loQuery, "Offers");
+            });
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Contracts").Selected = true;
+            ((ToolStripTextBox)FindItem(moForm, i => i.Name == "amiQuickSearchTextBox")).TextBox.Text = "zzz";
+            ToolStripDropDownItem loButton = (ToolStripDropDownItem)FindItem(moForm, i => i.Name == "amiQuickSearch");
+
+            Press(loButton, 3);
+            Assert.Equal(0, moList.ItemIDList.Count);
+            Press(loButton, loButton.Width - 3);
+            loButton.DropDownItems["amiSavedQuery_Offers"].PerformClick();
+            Assert.Equal(liQueryID.ToString(), moNavigation.SelectedNavigationNode.ID);
+            Assert.Equal(1, moList.ItemIDList.Count);
+        }
+
         /// <summary>
         /// The text that Extract And Index takes out of a text file and a PDF is searched by the quick
         /// search through the Observer: a word of each finds its document, a word of neither nothing.

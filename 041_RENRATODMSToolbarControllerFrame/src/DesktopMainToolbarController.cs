@@ -1222,8 +1222,12 @@ namespace RENRATO.DMS.ToolbarControllerFramework
 
                 if (poActionListItem.Type == ActionListItemType.DropDownButton)
                 {
-                    // Dropdown menus hide the arrow; popup menus keep the default arrow style.
+                    // Dropdown menus hide the arrow; split buttons have their arrow apart from their face.
                     loPopupMenu.DropDownArrowStyle = DropDownArrowStyle.None;
+                }
+                else if (poActionListItem.Type == ActionListItemType.SplitDropDownButton)
+                {
+                    loPopupMenu.DropDownArrowStyle = DropDownArrowStyle.Segmented;
                 }
 
                 string lsImage = poActionMetaData.IconID + ".png";

@@ -811,8 +811,6 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 ToolStripDropDownButton loButton = new ToolStripDropDownButton();
                 loButton.ShowDropDownArrow = leArrow != DropDownArrowStyle.None;
-                // A click raises the tool's own ToolClick (the quick search's apply and clear), not the manager's action.
-                loButton.Click += delegate { Root.OnToolClick(this, new ToolClickEventArgs(this, null)); };
                 loItem = loButton;
             }
             FillMenu(loItem.DropDownItems);
