@@ -816,9 +816,15 @@ namespace Infragistics.Win.UltraWinTree
         /// <summary>Set while UltraTreeNode.BeginEdit opens the box after raising BeforeLabelEdit itself.</summary>
         internal bool mbBeforeLabelEditRaised;
 
+        /// <summary>The node's text before its edit, and whether Escape cancelled the edit.</summary>
+        private string msTextBeforeEdit;
+        private bool mbEditEscaped;
+
         /// <summary>Raises BeforeLabelEdit; false when a handler cancels the edit.</summary>
         internal bool RaiseBeforeLabelEdit(UltraTreeNode poNode)
         {
+            msTextBeforeEdit = poNode.Text;
+            mbEditEscaped = false;
             if (BeforeLabelEdit == null) return true;
             CancelableNodeEventArgs loArgs = new CancelableNodeEventArgs(poNode);
             BeforeLabelEdit(this, loArgs);
@@ -830,7 +836,13 @@ namespace Infragistics.Win.UltraWinTree
             base.OnAfterLabelEdit(e);
             UltraTreeNode lo = UltraTreeNode.From(e.Node);
             if (lo == null) return;
-            // The TreeView gives a null label when the text was not changed.
+            // The TreeView gives a null label when the text was not changed, and when Escape cancelled the edit: that commits nothing.
+            if (mbEditEscaped)
+            {
+                e.CancelEdit = true;
+                lo.Text = msTextBeforeEdit;
+                return;
+            }
             string lsOriginal = lo.Text;
             ValidateLabelEditEventArgs loArgs = new ValidateLabelEditEventArgs(lo, lsOriginal, e.Label ?? lsOriginal);
             if (ValidateLabelEdit != null) ValidateLabelEdit(this, loArgs);
@@ -842,6 +854,13 @@ namespace Infragistics.Win.UltraWinTree
             }
             lo.Text = loArgs.LabelEditText ?? lsOriginal;
             if (AfterLabelEdit != null) AfterLabelEdit(this, new NodeEventArgs(lo));
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // The edit box's keys come here first.
+            if (keyData == Keys.Escape) mbEditEscaped = true;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void BeginInvokeEdit(UltraTreeNode poNode)
