@@ -1914,6 +1914,8 @@ namespace RENRATO.DMS.ObserverFramework
 			moRibbonBarController.ChangeEnableState("amiFax", lbEnableDocButtons);
 			moRibbonBarController.ChangeEnableState("amiRoute", lbEnableDocButtons);
 			moRibbonBarController.ChangeEnableState("amiShare", lbEnableFavorite);
+			// Rename renames folders only.
+			moRibbonBarController.ChangeEnableState("amiRename", this.moNavigationController.SelectedNavigationNode.ItemTypeID == "itFolder");
 		}
 
 		#region Event Hookups
