@@ -865,7 +865,9 @@ namespace Infragistics.Win.UltraWinTree
 
         private void BeginInvokeEdit(UltraTreeNode poNode)
         {
-            if (IsHandleCreated) BeginInvoke((MethodInvoker)delegate { if (poNode.Control == this) poNode.BeginEdit(); });
+            // The edit goes on: Escape there gives back the text from before its start.
+            string lsText = msTextBeforeEdit;
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)delegate { if (poNode.Control == this) { poNode.BeginEdit(); msTextBeforeEdit = lsText; } });
         }
 
         protected override void OnItemDrag(ItemDragEventArgs e)
