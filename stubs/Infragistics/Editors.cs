@@ -402,7 +402,7 @@ namespace Infragistics.Win.UltraWinEditors
         private readonly ComboBox moCombo;
         private readonly ValueList moValueList = new ValueList();
         private DropDownStyle moDropDownStyle;
-        private int miDropDownListWidth;
+        private int miDropDownListWidth, miKeyIndex;
         private bool mbSyncing;
 
         public UltraComboEditor() : this(new ComboBox()) { }
@@ -422,6 +422,9 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 if (!mbSyncing) SelectionChangeCommitted?.Invoke(this, e);
             };
+            // Mono commits only a choice made with the mouse: a key that changes the selection commits it as well.
+            moCombo.PreviewKeyDown += delegate(object s, PreviewKeyDownEventArgs e) { miKeyIndex = moCombo.SelectedIndex; };
+            moCombo.KeyDown += delegate(object s, KeyEventArgs e) { CommitKeyChoice(); };
             moCombo.TextChanged += delegate(object s, EventArgs e)
             {
                 if (mbSyncing) return;
@@ -437,7 +440,14 @@ namespace Infragistics.Win.UltraWinEditors
                 if (miDropDownListWidth < 0) moCombo.DropDownWidth = Math.Max(Width, WidestItem() + SystemInformation.VerticalScrollBarWidth + 4);
             };
             moCombo.DropDownClosed += delegate(object s, EventArgs e) { AfterCloseUp?.Invoke(this, e); };
-            moCombo.KeyPress += delegate(object s, KeyPressEventArgs e) { if (ReadOnly) e.Handled = true; };
+            moCombo.KeyPress += delegate(object s, KeyPressEventArgs e) { if (ReadOnly) e.Handled = true; CommitKeyChoice(); };
+        }
+
+        private void CommitKeyChoice()
+        {
+            bool lbChanged = moCombo.SelectedIndex != miKeyIndex;
+            miKeyIndex = moCombo.SelectedIndex;
+            if (lbChanged && !mbSyncing) SelectionChangeCommitted?.Invoke(this, EventArgs.Empty);
         }
 
         public event EventHandler SelectionChanged;
