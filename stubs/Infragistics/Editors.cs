@@ -955,7 +955,9 @@ namespace Infragistics.Win.UltraWinEditors
 
             protected override void UpdateEditText()
             {
-                if (moOwner != null && moOwner.mbNull) Text = string.Empty;
+                // Text typed into the empty box (Mono updates it on leaving) is taken first.
+                if (moOwner != null && UserEdit) ValidateEditText();
+                else if (moOwner != null && moOwner.mbNull) Text = string.Empty;
                 else base.UpdateEditText();
             }
 
