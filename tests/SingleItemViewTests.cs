@@ -140,6 +140,13 @@ namespace RENRATO.DMS.Tests
 
             Find("Supplier").Text = "Acme";
             Find("Supplier").Text = string.Empty;
+            Assert.Equal(Global.R1(StringRes.FieldCannotBeBlank1, "Supplier"), SaveAndCloseItsMessage());
+            Assert.Null(Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
+        }
+
+        /// <summary>Clicks Save and closes the message box it shows, whose message is returned.</summary>
+        private string SaveAndCloseItsMessage()
+        {
             string lsMessage = null;
             Timer loTimer = new Timer();
             loTimer.Interval = 100;
@@ -159,9 +166,30 @@ namespace RENRATO.DMS.Tests
             loTimer.Start();
             ((Button)Find("ubtnSave")).PerformClick();
             loTimer.Stop();
+            return lsMessage;
+        }
 
-            Assert.Equal(Global.R1(StringRes.FieldCannotBeBlank1, "Supplier"), lsMessage);
-            Assert.Null(Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
+        [Fact]
+        public void NewDocumentOfTheParentsTypeIsMadeWithItsFieldsAndFileOnceItsRequiredFieldIsFilled()
+        {
+            int liType;
+            AddInvoice(out liType);
+            int liAdded = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liAdded = e.ItemID; };
+            // New with the Invoice node selected: the new item -1 with the type as its parent
+            moController.LoadDocked("sivDocument", new List<int> { -1 }, liType);
+            moController.PaintDocked(0, 1);
+            string lsFile = Path.Combine(msFolder, "second.txt");
+            File.WriteAllText(lsFile, "second invoice");
+            Find("utxtFile").Text = lsFile;
+
+            Assert.Equal(Global.R1(StringRes.FieldCannotBeBlank1, "Supplier"), SaveAndCloseItsMessage());
+            Assert.Equal(0, liAdded);
+            Find("Supplier").Text = "Acme";
+            ((Button)Find("ubtnSave")).PerformClick();
+
+            Assert.Equal("Acme", Value(moSDK.GetDocumentTypeItem(liType, liAdded).Columns, "Supplier"));
+            Assert.Equal("second invoice", File.ReadAllText(moSDK.GetFileInFileStore(liAdded)));
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinToolbars;
 
@@ -17,14 +19,18 @@ namespace RENRATO.DMS.SingleItemView
     /// type through IndexingControls (with their pick lists and validation), its notes through
     /// Notes, the documents linked to it through Links, its events through EventLog, and its versions through DocumentList (whose file view controller previews a
     /// version), and the document itself in the file viewer docked at its right.
-    /// Changed field values are saved with the document type item. Documents are added by the
-    /// add actions, not here: item 0 shows nothing.
+    /// Changed field values are saved with the document type item. A new item (-1) takes its
+    /// document type (the parent's, else the one chosen, or a plain document), that type's fields
+    /// and its file, and Save adds the document; item 0 shows nothing.
     /// </summary>
     public class DocumentView : ItemView
     {
         #region -------------------- VARIABLE DECLARATION / INITIALISATION ZONE
 
         private UltraLabel mlblProperties;
+        private UltraComboEditor mcmbDocType;
+        private UltraTextEditor mtxtFile;
+        private TableLayoutPanel mtblNewDocument;
         private DocumentList moVersionList;
         private Notes moNotes;
         private Links moLinks;
@@ -93,10 +99,23 @@ namespace RENRATO.DMS.SingleItemView
             moEventLog.Initialize(moMetaDataMgr, moSDKWrapper, lpnlEventLog);
             moEventLog.Load();
 
+            mcmbDocType = new UltraComboEditor();
+            mcmbDocType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            mcmbDocType.SelectionChanged += new EventHandler(mcmbDocType_SelectionChanged);
+            mtxtFile = new UltraTextEditor();
+            mtxtFile.Name = "utxtFile";
+            mtxtFile.ButtonsRight.Add(new EditorButton("Browse"));
+            mtxtFile.EditorButtonClick += new EditorButtonEventHandler(mtxtFile_EditorButtonClick);
+            WatchChanges(mtxtFile);
+            mtblNewDocument = CreateFieldPanel(StringRes.DocumentType + ":", mcmbDocType, "File:", mtxtFile);
+            mtblNewDocument.Dock = DockStyle.Top;
+            mtblNewDocument.Height = 60;
+
             mlblProperties = new UltraLabel();
             mlblProperties.Dock = DockStyle.Top;
             mlblProperties.Height = 70;
             lpnlView.Controls.Add(mlblProperties);
+            lpnlView.Controls.Add(mtblNewDocument);
 
             Splitter lsplPreview = new Splitter();
             lsplPreview.Dock = DockStyle.Right;
@@ -120,10 +139,12 @@ namespace RENRATO.DMS.SingleItemView
         protected override void ShowItem(int piItemID)
         {
             idms20.IDocument loDocument = (piItemID > 0) ? moSDKWrapper.GetDocument(piItemID) : null;
+            mtblNewDocument.Visible = (piItemID < 0);
 
             if (loDocument == null)
             {
-                miItemID = 0;
+                // a new item keeps its -1
+                miItemID = Math.Min(piItemID, 0);
                 miDocTypeCode = 0;
                 mlblProperties.Text = string.Empty;
                 moIndexingControls.Clear(ClearMode.Controls);
@@ -132,6 +153,20 @@ namespace RENRATO.DMS.SingleItemView
                 moLinks.Clear(ClearMode.ContentOnly);
                 moEventLog.Clear();
                 moFileViewController.Clear();
+                if (piItemID < 0)
+                {
+                    mtxtFile.Text = string.Empty;
+                    mcmbDocType.Items.Clear();
+                    mcmbDocType.Items.Add((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, StringRes.Document);
+                    // Home > New with a document type's node selected gives that type as the parent
+                    int liSelected = 0;
+                    foreach (KeyValuePair<int, string> loType in moSDKWrapper.DocTypeEntityList)
+                    {
+                        if (loType.Key == miParentEntityID) liSelected = mcmbDocType.Items.Count;
+                        mcmbDocType.Items.Add(loType.Key, loType.Value);
+                    }
+                    mcmbDocType.SelectedIndex = liSelected;
+                }
                 return;
             }
 
@@ -147,7 +182,12 @@ namespace RENRATO.DMS.SingleItemView
             moLinks.Paint(miDocTypeCode, piItemID, loDocument.DocumentTitle);
             moEventLog.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moFileViewController.Paint(piItemID.ToString(), ViewerMode.Document, true, true);
+            PaintFields(piItemID);
+        }
 
+        /// <summary>The fields of the document type, of the item or (-1) of a new one in New mode.</summary>
+        private void PaintFields(int piItemID)
+        {
             // Only typed documents (codes above 2) have fields of their own.
             if (miDocTypeCode > 2)
             {
@@ -160,12 +200,57 @@ namespace RENRATO.DMS.SingleItemView
             }
         }
 
+        /// <summary>A new document's type: its fields are shown.</summary>
+        private void mcmbDocType_SelectionChanged(object sender, EventArgs e)
+        {
+            if (mcmbDocType.SelectedItem != null)
+            {
+                miDocTypeCode = (int)mcmbDocType.SelectedItem.DataValue;
+                PaintFields(-1);
+            }
+        }
+
+        private void mtxtFile_EditorButtonClick(object sender, EditorButtonEventArgs e)
+        {
+            using (OpenFileDialog loDialog = new OpenFileDialog())
+            {
+                loDialog.Title = StringRes.SelectFile;
+                if (loDialog.ShowDialog() == DialogResult.OK)
+                {
+                    mtxtFile.Text = loDialog.FileName;
+                }
+            }
+        }
+
         /// <summary>
         /// IndexingControls validates the entries (showing its own message for an empty required
         /// field) and fills the values; the document type item is then saved.
         /// </summary>
         protected override int SaveItem()
         {
+            // A new document: from its file, a plain one, or of its type with its fields (made as Import makes it)
+            if (miItemID < 0)
+            {
+                if (!IsFilled(mtxtFile.Text, "File"))
+                {
+                    return 0;
+                }
+
+                if (miDocTypeCode <= 2)
+                {
+                    return moSDKWrapper.AddDocument(mtxtFile.Text, miDocTypeCode, "disk");
+                }
+
+                idms20.CDocType loNew = moSDKWrapper.CreateNewDocTypeItem(miDocTypeCode);
+                if (!moIndexingControls.Save(loNew.Columns))
+                {
+                    return 0;
+                }
+
+                moSDKWrapper.AttachFileToDocType(mtxtFile.Text, ref loNew, "disk");
+                return moSDKWrapper.SaveDocumentTypeItem(loNew);
+            }
+
             if (miItemID == 0 || miDocTypeCode <= 2)
             {
                 return miItemID;
