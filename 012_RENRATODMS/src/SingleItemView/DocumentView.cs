@@ -68,6 +68,7 @@ namespace RENRATO.DMS.SingleItemView
             moVersionList = new DocumentList();
             moVersionList.Initialize(moMetaDataMgr, moSDKWrapper, moParentController, lpnlVersions);
             moVersionList.Load("itDocumentVersion", new string[] { "alDocVersions" });
+            moVersionList.VersionAdded += new EventHandler(moVersionList_VersionAdded);
 
             Panel lpnlNotes = new Panel();
             lpnlNotes.Dock = DockStyle.Bottom;
@@ -172,10 +173,7 @@ namespace RENRATO.DMS.SingleItemView
 
             miDocTypeCode = loDocument.DocumentTypeCode.Value;
 
-            mlblProperties.Text = loDocument.DocumentTitle + Environment.NewLine
-                + loDocument.DocumentTypeCode.Label + Environment.NewLine
-                + "v" + loDocument.MajorVersion + "." + loDocument.MinorVersion + Environment.NewLine
-                + loDocument.CreatedDate.ToString() + " / " + loDocument.ModifiedDate.ToString();
+            PaintHeader(loDocument);
 
             moVersionList.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moNotes.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
@@ -183,6 +181,14 @@ namespace RENRATO.DMS.SingleItemView
             moEventLog.Paint((int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, piItemID);
             moFileViewController.Paint(piItemID.ToString(), ViewerMode.Document, true, true);
             PaintFields(piItemID);
+        }
+
+        private void PaintHeader(idms20.IDocument poDocument)
+        {
+            mlblProperties.Text = poDocument.DocumentTitle + Environment.NewLine
+                + poDocument.DocumentTypeCode.Label + Environment.NewLine
+                + "v" + poDocument.MajorVersion + "." + poDocument.MinorVersion + Environment.NewLine
+                + poDocument.CreatedDate.ToString() + " / " + poDocument.ModifiedDate.ToString();
         }
 
         /// <summary>The fields of the document type, of the item or (-1) of a new one in New mode.</summary>
@@ -220,6 +226,13 @@ namespace RENRATO.DMS.SingleItemView
                     mtxtFile.Text = loDialog.FileName;
                 }
             }
+        }
+
+        /// <summary>A version added in the versions list is the document's current one: the header and preview show it.</summary>
+        private void moVersionList_VersionAdded(object sender, EventArgs e)
+        {
+            PaintHeader(moSDKWrapper.GetDocument(miItemID));
+            moFileViewController.Paint(miItemID.ToString(), ViewerMode.Document, true, true);
         }
 
         /// <summary>
