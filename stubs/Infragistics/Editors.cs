@@ -943,9 +943,11 @@ namespace Infragistics.Win.UltraWinEditors
         {
             internal UltraNumericEditorBase moOwner;
 
+            /// <summary>Mono's update takes the user's edit first (as the box loses focus): a number typed into the empty editor is validated, not wiped.</summary>
             protected override void UpdateEditText()
             {
-                if (moOwner != null && moOwner.mbNull) Text = string.Empty;
+                if (moOwner != null && moOwner.mbNull && UserEdit) ValidateEditText();
+                else if (moOwner != null && moOwner.mbNull) Text = string.Empty;
                 else base.UpdateEditText();
             }
 
