@@ -505,9 +505,9 @@ namespace RENRATO.DMS.DataFramework
             {
                 lsItemType = "itStack";
             }
-            else if (lsItemType.StartsWith("itDocumentType_"))
+            else if (lsItemType.StartsWith("itDocumentTypeItem_"))
             {
-                lsItemType = "itDocumentType";
+                lsItemType = "itDocumentTypeItem";
             }
 
             switch (lsItemType)
@@ -1889,6 +1889,9 @@ namespace RENRATO.DMS.DataFramework
                     break;
                 case "ModifiedByUserID":
                     loFieldValue = poDocument.ModifiedBy.Name;
+                    break;
+                // the document's text is a filter column only, as in the documents' list
+                case "DocumentText":
                     break;
                 default:
                     // Columns not named above are read from the document type's own fields and
