@@ -336,8 +336,9 @@ namespace Leadtools.Codecs
             }
         }
 
-        /// <summary>Writes every page as one TIFF directory: 1 bit (black and white), 8 bit gray or
-        /// 24 bit RGB after the page's depth; LZW for TifLzw, CCITT G4 for 1-bit CcittGroup4 pages.</summary>
+        /// <summary>Writes every page as one TIFF directory: 1 bit (black and white), 8 bit or 24 bit RGB
+        /// after the page's depth; LZW for TifLzw, CCITT G4 for 1-bit CcittGroup4 pages. An 8-bit page is
+        /// gray when its colours are, else it has a palette of its colours (24 bit RGB past 256 colours).</summary>
         private static byte[] EncodeTiff(List<PageOut> poPages, RasterImageFormat peFormat)
         {
             MemoryStream loOut = new MemoryStream();
@@ -347,12 +348,26 @@ namespace Leadtools.Codecs
                 {
                     Bitmap loBitmap = poPages[liPage].Bitmap;
                     int liBits = poPages[liPage].Bits <= 1 ? 1 : poPages[liPage].Bits <= 8 ? 8 : 24;
+                    Dictionary<int, int> loPalette = liBits == 8 ? PaletteOf(loBitmap) : null;
+                    if (liBits == 8 && loPalette == null) { liBits = 24; }
                     int liWidth = loBitmap.Width, liHeight = loBitmap.Height;
                     loTiff.SetField(TiffTag.IMAGEWIDTH, liWidth);
                     loTiff.SetField(TiffTag.IMAGELENGTH, liHeight);
                     loTiff.SetField(TiffTag.SAMPLESPERPIXEL, liBits == 24 ? 3 : 1);
                     loTiff.SetField(TiffTag.BITSPERSAMPLE, liBits == 24 ? 8 : liBits);
-                    loTiff.SetField(TiffTag.PHOTOMETRIC, liBits == 24 ? Photometric.RGB : Photometric.MINISBLACK);
+                    loTiff.SetField(TiffTag.PHOTOMETRIC, liBits == 24 ? Photometric.RGB : loPalette != null && loPalette.Count > 0 ? Photometric.PALETTE : Photometric.MINISBLACK);
+                    if (loPalette != null && loPalette.Count > 0)
+                    {
+                        short[] laRed = new short[256], laGreen = new short[256], laBlue = new short[256];
+                        foreach (KeyValuePair<int, int> loColour in loPalette)
+                        {
+                            // TIFF colour maps hold 16-bit values: 0xAB becomes 0xABAB.
+                            laRed[loColour.Value] = (short)(((loColour.Key >> 16) & 0xFF) * 257);
+                            laGreen[loColour.Value] = (short)(((loColour.Key >> 8) & 0xFF) * 257);
+                            laBlue[loColour.Value] = (short)((loColour.Key & 0xFF) * 257);
+                        }
+                        loTiff.SetField(TiffTag.COLORMAP, laRed, laGreen, laBlue);
+                    }
                     loTiff.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
                     loTiff.SetField(TiffTag.ROWSPERSTRIP, liHeight);
                     loTiff.SetField(TiffTag.XRESOLUTION, (double)loBitmap.HorizontalResolution);
@@ -380,7 +395,7 @@ namespace Leadtools.Codecs
                                 else
                                 {
                                     int liGray = (r * 299 + g * 587 + b * 114) / 1000;
-                                    if (liBits == 8) { laRow[x] = (byte)liGray; }
+                                    if (liBits == 8) { laRow[x] = loPalette.Count > 0 ? (byte)loPalette[(r << 16) | (g << 8) | b] : (byte)liGray; }
                                     else if (liGray >= 128) { laRow[x / 8] |= (byte)(0x80 >> (x % 8)); }
                                 }
                             }
@@ -395,6 +410,37 @@ namespace Leadtools.Codecs
                 }
             }
             return loOut.ToArray();
+        }
+
+        /// <summary>The page's colours (RGB) with their palette index, empty when all are gray, or null
+        /// when there are more than 256.</summary>
+        private static Dictionary<int, int> PaletteOf(Bitmap poBitmap)
+        {
+            Dictionary<int, int> loPalette = new Dictionary<int, int>();
+            bool lbGray = true;
+            BitmapData loData = poBitmap.LockBits(new Rectangle(0, 0, poBitmap.Width, poBitmap.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            try
+            {
+                int[] laPixels = new int[loData.Stride / 4 * poBitmap.Height];
+                System.Runtime.InteropServices.Marshal.Copy(loData.Scan0, laPixels, 0, laPixels.Length);
+                for (int y = 0; y < poBitmap.Height; y++)
+                {
+                    for (int x = 0; x < poBitmap.Width; x++)
+                    {
+                        int liColour = laPixels[y * loData.Stride / 4 + x] & 0xFFFFFF;
+                        if (loPalette.ContainsKey(liColour)) { continue; }
+                        if (loPalette.Count == 256) { return null; }
+                        loPalette.Add(liColour, loPalette.Count);
+                        lbGray &= ((liColour >> 16) & 0xFF) == (liColour & 0xFF) && ((liColour >> 8) & 0xFF) == (liColour & 0xFF);
+                    }
+                }
+            }
+            finally
+            {
+                poBitmap.UnlockBits(loData);
+            }
+            if (lbGray) { loPalette.Clear(); }
+            return loPalette;
         }
         #endregion
     }
