@@ -164,6 +164,36 @@ namespace RENRATO.DMS.Tests
             Assert.Null(Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
         }
 
+        /// <summary>The document view's links: Link Existing Document from the links grid's menu, the rows named picked; the rows listed.</summary>
+        private int LinkPicking(params string[] paNames)
+        {
+            ContextMenuStrip loMenu = Find("ugLinks").ContextMenuStrip;
+            loMenu.Show(Find("ugLinks"), System.Drawing.Point.Empty);
+            ToolStripItem loLink = loMenu.Items[0];
+            loMenu.Close();
+            Picking(() => loLink.PerformClick(), paNames);
+            return ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows.Count;
+        }
+
+        [Fact]
+        public void ATypedDocumentLinkedToTwoDocumentsListsBothOnceAndEachListsIt()
+        {
+            int liType;
+            int liInvoice = AddInvoice(out liType);
+            File.WriteAllText(Path.Combine(msFolder, "offer.txt"), "offer");
+            File.WriteAllText(Path.Combine(msFolder, "order.txt"), "order");
+            int liOffer = moSDK.AddDocument(Path.Combine(msFolder, "offer.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            moSDK.AddDocument(Path.Combine(msFolder, "order.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+
+            OpenDocumentView(liInvoice);
+            Assert.Equal(2, LinkPicking("offer.txt", "order.txt"));
+            // the offer lists the invoice, and picking it there again links it no second time
+            OpenDocumentView(liOffer);
+            Assert.Equal(1, LinkPicking("invoice.txt"));
+            OpenDocumentView(liInvoice);
+            Assert.Equal(2, ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows.Count);
+        }
+
         [Fact]
         public void RecordViewAddsANewRecordOfTheStackType()
         {
@@ -317,6 +347,11 @@ namespace RENRATO.DMS.Tests
         /// <summary>Clicks the button; the lookup it opens gets the rows named picked, added and OK pressed.</summary>
         private void ClickPicking(string psButton, params string[] paNames)
         {
+            Picking(() => ((Button)Find(psButton)).PerformClick(), paNames);
+        }
+
+        private void Picking(Action poOpen, params string[] paNames)
+        {
             Timer loTimer = new Timer();
             loTimer.Interval = 100;
             loTimer.Tick += delegate
@@ -339,7 +374,7 @@ namespace RENRATO.DMS.Tests
                 }
             };
             loTimer.Start();
-            ((Button)Find(psButton)).PerformClick();
+            poOpen();
             loTimer.Stop();
         }
 

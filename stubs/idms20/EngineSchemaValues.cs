@@ -570,7 +570,7 @@ namespace idms20
             EngineSchema.Ensure(poDB.Database);
             string sSide = pbFrom ? "From" : "To";
             CEntityLinkListClass oList = new CEntityLinkListClass();
-            foreach (DataRow r in poDB.Database.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", poItem.EntityTypeCode, poItem.EntityID).Rows)
+            foreach (DataRow r in poDB.Database.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", Code(poItem.EntityTypeCode), poItem.EntityID).Rows)
             {
                 CEntityLinkClass oLink = new CEntityLinkClass(r);
                 ((CEntityProxyClass)oLink.LinkFrom).GetEntity(poDB);
@@ -578,6 +578,15 @@ namespace idms20
                 oList.Add(oLink);
             }
             return oList;
+        }
+
+        /// <summary>
+        /// The code a link keeps an item's end under: a document is one item whatever its type's code (2, or a
+        /// document type's from 2000), kept under the document's.
+        /// </summary>
+        internal static int Code(int piTypeCode)
+        {
+            return (piTypeCode >= EngineSchema.FIRST_DOCUMENT_TYPE_CODE) ? (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY : piTypeCode;
         }
 
         internal static CEntityProxyClass Proxy(int piTypeCode, int piID)
@@ -606,8 +615,8 @@ namespace idms20
             moTo = EngineLinks.Proxy(EngineDatabase.Int(r, "ToEntityTypeCode"), EngineDatabase.Int(r, "ToEntityID"));
         }
 
-        public void SetLinkFromEntity(_IEntity poLinkFrom) { moFrom = EngineLinks.Proxy(poLinkFrom.EntityTypeCode, poLinkFrom.EntityID); }
-        public void SetLinkToEntity(_IEntity poLinkTo) { moTo = EngineLinks.Proxy(poLinkTo.EntityTypeCode, poLinkTo.EntityID); }
+        public void SetLinkFromEntity(_IEntity poLinkFrom) { moFrom = EngineLinks.Proxy(EngineLinks.Code(poLinkFrom.EntityTypeCode), poLinkFrom.EntityID); }
+        public void SetLinkToEntity(_IEntity poLinkTo) { moTo = EngineLinks.Proxy(EngineLinks.Code(poLinkTo.EntityTypeCode), poLinkTo.EntityID); }
         public IEntity LinkFrom { get { return moFrom; } }
         public IEntity LinkTo { get { return moTo; } }
         public int OID { get { return miOID; } }
