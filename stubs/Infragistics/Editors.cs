@@ -143,11 +143,16 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 moDropDown = new ToolStripDropDown();
                 moDropDown.Padding = Padding.Empty;
+                Size loSize = Control.Size;
                 ToolStripControlHost loHost = new ToolStripControlHost(Control);
                 loHost.Margin = Padding.Empty;
                 loHost.Padding = Padding.Empty;
+                loHost.AutoSize = false;
+                loHost.Size = loSize;
                 moDropDown.Items.Add(loHost);
             }
+            // Mono's host shows the control as it is: one hidden until dropped down (the multi-select combo's panel) is shown.
+            Control.Visible = true;
             moDropDown.Show(moOwner, new Point(0, moOwner.Height));
         }
 

@@ -135,7 +135,10 @@ namespace idms20
         public bool Value { get { return As<long>(0) != 0; } set { moValue = value ? 1 : 0; } }
     }
 
-    /// <summary>A pick list value: the option's value (values joined by ',' for a multi-select list).</summary>
+    /// <summary>
+    /// A pick list value: an option's label, as the indexing controls give and read it, or its value (several
+    /// joined by ',' for a multi-select list).
+    /// </summary>
     public partial class CPickListValueClass : EngineFieldValue, CPickListValue
     {
         public CPickListValueClass() : base(null) { }
@@ -258,7 +261,7 @@ namespace idms20
                 {
                     foreach (string s in Convert.ToString(v.Column, CultureInfo.InvariantCulture).Split(','))
                     {
-                        if (poDB.Scalar("SELECT ListDataID FROM tblListData WHERE FieldID = @p0 AND ListValue = @p1", f.FieldID, s.Trim()) == null)
+                        if (poDB.Scalar("SELECT ListDataID FROM tblListData WHERE FieldID = @p0 AND (ListValue = @p1 OR ListLabel = @p1)", f.FieldID, s.Trim()) == null)
                             throw EngineDatabase.Error(EngineDatabase.E_INVALID, "'" + s + "' is not an option of the field '" + f.FieldName + "'.");
                     }
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 
 using RENRATO.DMS.Globals;
@@ -16,7 +17,8 @@ namespace RENRATO.DMS.SingleItemView
     /// a document type; saving makes the entity (and its first field when one is named) and its
     /// own item type, which its navigation node lists. The item events carry the code of the
     /// type lists (document types or stack types), not the entity's, which documents and records
-    /// of the entity carry.
+    /// of the entity carry. A pick list field's values are entered in frmFieldPickList, a lookup
+    /// field's stack type is chosen; each is added through the SDK's own call for its kind.
     /// </summary>
     public class EntityFieldManager : ItemView
     {
@@ -26,6 +28,9 @@ namespace RENRATO.DMS.SingleItemView
         private UltraTextEditor mtxtFieldName;
         private UltraComboEditor mcmbFieldType;
         private UltraCheckEditor mchkRequired;
+        private UltraButton mbtnPickList;
+        private UltraComboEditor mcmbLookup;
+        private Dictionary<int, UIFieldPickList> moPickList;
 
         public override string ID
         {
@@ -52,19 +57,26 @@ namespace RENRATO.DMS.SingleItemView
             mtxtFieldName = new UltraTextEditor();
             mtxtFieldName.Name = "utxtFieldName";
             mcmbFieldType = new UltraComboEditor();
-            // The plain field types, Text to YesNo; pick list and lookup fields need their list or entity.
-            for (UIFieldTypes leType = UIFieldTypes.Text; leType <= UIFieldTypes.YesNo; leType++)
+            // The field types Text to Lookup; a pick list's values and a lookup's stack type are given below.
+            for (UIFieldTypes leType = UIFieldTypes.Text; leType <= UIFieldTypes.Lookup; leType++)
             {
                 mcmbFieldType.Items.Add(leType, leType.ToString());
             }
             mcmbFieldType.SelectedIndex = 0;
             mchkRequired = new UltraCheckEditor();
+            mbtnPickList = new UltraButton();
+            mbtnPickList.Name = "ubtnPickList";
+            mbtnPickList.Text = "Values...";
+            mbtnPickList.Click += new EventHandler(mbtnPickList_Click);
+            mcmbLookup = new UltraComboEditor();
+            mcmbLookup.Name = "ucmbLookup";
+            mcmbLookup.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             mtxtEntityName = new UltraTextEditor();
             mtxtEntityName.Name = "utxtEntityName";
             mtxtPluralName = new UltraTextEditor();
             WatchChanges(mtxtFieldName, mtxtEntityName, mtxtPluralName);
             TableLayoutPanel ltblpnlNew = CreateFieldPanel("Name:", mtxtEntityName, "Plural Name:", mtxtPluralName,
-                "New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Required:", mchkRequired);
+                "New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Pick List:", mbtnPickList, "Lookup:", mcmbLookup, "Required:", mchkRequired);
             ltblpnlNew.Dock = DockStyle.Bottom;
             ltblpnlNew.AutoSize = true;
             lpnlView.Controls.Add(ltblpnlNew);
@@ -78,6 +90,12 @@ namespace RENRATO.DMS.SingleItemView
             mtxtFieldName.Text = string.Empty;
             mtxtEntityName.Text = (piItemID > 0) ? moSDKWrapper.GetEntityName(piItemID) : string.Empty;
             mtxtPluralName.Text = string.Empty;
+            moPickList = new Dictionary<int, UIFieldPickList>();
+            mcmbLookup.Items.Clear();
+            foreach (KeyValuePair<int, string> loStackType in moSDKWrapper.StackEntityList)
+            {
+                mcmbLookup.Items.Add(loStackType.Key, loStackType.Value);
+            }
             mtxtEntityName.ReadOnly = (piItemID > 0);
             mtxtPluralName.Enabled = (piItemID <= 0);
             if (piItemID <= 0)
@@ -94,6 +112,11 @@ namespace RENRATO.DMS.SingleItemView
         protected override int SaveItem()
         {
             int liEntityTypeCode = miItemID;
+            UIFieldTypes leFieldType = (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue;
+            if (leFieldType == UIFieldTypes.Lookup && !string.IsNullOrEmpty(mtxtFieldName.Text) && !IsFilled(mcmbLookup.Text, "Lookup"))
+            {
+                return 0;
+            }
 
             if (miItemID <= 0)
             {
@@ -120,16 +143,44 @@ namespace RENRATO.DMS.SingleItemView
             }
 
             UIFieldInfo loFieldInfo = new UIFieldInfo(mtxtFieldName.Text);
-            loFieldInfo.FieldType = (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue;
+            loFieldInfo.FieldType = leFieldType;
             loFieldInfo.ValueRequired = mchkRequired.Checked;
 
-            idms20.IField loField = moSDKWrapper.AddField(loFieldInfo, liEntityTypeCode);
+            // The delete actions read a single pick list's PickListID, as a lookup's, as the code
+            // of the entity it looks up: none (0) for a pick list.
+            string lsPickListID = string.Empty;
+            idms20.IField loField;
+            if (leFieldType == UIFieldTypes.PickListSingle || leFieldType == UIFieldTypes.PickListMultiple)
+            {
+                loFieldInfo.PickList = moPickList;
+                loField = moSDKWrapper.AddPickListField(loFieldInfo, liEntityTypeCode);
+                lsPickListID = "0";
+            }
+            else if (leFieldType == UIFieldTypes.Lookup)
+            {
+                loFieldInfo.LookupDataSource.EntityItemID = (int)mcmbLookup.SelectedItem.DataValue;
+                loField = moSDKWrapper.AddLookupField(loFieldInfo, liEntityTypeCode, loFieldInfo.LookupDataSource.EntityItemID);
+                lsPickListID = loFieldInfo.LookupDataSource.EntityItemID.ToString();
+            }
+            else
+            {
+                loField = moSDKWrapper.AddField(loFieldInfo, liEntityTypeCode);
+            }
             if (loField == null)
             {
                 return 0;
             }
-            AddFieldColumn(liEntityTypeCode, loField, loFieldInfo.FieldType);
+            AddFieldColumn(liEntityTypeCode, loField, leFieldType, lsPickListID);
             return liEntityTypeCode;
+        }
+
+        /// <summary>A pick list field's values, entered in frmFieldPickList; its field takes them when saved.</summary>
+        private void mbtnPickList_Click(object sender, EventArgs e)
+        {
+            using (frmFieldPickList lfrmPickList = new frmFieldPickList(moPickList))
+            {
+                lfrmPickList.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -138,10 +189,10 @@ namespace RENRATO.DMS.SingleItemView
         /// text field searched by the list's quick search and Look Up's Find; saved as AddItemType
         /// saves.
         /// </summary>
-        private void AddFieldColumn(int piEntityTypeCode, idms20.IField poField, UIFieldTypes peFieldType)
+        private void AddFieldColumn(int piEntityTypeCode, idms20.IField poField, UIFieldTypes peFieldType, string psPickListID)
         {
             ItemTypeMetadata loItemType = moMetaDataMgr.ItemTypeCollection[moMetaDataMgr.GetItemTypeIDForEntity(piEntityTypeCode)];
-            loItemType.AddColumn(poField.SchemaName, peFieldType, poField.FieldName, ColumnDisplayStyle.Default, string.Empty, true, false);
+            loItemType.AddColumn(poField.SchemaName, peFieldType, poField.FieldName, ColumnDisplayStyle.Default, psPickListID, true, false);
             moMetaDataMgr.GridColumnsManager.GridColumnsCollection[loItemType.GridColumnsID].Columns.Add(poField.SchemaName, new GridColumnMetaData(poField.SchemaName, true, 100));
             if (peFieldType <= UIFieldTypes.Memo)
             {
