@@ -147,7 +147,7 @@ namespace idms20
         public string Value { get { return As<string>(null); } set { moValue = value; } }
     }
 
-    /// <summary>A lookup value: the ID of the item of the referenced entity.</summary>
+    /// <summary>A lookup value: the ID of the item of the referenced entity; it gives the item with its name, as the lists show it.</summary>
     public partial class CLookupValueClass : EngineFieldValue, CLookupValue
     {
         public CLookupValueClass() : base(null) { }
@@ -162,6 +162,7 @@ namespace idms20
                 CEntityProxyClass o = new CEntityProxyClass();
                 o.EntityTypeCode = ((CFieldLookupClass)Field).ReferencedEntityTypeCode;
                 o.EntityID = Convert.ToInt32(moValue);
+                o.EntityIDName = EngineValues.ItemName(Field.Database, o.EntityTypeCode, o.EntityID);
                 return o;
             }
             set { moValue = (value == null) ? (object)null : value.EntityID; }
@@ -356,6 +357,14 @@ namespace idms20
                 poDB.Exec("UPDATE " + poEntity.SchemaName + " SET " + String.Join(", ", p.ToArray()) + " WHERE " + poEntity.KeyColumn + " = @p" + (oArgs.Count - 1), oArgs.ToArray());
             }
             return piItemID;
+        }
+
+        /// <summary>The name of a stack item (its ID when it has none, or is gone), as the item gives it.</summary>
+        internal static string ItemName(EngineDatabase poDB, int piEntityTypeCode, int piItemID)
+        {
+            CEntityClass oEntity = Entity(poDB, piEntityTypeCode);
+            DataTable t = poDB.Query("SELECT * FROM " + oEntity.SchemaName + " WHERE " + EngineSchema.ITEM_KEY + " = @p0", piItemID);
+            return (t.Rows.Count == 0) ? piItemID.ToString() : new CDataListItemClass(null, oEntity, t.Rows[0]).EntityIDName;
         }
 
         /// <summary>The item of a custom entity (a stack item, or a typed document) as an entity.</summary>
