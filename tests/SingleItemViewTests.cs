@@ -453,7 +453,7 @@ namespace RENRATO.DMS.Tests
             Find("utxtFieldName").Text = "Party";
             // its Type picked with the keys: Down, then Enter, on which Mono's editable combo forgets its index
             ComboBox loType = null;
-            foreach (Control lo in Find("utxtFieldName").Parent.Controls) if (lo is Infragistics.Win.UltraWinEditors.UltraComboEditor) loType = (ComboBox)lo.Controls[0];
+            foreach (Control lo in Find("utxtFieldName").Parent.Controls) if (lo is Infragistics.Win.UltraWinEditors.UltraComboEditor && loType == null) loType = (ComboBox)lo.Controls[0];
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loType, new object[] { new KeyEventArgs(Keys.Down) });
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loType), new object[] { new KeyPressEventArgs('\r') });

@@ -143,6 +143,8 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 moDropDown = new ToolStripDropDown();
                 moDropDown.Padding = Padding.Empty;
+                // Mono's host shows the control as it is: one hidden until dropped down is shown, and at the size it
+                // had (the multi-select combo's panel, autosized, shrank to nothing around its anchored list).
                 Size loSize = Control.Size;
                 ToolStripControlHost loHost = new ToolStripControlHost(Control);
                 loHost.Margin = Padding.Empty;
@@ -151,7 +153,6 @@ namespace Infragistics.Win.UltraWinEditors
                 loHost.Size = loSize;
                 moDropDown.Items.Add(loHost);
             }
-            // Mono's host shows the control as it is: one hidden until dropped down (the multi-select combo's panel) is shown.
             Control.Visible = true;
             moDropDown.Show(moOwner, new Point(0, moOwner.Height));
         }
