@@ -143,11 +143,17 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 moDropDown = new ToolStripDropDown();
                 moDropDown.Padding = Padding.Empty;
+                // Mono's host shows the control as it is: one hidden until dropped down is shown, and at the size it
+                // had (the multi-select combo's panel, autosized, shrank to nothing around its anchored list).
+                Size loSize = Control.Size;
                 ToolStripControlHost loHost = new ToolStripControlHost(Control);
                 loHost.Margin = Padding.Empty;
                 loHost.Padding = Padding.Empty;
+                loHost.AutoSize = false;
+                loHost.Size = loSize;
                 moDropDown.Items.Add(loHost);
             }
+            Control.Visible = true;
             moDropDown.Show(moOwner, new Point(0, moOwner.Height));
         }
 

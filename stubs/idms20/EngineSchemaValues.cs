@@ -135,7 +135,10 @@ namespace idms20
         public bool Value { get { return As<long>(0) != 0; } set { moValue = value ? 1 : 0; } }
     }
 
-    /// <summary>A pick list value: the option's value (values joined by ',' for a multi-select list).</summary>
+    /// <summary>
+    /// A pick list value: an option's label, as the indexing controls give and read it, or its value (several
+    /// joined by ',' for a multi-select list).
+    /// </summary>
     public partial class CPickListValueClass : EngineFieldValue, CPickListValue
     {
         public CPickListValueClass() : base(null) { }
@@ -144,7 +147,7 @@ namespace idms20
         public string Value { get { return As<string>(null); } set { moValue = value; } }
     }
 
-    /// <summary>A lookup value: the ID of the item of the referenced entity.</summary>
+    /// <summary>A lookup value: the ID of the item of the referenced entity; it gives the item with its name, as the lists show it.</summary>
     public partial class CLookupValueClass : EngineFieldValue, CLookupValue
     {
         public CLookupValueClass() : base(null) { }
@@ -159,6 +162,7 @@ namespace idms20
                 CEntityProxyClass o = new CEntityProxyClass();
                 o.EntityTypeCode = ((CFieldLookupClass)Field).ReferencedEntityTypeCode;
                 o.EntityID = Convert.ToInt32(moValue);
+                o.EntityIDName = EngineValues.ItemName(Field.Database, o.EntityTypeCode, o.EntityID);
                 return o;
             }
             set { moValue = (value == null) ? (object)null : value.EntityID; }
@@ -258,7 +262,7 @@ namespace idms20
                 {
                     foreach (string s in Convert.ToString(v.Column, CultureInfo.InvariantCulture).Split(','))
                     {
-                        if (poDB.Scalar("SELECT ListDataID FROM tblListData WHERE FieldID = @p0 AND ListValue = @p1", f.FieldID, s.Trim()) == null)
+                        if (poDB.Scalar("SELECT ListDataID FROM tblListData WHERE FieldID = @p0 AND (ListValue = @p1 OR ListLabel = @p1)", f.FieldID, s.Trim()) == null)
                             throw EngineDatabase.Error(EngineDatabase.E_INVALID, "'" + s + "' is not an option of the field '" + f.FieldName + "'.");
                     }
                 }
@@ -353,6 +357,14 @@ namespace idms20
                 poDB.Exec("UPDATE " + poEntity.SchemaName + " SET " + String.Join(", ", p.ToArray()) + " WHERE " + poEntity.KeyColumn + " = @p" + (oArgs.Count - 1), oArgs.ToArray());
             }
             return piItemID;
+        }
+
+        /// <summary>The name of a stack item (its ID when it has none, or is gone), as the item gives it.</summary>
+        internal static string ItemName(EngineDatabase poDB, int piEntityTypeCode, int piItemID)
+        {
+            CEntityClass oEntity = Entity(poDB, piEntityTypeCode);
+            DataTable t = poDB.Query("SELECT * FROM " + oEntity.SchemaName + " WHERE " + EngineSchema.ITEM_KEY + " = @p0", piItemID);
+            return (t.Rows.Count == 0) ? piItemID.ToString() : new CDataListItemClass(null, oEntity, t.Rows[0]).EntityIDName;
         }
 
         /// <summary>The item of a custom entity (a stack item, or a typed document) as an entity.</summary>
@@ -570,7 +582,7 @@ namespace idms20
             EngineSchema.Ensure(poDB.Database);
             string sSide = pbFrom ? "From" : "To";
             CEntityLinkListClass oList = new CEntityLinkListClass();
-            foreach (DataRow r in poDB.Database.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", poItem.EntityTypeCode, poItem.EntityID).Rows)
+            foreach (DataRow r in poDB.Database.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", Code(poItem.EntityTypeCode), poItem.EntityID).Rows)
             {
                 CEntityLinkClass oLink = new CEntityLinkClass(r);
                 ((CEntityProxyClass)oLink.LinkFrom).GetEntity(poDB);
@@ -578,6 +590,15 @@ namespace idms20
                 oList.Add(oLink);
             }
             return oList;
+        }
+
+        /// <summary>
+        /// The code a link keeps an item's end under: a document is one item whatever its type's code (2, or a
+        /// document type's from 2000), kept under the document's.
+        /// </summary>
+        internal static int Code(int piTypeCode)
+        {
+            return (piTypeCode >= EngineSchema.FIRST_DOCUMENT_TYPE_CODE) ? (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY : piTypeCode;
         }
 
         internal static CEntityProxyClass Proxy(int piTypeCode, int piID)
@@ -606,8 +627,8 @@ namespace idms20
             moTo = EngineLinks.Proxy(EngineDatabase.Int(r, "ToEntityTypeCode"), EngineDatabase.Int(r, "ToEntityID"));
         }
 
-        public void SetLinkFromEntity(_IEntity poLinkFrom) { moFrom = EngineLinks.Proxy(poLinkFrom.EntityTypeCode, poLinkFrom.EntityID); }
-        public void SetLinkToEntity(_IEntity poLinkTo) { moTo = EngineLinks.Proxy(poLinkTo.EntityTypeCode, poLinkTo.EntityID); }
+        public void SetLinkFromEntity(_IEntity poLinkFrom) { moFrom = EngineLinks.Proxy(EngineLinks.Code(poLinkFrom.EntityTypeCode), poLinkFrom.EntityID); }
+        public void SetLinkToEntity(_IEntity poLinkTo) { moTo = EngineLinks.Proxy(EngineLinks.Code(poLinkTo.EntityTypeCode), poLinkTo.EntityID); }
         public IEntity LinkFrom { get { return moFrom; } }
         public IEntity LinkTo { get { return moTo; } }
         public int OID { get { return miOID; } }
