@@ -506,7 +506,7 @@ namespace RENRATO.DMS.Tests
                 Find("utxtEntityName").Text = "Parcel";
                 Find("utxtFieldName").Text = (string)la[1];
                 foreach (Control lo in Find("utxtFieldName").Parent.Controls)
-                    if (lo is Infragistics.Win.UltraWinEditors.UltraComboEditor) ((Infragistics.Win.UltraWinEditors.UltraComboEditor)lo).SelectedIndex = (UIFieldTypes)la[2] - UIFieldTypes.Text;
+                    if (lo is Infragistics.Win.UltraWinEditors.UltraComboEditor) { ((Infragistics.Win.UltraWinEditors.UltraComboEditor)lo).SelectedIndex = (UIFieldTypes)la[2] - UIFieldTypes.Text; break; }
                 ((Button)Find("ubtnSave")).PerformClick();
             }
             string lsFile = Path.Combine(msFolder, "parcel.txt");
