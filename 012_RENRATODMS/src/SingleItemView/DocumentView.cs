@@ -289,6 +289,10 @@ namespace RENRATO.DMS.SingleItemView
             {
                 moLinks.LinkExistingDataDocument();
             }
+            else if (e.ActionID == "acRefresh" && miItemID > 0)
+            {
+                moLinks.Paint(miDocTypeCode, miItemID, moSDKWrapper.GetDocument(miItemID).DocumentTitle);
+            }
         }
 
         public override void Unload()
