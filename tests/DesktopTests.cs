@@ -614,6 +614,22 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A stack saved in its view while its type's list is open is refreshed in the list (the
+        /// list's table had no key column, so its refresh threw MissingPrimaryKeyException).
+        /// </summary>
+        [Fact]
+        public void StackSavedInItsViewIsRefreshedInItsList()
+        {
+            OpenThroughTheObserver();
+            moSDK.SaveStack(moSDK.CreateNewStack(MakeStackTypeFromTheRibbon("Box", "Shelf")));
+            FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Box").Selected = true;
+
+            Find<Infragistics.Win.UltraWinEditors.UltraTextEditor>(mpnlDetails).Text = "B2";
+            ((Button)mpnlDetails.Controls.Find("ubtnSave", true)[0]).PerformClick();
+            Assert.Equal("B2", Convert.ToString(Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm).Rows[0].Cells["Shelf"].Value));
+        }
+
+        /// <summary>
         /// The ribbon's Delete Folder runs the folder action of the tree's context menu through the
         /// Observer: answered Yes, the selected folder leaves the database and the tree.
         /// </summary>
