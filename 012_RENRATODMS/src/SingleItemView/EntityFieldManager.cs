@@ -117,9 +117,9 @@ namespace RENRATO.DMS.SingleItemView
             {
                 return 0;
             }
-            // A field named as a column its type's list has (a document's Status) would be that column twice.
+            // A field named as a column its type's list has (a document's Status, in any case) would be that column twice.
             string lsItemTypeID = (miItemID > 0) ? moMetaDataMgr.GetItemTypeIDForEntity(miItemID) : (miItemID == -2) ? "itStack" : "itDocument";
-            if (!string.IsNullOrEmpty(mtxtFieldName.Text) && moMetaDataMgr.ItemTypeCollection[lsItemTypeID].Columns.ContainsKey(mtxtFieldName.Text))
+            if (!string.IsNullOrEmpty(mtxtFieldName.Text) && new List<string>(moMetaDataMgr.ItemTypeCollection[lsItemTypeID].Columns.Keys).Exists(s => string.Compare(s, mtxtFieldName.Text, true) == 0))
             {
                 MessageBox.Show(string.Format(StringRes.FieldNameExists1, mtxtFieldName.Text), Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return 0;
