@@ -41,6 +41,24 @@ namespace RENRATO.DMS.Tests
         /// superadmin logged in with a data database made from the template and opened, as the New DB
         /// form makes one and as the Desktop has one open when it starts the wizard.
         /// </summary>
+        /// <summary>The print wizard shown on to its column options, its preview given the documents 1 to piRows.</summary>
+        private static UltraGrid ShowTheColumnsPage(frmPrintWizard poForm, int piRows)
+        {
+            poForm.Show();
+            Application.DoEvents();
+            Find<Button>(poForm, "ubtnNext").PerformClick();
+            Application.DoEvents();
+            UltraGrid loGrid = Find<UltraGrid>(poForm, "ugDataPreview");
+            DataTable loTable = (DataTable)loGrid.DataSource;
+            for (int i = 1; i <= piRows; i++)
+            {
+                DataRow loRow = loTable.NewRow();
+                loRow["DocumentID"] = i;
+                loTable.Rows.Add(loRow);
+            }
+            return loGrid;
+        }
+
         private MetaDataManager LogInToSalesDB(out SDKWrapper poSDK)
         {
             poSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
@@ -175,20 +193,9 @@ namespace RENRATO.DMS.Tests
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
-                loForm.Show();
-                Application.DoEvents();
                 // The page the column options fetch, with five rows added, the second and fourth selected
                 // as a click and a Ctrl+click select them (the fourth active).
-                Find<Button>(loForm, "ubtnNext").PerformClick();
-                Application.DoEvents();
-                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
-                DataTable loTable = (DataTable)loGrid.DataSource;
-                foreach (int liID in new[] { 1, 2, 3, 4, 5 })
-                {
-                    DataRow loRow = loTable.NewRow();
-                    loRow["DocumentID"] = liID;
-                    loTable.Rows.Add(loRow);
-                }
+                UltraGrid loGrid = ShowTheColumnsPage(loForm, 5);
                 loGrid.Rows[3].Activate();
                 loGrid.Rows[1].Selected = true;
                 loGrid.Rows[3].Selected = true;
@@ -219,18 +226,7 @@ namespace RENRATO.DMS.Tests
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
-                loForm.Show();
-                Application.DoEvents();
-                Find<Button>(loForm, "ubtnNext").PerformClick();
-                Application.DoEvents();
-                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
-                DataTable loTable = (DataTable)loGrid.DataSource;
-                for (int i = 1; i <= 80; i++)
-                {
-                    DataRow loRow = loTable.NewRow();
-                    loRow["DocumentID"] = i;
-                    loTable.Rows.Add(loRow);
-                }
+                UltraGrid loGrid = ShowTheColumnsPage(loForm, 80);
                 Find<Button>(loForm, "ubtnNext").PerformClick();
                 Application.DoEvents();
 
@@ -268,11 +264,7 @@ namespace RENRATO.DMS.Tests
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
-                loForm.Show();
-                Application.DoEvents();
-                Find<Button>(loForm, "ubtnNext").PerformClick();
-                Application.DoEvents();
-                UltraGrid loGrid = Find<UltraGrid>(loForm, "ugDataPreview");
+                UltraGrid loGrid = ShowTheColumnsPage(loForm, 0);
                 DataTable loTable = (DataTable)loGrid.DataSource;
                 DataRow loRow = loTable.NewRow();
                 loRow["DocumentID"] = 7;
