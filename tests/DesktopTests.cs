@@ -646,6 +646,28 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// The ribbon's Delete Tag is enabled only with a tag selected and Delete Folder only with
+        /// a folder (each took the selected node's ID for its own kind): the tag's Delete Tag
+        /// deletes the tag, and the folder with the same ID stays.
+        /// </summary>
+        [Fact]
+        public void RibbonDeleteTagAndDeleteFolderAreEnabledOnTheirOwnKindOnly()
+        {
+            OpenThroughTheObserver(() => moSDK.AddTag("Urgent"));
+            TreeNodesCollection loNodes = Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes;
+            Func<string, ToolStripItem> loTool = psName => FindItem(moForm, i => i.Name == psName);
+            FindNode(loNodes, "Contracts").Selected = true;
+            Assert.False(loTool("amiDeleteTag").Enabled);
+            Assert.True(loTool("amiDeleteFolder").Enabled);
+
+            FindNode(loNodes, "Urgent").Selected = true;
+            Assert.False(loTool("amiDeleteFolder").Enabled);
+            Assert.Equal(1, AnsweringYes(loTool("amiDeleteTag").PerformClick));
+            Assert.Equal(0, moSDK.GetTags().Count);
+            Assert.Equal(1, moSDK.GetVirtualFolders(0).Count);
+        }
+
+        /// <summary>
         /// The Stack field's Browse (FileTargetPanel) looks up stacks: Look Up offers the stack
         /// types, finds their records and hands the chosen one back (its "Look for" list was empty).
         /// </summary>

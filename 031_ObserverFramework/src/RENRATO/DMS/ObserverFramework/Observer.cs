@@ -1914,8 +1914,14 @@ namespace RENRATO.DMS.ObserverFramework
 			moRibbonBarController.ChangeEnableState("amiFax", lbEnableDocButtons);
 			moRibbonBarController.ChangeEnableState("amiRoute", lbEnableDocButtons);
 			moRibbonBarController.ChangeEnableState("amiShare", lbEnableFavorite);
-			// Rename renames folders only.
-			moRibbonBarController.ChangeEnableState("amiRename", this.moNavigationController.SelectedNavigationNode.ItemTypeID == "itFolder");
+			// Rename and the folder actions act on folders only, Delete Tag on tags only (each takes the selected node's ID).
+			bool lbFolder = this.moNavigationController.SelectedNavigationNode.ItemTypeID == "itFolder";
+			moRibbonBarController.ChangeEnableState("amiRename", lbFolder);
+			moRibbonBarController.ChangeEnableState("amiDeleteFolder", lbFolder);
+			moRibbonBarController.ChangeEnableState("amiShareFolder", lbFolder);
+			moRibbonBarController.ChangeEnableState("amiRestrictFolder", lbFolder);
+			moRibbonBarController.ChangeEnableState("amiSetSecurityLabelFolder", lbFolder);
+			moRibbonBarController.ChangeEnableState("amiDeleteTag", this.moNavigationController.SelectedNavigationNode.ItemTypeID == "itTag");
 		}
 
 		#region Event Hookups
