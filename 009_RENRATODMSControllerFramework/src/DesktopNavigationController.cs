@@ -2354,7 +2354,8 @@ namespace RENRATO.DMS.ControllerFramework
     {
       // create a new folder at root level
       UltraTreeNode loRootTreeNode = mutreeNavigation.ActiveNode;
-      // The active node is taken to be the folders root, and index 0 to be its placeholder.
+      // The active node is a folders root (New Folder is offered on those only; a folder's menu
+      // has Create Sub Folder), and index 0 its placeholder.
       // Selecting it starts the inline create through AfterSelect.
       loRootTreeNode.Nodes[0].Selected = true;
     }
