@@ -513,6 +513,7 @@ namespace RENRATO.DMS.Tests
             loOther.DBLocation = Path.Combine(msFolder, "Data");
             loOther.DBName = "Other.gxdb";
             loOther.DisplayName = "Other";
+            loOther.Description = "Client files";
             Assert.True(loSDK.MigrationWrapper.MigrateDB(loSDK.GenerateConnectionString(loTemplate), loSDK.GenerateConnectionString(loOther), true));
             int liOther = loSDK.SaveDB(loOther);
             string sServer = Path.Combine(msFolder, "Server");
@@ -552,8 +553,8 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Success, leResult);
             Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other")));
             Assert.True(File.Exists(mrg.DbFiles.PathOf(sServer, "Other_cache")));
-            // and it joins the DB list, which the Observer repaints after the conversion
-            Assert.Contains(loSDK.GetDBList(null).Cast<CDBConnector>(), c => c.DBLocation == sServer && c.DBName == "Other");
+            // and it joins the DB list with its description, which the Observer repaints after the conversion
+            Assert.Contains(loSDK.GetDBList(null).Cast<CDBConnector>(), c => c.DBLocation == sServer && c.DBName == "Other" && c.Description == "Client files");
         }
 
         [Fact]

@@ -511,6 +511,7 @@ namespace RENRATO.DMS.ActionFramework
 			if (!ValidateData()) return;
 
 			moDstDBConnector.DisplayName = utxtDBName.Text.Trim();
+			moDstDBConnector.Description = moSrcDBConnector.Description;
 			string sDBName = utxtDBName.Text.Trim();
 			if ((moDstDBConnector.DBType == DBTypeEnum.dqtMSAccessDB) && (!sDBName.EndsWith(".gxdb", StringComparison.CurrentCultureIgnoreCase)))
 			{
