@@ -354,6 +354,22 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ADocumentWithASecurityLabelShowsItsStatusPictureInTheDocumentList()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            int liLabelled = AddDocument(loSDK, "a.txt");
+            int liPlain = AddDocument(loSDK, "b.txt");
+            Assert.True(loSDK.SetSecurityLabel(3, (int)EntityTypeCodeEnum.DOCUMENTENTITY, liLabelled));
+
+            DataTable loRows = new RENRATO.DMS.DataFramework.DataFetcher(loMgr, loSDK).FetchData("itDocument", "", "", 0, null, 1, 0, LoadMode.ColumnAndData);
+            Assert.IsAssignableFrom<System.Drawing.Image>(loRows.Select("DocumentID = " + liLabelled)[0]["Status"]);
+            Assert.Equal(DBNull.Value, loRows.Select("DocumentID = " + liPlain)[0]["Status"]);
+        }
+
+        [Fact]
         public void JoinsTwoUsersToAGroupPickedInTheLookup()
         {
             int[] laUsers = AddUsers("clerk", "typist");

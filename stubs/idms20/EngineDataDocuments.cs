@@ -714,6 +714,7 @@ namespace idms20
         private int miOwnerID;
         private int miCreatorID;
         private int miModifiedByID;
+        private int miSecurityLabelID;
         private DateTime mdCreatedDate;
         private DateTime mdModifiedDate;
         private CEntityProxy moDataEntity;
@@ -743,6 +744,7 @@ namespace idms20
             miOwnerID = EngineDatabase.Int(r, "OwnerID");
             miCreatorID = EngineDatabase.Int(r, "CreatorID");
             miModifiedByID = EngineDatabase.Int(r, "ModifiedByUserID");
+            miSecurityLabelID = EngineDatabase.Int(r, "SecurityLabelID");
             mdCreatedDate = EngineDatabase.Date(r, "CreatedDate");
             mdModifiedDate = EngineDatabase.Date(r, "ModifiedDate");
             moDataEntity = null;
@@ -773,7 +775,7 @@ namespace idms20
             miState = (int)DocState.DocImageStored;
             miCurrentVersionID = miMajorVersion = miMinorVersion = miListOrder = 0;
             mbIsInWorkflow = false;
-            miOwnerID = miCreatorID = miModifiedByID = 0;
+            miOwnerID = miCreatorID = miModifiedByID = miSecurityLabelID = 0;
             mdCreatedDate = mdModifiedDate = DateTime.MinValue;
             moDataEntity = null;
             moCurrentVersion = new CDocImageClass();
@@ -837,7 +839,8 @@ namespace idms20
         public CUser ModifiedBy { get { return EngineDocuments.User(moDB, miModifiedByID); } }
         public DateTime CreatedDate { get { return mdCreatedDate; } }
         public DateTime ModifiedDate { get { return mdModifiedDate; } }
-        public CSecurityLabel SecurityLabel { get { return null; } }
+        /// <summary>The label Set Security Label put on the document, none if it has none.</summary>
+        public CSecurityLabel SecurityLabel { get { return (miSecurityLabelID == 0) ? null : EngineSecurityLabels.Load(moDB.MasterDatabase, miSecurityLabelID); } }
 
         /// <summary>The tags linked to the document, by name.</summary>
         public CTags Tags
