@@ -44,6 +44,11 @@ namespace RENRATO.DMS.SingleItemView
             mfrmRole.ugCorePrivileges.DataSource = moPrivileges;
             // a privilege is shown by its name; its number stays for the saves
             mfrmRole.ugCorePrivileges.DisplayLayout.Bands[0].Columns[C_PRIVILEGE].Hidden = true;
+            // a privilege is given one of the levels, plNone to plOrganization (the enum's PrivEnabledEx and PL_UserPermission are no levels)
+            Infragistics.Win.ValueList loLevels = new Infragistics.Win.ValueList();
+            foreach (idms20.PrivilegeLevelEnum leLevel in Enum.GetValues(typeof(idms20.PrivilegeLevelEnum)))
+                if (leLevel <= idms20.PrivilegeLevelEnum.plOrganization) loLevels.ValueListItems.Add(leLevel);
+            mfrmRole.ugCorePrivileges.DisplayLayout.Bands[0].Columns[C_LEVEL].ValueList = loLevels;
             return mfrmRole;
         }
 
