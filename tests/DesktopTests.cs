@@ -516,6 +516,37 @@ namespace RENRATO.DMS.Tests
             Assert.Null(FindNode(loNodes, "Boxes"));
         }
 
+        /// <summary>
+        /// Of three saved searches, one deleted from the Custom Searches list through the Observer
+        /// leaves the tree and the Quick Search menu (its node stayed, as the refresh refilled only
+        /// a node of at most one child).
+        /// </summary>
+        [Fact]
+        public void OneOfThreeSavedSearchesDeletedLeavesTheTreeAndTheMenu()
+        {
+            OpenThroughTheObserver(delegate
+            {
+                foreach (string lsName in new string[] { "First", "Second", "Third" })
+                {
+                    CQuery loQuery = new CQuery();
+                    loQuery.EntityName = moSDK.GetEntitySchemaName(EntityTypeCodeEnum.DOCUMENTENTITY);
+                    moSDK.SaveQuery(0, loQuery, lsName);
+                }
+            });
+            UltraTreeNode loCustom = FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "Custom Searches");
+            loCustom.Expanded = loCustom.Selected = true;
+            Assert.Equal(3, loCustom.Nodes.Count);
+            moList.SelectItem(0);
+
+            AnsweringYes(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Find<Infragistics.Win.UltraWinGrid.UltraGrid>(moForm), new object[] { new KeyEventArgs(Keys.Delete) }));
+            Assert.Equal(2, loCustom.Nodes.Count);
+            Assert.Null(FindNode(loCustom.Nodes, "First"));
+            ToolsCollection loMenu = ((PopupMenuTool)moFilterBar.Tools["amiQuickSearch"]).Tools;
+            Assert.False(loMenu.Exists("amiSavedQuery_First"));
+            Assert.True(loMenu.Exists("amiSavedQuery_Third"));
+        }
+
         /// <summary>The control with a name in the open windows but those given.</summary>
         private static Control FindOpen(string psName, ICollection<Form> poBefore)
         {

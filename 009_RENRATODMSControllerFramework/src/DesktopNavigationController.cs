@@ -758,13 +758,9 @@ namespace RENRATO.DMS.ControllerFramework
       UltraTreeNode loNode = mutreeNavigation.GetNodeByKey("niSavedSearches");
       if (loNode != null)
       {
-        // Index 1 is taken to be the custom searches node under niSavedSearches. Collapsing and
-        // expanding it makes BeforeExpand reload the saved query list.
-        if (loNode.Nodes[1].Expanded)
-        {
-          loNode.Nodes[1].Expanded = false;
-          loNode.Nodes[1].Expanded = true;
-        }
+        // Index 1 is taken to be the custom searches node under niSavedSearches. It is refilled
+        // here: BeforeExpand fills it only while it has at most one child.
+        FillSavedQueryNodes(loNode.Nodes[1]);
       }
     }
 
