@@ -844,7 +844,7 @@ namespace RENRATO.DMS.FileTarget
             if (liLinkType == LinkType_Document)
             {
                 loLinksList = moDestinationProfile.DocumentLinks;
-                dr = lookupDialog.Load( LookupLookFor.Documents,  LookupContent.Records, null);
+                dr = lookupDialog.Load( LookupLookFor.Documents | LookupLookFor.Folder,  LookupContent.Records, null);
             }
             else
             {

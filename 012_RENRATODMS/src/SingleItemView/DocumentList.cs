@@ -375,7 +375,7 @@ namespace RENRATO.DMS.SingleItemView
             oSrcUIEntityItem.EntityItemID = miParentEntityItemID;
 
             oLook.SrcUIEntityItem = oSrcUIEntityItem;
-            DialogResult oDlgResult = oLook.Load(LookupLookFor.Documents, 
+            DialogResult oDlgResult = oLook.Load(LookupLookFor.Documents | LookupLookFor.Folder, 
                                                 LookupContent.Records, null);
 
             if (oDlgResult == System.Windows.Forms.DialogResult.Cancel)
