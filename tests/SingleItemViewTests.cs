@@ -192,6 +192,21 @@ namespace RENRATO.DMS.Tests
             Assert.Equal("second invoice", File.ReadAllText(moSDK.GetFileInFileStore(liAdded)));
         }
 
+        /// <summary>A new document's versions, notes and links (New Note gave "The comment is bound to no item.") wait for its Save; its events do not.</summary>
+        [Fact]
+        public void NewDocumentsVersionsNotesAndLinksWaitForItsSave()
+        {
+            moController.LoadDocked("sivDocument", new List<int> { -1 }, 0);
+            moController.PaintDocked(0, 1);
+            Func<List<bool>> loEnabled = delegate { List<bool> lo = new List<bool>(); foreach (Control loGrid in Grids(moForm)) lo.Add(loGrid.Enabled); return lo; };
+            Assert.Equal(new List<bool> { false, false, false, true }, loEnabled());
+
+            Find("utxtFile").Text = Path.Combine(msFolder, "new.txt");
+            File.WriteAllText(Find("utxtFile").Text, "new");
+            ((Button)Find("ubtnSave")).PerformClick();
+            Assert.Equal(new List<bool> { true, true, true, true }, loEnabled());
+        }
+
         /// <summary>The document view's links: Link Existing Document from the links grid's menu, the rows named picked; the rows listed.</summary>
         private int LinkPicking(params string[] paNames)
         {

@@ -38,6 +38,7 @@ namespace RENRATO.DMS.SingleItemView
         private IndexingControls moIndexingControls;
         private IFileViewController moFileViewController;
         private int miDocTypeCode;
+        private Control[] maDocumentParts;
 
         #endregion ---------------- VARIABLE DECLARATION / INITIALISATION ZONE
 
@@ -99,6 +100,7 @@ namespace RENRATO.DMS.SingleItemView
             moEventLog = new EventLog();
             moEventLog.Initialize(moMetaDataMgr, moSDKWrapper, lpnlEventLog);
             moEventLog.Load();
+            maDocumentParts = new Control[] { lpnlVersions, lpnlNotes, lpnlLinks };
 
             mcmbDocType = new UltraComboEditor();
             mcmbDocType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
@@ -141,6 +143,8 @@ namespace RENRATO.DMS.SingleItemView
         {
             idms20.IDocument loDocument = (piItemID > 0) ? moSDKWrapper.GetDocument(piItemID) : null;
             mtblNewDocument.Visible = (piItemID < 0);
+            // the versions, notes and links wait for the document, as the user view's groups and roles wait for the user
+            foreach (Control loPart in maDocumentParts) loPart.Enabled = (loDocument != null);
 
             if (loDocument == null)
             {
