@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using dmsHelper;
@@ -205,6 +206,28 @@ namespace RENRATO.DMS.Tests
             File.WriteAllText(Find("utxtFile").Text, "new");
             ((Button)Find("ubtnSave")).PerformClick();
             Assert.Equal(new List<bool> { true, true, true, true }, loEnabled());
+        }
+
+        /// <summary>Promote Version in the versions list (its note's dialog answered with OK) makes version 2.0, which the header shows.</summary>
+        [Fact]
+        public void PromoteInTheVersionsListShowsTheNewVersionInTheHeader()
+        {
+            File.WriteAllText(Path.Combine(msFolder, "one.txt"), "one");
+            OpenDocumentView(moSDK.AddDocument(Path.Combine(msFolder, "one.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk"));
+            Timer loTimer = new Timer();
+            loTimer.Interval = 100;
+            loTimer.Tick += delegate
+            {
+                foreach (Form loForm in Application.OpenForms)
+                    if (loForm is RENRATO.DMS.ActionFramework.frmVersionNote) { loTimer.Stop(); loForm.AcceptButton.PerformClick(); return; }
+            };
+            loTimer.Start();
+            Func<Control, IEnumerable<Control>> loAll = null;
+            loAll = c => c.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(loAll(o)));
+            loAll(moForm).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "Promote Version").PerformClick();
+            loTimer.Stop();
+
+            Assert.Contains("v2.0", loAll(moForm).OfType<Infragistics.Win.Misc.UltraLabel>().First(l => l.Text.StartsWith("one.txt")).Text);
         }
 
         /// <summary>The document view's links: Link Existing Document from the links grid's menu, the rows named picked; the rows listed.</summary>

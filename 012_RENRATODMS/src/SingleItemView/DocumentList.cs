@@ -615,6 +615,8 @@ namespace RENRATO.DMS.SingleItemView
                 if (oAction.Execute() == Result.Success)
                 {
                     Refresh();
+                    // the document's current version may change, which the view follows as for an added one
+                    if (VersionAdded != null) VersionAdded(this, new EventArgs());
                 }
             }
         }
@@ -627,6 +629,7 @@ namespace RENRATO.DMS.SingleItemView
             if (oAction.Execute() == Result.Success)
             {
                 Refresh();
+                if (VersionAdded != null) VersionAdded(this, new EventArgs());
             }
         }
 

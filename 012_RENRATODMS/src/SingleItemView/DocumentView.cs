@@ -232,7 +232,7 @@ namespace RENRATO.DMS.SingleItemView
             }
         }
 
-        /// <summary>A version added in the versions list is the document's current one: the header and preview show it.</summary>
+        /// <summary>A version added, promoted or deleted in the versions list changes the document's current one: the header and preview show it.</summary>
         private void moVersionList_VersionAdded(object sender, EventArgs e)
         {
             PaintHeader(moSDKWrapper.GetDocument(miItemID));
