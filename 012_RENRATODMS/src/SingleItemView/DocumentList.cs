@@ -375,7 +375,7 @@ namespace RENRATO.DMS.SingleItemView
             oSrcUIEntityItem.EntityItemID = miParentEntityItemID;
 
             oLook.SrcUIEntityItem = oSrcUIEntityItem;
-            DialogResult oDlgResult = oLook.Load(LookupLookFor.Documents, 
+            DialogResult oDlgResult = oLook.Load(LookupLookFor.Documents | LookupLookFor.Folder, 
                                                 LookupContent.Records, null);
 
             if (oDlgResult == System.Windows.Forms.DialogResult.Cancel)
@@ -615,6 +615,8 @@ namespace RENRATO.DMS.SingleItemView
                 if (oAction.Execute() == Result.Success)
                 {
                     Refresh();
+                    // the document's current version may change, which the view follows as for an added one
+                    if (VersionAdded != null) VersionAdded(this, new EventArgs());
                 }
             }
         }
@@ -627,6 +629,7 @@ namespace RENRATO.DMS.SingleItemView
             if (oAction.Execute() == Result.Success)
             {
                 Refresh();
+                if (VersionAdded != null) VersionAdded(this, new EventArgs());
             }
         }
 

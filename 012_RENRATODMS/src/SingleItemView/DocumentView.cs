@@ -38,6 +38,7 @@ namespace RENRATO.DMS.SingleItemView
         private IndexingControls moIndexingControls;
         private IFileViewController moFileViewController;
         private int miDocTypeCode;
+        private Control[] maDocumentParts;
 
         #endregion ---------------- VARIABLE DECLARATION / INITIALISATION ZONE
 
@@ -99,6 +100,7 @@ namespace RENRATO.DMS.SingleItemView
             moEventLog = new EventLog();
             moEventLog.Initialize(moMetaDataMgr, moSDKWrapper, lpnlEventLog);
             moEventLog.Load();
+            maDocumentParts = new Control[] { lpnlVersions, lpnlNotes, lpnlLinks };
 
             mcmbDocType = new UltraComboEditor();
             mcmbDocType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
@@ -141,6 +143,8 @@ namespace RENRATO.DMS.SingleItemView
         {
             idms20.IDocument loDocument = (piItemID > 0) ? moSDKWrapper.GetDocument(piItemID) : null;
             mtblNewDocument.Visible = (piItemID < 0);
+            // the versions, notes and links wait for the document, as the user view's groups and roles wait for the user
+            foreach (Control loPart in maDocumentParts) loPart.Enabled = (loDocument != null);
 
             if (loDocument == null)
             {
@@ -228,7 +232,7 @@ namespace RENRATO.DMS.SingleItemView
             }
         }
 
-        /// <summary>A version added in the versions list is the document's current one: the header and preview show it.</summary>
+        /// <summary>A version added, promoted or deleted in the versions list changes the document's current one: the header and preview show it.</summary>
         private void moVersionList_VersionAdded(object sender, EventArgs e)
         {
             PaintHeader(moSDKWrapper.GetDocument(miItemID));
