@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
+using RENRATO.DMS.ActionFramework;
 using RENRATO.DMS.ScanFramework;
 using Xunit;
 
@@ -36,6 +37,17 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal("", loFiles.Text);
                 loFiles.Text = "A.TIF";
                 Assert.Equal("a.tif", loFiles.SelectedItem.DataValue);
+            }
+        }
+
+        [Fact]
+        public void MultiUserConfigsLogBoxFillsItsEditor()
+        {
+            using (frmMultiUserConfiguration loForm = new frmMultiUserConfiguration())
+            {
+                loForm.Show();
+                Control loBox = loForm.utxtLog.Controls[0];
+                Assert.Equal(loForm.utxtLog.ClientSize.Height, loBox.Height);
             }
         }
     }

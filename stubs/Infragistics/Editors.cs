@@ -394,6 +394,16 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnReadOnlyChanged() { moBox.ReadOnly = ReadOnly; }
 
+        /// <summary>
+        /// A multiline box keeps its docked height: Mono sizes a multiline box, as its handle is made, to the height last
+        /// set on it (its one-line height), not to the height docking gave it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (moBox.Multiline) moBox.Height = moBox.Height;
+        }
+
         public void Clear() { moBox.Clear(); }
         public void SelectAll() { moBox.SelectAll(); }
     }
