@@ -531,6 +531,8 @@ namespace RENRATO.DMS.Tests
                     // SQL Server picked in the type list opens its settings
                     Infragistics.Win.UltraWinEditors.UltraComboEditor loTypes = Find<Infragistics.Win.UltraWinEditors.UltraComboEditor>(f, "ucmbDBType");
                     Assert.Equal("Other", Find<Control>(f, "utxtDBName").Text);
+                    // its arrow and button lie inside its group box, and the box inside the form
+                    Assert.True(loTypes.Right <= loTypes.Parent.ClientSize.Width && loTypes.Parent.Right <= f.ClientSize.Width);
                     loTypes.SelectedIndex = 0;
                     MethodInfo loAfterCloseUp = f.GetType().GetMethod("ucmbDBType_AfterCloseUp", BindingFlags.NonPublic | BindingFlags.Instance);
                     f.BeginInvoke(new Action(() => loAfterCloseUp.Invoke(f, new object[] { loTypes, EventArgs.Empty })));

@@ -168,5 +168,12 @@ namespace Infragistics.Win.Misc
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>The minimum size scales with the box, as .NET scales it (Mono keeps the designed one).</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            MinimumSize = new Size((int)Math.Round(MinimumSize.Width * factor.Width), (int)Math.Round(MinimumSize.Height * factor.Height));
+        }
     }
 }
