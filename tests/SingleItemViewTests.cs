@@ -494,6 +494,24 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void AStackTypesTextFieldMadeItsPrimaryFieldNamesItsItems()
+        {
+            int liType = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liType = e.ItemID; };
+            // a new stack type is -2, as the observer's New gives it
+            moController.LoadDocked("sivEntityDetails", new List<int> { -2 }, 0);
+            moController.PaintDocked(0, 1);
+            Find("utxtEntityName").Text = "Client";
+            Find("utxtFieldName").Text = "Name";
+            ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)Find("uchkPrimary")).Checked = true;
+            ((Button)Find("ubtnSave")).PerformClick();
+
+            CDataListItem loItem = moSDK.CreateNewStack(liType);
+            foreach (IFieldValue lo in loItem.Columns) ((CStringValue)lo).Value = "Acme";
+            Assert.Equal("Acme", ((IEntity)moSDK.GetStack(liType, moSDK.SaveStack(loItem))).EntityIDName);
+        }
+
+        [Fact]
         public void ATypesIntegerAndDecimalValuesAreListedWithItsDocuments()
         {
             // the type with its Integer field, then its Decimal field, each picked from the Type list

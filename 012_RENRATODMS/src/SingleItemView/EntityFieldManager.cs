@@ -28,6 +28,7 @@ namespace RENRATO.DMS.SingleItemView
         private UltraTextEditor mtxtFieldName;
         private UltraComboEditor mcmbFieldType;
         private UltraCheckEditor mchkRequired;
+        private UltraCheckEditor mchkPrimary;
         private UltraButton mbtnPickList;
         private UltraComboEditor mcmbLookup;
         private Dictionary<int, UIFieldPickList> moPickList;
@@ -64,6 +65,9 @@ namespace RENRATO.DMS.SingleItemView
             }
             mcmbFieldType.SelectedIndex = 0;
             mchkRequired = new UltraCheckEditor();
+            mchkPrimary = new UltraCheckEditor();
+            mchkPrimary.Name = "uchkPrimary";
+            mcmbFieldType.SelectionChanged += new EventHandler(mcmbFieldType_SelectionChanged);
             mbtnPickList = new UltraButton();
             mbtnPickList.Name = "ubtnPickList";
             mbtnPickList.Text = "Values...";
@@ -76,7 +80,7 @@ namespace RENRATO.DMS.SingleItemView
             mtxtPluralName = new UltraTextEditor();
             WatchChanges(mtxtFieldName, mtxtEntityName, mtxtPluralName);
             TableLayoutPanel ltblpnlNew = CreateFieldPanel("Name:", mtxtEntityName, "Plural Name:", mtxtPluralName,
-                "New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Pick List:", mbtnPickList, "Lookup:", mcmbLookup, "Required:", mchkRequired);
+                "New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Pick List:", mbtnPickList, "Lookup:", mcmbLookup, "Required:", mchkRequired, "Primary Field:", mchkPrimary);
             ltblpnlNew.Dock = DockStyle.Bottom;
             ltblpnlNew.AutoSize = true;
             lpnlView.Controls.Add(ltblpnlNew);
@@ -98,6 +102,8 @@ namespace RENRATO.DMS.SingleItemView
             }
             mtxtEntityName.ReadOnly = (piItemID > 0);
             mtxtPluralName.Enabled = (piItemID <= 0);
+            mchkPrimary.Checked = false;
+            mcmbFieldType_SelectionChanged(mcmbFieldType, EventArgs.Empty);
             if (piItemID <= 0)
             {
                 return;
@@ -152,6 +158,7 @@ namespace RENRATO.DMS.SingleItemView
             UIFieldInfo loFieldInfo = new UIFieldInfo(mtxtFieldName.Text);
             loFieldInfo.FieldType = leFieldType;
             loFieldInfo.ValueRequired = mchkRequired.Checked;
+            loFieldInfo.IsPrimaryField = mchkPrimary.Checked;
 
             // The delete actions read a single pick list's PickListID, as a lookup's, as the code
             // of the entity it looks up: none (0) for a pick list.
@@ -179,6 +186,13 @@ namespace RENRATO.DMS.SingleItemView
             }
             AddFieldColumn(liEntityTypeCode, loField, leFieldType, lsPickListID);
             return liEntityTypeCode;
+        }
+
+        /// <summary>Set Primary Field: a stack type's Text field can be its primary field, which names its items (a lookup shows the name).</summary>
+        private void mcmbFieldType_SelectionChanged(object sender, EventArgs e)
+        {
+            mchkPrimary.Enabled = (miItemID == -2 || (miItemID > 0 && EntityTypeCode == (int)dmsHelper.EntityTypeCodeEnum.StackType)) && (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue == UIFieldTypes.Text;
+            mchkPrimary.Checked = mchkPrimary.Checked && mchkPrimary.Enabled;
         }
 
         /// <summary>A pick list field's values, entered in frmFieldPickList; its field takes them when saved.</summary>
