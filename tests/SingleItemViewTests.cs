@@ -223,6 +223,17 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ALinkedTypedDocumentShowsItsTypeInTheLinksList()
+        {
+            int liType;
+            AddInvoice(out liType);
+            File.WriteAllText(Path.Combine(msFolder, "offer.txt"), "offer");
+            OpenDocumentView(moSDK.AddDocument(Path.Combine(msFolder, "offer.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk"));
+            Assert.Equal(1, LinkPicking("invoice.txt"));
+            Assert.Equal("Invoice", ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows[0].Cells["Document Type"].Value);
+        }
+
+        [Fact]
         public void RecordViewAddsANewRecordOfTheStackType()
         {
             int liType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Project", "Projects", "Project", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument);

@@ -562,6 +562,9 @@ namespace idms20
                 throw EngineDatabase.Error(EngineDatabase.E_INVALID, "An item cannot be linked to itself.");
             object o = poDB.Scalar("SELECT EntityLinkID FROM tblEntityLink WHERE FromEntityTypeCode = @p0 AND FromEntityID = @p1 AND ToEntityTypeCode = @p2 AND ToEntityID = @p3",
                 poLink.LinkFrom.EntityTypeCode, poLink.LinkFrom.EntityID, poLink.LinkTo.EntityTypeCode, poLink.LinkTo.EntityID);
+            // The link the other way is the same link: the links list shows both ways, a typed document's end under its type's code.
+            if (o == null) o = poDB.Scalar("SELECT EntityLinkID FROM tblEntityLink WHERE FromEntityTypeCode = @p0 AND FromEntityID = @p1 AND ToEntityTypeCode = @p2 AND ToEntityID = @p3",
+                poLink.LinkTo.EntityTypeCode, poLink.LinkTo.EntityID, poLink.LinkFrom.EntityTypeCode, poLink.LinkFrom.EntityID);
             if (o != null) return Convert.ToInt32(o);
             return poDB.Insert("INSERT INTO tblEntityLink (FromEntityTypeCode, FromEntityID, ToEntityTypeCode, ToEntityID, CreatedDate) VALUES (@p0, @p1, @p2, @p3, @p4)",
                 poLink.LinkFrom.EntityTypeCode, poLink.LinkFrom.EntityID, poLink.LinkTo.EntityTypeCode, poLink.LinkTo.EntityID, DateTime.Now);
@@ -575,7 +578,7 @@ namespace idms20
         /// <summary>
         /// The links from (or to) an item: LinkedTo gives the links from it (the items it is linked to are their
         /// LinkTo), LinkedFrom the links to it (their LinkFrom), as the links list reads them; both ends carry
-        /// their items' names, which the list shows.
+        /// their items' names, which the list shows, and a typed document's end its type's code and name.
         /// </summary>
         internal static CEntityLinkList List(CDBClass poDB, _IEntity poItem, bool pbFrom)
         {
@@ -585,11 +588,19 @@ namespace idms20
             foreach (DataRow r in poDB.Database.Query("SELECT * FROM tblEntityLink WHERE " + sSide + "EntityTypeCode = @p0 AND " + sSide + "EntityID = @p1 ORDER BY EntityLinkID", Code(poItem.EntityTypeCode), poItem.EntityID).Rows)
             {
                 CEntityLinkClass oLink = new CEntityLinkClass(r);
-                ((CEntityProxyClass)oLink.LinkFrom).GetEntity(poDB);
-                ((CEntityProxyClass)oLink.LinkTo).GetEntity(poDB);
+                Load((CEntityProxyClass)oLink.LinkFrom, poDB);
+                Load((CEntityProxyClass)oLink.LinkTo, poDB);
                 oList.Add(oLink);
             }
             return oList;
+        }
+
+        private static void Load(CEntityProxyClass poEnd, CDBClass poDB)
+        {
+            CDocTypeClass o = poEnd.GetEntity(poDB) as CDocTypeClass;
+            if (o == null) return;
+            poEnd.EntityTypeCode = o.DocumentTypeCode.Value;
+            poEnd.EntityTypeCodeName = o.DocumentTypeCode.Label;
         }
 
         /// <summary>
