@@ -261,6 +261,17 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ALinkedTypedDocumentShowsItsTypeInTheLinksList()
+        {
+            int liType;
+            AddInvoice(out liType);
+            File.WriteAllText(Path.Combine(msFolder, "offer.txt"), "offer");
+            OpenDocumentView(moSDK.AddDocument(Path.Combine(msFolder, "offer.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk"));
+            Assert.Equal(1, LinkPicking("invoice.txt"));
+            Assert.Equal("Invoice", ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows[0].Cells["Document Type"].Value);
+        }
+
+        [Fact]
         public void RecordViewAddsANewRecordOfTheStackType()
         {
             int liType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Project", "Projects", "Project", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument);
@@ -529,6 +540,24 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(DBFieldTypeEnum.igftLargeText, moSDK.GetField(liAdded, "Party").FieldType);
             // its own item type, which its navigation node lists, is kept with the DB item types
             Assert.Contains("\"itDocumentTypeItem_" + moSDK.GetEntitySchemaName(liAdded) + "\"", moSDK.GetDBCacheValue("DBItemTypes", "0", "MetaData"));
+        }
+
+        [Fact]
+        public void AStackTypesTextFieldMadeItsPrimaryFieldNamesItsItems()
+        {
+            int liType = 0;
+            moController.ItemAdded += delegate(object sender, RENRATO.DMS.InterfaceManager.ItemRefreshEventArgs e) { liType = e.ItemID; };
+            // a new stack type is -2, as the observer's New gives it
+            moController.LoadDocked("sivEntityDetails", new List<int> { -2 }, 0);
+            moController.PaintDocked(0, 1);
+            Find("utxtEntityName").Text = "Client";
+            Find("utxtFieldName").Text = "Name";
+            ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)Find("uchkPrimary")).Checked = true;
+            ((Button)Find("ubtnSave")).PerformClick();
+
+            CDataListItem loItem = moSDK.CreateNewStack(liType);
+            foreach (IFieldValue lo in loItem.Columns) ((CStringValue)lo).Value = "Acme";
+            Assert.Equal("Acme", ((IEntity)moSDK.GetStack(liType, moSDK.SaveStack(loItem))).EntityIDName);
         }
 
         [Fact]
