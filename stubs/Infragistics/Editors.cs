@@ -329,6 +329,17 @@ namespace Infragistics.Win.UltraWinEditors
             if (moInner.Parent == this && moInner.CanFocus) moInner.Focus();
         }
 
+        /// <summary>
+        /// A multiline inner box (the text editors') keeps its docked height: Mono sizes a multiline box, as its handle
+        /// is made, to the height last set on it (its one-line height), not to the height docking gave it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            TextBox loBox = moInner as TextBox;
+            if (loBox != null && loBox.Multiline) loBox.Height = loBox.Height;
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -393,16 +404,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         protected override void OnReadOnlyChanged() { moBox.ReadOnly = ReadOnly; }
-
-        /// <summary>
-        /// A multiline box keeps its docked height: Mono sizes a multiline box, as its handle is made, to the height last
-        /// set on it (its one-line height), not to the height docking gave it.
-        /// </summary>
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            if (moBox.Multiline) moBox.Height = moBox.Height;
-        }
 
         public void Clear() { moBox.Clear(); }
         public void SelectAll() { moBox.SelectAll(); }

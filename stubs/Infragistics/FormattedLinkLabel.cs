@@ -222,15 +222,5 @@ namespace Infragistics.Win.FormattedLinkLabel
         }
 
         protected override void OnReadOnlyChanged() { moBox.ReadOnly = ReadOnly; }
-
-        /// <summary>
-        /// The wrapping box keeps its docked height: Mono sizes a multiline box, as its handle is made, to the height last
-        /// set on it (its one-line height), not to the height docking gave it.
-        /// </summary>
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            if (moBox != null && moBox.Multiline) moBox.Height = moBox.Height;
-        }
     }
 }
