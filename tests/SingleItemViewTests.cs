@@ -260,6 +260,29 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows.Count);
         }
 
+        /// <summary>Remove Document Link in the linked document's list removes the link from both lists and the data.</summary>
+        [Fact]
+        public void ALinkRemovedFromOneDocumentsListIsGoneFromBoth()
+        {
+            File.WriteAllText(Path.Combine(msFolder, "offer.txt"), "offer");
+            File.WriteAllText(Path.Combine(msFolder, "order.txt"), "order");
+            int liOffer = moSDK.AddDocument(Path.Combine(msFolder, "offer.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            int liOrder = moSDK.AddDocument(Path.Combine(msFolder, "order.txt"), (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
+            OpenDocumentView(liOffer);
+            Assert.Equal(1, LinkPicking("order.txt"));
+
+            OpenDocumentView(liOrder);
+            ContextMenuStrip loMenu = Find("ugLinks").ContextMenuStrip;
+            loMenu.Show(Find("ugLinks"), System.Drawing.Point.Empty);
+            ToolStripItem loRemove = loMenu.Items.Cast<ToolStripItem>().First(i => i.Text == "Remove Document Link");
+            loMenu.Close();
+            loRemove.PerformClick();
+            Assert.Equal(0, ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows.Count);
+            OpenDocumentView(liOffer);
+            Assert.Equal(0, ((Infragistics.Win.UltraWinGrid.UltraGrid)Find("ugLinks")).Rows.Count);
+            Assert.Empty(moSDK.GetFromLinksForDocument(liOffer).Cast<object>().Concat(moSDK.GetToLinksForDocument(liOffer).Cast<object>()));
+        }
+
         [Fact]
         public void ALinkedTypedDocumentShowsItsTypeInTheLinksList()
         {

@@ -293,6 +293,12 @@ namespace RENRATO.DMS.SingleItemView
             {
                 moLinks.LinkExistingDataDocument();
             }
+            else if (e.ActionID == "acRemoveDocumentLink" && miItemID > 0)
+            {
+                // DeLink removes the selected rows' links but does not repaint the grid.
+                moLinks.DeLink();
+                moLinks.Paint(miDocTypeCode, miItemID, moSDKWrapper.GetDocument(miItemID).DocumentTitle);
+            }
             else if (e.ActionID == "acRefresh" && miItemID > 0)
             {
                 moLinks.Paint(miDocTypeCode, miItemID, moSDKWrapper.GetDocument(miItemID).DocumentTitle);
