@@ -285,10 +285,12 @@ namespace RENRATO.DMS.Tests
             // a new item is -1 in the list, as the observer's New adds it
             moController.LoadDocked("sivStack", new List<int> { -1 }, liType);
             moController.PaintDocked(0, 1);
+            // its documents list waits for its Save
+            Assert.False(FindGrid(moForm).Enabled);
             Find("Name").Text = "Harbour";
             ((Button)Find("ubtnSave")).PerformClick();
 
-            Assert.True(liAdded > 0);
+            Assert.True(liAdded > 0 && FindGrid(moForm).Enabled);
             Assert.Equal("Harbour", Value(moSDK.GetStack(liType, liAdded).Columns, "Name"));
         }
 

@@ -17,6 +17,7 @@ namespace RENRATO.DMS.SingleItemView
         private IndexingControls moIndexingControls;
         private DocumentList moDocumentList;
         private idms20.CDataListItem moStack;
+        private Panel mpnlDocuments;
 
         public override string ID
         {
@@ -40,6 +41,7 @@ namespace RENRATO.DMS.SingleItemView
             lpnlDocuments.Dock = DockStyle.Bottom;
             lpnlDocuments.Height = 200;
             lpnlView.Controls.Add(lpnlDocuments);
+            mpnlDocuments = lpnlDocuments;
             moDocumentList = new DocumentList();
             moDocumentList.Initialize(moMetaDataMgr, moSDKWrapper, moParentController, lpnlDocuments);
             moDocumentList.Load("itDocument", new string[] { "alRelatedDocs" });
@@ -52,6 +54,8 @@ namespace RENRATO.DMS.SingleItemView
             moIndexingControls.Load(miParentEntityID);
             moIndexingControls.PaintData(moStack.Columns, (piItemID > 0) ? IndexingControls.IndexingMode.Existing : IndexingControls.IndexingMode.New);
             moDocumentList.Paint(miParentEntityID, piItemID);
+            // the documents wait for the stack, as a new document's versions, notes and links wait for the document
+            mpnlDocuments.Enabled = (piItemID > 0);
         }
 
         protected override int SaveItem()
