@@ -478,11 +478,11 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
 
-        /// <summary>A node showing its indicator always but with no children gets the placeholder, others lose it.</summary>
+        /// <summary>A collapsed node showing its indicator always but with no children gets the placeholder, others lose it.</summary>
         internal void UpdatePlaceholder()
         {
             if (moParent == null) return;
-            bool lbWant = Items().Count == 0 && moParent.EffectiveShowExpansionIndicator == ShowExpansionIndicator.Always;
+            bool lbWant = Items().Count == 0 && !moParent.Expanded && moParent.EffectiveShowExpansionIndicator == ShowExpansionIndicator.Always;
             bool lbHas = false;
             foreach (TreeNode lo in moNodes)
             {
