@@ -543,6 +543,15 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ASavedTypeShowsItsPluralName()
+        {
+            int liType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Client", "Clients", "Client", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            moController.LoadDocked("sivEntityDetails", new List<int> { liType }, 0);
+            moController.PaintDocked(0, 1);
+            Assert.Equal("Clients", Find("utxtPluralName").Text);
+        }
+
+        [Fact]
         public void AStackTypesTextFieldMadeItsPrimaryFieldNamesItsItems()
         {
             int liType = 0;

@@ -78,6 +78,7 @@ namespace RENRATO.DMS.SingleItemView
             mtxtEntityName = new UltraTextEditor();
             mtxtEntityName.Name = "utxtEntityName";
             mtxtPluralName = new UltraTextEditor();
+            mtxtPluralName.Name = "utxtPluralName";
             WatchChanges(mtxtFieldName, mtxtEntityName, mtxtPluralName);
             TableLayoutPanel ltblpnlNew = CreateFieldPanel("Name:", mtxtEntityName, "Plural Name:", mtxtPluralName,
                 "New Field:", mtxtFieldName, "Type:", mcmbFieldType, "Pick List:", mbtnPickList, "Lookup:", mcmbLookup, "Required:", mchkRequired, "Primary Field:", mchkPrimary);
@@ -93,7 +94,7 @@ namespace RENRATO.DMS.SingleItemView
             mlvwFields.Items.Clear();
             mtxtFieldName.Text = string.Empty;
             mtxtEntityName.Text = (piItemID > 0) ? moSDKWrapper.GetEntityName(piItemID) : string.Empty;
-            mtxtPluralName.Text = string.Empty;
+            mtxtPluralName.Text = (piItemID > 0) ? moSDKWrapper.GetEntityByTypeCode(piItemID).CollectionName : string.Empty;
             moPickList = new Dictionary<int, UIFieldPickList>();
             mcmbLookup.Items.Clear();
             foreach (KeyValuePair<int, string> loStackType in moSDKWrapper.StackEntityList)

@@ -446,8 +446,9 @@ namespace RENRATO.DMS.ObserverFramework
 
 			ActionConfigureMultiUserDB loAction = new ActionConfigureMultiUserDB(moSDKWrapper, loSelectedItems);
 
-			// The action returns Failure even after the setup ran, so the item is refreshed either way.
+			// The action returns Failure even after the setup ran, so a DB List row is refreshed either way.
 			loAction.Execute();
+			if (loSelectedItems[0].EntityTypeCode == (int)EntityTypeCodeEnum.DatabaseEntity)
 			{
 				moMultiItemViewController.ModifyItem(loSelectedItems[0].EntityTypeCode,
 													loSelectedItems[0].EntityItemID);
