@@ -12,6 +12,7 @@ using RENRATO.DMS.ExportGlobals;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.SDK;
+using RENRATO.DMS.UIFilterFramework;
 using RENRATO.DMS.WriterFramework;
 using Xunit;
 
@@ -180,6 +181,50 @@ namespace RENRATO.DMS.Tests
                 loForm.Controls.Find("utxbDestination", true)[0].Text = Path.Combine(lsDir, "weekly.xml");
                 ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnExport", true)[0]).PerformClick();
                 Assert.True(File.Exists(Path.Combine(lsDir, "weekly.xml")));
+            }
+            finally
+            {
+                if (loForm != null) loForm.Dispose();
+                loSDK.Logout();
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
+            }
+        }
+
+        /// <summary>A document's notes (not exportable, no key column) through the wizard as Notes starts it: the selected note to CSV.</summary>
+        [Fact]
+        public void WizardFromADocumentsNotesExportsTheSelectedNoteToCSV()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            frmExportWizard loForm = null;
+            try
+            {
+                MetaDataManager loMetaData;
+                LogInToANewDatabase(loSDK, lsDir, out loMetaData);
+                foreach (string ls in new[] { "Check figures", "Signed" }) loSDK.AddComment(ls, (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, 7);
+                loSDK.AddComment("Elsewhere", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, 8);
+                UIFilter loFilter = new UIFilter();
+                loFilter.ConditionExpression.Conditions.Add(new UIFilterCondition("EntityObjectID", UIFieldTypes.Integer, UIConditionOperator.EqualTo));
+                loFilter.ConditionExpression.Conditions[0].AddNumericValue(7);
+
+                loForm = new frmExportWizard(AddOnInitiator.MainApplication, loMetaData, loSDK, "itNotes", string.Empty, loFilter, string.Empty, 0, 1);
+                loForm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Equal("Notess", loForm.Controls.Find("ucmbItemType", true)[0].Text);
+                System.Windows.Forms.Button loNext = (System.Windows.Forms.Button)loForm.Controls.Find("ubtnNext", true)[0];
+                loNext.PerformClick();
+                // Export Selected, with the first note selected as the page loads.
+                ((Infragistics.Win.UltraWinEditors.UltraOptionSet)loForm.Controls.Find("uosScope", true)[0]).CheckedIndex = 2;
+                loNext.PerformClick();
+                Infragistics.Win.UltraWinEditors.UltraComboEditor loFormat = (Infragistics.Win.UltraWinEditors.UltraComboEditor)loForm.Controls.Find("ucmbExportFormat", true)[0];
+                loFormat.SelectedItem = loFormat.Items.ValueList.FindByDataValue(ExportFormat.CSV);
+                typeof(frmExportWizard).GetMethod("ucmbExportFormat_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loForm, new object[] { loFormat, EventArgs.Empty });
+                loForm.Controls.Find("utxbDestination", true)[0].Text = Path.Combine(lsDir, "notes.csv");
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnExport", true)[0]).PerformClick();
+                string[] lsLines = File.ReadAllLines(Path.Combine(lsDir, "notes.csv"));
+                Assert.Equal("Created Date,Comment By,Comment", lsLines[0]);
+                Assert.EndsWith("\"superadmin\",\"Check figures\"", lsLines[1]);
+                Assert.Equal(2, lsLines.Length);
             }
             finally
             {
