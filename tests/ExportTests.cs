@@ -210,7 +210,7 @@ namespace RENRATO.DMS.Tests
                 loForm = new frmExportWizard(AddOnInitiator.MainApplication, loMetaData, loSDK, "itNotes", string.Empty, loFilter, string.Empty, 0, 1);
                 loForm.Show();
                 System.Windows.Forms.Application.DoEvents();
-                Assert.Equal("Notess", loForm.Controls.Find("ucmbItemType", true)[0].Text);
+                Assert.Equal("Notes", loForm.Controls.Find("ucmbItemType", true)[0].Text);
                 System.Windows.Forms.Button loNext = (System.Windows.Forms.Button)loForm.Controls.Find("ubtnNext", true)[0];
                 loNext.PerformClick();
                 // Export Selected, with the first note selected as the page loads.
