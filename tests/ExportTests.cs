@@ -190,7 +190,7 @@ namespace RENRATO.DMS.Tests
             }
         }
 
-        /// <summary>A document's notes (not exportable, no key column) through the wizard as Notes starts it: the selected note to CSV.</summary>
+        /// <summary>A document's notes through the wizard as Notes starts it: the selected note to CSV.</summary>
         [Fact]
         public void WizardFromADocumentsNotesExportsTheSelectedNoteToCSV()
         {
