@@ -799,6 +799,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (mbSyncing) return;
             SetChecked(moButtons.IndexOf((RadioButton)sender));
+            ((RadioButton)sender).Checked = true; // Mono's click flips a button whose AutoCheck is off, the checked one too
         }
 
         /// <summary>Items go down a column; when they do not fit the height they go across a row.</summary>
