@@ -677,6 +677,34 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A sub folder made by the tree's Create Sub Folder and its name's Enter is deleted by the
+        /// ribbon's Delete Folder at once (the selection kept the new node's ID -1, so the delete
+        /// found no folder and nothing was deleted).
+        /// </summary>
+        [Fact]
+        public void RibbonDeleteFolderDeletesASubFolderJustCreated()
+        {
+            OpenThroughTheObserver();
+            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
+            UltraTreeNode loContracts = FindNode(loTree.Nodes, "Contracts");
+            loContracts.Selected = true;
+            System.Drawing.Rectangle loBounds = loTree.SelectedNode.Bounds;
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(loTree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, loBounds.X + 2, loBounds.Y + 2, 0) });
+            loTree.ContextMenuStrip.Show(loTree, loBounds.Location);
+            ToolStripItem loCreate = FindItem(loTree.ContextMenuStrip.Items, i => i.Text == "Create Sub Folder");
+            loTree.ContextMenuStrip.Close();
+            loCreate.PerformClick();
+            FindNode(loContracts.Nodes, "New Folder").EndEdit(false);
+            int liContractsID = Convert.ToInt32(((NavigationNode)loContracts.Tag).ID);
+            Assert.Equal(1, moSDK.GetVirtualFolders(liContractsID).Count);
+
+            Assert.Equal(1, AnsweringYes(FindItem(moForm, i => i.Name == "amiDeleteFolder").PerformClick));
+            Assert.Equal(0, moSDK.GetVirtualFolders(liContractsID).Count);
+            Assert.Equal(0, loContracts.Nodes.Count);
+        }
+
+        /// <summary>
         /// The ribbon's Delete Tag is enabled only with a tag selected and Delete Folder only with
         /// a folder (each took the selected node's ID for its own kind): the tag's Delete Tag
         /// deletes the tag, and the folder with the same ID stays.

@@ -2845,6 +2845,12 @@ namespace RENRATO.DMS.ControllerFramework
           {
             loNavigationNode.ID = iNewFolderID.ToString();
             e.Node.Tag = loNavigationNode;
+            // The new node was selected with ID -1; the selection's copy takes the new ID too.
+            if (e.Node.Selected)
+            {
+              moSelectedNavNode = loNavigationNode;
+              miSelectedRelatedItemID = iNewFolderID;
+            }
           }
           else
           {
