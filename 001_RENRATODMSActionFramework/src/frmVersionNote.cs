@@ -70,6 +70,7 @@ namespace RENRATO.DMS.ActionFramework
             this.lblInfo.Location = new Point(8, 8);
             this.lblInfo.Size = new Size(356, 32);
             this.txtNote.Multiline = true;
+            this.txtNote.AcceptsReturn = true;
             this.txtNote.Location = new Point(8, 44);
             this.txtNote.Size = new Size(356, 96);
             this.chkApplyToAll.Text = "Apply to all";
