@@ -553,6 +553,7 @@ namespace RENRATO.DMS.ScanFramework
                         string lsName = (string)f.ucmbScanProfile.SelectedItem.DataValue;
                         File.Delete(Path.Combine(ProfileFolder, lsName + ".xml"));
                         f.ucmbScanProfile.Items.Remove(f.ucmbScanProfile.SelectedItem);
+                        f.ucmbScanProfile.Text = string.Empty;
                         moScanProfile.ID = null;
                     }
                     break;
