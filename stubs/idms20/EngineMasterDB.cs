@@ -162,8 +162,9 @@ namespace idms20
         public bool DeleteConnector(_IEntity poConnector, string psReason)
         {
             if (poConnector.EntityID == 1) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "The master database cannot be removed from the list.");
+            CDBConnector oStored = Retrive(poConnector.EntityID);
             if (Database.Exec("DELETE FROM tblDBList WHERE DBListID = @p0", poConnector.EntityID) == 0) return false;
-            EngineAudit.Write(MasterDB, AuditEventEnum.sys_unregisterdbconnector, (int)dmsHelper.EntityTypeCodeEnum.DatabaseEntity, poConnector.EntityID, poConnector.EntityIDName);
+            EngineAudit.Write(MasterDB, AuditEventEnum.sys_unregisterdbconnector, (int)dmsHelper.EntityTypeCodeEnum.DatabaseEntity, poConnector.EntityID, oStored.DisplayName);
             return true;
         }
 
