@@ -297,6 +297,39 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ColumnMovedToTheTopInTheWizardKeepsItsOwnWidthWhenThePreviewIsFetchedAgain()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                // The list's last column moved to the top, then All Pages printed, after which the preview fetches its page again.
+                UltraGrid loGrid = ShowTheColumnsPage(loForm, 0);
+                Infragistics.Win.UltraWinListView.UltraListView loColumns = Find<Infragistics.Win.UltraWinListView.UltraListView>(loForm, "ulsvColumns");
+                loColumns.SelectedItems.Clear();
+                loColumns.SelectedItems.Add(loColumns.Items[loColumns.Items.Count - 1]);
+                Find<Button>(loForm, "ubtnFirst").PerformClick();
+                Find<UltraOptionSet>(loForm, "uosScope").CheckedIndex = 1;
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                loGrid.InitializePrint += (s, e) => e.PrintDocument.PrintController = new PreviewPrintController();
+                Find<Button>(loForm, "ubtnPrint").PerformClick();
+
+                ItemTypeMetadata loType = loMgr.ItemTypeCollection[ItemTypeConstants.Document];
+                foreach (GridColumnMetaData loColumn in loMgr.GridColumnsManager.GridColumnsCollection[loType.GridColumnsID].Columns.Values)
+                {
+                    Assert.Equal(loColumn.Width, loGrid.DisplayLayout.Bands[0].Columns[loColumn.ID].Width);
+                }
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void PrintProfileSavedInTheWizardIsListedAgainForItsDatabase()
         {
             SDKWrapper loSDK;

@@ -577,7 +577,7 @@ namespace RENRATO.DMS.PrintFramework
                 // Unselected columns are hidden rather than removed, so checking them later only
                 // unhides them.
                 loColumn.Hidden = !this.moSelectedColumns.Contains(loColumn.Key);
-                loBand.Columns[i].Width = loGridColumnMetaData.Width;
+                loColumn.Width = loGridColumnMetaData.Width;
 
                 if (loColumnMetaData.ColumnType == UIFieldTypes.Date)
                 {
