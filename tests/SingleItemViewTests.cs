@@ -340,6 +340,24 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, FindGrid(moForm).Rows.Count);
         }
 
+        /// <summary>A file dropped from disk on a stack's documents list is stored as a document, related to the stack and listed.</summary>
+        [Fact]
+        public void AFileDroppedOnAStacksDocumentsListIsAddedToTheStack()
+        {
+            int liType = moSDK.SaveEntity(-1, EntityTypeEnum.edocStackTypeID, "Project", "Projects", "Project", string.Empty, AssociatedEntityLinkMaskEnum.lmAssociatedDocument);
+            int liStack = moSDK.SaveStack(moSDK.CreateNewStack(liType));
+            string lsFile = Path.Combine(msFolder, "plan.txt");
+            File.WriteAllText(lsFile, "plan");
+            moController.LoadDocked("sivStack", new List<int> { liStack }, liType);
+            moController.PaintDocked(0, 1);
+
+            DataGridView loGrid = FindGrid(moForm);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loGrid,
+                new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { lsFile }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+            Assert.Equal(1, loGrid.Rows.Count);
+        }
+
         private static DataGridView FindGrid(Control poParent)
         {
             foreach (Control lo in poParent.Controls)

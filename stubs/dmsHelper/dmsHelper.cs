@@ -98,7 +98,7 @@ namespace dmsHelper
     {
         edocDocumentTypeID = 1,
         DOCUMENTENTITY = 2,
-        StackType = 3,
+        StackType = 2,
         FolderTypeCode = 4,
         TAGENTITY = 5,
         DocumentImageAnnotation = 9,

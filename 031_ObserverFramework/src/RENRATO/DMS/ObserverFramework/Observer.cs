@@ -2390,13 +2390,13 @@ namespace RENRATO.DMS.ObserverFramework
 			}
 
 			// A stack type is added. Update the stack dropdown
-			if (e.EntityTypeCode == (int)EntityTypeCodeEnum.StackType)
+			if (e.EntityTypeCode == moMetaDataMgr.ItemTypeCollection["itStackType"].EntityTypeCode)
 			{
 				moRibbonBarController.RefreshStackDropDown();
 			}
 
 			// A document or stack type is added: its node comes in the tree
-			if (e.EntityTypeCode == (int)EntityTypeCodeEnum.StackType || e.EntityTypeCode == (int)EntityTypeCodeEnum.edocDocumentTypeID)
+			if (e.EntityTypeCode == moMetaDataMgr.ItemTypeCollection["itStackType"].EntityTypeCode || e.EntityTypeCode == (int)EntityTypeCodeEnum.edocDocumentTypeID)
 			{
 				moNavigationController.RefreshEntityNodes();
 			}
