@@ -145,6 +145,7 @@ namespace RENRATO.DMS.MultiItemView
             mlvThumbnails.SelectedIndexChanged += new EventHandler(mlvThumbnails_SelectedIndexChanged);
             mlvThumbnails.DoubleClick += new EventHandler(mlvThumbnails_DoubleClick);
             mlvThumbnails.ItemDrag += new ItemDragEventHandler(mlvThumbnails_ItemDrag);
+            mlvThumbnails.AllowDrop = true;
             mlvThumbnails.DragOver += new DragEventHandler(mlvThumbnails_DragOver);
             mlvThumbnails.DragDrop += new DragEventHandler(mlvThumbnails_DragDrop);
             mlvThumbnails.QueryContinueDrag += new QueryContinueDragEventHandler(mlvThumbnails_QueryContinueDrag);

@@ -159,6 +159,7 @@ namespace RENRATO.DMS.MultiItemView
             mugGrid.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(mugGrid_ColumnHeaderMouseClick);
             mugGrid.MouseDown += new MouseEventHandler(mugGrid_MouseDown);
             mugGrid.MouseMove += new MouseEventHandler(mugGrid_MouseMove);
+            mugGrid.AllowDrop = true;
             mugGrid.DragOver += new DragEventHandler(mugGrid_DragOver);
             mugGrid.DragDrop += new DragEventHandler(mugGrid_DragDrop);
             mugGrid.QueryContinueDrag += new QueryContinueDragEventHandler(mugGrid_QueryContinueDrag);
