@@ -40,7 +40,7 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override int EntityTypeCode
         {
-            get { return (moSDKWrapper.GetEntityByTypeCode(miItemID).EntityType == idms20.EntityTypeEnum.edocStackTypeID) ? moMetaDataMgr.ItemTypeCollection["itStackType"].EntityTypeCode : (int)dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID; }
+            get { return (moSDKWrapper.GetEntityByTypeCode(miItemID).EntityType == idms20.EntityTypeEnum.edocStackTypeID) ? moMetaDataMgr.ItemTypeCollection[ItemTypeConstants.StackType].EntityTypeCode : (int)dmsHelper.EntityTypeCodeEnum.edocDocumentTypeID; }
         }
 
         protected override Control CreateView()
@@ -192,7 +192,7 @@ namespace RENRATO.DMS.SingleItemView
         /// <summary>Set Primary Field: a stack type's Text field can be its primary field, which names its items (a lookup shows the name).</summary>
         private void mcmbFieldType_SelectionChanged(object sender, EventArgs e)
         {
-            mchkPrimary.Enabled = (miItemID == -2 || (miItemID > 0 && moSDKWrapper.GetEntityByTypeCode(miItemID).EntityType == idms20.EntityTypeEnum.edocStackTypeID)) && (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue == UIFieldTypes.Text;
+            mchkPrimary.Enabled = (miItemID == -2 || (miItemID > 0 && EntityTypeCode == moMetaDataMgr.ItemTypeCollection[ItemTypeConstants.StackType].EntityTypeCode)) && (UIFieldTypes)mcmbFieldType.SelectedItem.DataValue == UIFieldTypes.Text;
             mchkPrimary.Checked = mchkPrimary.Checked && mchkPrimary.Enabled;
         }
 

@@ -2390,13 +2390,14 @@ namespace RENRATO.DMS.ObserverFramework
 			}
 
 			// A stack type is added. Update the stack dropdown
-			if (e.EntityTypeCode == moMetaDataMgr.ItemTypeCollection["itStackType"].EntityTypeCode)
+			int liStackTypeCode = moMetaDataMgr.ItemTypeCollection[ItemTypeConstants.StackType].EntityTypeCode;
+			if (e.EntityTypeCode == liStackTypeCode)
 			{
 				moRibbonBarController.RefreshStackDropDown();
 			}
 
 			// A document or stack type is added: its node comes in the tree
-			if (e.EntityTypeCode == moMetaDataMgr.ItemTypeCollection["itStackType"].EntityTypeCode || e.EntityTypeCode == (int)EntityTypeCodeEnum.edocDocumentTypeID)
+			if (e.EntityTypeCode == liStackTypeCode || e.EntityTypeCode == (int)EntityTypeCodeEnum.edocDocumentTypeID)
 			{
 				moNavigationController.RefreshEntityNodes();
 			}
