@@ -357,6 +357,7 @@ namespace RENRATO.DMS.Tests
             MakeWindow(loObserver);
             Desktop.MainForm = moForm;
             // what DoLogin does after its login form
+            typeof(Observer).GetField("mbUserLoggedIn", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(loObserver, true);
             Global.AppState = AppState.LoggedIn;
             loObserver.PaintRibbonbar();
             moRibbon.PaintDBList();
@@ -702,6 +703,31 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(1, AnsweringYes(FindItem(moForm, i => i.Name == "amiDeleteFolder").PerformClick));
             Assert.Equal(0, moSDK.GetVirtualFolders(liContractsID).Count);
             Assert.Equal(0, loContracts.Nodes.Count);
+        }
+
+        /// <summary>
+        /// Create Sub Folder on a folder never expanded loads its sub folders first: the new folder
+        /// stands beside them under a name none of them has (it stood alone, named like one of them).
+        /// </summary>
+        [Fact]
+        public void CreateSubFolderOnAFolderNeverExpandedKeepsItsSubFolders()
+        {
+            OpenThroughTheObserver(() => moSDK.AddVirtualFolder(moSDK.GetVirtualFolders(0).Item(0).OID, "New Folder"));
+            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
+            UltraTreeNode loContracts = FindNode(loTree.Nodes, "Contracts");
+            loContracts.Selected = true;
+            System.Drawing.Rectangle loBounds = loTree.SelectedNode.Bounds;
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(loTree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, loBounds.X + 2, loBounds.Y + 2, 0) });
+            loTree.ContextMenuStrip.Show(loTree, loBounds.Location);
+            ToolStripItem loCreate = FindItem(loTree.ContextMenuStrip.Items, i => i.Text == "Create Sub Folder");
+            loTree.ContextMenuStrip.Close();
+            loCreate.PerformClick();
+            loTree.SelectedNode.EndEdit(false);
+
+            Assert.Equal(2, loContracts.Nodes.Count);
+            Assert.Equal("New Folder(2)", loTree.SelectedNode.Text);
+            Assert.Equal(2, moSDK.GetVirtualFolders(Convert.ToInt32(((NavigationNode)loContracts.Tag).ID)).Count);
         }
 
         /// <summary>

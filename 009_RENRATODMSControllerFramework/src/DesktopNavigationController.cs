@@ -2360,6 +2360,8 @@ namespace RENRATO.DMS.ControllerFramework
     {
       UltraTreeNode loParentTreeNode = mutreeNavigation.SelectedNodes[0];
       NavigationNode loParentNavNode = (NavigationNode)loParentTreeNode.Tag;
+      // Expanding it first lets BeforeExpand load the sub folders that the new name is checked against.
+      loParentTreeNode.Expanded = true;
 
       // BeforeLabelEdit copies this text into the node when editing starts and then clears the
       // field. It must be set before BeginEdit is called.
