@@ -354,6 +354,20 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ListsTheSystemEventLogWithNoDatabaseOpen()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            Login().Logout();
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+
+            // the master's own trail (item type itSystemEventLog on tblAuditTrail) as the view fetches it: log in, log out, log in
+            RENRATO.DMS.DataFramework.DataFetcher loFetcher = new RENRATO.DMS.DataFramework.DataFetcher(loMgr, loSDK);
+            Assert.Equal(new[] { "Log In", "Log Out", "Log In" }, loFetcher.FetchData("itSystemEventLog", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["EventCodeMask"])).ToArray());
+        }
+
+        [Fact]
         public void ADocumentWithASecurityLabelShowsItsStatusPictureInTheDocumentList()
         {
             SDKWrapper loSDK = NewWrapper();

@@ -109,6 +109,7 @@ namespace idms20
             o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.dmSecurityLabelAceEntityTypeCode, "tblSecurityLabelAce", "Security Label Access"));
             o.Add(new CEntityClass((int)dmsHelper.EntityTypeCodeEnum.etcFileTemplate, "tblFileTemplates", "File Template"));
             o.Add(new CEntityClass(EngineAudit.AUDIT_EVENT_ENTITY, "tblAuditEvent", "Audit Event"));
+            o.Add(new CEntityClass(EngineAudit.AUDIT_EVENT_ENTITY + 1, "tblAuditTrail", "Event Log"));
             return o;
         }
     }
