@@ -288,7 +288,7 @@ namespace RENRATO.DMS.ExportFramework
             // every cached profile is offered.
             if (meAddOnInitiator == AddOnInitiator.MainApplication)
             {
-                oCacheItems = moSDKWrapper.GetSystemCacheItems("ExportProfile", ((CDB)moSDKWrapper.DB).DBConnector.OID.ToString());
+                oCacheItems = moSDKWrapper.GetSystemCacheItems("ExportProfile", OpenDBConnector.OID.ToString());
             }
             else
             {
@@ -404,6 +404,12 @@ namespace RENRATO.DMS.ExportFramework
         #endregion
 
         #region Private supporting routines
+
+        /// <summary>The connector of the open database; the master database's while none is open.</summary>
+        private CDBConnector OpenDBConnector
+        {
+            get { return (moSDKWrapper.DB != null) ? ((CDB)moSDKWrapper.DB).DBConnector : moSDKWrapper.SessionContext.MasterDB.DBConnector; }
+        }
 
         private void FillColumnsList()
         {
@@ -975,7 +981,7 @@ namespace RENRATO.DMS.ExportFramework
 
                         if (meAddOnInitiator == AddOnInitiator.MainApplication)
                         {
-                            ValueListItem oItem = mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(((CDB)moSDKWrapper.DB).DBConnector.OID);
+                            ValueListItem oItem = mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(OpenDBConnector.OID);
                             if (oItem != null)
                             {
                                 // mbInternalChange makes ucmbDB_SelectionChangeCommitted skip
@@ -991,7 +997,7 @@ namespace RENRATO.DMS.ExportFramework
 
                             // The metadata tab always exports from the database that is already
                             // open, so the DB and item type combos are locked below.
-                            moExportProfile.DBID = ((CDB)moSDKWrapper.DB).DBConnector.OID;
+                            moExportProfile.DBID = OpenDBConnector.OID;
 
                             mucProfileDB.ucmbDB.Enabled = false;
 
@@ -1090,7 +1096,7 @@ namespace RENRATO.DMS.ExportFramework
                         mucDestination.ucmbExportFormat.ButtonsRight[0].Enabled = false;
                     }
 
-                    mucDestination.ulblDBValue.Text = ((CDB)moSDKWrapper.DB).DBConnector.DisplayName;
+                    mucDestination.ulblDBValue.Text = OpenDBConnector.DisplayName;
                     mucDestination.ulblItemTypeValue.Text = moItemTypeMetaData.CaptionPlural;
                     if (moExportProfile.Scope == ExportScope.AllPages)
                     {
@@ -1199,7 +1205,7 @@ namespace RENRATO.DMS.ExportFramework
             {
                 // New profiles are stored under the open database's connector OID, which
                 // FillExportProfileList uses for its filter from the metadata tab.
-                lnProfileID = moSDKWrapper.SetSystemCacheValue(lsProfileName, ((CDB)moSDKWrapper.DB).DBConnector.OID.ToString(), "ExportProfile", lsProfileValue);
+                lnProfileID = moSDKWrapper.SetSystemCacheValue(lsProfileName, OpenDBConnector.OID.ToString(), "ExportProfile", lsProfileValue);
             }
 
             // Only new profiles are added, and only to this combo; an overwritten profile is
