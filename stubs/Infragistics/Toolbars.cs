@@ -693,7 +693,12 @@ namespace Infragistics.Win.UltraWinToolbars
                 }
                 finally { mbSpringing = false; }
             }
+            // Mono's layout hands a tool back from the overflow after placing it, and the overflow,
+            // laid out as the tool leaves it, moved it to its old place there (over the first tools):
+            // the overflow is laid out once, when its own tools are known.
+            OverflowButton.DropDown.SuspendLayout();
             base.OnLayout(e);
+            OverflowButton.DropDown.ResumeLayout();
         }
     }
 
