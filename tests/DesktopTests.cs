@@ -677,6 +677,19 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(0, moSDK.GetVirtualFolders(0).Count);
         }
 
+        /// <summary>A right press on the folder, then Create Sub Folder in the tree's menu.</summary>
+        private static void CreateSubFolderFromTheMenu(UltraTree poTree, UltraTreeNode poFolder)
+        {
+            poFolder.Selected = true;
+            System.Drawing.Rectangle loBounds = poTree.SelectedNode.Bounds;
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(poTree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, loBounds.X + 2, loBounds.Y + 2, 0) });
+            poTree.ContextMenuStrip.Show(poTree, loBounds.Location);
+            ToolStripItem loCreate = FindItem(poTree.ContextMenuStrip.Items, i => i.Text == "Create Sub Folder");
+            poTree.ContextMenuStrip.Close();
+            loCreate.PerformClick();
+        }
+
         /// <summary>
         /// A sub folder made by the tree's Create Sub Folder and its name's Enter is deleted by the
         /// ribbon's Delete Folder at once (the selection kept the new node's ID -1, so the delete
@@ -688,14 +701,7 @@ namespace RENRATO.DMS.Tests
             OpenThroughTheObserver();
             UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
             UltraTreeNode loContracts = FindNode(loTree.Nodes, "Contracts");
-            loContracts.Selected = true;
-            System.Drawing.Rectangle loBounds = loTree.SelectedNode.Bounds;
-            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(loTree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, loBounds.X + 2, loBounds.Y + 2, 0) });
-            loTree.ContextMenuStrip.Show(loTree, loBounds.Location);
-            ToolStripItem loCreate = FindItem(loTree.ContextMenuStrip.Items, i => i.Text == "Create Sub Folder");
-            loTree.ContextMenuStrip.Close();
-            loCreate.PerformClick();
+            CreateSubFolderFromTheMenu(loTree, loContracts);
             FindNode(loContracts.Nodes, "New Folder").EndEdit(false);
             int liContractsID = Convert.ToInt32(((NavigationNode)loContracts.Tag).ID);
             Assert.Equal(1, moSDK.GetVirtualFolders(liContractsID).Count);
@@ -715,14 +721,7 @@ namespace RENRATO.DMS.Tests
             OpenThroughTheObserver(() => moSDK.AddVirtualFolder(moSDK.GetVirtualFolders(0).Item(0).OID, "New Folder"));
             UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
             UltraTreeNode loContracts = FindNode(loTree.Nodes, "Contracts");
-            loContracts.Selected = true;
-            System.Drawing.Rectangle loBounds = loTree.SelectedNode.Bounds;
-            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(loTree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, loBounds.X + 2, loBounds.Y + 2, 0) });
-            loTree.ContextMenuStrip.Show(loTree, loBounds.Location);
-            ToolStripItem loCreate = FindItem(loTree.ContextMenuStrip.Items, i => i.Text == "Create Sub Folder");
-            loTree.ContextMenuStrip.Close();
-            loCreate.PerformClick();
+            CreateSubFolderFromTheMenu(loTree, loContracts);
             loTree.SelectedNode.EndEdit(false);
 
             Assert.Equal(2, loContracts.Nodes.Count);
