@@ -493,6 +493,22 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void OpeningADeletedDatabaseShowsTheEnginesNotFoundErrorAndOpensNone()
+        {
+            SDKWrapper loSDK = NewDatabase(NewWrapper());
+            int liDBID = loSDK.DB.DBConnector.OID;
+            loSDK.CloseDB(loSDK.DB);
+            loSDK.DB = null;
+            Assert.True(loSDK.DeleteDBConnector(liDBID, string.Empty));
+
+            SDKWrapper loRef = loSDK;
+            Result leResult = Result.Success;
+            Assert.Equal("The database does not exist.", GlobalsTests.ShowInErrorBox(() => leResult = new ActionOpenDB(ref loRef, liDBID).Execute())[0]);
+            Assert.Equal(Result.Failure, leResult);
+            Assert.Null(loSDK.DB);
+        }
+
+        [Fact]
         public void ConvertDBWithNoDatabaseOpenAsksToConvertTheMasterDatabase()
         {
             SDKWrapper loSDK = Login();

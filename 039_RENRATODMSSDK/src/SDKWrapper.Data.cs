@@ -176,7 +176,7 @@ namespace RENRATO.DMS.SDK
         }
 
         /// <summary>
-        /// The connector of a database of the list, null when there is none
+        /// The connector of a database of the list
         /// </summary>
         /// <param name="piDBID">ID of the database in the list</param>
         public CDBConnector GetDBConnector(int piDBID)

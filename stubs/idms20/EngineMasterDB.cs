@@ -146,7 +146,8 @@ namespace idms20
         public CDBConnector Retrive(int plDBConnectorID)
         {
             DataTable t = Database.Query("SELECT * FROM tblDBList WHERE DBListID = @p0", plDBConnectorID);
-            return (t.Rows.Count == 0) ? null : new CDBConnectorClass(Database, t.Rows[0]);
+            if (t.Rows.Count == 0) throw EngineDatabase.Error(EngineDatabase.E_NOT_FOUND, "The database does not exist.");
+            return new CDBConnectorClass(Database, t.Rows[0]);
         }
 
         /// <summary>Adds the connector to the list of databases or updates its entry; gives its ID.</summary>
