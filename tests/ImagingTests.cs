@@ -52,6 +52,32 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(new[] { 32, 128, 24 }, new[] { loSingle.Width, loSingle.Height, loSingle.BitsPerPixel });
         }
 
+        [Fact]
+        public void TheSmallThumbnailOfAPalettePngKeepsItsColour()
+        {
+            string lsFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(lsFolder);
+            string lsFile = Path.Combine(lsFolder, "blue.png");
+            using (Bitmap loPng = new Bitmap(300, 200, System.Drawing.Imaging.PixelFormat.Format8bppIndexed))
+            {
+                System.Drawing.Imaging.ColorPalette loPalette = loPng.Palette;
+                loPalette.Entries[0] = Color.Blue;
+                loPng.Palette = loPalette;
+                loPng.Save(lsFile, System.Drawing.Imaging.ImageFormat.Png);
+            }
+
+            // Shrunk, the page's edge is half transparent, which each lock of the bitmap (Mono) shifts a shade.
+            int liTotalPages;
+            Stream loThumb = ThumbnailHelper.CreateThumbnail(lsFile, 1, ThumbnailSizeEum.Small, out liTotalPages);
+
+            using (Bitmap loRead = new Bitmap(loThumb))
+            {
+                Assert.Equal(new[] { 91, 61 }, new[] { loRead.Width, loRead.Height });
+                Assert.Equal(Color.Blue.ToArgb(), loRead.GetPixel(45, 30).ToArgb());
+            }
+            Directory.Delete(lsFolder, true);
+        }
+
         private static RasterImage NewPage(int piWidth, int piHeight, int piBitsPerPixel)
         {
             RasterImage loPage = new RasterImage(RasterMemoryFlags.Conventional, piWidth, piHeight, piBitsPerPixel,

@@ -348,9 +348,15 @@ namespace Leadtools.Codecs
                 {
                     Bitmap loBitmap = poPages[liPage].Bitmap;
                     int liBits = poPages[liPage].Bits <= 1 ? 1 : poPages[liPage].Bits <= 8 ? 8 : 24;
-                    Dictionary<int, int> loPalette = liBits == 8 ? PaletteOf(loBitmap) : null;
-                    if (liBits == 8 && loPalette == null) { liBits = 24; }
                     int liWidth = loBitmap.Width, liHeight = loBitmap.Height;
+                    // Read once for the palette and the rows: Mono's UnlockBits writes a half-transparent
+                    // pixel back a shade off, so a second read could give colours the palette lacks.
+                    BitmapData loData = loBitmap.LockBits(new Rectangle(0, 0, liWidth, liHeight), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                    byte[] laPixels = new byte[loData.Stride * liHeight];
+                    System.Runtime.InteropServices.Marshal.Copy(loData.Scan0, laPixels, 0, laPixels.Length);
+                    loBitmap.UnlockBits(loData);
+                    Dictionary<int, int> loPalette = liBits == 8 ? PaletteOf(laPixels, loData.Stride, liWidth, liHeight) : null;
+                    if (liBits == 8 && loPalette == null) { liBits = 24; }
                     loTiff.SetField(TiffTag.IMAGEWIDTH, liWidth);
                     loTiff.SetField(TiffTag.IMAGELENGTH, liHeight);
                     loTiff.SetField(TiffTag.SAMPLESPERPIXEL, liBits == 24 ? 3 : 1);
@@ -378,33 +384,23 @@ namespace Leadtools.Codecs
                     loTiff.SetField(TiffTag.SUBFILETYPE, FileType.PAGE);
                     loTiff.SetField(TiffTag.PAGENUMBER, liPage, poPages.Count);
 
-                    BitmapData loData = loBitmap.LockBits(new Rectangle(0, 0, liWidth, liHeight), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-                    try
+                    byte[] laRow = new byte[liBits == 24 ? liWidth * 3 : liBits == 8 ? liWidth : (liWidth + 7) / 8];
+                    for (int y = 0; y < liHeight; y++)
                     {
-                        byte[] laPixels = new byte[loData.Stride * liHeight];
-                        System.Runtime.InteropServices.Marshal.Copy(loData.Scan0, laPixels, 0, laPixels.Length);
-                        byte[] laRow = new byte[liBits == 24 ? liWidth * 3 : liBits == 8 ? liWidth : (liWidth + 7) / 8];
-                        for (int y = 0; y < liHeight; y++)
+                        Array.Clear(laRow, 0, laRow.Length);
+                        for (int x = 0; x < liWidth; x++)
                         {
-                            Array.Clear(laRow, 0, laRow.Length);
-                            for (int x = 0; x < liWidth; x++)
+                            int i = y * loData.Stride + x * 4;
+                            byte b = laPixels[i], g = laPixels[i + 1], r = laPixels[i + 2];
+                            if (liBits == 24) { laRow[x * 3] = r; laRow[x * 3 + 1] = g; laRow[x * 3 + 2] = b; }
+                            else
                             {
-                                int i = y * loData.Stride + x * 4;
-                                byte b = laPixels[i], g = laPixels[i + 1], r = laPixels[i + 2];
-                                if (liBits == 24) { laRow[x * 3] = r; laRow[x * 3 + 1] = g; laRow[x * 3 + 2] = b; }
-                                else
-                                {
-                                    int liGray = (r * 299 + g * 587 + b * 114) / 1000;
-                                    if (liBits == 8) { laRow[x] = loPalette.Count > 0 ? (byte)loPalette[(r << 16) | (g << 8) | b] : (byte)liGray; }
-                                    else if (liGray >= 128) { laRow[x / 8] |= (byte)(0x80 >> (x % 8)); }
-                                }
+                                int liGray = (r * 299 + g * 587 + b * 114) / 1000;
+                                if (liBits == 8) { laRow[x] = loPalette.Count > 0 ? (byte)loPalette[(r << 16) | (g << 8) | b] : (byte)liGray; }
+                                else if (liGray >= 128) { laRow[x / 8] |= (byte)(0x80 >> (x % 8)); }
                             }
-                            loTiff.WriteScanline(laRow, y);
                         }
-                    }
-                    finally
-                    {
-                        loBitmap.UnlockBits(loData);
+                        loTiff.WriteScanline(laRow, y);
                     }
                     loTiff.WriteDirectory();
                 }
@@ -412,32 +408,22 @@ namespace Leadtools.Codecs
             return loOut.ToArray();
         }
 
-        /// <summary>The page's colours (RGB) with their palette index, empty when all are gray, or null
-        /// when there are more than 256.</summary>
-        private static Dictionary<int, int> PaletteOf(Bitmap poBitmap)
+        /// <summary>The page's colours (RGB, from its 32-bit BGRA pixels) with their palette index, empty
+        /// when all are gray, or null when there are more than 256.</summary>
+        private static Dictionary<int, int> PaletteOf(byte[] paPixels, int piStride, int piWidth, int piHeight)
         {
             Dictionary<int, int> loPalette = new Dictionary<int, int>();
             bool lbGray = true;
-            BitmapData loData = poBitmap.LockBits(new Rectangle(0, 0, poBitmap.Width, poBitmap.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            try
+            for (int y = 0; y < piHeight; y++)
             {
-                int[] laPixels = new int[loData.Stride / 4 * poBitmap.Height];
-                System.Runtime.InteropServices.Marshal.Copy(loData.Scan0, laPixels, 0, laPixels.Length);
-                for (int y = 0; y < poBitmap.Height; y++)
+                for (int x = 0; x < piWidth; x++)
                 {
-                    for (int x = 0; x < poBitmap.Width; x++)
-                    {
-                        int liColour = laPixels[y * loData.Stride / 4 + x] & 0xFFFFFF;
-                        if (loPalette.ContainsKey(liColour)) { continue; }
-                        if (loPalette.Count == 256) { return null; }
-                        loPalette.Add(liColour, loPalette.Count);
-                        lbGray &= ((liColour >> 16) & 0xFF) == (liColour & 0xFF) && ((liColour >> 8) & 0xFF) == (liColour & 0xFF);
-                    }
+                    int liColour = BitConverter.ToInt32(paPixels, y * piStride + x * 4) & 0xFFFFFF;
+                    if (loPalette.ContainsKey(liColour)) { continue; }
+                    if (loPalette.Count == 256) { return null; }
+                    loPalette.Add(liColour, loPalette.Count);
+                    lbGray &= ((liColour >> 16) & 0xFF) == (liColour & 0xFF) && ((liColour >> 8) & 0xFF) == (liColour & 0xFF);
                 }
-            }
-            finally
-            {
-                poBitmap.UnlockBits(loData);
             }
             if (lbGray) { loPalette.Clear(); }
             return loPalette;
