@@ -167,6 +167,28 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void AServerDatabaseOpensOnlyWithTheLoginItWasMadeWith()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+            oWrapper.Login("superadmin", "superadmin", false);
+            Directory.CreateDirectory(Path.Combine(msFolder, "localhost"));
+            File.Copy(Path.Combine(msFolder, "datadb.dqt"), Path.Combine(msFolder, "localhost", "Sales"));
+            CDBConnector oServer = new CDBConnector();
+            oServer.DBType = DBTypeEnum.dqtMySQLDB;
+            oServer.DBLocation = "localhost";
+            oServer.DBName = "Sales";
+            oServer.UserName = "dbuser";
+            oServer.Password = "dbpass";
+            int iDBID = oWrapper.SaveDB(oServer);
+
+            lanromexException oError = Assert.Throws<lanromexException>(() => oWrapper.OpenDB(iDBID, "dbuser", "wrongpw"));
+            Assert.Equal(unchecked((int)0x80040401), oError.ErrorCode);
+            Assert.Null(oWrapper.DB);
+            Assert.Equal(iDBID, oWrapper.OpenDB(iDBID, "dbuser", "dbpass").DBConnector.OID);
+            oWrapper.Logout();
+        }
+
+        [Fact]
         public void UnregisteredCopyHasNoViewOnlyLoginAndNoKeyedFeature()
         {
             SDKWrapper oWrapper = NewWrapper();

@@ -286,6 +286,10 @@ namespace idms20
             CDBConnector oConnector = poConnector as CDBConnector;
             CSessionContextClass oSession = poSessionCtx as CSessionContextClass;
             if (oConnector == null || oSession == null) throw EngineDatabase.Error(EngineDatabase.E_INVALID, "A connector and a session are needed to mount a database.");
+            // A server (SQL Server, MySQL) takes only the login its database was made with, as its list entry keeps it.
+            if ((oConnector.DBType == DBTypeEnum.dqtMSSQLServerDB || oConnector.DBType == DBTypeEnum.dqtMySQLDB)
+                && Convert.ToInt32(oSession.Database.Scalar("SELECT COUNT(*) FROM tblDBList WHERE DBListID = @p0 AND IFNULL(DBUserName, '') = @p1 AND IFNULL(DBPassword, '') = @p2", oConnector.OID, oConnector.UserName ?? "", oConnector.Password ?? "")) == 0)
+                throw EngineDatabase.Error(EngineDatabase.E_LOGIN_FAILED, "Login to the database server failed. The user name or password is incorrect.");
 
             moDatabase = EngineDatabase.OpenData(mrg.DbFiles.PathOf(oConnector.DBLocation, oConnector.DBName));
             moConnector = oConnector;
