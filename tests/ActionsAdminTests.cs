@@ -368,6 +368,21 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ListsNoDatabaseEventLogAfterCloseDB()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
+            NewDatabase(loSDK);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            AddDocument(loSDK, "a.txt");
+            Assert.Equal(Result.Success, new ActionCloseDB(loSDK).Execute());
+
+            // with no database open there is no DB Event Log (item type itDBEventLog): the view and its wizards fetch no rows
+            RENRATO.DMS.DataFramework.DataFetcher loFetcher = new RENRATO.DMS.DataFramework.DataFetcher(loMgr, loSDK);
+            Assert.Equal(0, loFetcher.FetchData("itDBEventLog", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Count);
+        }
+
+        [Fact]
         public void ADocumentWithASecurityLabelShowsItsStatusPictureInTheDocumentList()
         {
             SDKWrapper loSDK = NewWrapper();

@@ -656,12 +656,18 @@ namespace RENRATO.DMS.SDK
 
         /// <summary>
         /// Works like GetSystemEventLog but uses the user database and DBMask 0. The caller's query
-        /// is also changed in place here.
+        /// is also changed in place here. With no user database open there is no DB Event Log, and
+        /// an empty trail is returned.
         /// </summary>
         public CAuditTrail GetDBEventLog(CQuery poQuery)
         {
             try
             {
+                if (this.moDB == null)
+                {
+                    return new CAuditTrail();
+                }
+
                 this.moAuditManager.DB = (IDB)this.moDB;
                 CAuditTrail loAudTrail = null;
 
