@@ -372,6 +372,45 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void PrintProfileSavedInTheWizardWithNoDatabaseOpenIsListedAgain()
+        {
+            // superadmin logged in with no database open, as after Close DB, printing the System Event Log.
+            SDKWrapper loSDK = new SDKWrapper(msFolder, Global.AppNameVersion, idms20.AppTypeEnum.dtATREGAPP);
+            MetaDataManager loMgr = BuildMetaData(loSDK);
+            loSDK.Login("superadmin", "superadmin", false);
+            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.SystemEventLog,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                Assert.True(ShowTheColumnsPage(loForm, 0).Rows.Count > 0);
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                Application.DoEvents();
+                Control loSaveProfile = Find<Control>(loForm, "ucmbSaveProfile");
+                loSaveProfile.Text = "Event log";
+                loSaveProfile.Controls.OfType<Button>().First().PerformClick();
+            }
+            finally
+            {
+                loForm.Dispose();
+            }
+
+            loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.SystemEventLog,
+                string.Empty, null, string.Empty, 0, 1);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                Assert.Equal("Event log", Find<UltraComboEditor>(loForm, "ucmbSavedProfiles").Items[0].DisplayText);
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void SavedProfileChosenInTheWizardPrintsItsColumnsInItsOrderWithItsScope()
         {
             SDKWrapper loSDK;

@@ -315,6 +315,12 @@ namespace RENRATO.DMS.PrintFramework
             this.moPageList.Add(WizardPage.PrinterSettings, this.mucPrinterSettings);
         }
 
+        /// <summary>The connector of the open database; the master database's while none is open.</summary>
+        private CDBConnector OpenDBConnector
+        {
+            get { return (this.moSDKWrapper.DB != null) ? this.moSDKWrapper.DB.DBConnector : this.moSDKWrapper.SessionContext.MasterDB.DBConnector; }
+        }
+
         private void FillPrintProfileList()
         {
             UltraComboEditor lucmbSavedProfiles = this.mucProfileDB.ucmbSavedProfiles;
@@ -326,7 +332,7 @@ namespace RENRATO.DMS.PrintFramework
             // A menu-bar start reads only the profiles stored under the currently open database.
             if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
             {
-                loCacheItems = this.moSDKWrapper.GetSystemCacheItems("PrintProfile", this.moSDKWrapper.DB.DBConnector.OID.ToString());
+                loCacheItems = this.moSDKWrapper.GetSystemCacheItems("PrintProfile", this.OpenDBConnector.OID.ToString());
             }
             else
             {
@@ -978,7 +984,7 @@ namespace RENRATO.DMS.PrintFramework
                             if (this.meAddOnInitiator == AddOnInitiator.MainApplication)
                             {
                                 // if triggered from menubar, select the db we are running the add-on from and disable combobox
-                                ValueListItem loItem = this.mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(this.moSDKWrapper.DB.DBConnector.OID);
+                                ValueListItem loItem = this.mucProfileDB.ucmbDB.Items.ValueList.FindByDataValue(this.OpenDBConnector.OID);
                                 if (loItem != null)
                                 {
                                     // The flag makes ucmbDB_SelectionChangeCommitted skip OpenDB
@@ -989,7 +995,7 @@ namespace RENRATO.DMS.PrintFramework
                                     this.mbProfileDBPageChanged = true;
                                     this.mbInternalChange = false;
                                 }
-                                this.moPrintProfile.DBID = this.moSDKWrapper.DB.DBConnector.OID;
+                                this.moPrintProfile.DBID = this.OpenDBConnector.OID;
                                 this.mucProfileDB.ucmbDB.Enabled = false;
 
                                 if (this.mucProfileDB.ucmbItemType.Items.Count == 0)
@@ -1146,7 +1152,7 @@ namespace RENRATO.DMS.PrintFramework
             {
                 // New profiles are stored in the system cache against the currently open database,
                 // where FillPrintProfileList and the saved-profile combo read them.
-                liNewCacheValueID = this.moSDKWrapper.SetSystemCacheValue(lsProfileName, this.moSDKWrapper.DB.DBConnector.OID.ToString(), "PrintProfile", lsProfileXmlData);
+                liNewCacheValueID = this.moSDKWrapper.SetSystemCacheValue(lsProfileName, this.OpenDBConnector.OID.ToString(), "PrintProfile", lsProfileXmlData);
             }
 
             // A name is added to the combo only for a newly created entry, so an updated profile
