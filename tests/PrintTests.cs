@@ -329,23 +329,21 @@ namespace RENRATO.DMS.Tests
             }
         }
 
-        [Fact]
-        public void PrintProfileSavedInTheWizardIsListedAgainForItsDatabase()
+        /// <summary>
+        /// A profile saved under psName on the wizard's last page, the wizard started as the Desktop starts it;
+        /// gives the saved profiles a wizard started again lists, and piPreviewRows the rows the first one previewed.
+        /// </summary>
+        private static string[] SaveProfileAndListAgain(MetaDataManager poMgr, SDKWrapper poSDK, string psItemType, string psName, out int piPreviewRows)
         {
-            SDKWrapper loSDK;
-            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
-
-            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, poMgr, poSDK, psItemType,
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
-                loForm.Show();
-                Application.DoEvents();
-                Find<Button>(loForm, "ubtnNext").PerformClick();
+                piPreviewRows = ShowTheColumnsPage(loForm, 0).Rows.Count;
                 Find<Button>(loForm, "ubtnNext").PerformClick();
                 Application.DoEvents();
                 Control loSaveProfile = Find<Control>(loForm, "ucmbSaveProfile");
-                loSaveProfile.Text = "Monthly documents";
+                loSaveProfile.Text = psName;
                 loSaveProfile.Controls.OfType<Button>().First().PerformClick();
             }
             finally
@@ -353,20 +351,33 @@ namespace RENRATO.DMS.Tests
                 loForm.Dispose();
             }
 
-            // The wizard as the Desktop starts it lists the profiles of the open database.
-            loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Document,
+            loForm = new frmPrintWizard(AddOnInitiator.MainApplication, poMgr, poSDK, psItemType,
                 string.Empty, null, string.Empty, 0, 1);
             try
             {
                 loForm.Show();
                 Application.DoEvents();
-                UltraComboEditor loSavedProfiles = Find<UltraComboEditor>(loForm, "ucmbSavedProfiles");
-                Assert.Equal(1, loSavedProfiles.Items.Count);
-                Assert.Equal("Monthly documents", loSavedProfiles.Items[0].DisplayText);
+                return Find<UltraComboEditor>(loForm, "ucmbSavedProfiles").Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
             }
             finally
             {
                 loForm.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PrintProfileSavedInTheWizardIsListedAgainForItsDatabase()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            int liRows;
+            try
+            {
+                // The wizard as the Desktop starts it lists the profiles of the open database.
+                Assert.Equal(new[] { "Monthly documents" }, SaveProfileAndListAgain(loMgr, loSDK, ItemTypeConstants.Document, "Monthly documents", out liRows));
+            }
+            finally
+            {
                 loSDK.Logout();
             }
         }
@@ -379,33 +390,14 @@ namespace RENRATO.DMS.Tests
             MetaDataManager loMgr = BuildMetaData(loSDK);
             loSDK.Login("superadmin", "superadmin", false);
             loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
-            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.SystemEventLog,
-                string.Empty, null, string.Empty, 0, 1);
+            int liRows;
             try
             {
-                Assert.True(ShowTheColumnsPage(loForm, 0).Rows.Count > 0);
-                Find<Button>(loForm, "ubtnNext").PerformClick();
-                Application.DoEvents();
-                Control loSaveProfile = Find<Control>(loForm, "ucmbSaveProfile");
-                loSaveProfile.Text = "Event log";
-                loSaveProfile.Controls.OfType<Button>().First().PerformClick();
+                Assert.Equal("Event log", SaveProfileAndListAgain(loMgr, loSDK, ItemTypeConstants.SystemEventLog, "Event log", out liRows)[0]);
+                Assert.True(liRows > 0);
             }
             finally
             {
-                loForm.Dispose();
-            }
-
-            loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.SystemEventLog,
-                string.Empty, null, string.Empty, 0, 1);
-            try
-            {
-                loForm.Show();
-                Application.DoEvents();
-                Assert.Equal("Event log", Find<UltraComboEditor>(loForm, "ucmbSavedProfiles").Items[0].DisplayText);
-            }
-            finally
-            {
-                loForm.Dispose();
                 loSDK.Logout();
             }
         }
