@@ -250,10 +250,6 @@ namespace RENRATO.DMS.SDK
             try
             {
                 CDBConnector oConnector = this.moDBMgr.Retrive(piDBID);
-                if (oConnector == null)
-                {
-                    throw new lanromexException(StringRes.CouldNotOpenDB, "SDKWrapper", null, 0, false, this.meErrContext);
-                }
 
                 // Credentials typed at an interactive login are used for this opening only.
                 if (!string.IsNullOrEmpty(psUserName) || !string.IsNullOrEmpty(psPassword))

@@ -42,7 +42,6 @@ namespace RENRATO.DMS.SDK
         public void ChangeDBLocation(int piDBID, string psNewLocation, bool pbUpdateOpenDB)
         {
             CDBConnector oConnector = this.GetDBConnector(piDBID);
-            if (oConnector == null) return;
 
             oConnector.DBLocation = psNewLocation;
             this.SaveDB(oConnector);
