@@ -202,6 +202,31 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(1, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
         }
 
+        [Fact]
+        public void ImageEditorSavesThePageFlippedEachWay()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            // a red corner drawn at the top left of page 1, then Flip Horizontal, Flip Vertical and Save
+            OpenInTheImageEditorAndSave(lsFile, liDocumentID, 1, loEditor =>
+            {
+                BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+                RasterImage loImage = ((RasterImageViewer)typeof(ImageEditor).GetField("miivImage", leFlags).GetValue(loEditor)).Image;
+                using (RasterImageGdiPlusGraphicsContainer loContainer = loImage.CreateGdiPlusGraphics()) loContainer.Graphics.FillRectangle(Brushes.Red, 0, 0, 10, 10);
+                typeof(ImageEditor).GetMethod("Flip", leFlags).Invoke(loEditor, new object[] { true });
+                typeof(ImageEditor).GetMethod("Flip", leFlags).Invoke(loEditor, new object[] { false });
+            });
+            RasterCodecs.Startup();
+            using (RasterCodecs loCodecs = new RasterCodecs())
+            using (Bitmap loPage = (Bitmap)loCodecs.Load(lsFile).ConvertToGdiPlusImage())
+            {
+                Assert.Equal(Color.Red.ToArgb(), loPage.GetPixel(395, 295).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), loPage.GetPixel(395, 5).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), loPage.GetPixel(5, 295).ToArgb());
+            }
+            RasterCodecs.Shutdown();
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.

@@ -37,8 +37,18 @@ namespace Leadtools.ImageProcessing
 
         public void Run(RasterImage poImage)
         {
-            poImage.Bitmap.RotateFlip(Horizontal ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipY);
-            poImage.OnChanged();
+            // Mirrored pixel by pixel: this libgdiplus's flip-only RotateFlip leaves a page drawn on through a Graphics as it was.
+            poImage.Filter((paSource, paTarget, piStride, piWidth, piHeight) =>
+            {
+                for (int y = 0; y < piHeight; y++)
+                {
+                    for (int x = 0; x < piWidth; x++)
+                    {
+                        int liFrom = (Horizontal ? y : piHeight - 1 - y) * piStride + (Horizontal ? piWidth - 1 - x : x) * 4;
+                        Array.Copy(paSource, liFrom, paTarget, y * piStride + x * 4, 4);
+                    }
+                }
+            });
         }
     }
 
