@@ -384,6 +384,34 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void DBViewOfADatabaseDeletedElsewhereShowsBlankFields()
+        {
+            CDBConnector loOther = new CDBConnector();
+            loOther.DBType = DBTypeEnum.dqtMSAccessDB;
+            loOther.DBLocation = msFolder;
+            loOther.DBName = "Other.gxdb";
+            loOther.DisplayName = "Other";
+            int liOther = moSDK.SaveDB(loOther);
+            moController.LoadDocked("sivDB", new List<int> { liOther }, 0);
+            moController.PaintDocked(0, 1);
+            Assert.Equal("Other", FirstTextEditor(moForm).Text);
+
+            Assert.True(moSDK.DeleteDBConnector(liOther, "gone"));
+            moController.PaintDocked(0, 1);
+            Assert.Equal(string.Empty, FirstTextEditor(moForm).Text);
+        }
+
+        private static Control FirstTextEditor(Control poParent)
+        {
+            foreach (Control loChild in poParent.Controls)
+            {
+                Control loFound = (loChild is Infragistics.Win.UltraWinEditors.UltraTextEditor) ? loChild : FirstTextEditor(loChild);
+                if (loFound != null) return loFound;
+            }
+            return null;
+        }
+
+        [Fact]
         public void UserViewAddsAUserWhoLogsInWithThePasswordSet()
         {
             int liAdded = 0;

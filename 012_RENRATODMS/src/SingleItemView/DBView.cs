@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using dmsHelper;
 using Infragistics.Win.UltraWinEditors;
 
+using RENRATO.DMS.Globals;
+
 namespace RENRATO.DMS.SingleItemView
 {
     /// <summary>
@@ -39,7 +41,15 @@ namespace RENRATO.DMS.SingleItemView
 
         protected override void ShowItem(int piItemID)
         {
-            idms20.CDBConnector loDB = (piItemID > 0) ? moSDKWrapper.GetDBConnector(piItemID) : null;
+            idms20.CDBConnector loDB = null;
+            try
+            {
+                loDB = (piItemID > 0) ? moSDKWrapper.GetDBConnector(piItemID) : null;
+            }
+            catch (lanromexException)
+            {
+                // A database deleted elsewhere is no longer in the list: its fields go blank.
+            }
 
             mtxtDisplayName.Text = (loDB != null) ? loDB.DisplayName : string.Empty;
             mtxtDescription.Text = (loDB != null) ? loDB.Description : string.Empty;
