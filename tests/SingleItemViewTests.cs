@@ -100,10 +100,15 @@ namespace RENRATO.DMS.Tests
 
         private static IEnumerable<Infragistics.Win.UltraWinGrid.UltraGrid> Grids(Control poParent)
         {
+            return Descendants<Infragistics.Win.UltraWinGrid.UltraGrid>(poParent);
+        }
+
+        private static IEnumerable<T> Descendants<T>(Control poParent) where T : Control
+        {
             foreach (Control loChild in poParent.Controls)
             {
-                if (loChild is Infragistics.Win.UltraWinGrid.UltraGrid) yield return (Infragistics.Win.UltraWinGrid.UltraGrid)loChild;
-                foreach (Infragistics.Win.UltraWinGrid.UltraGrid loGrid in Grids(loChild)) yield return loGrid;
+                if (loChild is T) yield return (T)loChild;
+                foreach (T loFound in Descendants<T>(loChild)) yield return loFound;
             }
         }
 
@@ -394,21 +399,11 @@ namespace RENRATO.DMS.Tests
             int liOther = moSDK.SaveDB(loOther);
             moController.LoadDocked("sivDB", new List<int> { liOther }, 0);
             moController.PaintDocked(0, 1);
-            Assert.Equal("Other", FirstTextEditor(moForm).Text);
+            Assert.Equal("Other", Descendants<Infragistics.Win.UltraWinEditors.UltraTextEditor>(moForm).First().Text);
 
             Assert.True(moSDK.DeleteDBConnector(liOther, "gone"));
             moController.PaintDocked(0, 1);
-            Assert.Equal(string.Empty, FirstTextEditor(moForm).Text);
-        }
-
-        private static Control FirstTextEditor(Control poParent)
-        {
-            foreach (Control loChild in poParent.Controls)
-            {
-                Control loFound = (loChild is Infragistics.Win.UltraWinEditors.UltraTextEditor) ? loChild : FirstTextEditor(loChild);
-                if (loFound != null) return loFound;
-            }
-            return null;
+            Assert.Equal(string.Empty, Descendants<Infragistics.Win.UltraWinEditors.UltraTextEditor>(moForm).First().Text);
         }
 
         [Fact]
