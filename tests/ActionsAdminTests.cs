@@ -399,13 +399,15 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void JoinsTwoUsersToAGroupPickedInTheLookup()
+        public void JoinsTwoUsersOneDeactivatedToAGroupPickedInTheLookup()
         {
             int[] laUsers = AddUsers("clerk", "typist");
             SDKWrapper loSDK = NewWrapper();
             RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
             NewDatabase(loSDK);
             loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            // a deactivated user leaves the wrapper's user cache, yet joins as the active one does
+            Assert.True(loSDK.DeactivateUser(laUsers[1]));
 
             Result leResult = RunAnswering(new ActionJoinGroup(loMgr, loSDK, Items((int)EntityTypeCodeEnum.UserEntityTypeCode, laUsers)).Execute,
                 f => PickInLookup(f, "Users"));

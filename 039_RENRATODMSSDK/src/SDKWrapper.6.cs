@@ -1194,8 +1194,9 @@ namespace RENRATO.DMS.SDK
                                                             SecurityPrincipalTypeEnum pePrincipalType)
         {
             // Names come from the local user and group lookups, not from the SDK. Those lookups
-            // must be filled before this is called. A principal type other than group or user
-            // leaves the name empty.
+            // must be filled before this is called. A principal type other than group or user,
+            // or an ID they do not hold (the user cache keeps active users only), leaves the name
+            // empty.
             string liPrincipalName = string.Empty;
 
             switch (pePrincipalType)
@@ -1204,13 +1205,15 @@ namespace RENRATO.DMS.SDK
                     {
                         //Note we always get it from Lookup and do not find a actual SDK
                         //calss or access method for this
-                        liPrincipalName = (string)this.moGroupNameList[piPrincipalID];
+                        if (this.moGroupNameList.ContainsKey(piPrincipalID))
+                            liPrincipalName = (string)this.moGroupNameList[piPrincipalID];
                         break;
                     }
 
                 case SecurityPrincipalTypeEnum.User:
                     {
-                        liPrincipalName = (string)this.moUserNameList[piPrincipalID];
+                        if (this.moUserNameList.ContainsKey(piPrincipalID))
+                            liPrincipalName = (string)this.moUserNameList[piPrincipalID];
                         break;
                     }
             }
