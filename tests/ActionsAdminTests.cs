@@ -110,6 +110,16 @@ namespace RENRATO.DMS.Tests
             return poWrapper.AddDocument(sPath, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
         }
 
+        /// <summary>Superadmin's session on a new data database (NewDatabase), with the metadata the desktop reads and superadmin's settings loaded.</summary>
+        private RENRATO.DMS.MetaDataFramework.MetaDataManager NewDatabaseWithMetaData(out SDKWrapper poSDK)
+        {
+            poSDK = NewWrapper();
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(poSDK);
+            NewDatabase(poSDK);
+            loMgr.LoadUserSystemSettings(poSDK.LoggedInUser.UserID);
+            return loMgr;
+        }
+
         /// <summary>The metadata the Connection Manager's Program reads (the desktop reads the same).</summary>
         private static RENRATO.DMS.MetaDataFramework.MetaDataManager CreateMetaData(SDKWrapper poSDKWrapper)
         {
@@ -258,10 +268,8 @@ namespace RENRATO.DMS.Tests
         public void SharesRestrictsAndLabelsTwoDocuments()
         {
             int[] laUsers = AddUsers("clerk", "typist");
-            SDKWrapper loSDK = NewWrapper();
-            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
-            NewDatabase(loSDK);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SDKWrapper loSDK;
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = NewDatabaseWithMetaData(out loSDK);
             SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, "a.txt"), AddDocument(loSDK, "b.txt"));
 
             ActionShare loShare = new ActionShare(loMgr, loSDK, loDocs);
@@ -307,10 +315,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void RestrictsADocumentToAGroup()
         {
-            SDKWrapper loSDK = NewWrapper();
-            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
-            NewDatabase(loSDK);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SDKWrapper loSDK;
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = NewDatabaseWithMetaData(out loSDK);
             SelectedItems loDocs = Items((int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, "a.txt"));
 
             Result leResult = RunAnswering(new ActionRestrict(loMgr, loSDK, loDocs).Execute,
@@ -336,10 +342,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void ListsTheDatabaseEventLogAndDeletesTwoEntries()
         {
-            SDKWrapper loSDK = NewWrapper();
-            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
-            NewDatabase(loSDK);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SDKWrapper loSDK;
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = NewDatabaseWithMetaData(out loSDK);
             foreach (string s in new[] { "a.txt", "b.txt", "c.txt" })
                 Assert.True(loSDK.SetSecurityLabel(3, (int)EntityTypeCodeEnum.DOCUMENTENTITY, AddDocument(loSDK, s)));
 
@@ -370,10 +374,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void ListsNoDatabaseEventLogAfterCloseDB()
         {
-            SDKWrapper loSDK = NewWrapper();
-            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
-            NewDatabase(loSDK);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SDKWrapper loSDK;
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = NewDatabaseWithMetaData(out loSDK);
             AddDocument(loSDK, "a.txt");
             Assert.Equal(Result.Success, new ActionCloseDB(loSDK).Execute());
 
@@ -385,10 +387,8 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void ADocumentWithASecurityLabelShowsItsStatusPictureInTheDocumentList()
         {
-            SDKWrapper loSDK = NewWrapper();
-            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
-            NewDatabase(loSDK);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SDKWrapper loSDK;
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = NewDatabaseWithMetaData(out loSDK);
             int liLabelled = AddDocument(loSDK, "a.txt");
             int liPlain = AddDocument(loSDK, "b.txt");
             Assert.True(loSDK.SetSecurityLabel(3, (int)EntityTypeCodeEnum.DOCUMENTENTITY, liLabelled));
@@ -402,10 +402,8 @@ namespace RENRATO.DMS.Tests
         public void JoinsTwoUsersOneDeactivatedToAGroupPickedInTheLookup()
         {
             int[] laUsers = AddUsers("clerk", "typist");
-            SDKWrapper loSDK = NewWrapper();
-            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = CreateMetaData(loSDK);
-            NewDatabase(loSDK);
-            loMgr.LoadUserSystemSettings(loSDK.LoggedInUser.UserID);
+            SDKWrapper loSDK;
+            RENRATO.DMS.MetaDataFramework.MetaDataManager loMgr = NewDatabaseWithMetaData(out loSDK);
             // a deactivated user leaves the wrapper's user cache, yet joins as the active one does
             Assert.True(loSDK.DeactivateUser(laUsers[1]));
 
