@@ -253,6 +253,10 @@ namespace RENRATO.DMS.ActionFramework
 				// Resetting here stops a cancel request from leaking into the next run.
 				this.mbCancelProcess = false;
 			}
+			if (this.mdtErrorLog.Rows.Count > 0)
+			{
+				this.ShowErrorLog();
+			}
 		}
 
 		private string GetFolderPath(Infragistics.Win.UltraWinTree.UltraTreeNode poTreeNode)
@@ -569,9 +573,10 @@ namespace RENRATO.DMS.ActionFramework
 		private int AddPreviewFolder(int liParentFolderID, string psFolderName, Boolean pbIsPublicFolder)
 		{
 			int liNodeCount = this.mtrvPreviewTree.GetNodeCount(true);
-			// Preview ids are the destination id plus the current node count, so each key is new
-			// while nodes are only added. Example: destination 10 with 3 nodes gives 13.
-			int liNewVirtualFolderID = this.miDstVirtualFolderID + liNodeCount;
+			// Preview ids are the destination id (0 for a root placeholder) plus the current node
+			// count, so each key is new while nodes are only added. Example: destination 10 with 3
+			// nodes gives 13.
+			int liNewVirtualFolderID = Math.Max(this.miDstVirtualFolderID, 0) + liNodeCount;
 			Infragistics.Win.UltraWinTree.UltraTreeNode oParentNode = this.mtrvPreviewTree.GetNodeByKey(liParentFolderID.ToString());
 
 			// Returns 0 like a failed real folder, so TraverseNode skips the subtree.
@@ -592,7 +597,7 @@ namespace RENRATO.DMS.ActionFramework
 		private void AddPreviewFile(string lsFileName, int piParentFolderID)
 		{
 			int liNodeCount = this.mtrvPreviewTree.GetNodeCount(true);
-			int liNewDocumentID = this.miDstVirtualFolderID + liNodeCount;
+			int liNewDocumentID = Math.Max(this.miDstVirtualFolderID, 0) + liNodeCount;
 			Infragistics.Win.UltraWinTree.UltraTreeNode oParentNode = this.mtrvPreviewTree.GetNodeByKey(piParentFolderID.ToString());
 			if (oParentNode == null)
 			{
@@ -662,6 +667,10 @@ namespace RENRATO.DMS.ActionFramework
 
 		private void ubtnAdd_Click(object sender, EventArgs e)
 		{
+			if (mbIsWorking)
+			{
+				return;
+			}
 			mfrmAddFoldersFromDisk.Cursor = Cursors.WaitCursor;
 			mbSimulateImport = false;
 			if (!ValidateAddFiles())
@@ -692,6 +701,10 @@ namespace RENRATO.DMS.ActionFramework
 
 		private void ubtnPreview_Click(object sender, EventArgs e)
 		{
+			if (mbIsWorking)
+			{
+				return;
+			}
 			mfrmAddFoldersFromDisk.Cursor = Cursors.WaitCursor;
 			try
 			{
@@ -699,6 +712,10 @@ namespace RENRATO.DMS.ActionFramework
 				if (ValidateAddFiles())
 				{
 					this.StartImport();
+					if (moPreviewRootNode == null)
+					{
+						return;
+					}
 					this.mfrmAddFoldersFromDisk.ustbFolders.Panels[1].Text = StringRes.GeneratingPreview;
 					Application.DoEvents();
 					// The root is detached from the temporary tree so the preview form can host
