@@ -169,6 +169,7 @@ namespace RENRATO.DMS.ActionFramework {
 			loAccessDlg.ConnectionInfo = this.moDstDBConnector;
 			if(loAccessDlg.ShowDialog(this) == DialogResult.OK) {
 				this.moDstDBConnector = loAccessDlg.ConnectionInfo;
+				this.meDBType = DBTypeEnum.dqtMSAccessDB;
 				this.UpdateFileStoreLocation();
 				lbRetVal = true;
 			}
