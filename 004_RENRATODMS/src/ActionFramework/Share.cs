@@ -171,6 +171,9 @@ namespace RENRATO.DMS.ActionFramework
 		{
 			Infragistics.Win.UltraWinListView.UltraListViewGroup ulstGrp = null;
 
+			if (mfrmShare.ulsvUserList.Groups.Exists("Groups"))
+				return;
+
 			ulstGrp = mfrmShare.ulsvUserList.Groups.Add("Groups", StringRes.Groups);
 			ulstGrp.Appearance.Image = Globals.Desktop.Images18.Images["icGroup.png"];
 
