@@ -227,6 +227,16 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void OptionsWithAnUnknownStoredPDFOptionAreSavedWithTheLastOne()
+        {
+            LogInWithADatabase();
+            moMgr.LoggedInUserSystemOptions.PDFViewingOption = (PDFViewingOptions)2;
+            RunAnswering(new ActionOptions(moMgr, moSDK).Execute, f => { Click(f, "OK"); return true; });
+            Assert.Empty(moMessages);
+            Assert.Equal(PDFViewingOptions.ShowAllPDFInViewer, moMgr.LoggedInUserSystemOptions.PDFViewingOption);
+        }
+
+        [Fact]
         public void AFileTemplateMadeInItsViewGivesANewDocumentWithTheFilesContent()
         {
             WithANewDefaultCheckoutFolder(sDefault =>

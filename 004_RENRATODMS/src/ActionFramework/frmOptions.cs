@@ -187,7 +187,7 @@ namespace RENRATO.DMS.ActionFramework
             }
             else
             {
-                uosPDFViewer.CheckedIndex = 2;
+                uosPDFViewer.CheckedIndex = uosPDFViewer.Items.Count - 1;
             }
 
             string sScanDevice = moMetaDataMgr.LoggedInUserSystemOptions.DefaultScanDevice;
