@@ -122,9 +122,11 @@ namespace RENRATO.DMS.Annotations
             {
                 // The image is decoded from the stream again on every paint, so the stream must
                 // stay open for as long as the annotation can be painted.
-                Image moStampImage = Image.FromStream(moStampStream, true);
-                //Draw the Specified Image
-                AnnotationManager.GraphicSurface.DrawImage(moStampImage, oBoundingRect);
+                using (Image moStampImage = Image.FromStream(moStampStream, true))
+                {
+                    //Draw the Specified Image
+                    AnnotationManager.GraphicSurface.DrawImage(moStampImage, oBoundingRect);
+                }
             }
 
             //Paint Selection if Selected
