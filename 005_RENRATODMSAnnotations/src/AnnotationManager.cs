@@ -689,8 +689,8 @@ namespace RENRATO.DMS.Annotations
             Point loEndPoint = new Point(liRight, liBottom);
             loUIAnn.StartPoint = new Point(liLeft, liTop);
             loUIAnn.EndPoint = new Point(liRight, liBottom);
-            // Both path types are 1 (line), so the path is a single segment from start to end.
-            loUIAnn.AnnPath = new GraphicsPath(new Point[] { loStartPoint, loEndPoint }, new byte[] { 1, 1 });
+            // The path types are 0 (start) then 1 (line), so the path is a single segment from start to end.
+            loUIAnn.AnnPath = new GraphicsPath(new Point[] { loStartPoint, loEndPoint }, new byte[] { 0, 1 });
         }
 
         private static Font GenerateFont(CAnnotation poAnn)
