@@ -892,7 +892,7 @@ namespace RENRATO.DMS.ControllerFramework
           ucmbField.Items.Add(colMetaData.Caption);
           if (colMetaData.ID == psDefaultFilterColumnID)
           {
-            defItemIndex = i;
+            defItemIndex = ucmbField.Items.Count - 1;
           }
         }
       }
@@ -976,9 +976,9 @@ namespace RENRATO.DMS.ControllerFramework
         case UIFieldTypes.Decimal:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moNumericOperators));
           break;
-        // BuiltInDate gets no operators, so the combo stays empty and SelectedIndex is set on an
-        // empty list.
+        // BuiltInDate gets the date and time operators.
         case UIFieldTypes.BuiltInDate:
+          pucmbOperator.Items.AddRange(GetOperatorsArray(moDateTimeOperators));
           break;
         case UIFieldTypes.RTF:
           pucmbOperator.Items.AddRange(GetOperatorsArray(moMemoOperators));
@@ -1204,6 +1204,7 @@ namespace RENRATO.DMS.ControllerFramework
 
         case UIFieldTypes.Date:
         case UIFieldTypes.DateTime:
+        case UIFieldTypes.BuiltInDate:
           switch (peOperator)
           {
             case UIConditionOperator.Yesterday:
@@ -1661,6 +1662,7 @@ namespace RENRATO.DMS.ControllerFramework
           case UIFieldTypes.Date:
           case UIFieldTypes.Time:
           case UIFieldTypes.DateTime:
+          case UIFieldTypes.BuiltInDate:
             switch (poOperator)
             {
               case UIConditionOperator.On:
@@ -1822,6 +1824,7 @@ namespace RENRATO.DMS.ControllerFramework
           case UIFieldTypes.Time:
           case UIFieldTypes.Date:
           case UIFieldTypes.DateTime:
+          case UIFieldTypes.BuiltInDate:
             switch (poOperator)
             {
               case UIConditionOperator.On:
@@ -2389,6 +2392,11 @@ namespace RENRATO.DMS.ControllerFramework
       catch (lanromexException ex)
       {
         ErrorDisplay.ShowError(ex);
+      }
+      catch (Exception ex)
+      {
+        lanromexException lanromexEx = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Information);
+        ErrorDisplay.ShowError(lanromexEx);
       }
     }
 
