@@ -165,7 +165,7 @@ namespace RENRATO.DMS.OLEDragDrop
             public static extern int OleInitialize(IntPtr pvReserved);
 
             [DllImport("OLE32.DLL")]
-            public static extern void ReleaseStgMedium(STGMEDIUM pmedium);
+            public static extern void ReleaseStgMedium(ref STGMEDIUM pmedium);
 
             [DllImport("OLE32.DLL", ExactSpelling = true, CharSet = CharSet.Auto, PreserveSig = false)]
             public static extern void RevokeDragDrop(HandleRef hwnd);
