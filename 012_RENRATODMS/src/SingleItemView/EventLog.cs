@@ -146,9 +146,9 @@ namespace RENRATO.DMS.SingleItemView
 			items.Add(new ValueListItem(Convert.ToInt32(UIConditionOperator.LastMonth), "Last month"));
 			// 0 opens the custom date range dialog instead of mapping to an operator.
 			items.Add(new ValueListItem((int)0, "Custom..."));
-			// Index 2 is "Today". Setting SelectedIndex in code does not raise
-			// SelectionChangeCommitted, so no date condition exists until the user picks an entry.
-			mfrmEventLog.ucmbDateFilter.SelectedIndex = 2; //Today
+			// Index 0 is "All". Setting SelectedIndex in code does not raise
+			// SelectionChangeCommitted, and no date condition exists until the user picks an entry.
+			mfrmEventLog.ucmbDateFilter.SelectedIndex = 0; //All
 
 			//Event filter combo
 			mfrmEventLog.ucmbEventTypeFilter.Items.Clear();
