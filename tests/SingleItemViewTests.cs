@@ -150,6 +150,47 @@ namespace RENRATO.DMS.Tests
             Assert.Null(Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
         }
 
+        /// <summary>A yes/no field that is not required, left empty, lets the document's other field be saved.</summary>
+        [Fact]
+        public void AnEmptyYesNoFieldThatIsNotRequiredLetsTheDocumentBeSaved()
+        {
+            int liType;
+            int liDoc = AddInvoice(out liType);
+            UIFieldInfo loPaid = new UIFieldInfo("Paid");
+            loPaid.FieldType = UIFieldTypes.YesNo;
+            moSDK.AddField(loPaid, liType);
+            OpenDocumentView(liDoc);
+
+            Find("Supplier").Text = "Acme";
+            Assert.Null(SaveAndCloseItsMessage());
+            Assert.Equal("Acme", Value(moSDK.GetDocumentTypeItem(liType, liDoc).Columns, "Supplier"));
+        }
+
+        /// <summary>A multi-select picklist shows no checks of the document shown before (only "All" was unchecked, which left them).</summary>
+        [Fact]
+        public void AMultiSelectPickListShowsNoChecksOfThePreviousDocument()
+        {
+            int liType = moSDK.SaveEntity(-1, EntityTypeEnum.esdkDocTypeID, "Car", "Cars", "Car", string.Empty, AssociatedEntityLinkMaskEnum.lmNone);
+            string lsFile = Path.Combine(msFolder, "car.txt");
+            File.WriteAllText(lsFile, "car");
+            int liRed = moSDK.AddDocument(lsFile, liType, "Disk");
+            int liPlain = moSDK.AddDocument(lsFile, liType, "Disk");
+            UIFieldInfo loColours = new UIFieldInfo("Colours");
+            loColours.FieldType = UIFieldTypes.PickListMultiple;
+            loColours.PickList.Add(1, new UIFieldPickList { Label = "Red", Value = 1, PickListItemState = ItemState.New });
+            loColours.PickList.Add(2, new UIFieldPickList { Label = "Blue", Value = 2, PickListItemState = ItemState.New });
+            moSDK.AddPickListField(loColours, liType);
+            CDocType loItem = moSDK.GetDocumentTypeItem(liType, liRed);
+            foreach (IFieldValue lo in loItem.Columns) if (lo.SchemaName == "Colours") ((CPickListValue)lo).Value = "Red";
+            moSDK.SaveDocumentTypeItem(loItem);
+
+            moController.LoadDocked("sivDocument", new List<int> { liRed, liPlain }, 0);
+            moController.PaintDocked(0, 1);
+            Assert.Equal("Red", ((ucMultiSelectCombo)Find("Colours")).TextBox.Text);
+            moController.PaintDocked(1, 1);
+            Assert.Equal(string.Empty, ((ucMultiSelectCombo)Find("Colours")).TextBox.Text);
+        }
+
         /// <summary>Clicks Save and closes the message box it shows, whose message is returned.</summary>
         private string SaveAndCloseItsMessage()
         {

@@ -440,6 +440,7 @@ namespace RENRATO.DMS.SingleItemView
             {
                 lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loException);
+                blnRetVal = false;
             }
 
             return blnRetVal;
@@ -684,7 +685,7 @@ namespace RENRATO.DMS.SingleItemView
                             case idms20.DBFieldTypeEnum.igftForeignAttributeValue:
                             case idms20.DBFieldTypeEnum.igftBinary:
                             case idms20.DBFieldTypeEnum.igftPerson:
-                                break;
+                                continue;
                         }
 
                         // Left and right anchoring stretches the editor across the percentage
@@ -1214,7 +1215,7 @@ namespace RENRATO.DMS.SingleItemView
         /// <summary>
         /// Checks fields in list order and stops at the first one that fails. Each check shows its
         /// own message box, so the user sees at most one message per save. An exception is reported
-        /// and leaves the result as it was.
+        /// and gives false.
         /// </summary>
         private bool ValidateUserInput(idms20.CFieldValueList poFieldValues)
         {
@@ -1281,6 +1282,7 @@ namespace RENRATO.DMS.SingleItemView
             {
                 lanromexException loException = new lanromexException(ex.Message, ex.Source, ex, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loException);
+                blnRtrnValue = false;
             }
 
             return blnRtrnValue;
@@ -1440,7 +1442,7 @@ namespace RENRATO.DMS.SingleItemView
             UltraComboEditor loControl = moYesNoList[psFieldSchemaName];
 
             // Validate for required field
-            if (loControl.SelectedIndex == -1)
+            if (loControl.SelectedIndex == -1 && loField.IsRequired == true)
             {
                 MessageBox.Show(Global.R1(StringRes.FieldCannotBeBlank1, loField.FieldName), Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 blnRtrnValue = false;
@@ -1681,9 +1683,11 @@ namespace RENRATO.DMS.SingleItemView
             loControl = moYesNoList[poFieldValue.SchemaName];
 
             loValue = (idms20.CYesNoValue)poFieldValue;
-            // An item is always selected here, because the yes/no check before the save refuses
-            // index -1.
-            loValue.Value = Convert.ToBoolean(loControl.SelectedItem.DataValue);
+            // An empty selection (allowed for a field that is not required) leaves the value unset.
+            if (loControl.SelectedItem != null)
+            {
+                loValue.Value = Convert.ToBoolean(loControl.SelectedItem.DataValue);
+            }
         }
 
         private void SavePickListValue(idms20.IFieldValue poFieldValue)
@@ -2167,10 +2171,14 @@ namespace RENRATO.DMS.SingleItemView
             else
             {
                 Infragistics.Win.ValueListItem voLookupSelectedValue = loControl.Items.ValueList.FindByDataValue(loValue.Value.EntityID);
-                // If no item carries the stored id, the current selection is left unchanged.
+                // If no item carries the stored id, the selection is cleared.
                 if (voLookupSelectedValue != null)
                 {
                     loControl.SelectedItem = voLookupSelectedValue;
+                }
+                else
+                {
+                    loControl.SelectedIndex = -1;
                 }
             }
             
@@ -2197,7 +2205,10 @@ namespace RENRATO.DMS.SingleItemView
                 UltraTree loControl = moMultiPickListList[poFieldValue.SchemaName].TreeView;
 
                 // reset the selection in controls
-                loControl.Nodes[0].CheckedState = System.Windows.Forms.CheckState.Unchecked;
+                foreach (UltraTreeNode loResetNode in loControl.Nodes)
+                {
+                    loResetNode.CheckedState = System.Windows.Forms.CheckState.Unchecked;
+                }
 
                 // If NULL is the data value then there is nothing to set
                 if (loValue.IsNullValue == false)
@@ -2261,8 +2272,8 @@ namespace RENRATO.DMS.SingleItemView
                         // Remove leading and trailing ";" from the string
                         lsValue = lsValue.Trim(new char[] { ';' });
 
-                        // FindString returns -1 when no item matches, which clears the selection.
-                        int loComboSelectedIndex = loControl.FindString(lsValue);
+                        // FindStringExact returns -1 when no item matches, which clears the selection.
+                        int loComboSelectedIndex = loControl.FindStringExact(lsValue);
                         loControl.SelectedIndex = loComboSelectedIndex;
                     }
                 }
