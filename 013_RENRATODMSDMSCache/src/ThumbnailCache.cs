@@ -206,8 +206,8 @@ namespace RENRATO.DMS.DMSCache
             }
             catch (Exception loEx)
             {
-                lanromexException loLanromexEx = new lanromexException(lsConnectionString + 
-                    Environment.NewLine + loEx.Message,
+                lanromexException loLanromexEx = new lanromexException(
+                    loEx.Message,
                     loEx.Source, loEx as Exception, 0, false, ErrorLevel.Critical);
                 ErrorDisplay.ShowError(loLanromexEx);
             }
@@ -423,9 +423,11 @@ namespace RENRATO.DMS.DMSCache
                     loStream = new MemoryStream(loImageData);
                 }
                 piTotalPages = loDataReader.GetInt32(1);
+                loDataReader.Close();
             }
             else
             {
+                loDataReader.Close();
                 //create and insert
                 //insert thumb into db and after that get it into stream, then return it
                 loStream = StoreThumbnailInDB(piDocumentID, moOdbcConnection, out piTotalPages);
@@ -496,8 +498,9 @@ namespace RENRATO.DMS.DMSCache
             {                
                 //copy to the byte array            
                 byte[] loImageData = new byte[loStream.Length];
-                // This copy assumes the stream is at position 0. Seeking back afterwards lets the
+                // The stream is rewound before this copy. Seeking back afterwards lets the
                 // caller read the same image.
+                loStream.Seek(0, SeekOrigin.Begin);
                 loStream.Read(loImageData, 0, Convert.ToInt32(loStream.Length));
                 loStream.Seek(0, SeekOrigin.Begin);
 
