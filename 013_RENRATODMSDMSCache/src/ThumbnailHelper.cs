@@ -101,6 +101,9 @@ namespace RENRATO.DMS.DMSCache
             // its position at the start of the written data.
             oCodecs.Save(oImage, oMemoryStream, RasterImageFormat.TifLzw, iSaveBitsPerpixel);
 
+            oImage.Dispose();
+            oInfo.Dispose();
+
             oCodecs.Dispose();
             RasterCodecs.Shutdown();
            
@@ -287,6 +290,9 @@ namespace RENRATO.DMS.DMSCache
 
                 Stream oMemoryStream = new MemoryStream(oImage.DataSize);
                 oCodecs.Save(oImage, oMemoryStream, oImageInfo.Format, oImageInfo.BitsPerPixel);
+
+                oImage.Dispose();
+                oImageInfo.Dispose();
 
                 oCodecs.Dispose();
                 RasterCodecs.Shutdown();
