@@ -175,9 +175,13 @@ namespace RENRATO.DMS.FileManager
         /// <returns>the ComStream containing file bytes.</returns>
         public ComStream FetchFileStream(int piDocumentID, bool pbIsForDistribute, string psDistributeFor)
         {
-            // The looked-up document goes straight to the stream overload, and that overload reads
-            // its CurrentVersion.
+            // A document that is not found gives null. Otherwise the looked-up document goes to the
+            // stream overload, and that overload reads its CurrentVersion.
             IDocument lDoc = moSDKWrapper.GetDocument(piDocumentID);
+            if (lDoc == null)
+            {
+                return null;
+            }
 
             ComStream lOut = this.FetchFileStream(lDoc, pbIsForDistribute, psDistributeFor);
 
