@@ -248,9 +248,11 @@ namespace RENRATO.DMS.FileTarget
 			moPrintDocument.DocumentName = Global.AppName + " " + StringRes.StackSeparator;
 			moPrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(moPrintDocument_PrintPage);
 			moPrintDocument.PrinterSettings = oPrintDialog.PrinterSettings;
+			short nCopies = oPrintDialog.PrinterSettings.Copies;
+			moPrintDocument.PrinterSettings.Copies = 1;
 			// Print is called once for each copy requested in the dialog. Each call prints a
 			// single page, because HasMorePages is never set.
-			for (short w = 0; w < oPrintDialog.PrinterSettings.Copies; w++)
+			for (short w = 0; w < nCopies; w++)
 			{
 				moPrintDocument.Print();
 			}
