@@ -237,7 +237,7 @@ namespace RENRATO.DMS.PDFHelper
             // their previous values until overwritten below.
             if(moQP.SelectedDocument() != 0) { UnLoadFile(); }
             
-            moQP.LoadFromFile(psFileName);
+            if (moQP.LoadFromFile(psFileName) != 1) { return false; }
             msFileName                  = psFileName;
           
             if (moQP.Encrypted() == 1) { mbIsEncrypted = true; } else { mbIsEncrypted = false; }
