@@ -75,7 +75,7 @@ namespace RENRATO.DMS.Globals
                     // struct size.
                     _handle = Marshal.AllocHGlobal(_count*nstructSize);
 
-                    Int32 ptr = (Int32) _handle;
+                    Int64 ptr = (Int64) _handle;
                     foreach (Recipient r in outer)
                     {
                         MAPIHelperInterop.MapiRecipDesc interopData = r.GetInteropRepresentation();
@@ -101,7 +101,7 @@ namespace RENRATO.DMS.Globals
                 {
                     Type structType = typeof (MAPIHelperInterop.MapiRecipDesc);
                     Int32 nstructSize = Marshal.SizeOf(structType);
-                    Int32 ptr = (Int32) _handle;
+                    Int64 ptr = (Int64) _handle;
                     for (Int32 i = 0; i < _count; i++)
                     {
                         // Frees the strings that StructureToPtr allocated inside each entry before
