@@ -335,6 +335,7 @@ namespace RENRATO.DMS.Imaging
 			// The previous preview is dropped before re-cloning. Each effect therefore starts
 			// again from the untouched original, so slider moves replace each other instead of
 			// piling up.
+			RasterImage loOldViewerImage = (moAfterViewer.Image != moAfterImage) ? moAfterViewer.Image : null;
 			if (moAfterImage != null)
 			{
 				moAfterImage.Dispose();
@@ -376,6 +377,10 @@ namespace RENRATO.DMS.Imaging
 
 			// The viewer is given a new RasterImage built from the adjusted clone on every call.
 			moAfterViewer.Image = new RasterImage(moAfterImage);
+			if (loOldViewerImage != null)
+			{
+				loOldViewerImage.Dispose();
+			}
 		}
 
 		private void DoBrightness()
