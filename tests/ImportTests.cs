@@ -196,6 +196,32 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A date-time column: a value that is no date skips its row as the profile says, and the
+        /// other rows are imported.
+        /// </summary>
+        [Fact]
+        public void ABadDateTimeSkipsItsRowAndTheImportGoesOn()
+        {
+            OpenDatabaseWithLetterType();
+            UIFieldInfo oReceived = new UIFieldInfo("Received");
+            oReceived.FieldType = UIFieldTypes.DateTime;
+            moWrapper.AddField(oReceived, miType);
+            string sFolder = Path.GetDirectoryName(WriteSourceFile());
+            string sFile = Path.Combine(sFolder, "received.csv");
+            File.WriteAllText(sFile, "Subject,Received,File\r\nOffer,2021-03-05 10:30,offer.txt\r\nReply,soon,reply.txt\r\nOrder,2020-11-17 08:00,order.txt\r\n");
+            ImportProfile oProfile = Profile(sFile, ImportErrorHandlingAction.IgnoreRecord);
+            oProfile.ColumnMappingInfo[1] = FieldColumn("Received", "Received", UIFieldTypes.DateTime, sFolder);
+
+            Import oImport = new Import(moWrapper);
+            oImport.ImportData(sFile, oProfile);
+
+            Assert.Equal(new List<string> { "offer.txt Offer -", "order.txt Order -" }, Letters());
+            SkippedRow oSkipped = Assert.Single(oImport.SkippedRows);
+            Assert.Equal(2, oSkipped.RowNumber);
+            Assert.Equal(" Specified value \"soon\" for column \"Received\" is invalid", oSkipped.Reason);
+        }
+
+        /// <summary>
         /// Plain documents: a row's file list (separated by "|") adds a document per file, each
         /// linked to every tag of the row's tag column (separated by ",").
         /// </summary>

@@ -227,6 +227,7 @@ namespace RENRATO.DMS.ImportFramework
             String lsFileList = String.Empty;
             String lsTags = String.Empty;
             String lsTagSeparator = String.Empty;
+            String lsDocTypeColumnName = String.Empty;
             bool lbErrorOccurred = false;
             List<int> loDocIdsList = new List<int>();
 
@@ -404,6 +405,7 @@ namespace RENRATO.DMS.ImportFramework
                                     break;
                                 case ImportColumnType.DocTypeName:
                                     lsDocumentList = loColumnDataArray[j];
+                                    lsDocTypeColumnName = loColumnInfo.ColumnName;
                                     break;
                             }
 
@@ -493,9 +495,19 @@ namespace RENRATO.DMS.ImportFramework
 
                                         loNewDocTypeContext = loNewDocType as IObjectContext;
                                         loNewDocTypeContext.Reset();
-                                        AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
-                                            moDocListImportColumnOptions.FileSeparator, ref loNewDocType);
+                                        if (!String.IsNullOrEmpty(lsFileList))
+                                        {
+                                            AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
+                                                moDocListImportColumnOptions.FileSeparator, ref loNewDocType);
+                                        }
                                         moSDKWrapper.SaveDocumentTypeItem(loNewDocType);
+                                    }
+                                    else
+                                    {
+                                        AddSkippedRowInfo(miRowIndex,
+                                            Global.R1(StringRes.InvalidImportValue12, lsDocumentList, lsDocTypeColumnName));
+                                        miTotalRecordsSkipped++;
+                                        continue;
                                     }
                                 }
                                 catch (lanromexException loEx)
@@ -1159,7 +1171,44 @@ namespace RENRATO.DMS.ImportFramework
 
                 case UIFieldTypes.DateTime:
                     CDateTimeValue loDateTimeValue = poFieldValueList[poDestFieldInfo.DBFieldValueIndex] as CDateTimeValue;
-                    loDateTimeValue.Value = DateTime.Parse(lsValue);
+                    if (String.IsNullOrEmpty(lsValue))
+                    {
+                        if (poEmptyErrorHandlingInfo.Action == ImportErrorHandlingAction.ImportAsEmptyValue)
+                        {
+                            loDateTimeValue.IsNullValue = true;
+                        }
+                        else if (poEmptyErrorHandlingInfo.Action == ImportErrorHandlingAction.UseDefaultValue)
+                        {
+                            loDateTimeValue.Value = Convert.ToDateTime(poEmptyErrorHandlingInfo.DefaultValue);
+                        }
+                        else
+                        {
+                            AddSkippedRowInfo(miRowIndex,
+                                Global.R1(StringRes.ImportColumnIsEmpty1, poColumnOptions.ColumnName));
+                            return false;
+                        }
+                    }
+                    else if (DateTime.TryParse(lsValue, out ldtValue))
+                    {
+                        loDateTimeValue.Value = ldtValue;
+                    }
+                    else
+                    {
+                        if (poInvalidErrorHandlingInfo.Action == ImportErrorHandlingAction.ImportAsEmptyValue)
+                        {
+                            loDateTimeValue.IsNullValue = true;
+                        }
+                        else if (poInvalidErrorHandlingInfo.Action == ImportErrorHandlingAction.UseDefaultValue)
+                        {
+                            loDateTimeValue.Value = Convert.ToDateTime(poInvalidErrorHandlingInfo.DefaultValue);
+                        }
+                        else
+                        {
+                            AddSkippedRowInfo(miRowIndex,
+                                Global.R1(StringRes.InvalidImportValue12, lsValue, poColumnOptions.ColumnName));
+                            return false;
+                        }
+                    }
                     break;
 
                 case UIFieldTypes.YesNo:
