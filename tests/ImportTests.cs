@@ -222,6 +222,25 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A tab-delimited file with no text qualifier, whose last row (no final newline) starts
+        /// with an empty field.
+        /// </summary>
+        [Fact]
+        public void ATabFileWithoutQualifierKeepsTheEmptyFirstFieldOfTheLastRow()
+        {
+            Directory.CreateDirectory(msFolder);
+            string sFile = Path.Combine(msFolder, "letters.txt");
+            File.WriteAllText(sFile, "Offer\t05/03/2021\r\n\t01/12/2020");
+            List<string> oRows = new List<string>();
+            using (TextFileParser oParser = new TextFileParser(sFile, "\t", false, string.Empty, 1, -1))
+            {
+                for (List<List<string>> oChunk = oParser.FetchDataArray(); oChunk.Count > 0; oChunk = oParser.FetchDataArray())
+                    foreach (List<string> oRow in oChunk) oRows.Add(string.Join("|", oRow));
+            }
+            Assert.Equal(new List<string> { "Offer|05/03/2021", "|01/12/2020" }, oRows);
+        }
+
+        /// <summary>
         /// Plain documents: a row's file list (separated by "|") adds a document per file, each
         /// linked to every tag of the row's tag column (separated by ",").
         /// </summary>

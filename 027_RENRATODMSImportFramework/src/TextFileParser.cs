@@ -89,17 +89,21 @@ namespace RENRATO.DMS.ImportFramework
                     {
                         fieldexp += "|";
                     }
-                    fieldexp += msDelimiter[i].ToString();
+                    fieldexp += Regex.Escape(msDelimiter[i].ToString());
                 }
 
                 // Create the regex pattern
-                sTemplate = TemplateExp.Replace("}{", msDelimiter);
+                sTemplate = TemplateExp.Replace("}{", Regex.Escape(msDelimiter).Replace("]", "\\]").Replace("-", "\\-"));
                 // The delimiter characters become regex alternatives, for example ",;" gives
                 // ",|;". The "}{" placeholder puts the whole delimiter string inside the unquoted
                 // field's negated character class.
                 sTemplate = sTemplate.Replace("{}", fieldexp);
                 // The text qualifier replaces every double quote in the pattern, so a qualifier
                 // with regex meaning changes how the pattern matches.
+                if (string.IsNullOrEmpty(msTextQualifier))
+                {
+                    sTemplate = sTemplate.Replace("|\"(?<field>([^\"]|\"\")*)\"", string.Empty);
+                }
                 sTemplate = sTemplate.Replace("\"", msTextQualifier);
             }
 
@@ -211,9 +215,9 @@ namespace RENRATO.DMS.ImportFramework
                     else
                     {
                         msMainBuff = msMainBuff.TrimEnd(new Char[] { '\0'}); // trim any extra characters
-                        // Trim also removes leading and trailing whitespace from the final rows,
+                        // TrimEnd also removes trailing whitespace from the final rows,
                         // not only '\0'.
-                        msMainBuff = msMainBuff.Trim();
+                        msMainBuff = msMainBuff.TrimEnd();
                         if (msMainBuff.Length > 0)
                         {
                             if(!msMainBuff.EndsWith(System.Environment.NewLine))
