@@ -1502,6 +1502,7 @@ namespace RENRATO.DMS.ImportFramework
                     if (mucDBContent.ucmbExistingDoctype.SelectedIndex >= 0)
                     {
                         moImportProfile.DataSourceEntityTypeCode = Convert.ToInt32(mucDBContent.ucmbExistingDoctype.SelectedItem.DataValue);
+                        RefreshFieldValueCollection(EntityTypeEnum.esdkDocTypeID, moImportProfile.DataSourceEntityTypeCode);
                     }
                     break;
                 case DataSourceContent.DocumentAndDocTypeName:
@@ -1513,6 +1514,7 @@ namespace RENRATO.DMS.ImportFramework
                     if (mucDBContent.ucmbExistingDataList.SelectedIndex >= 0)
                     {
                         moImportProfile.DataSourceEntityTypeCode = Convert.ToInt32(mucDBContent.ucmbExistingDataList.SelectedItem.DataValue);
+                        RefreshFieldValueCollection(EntityTypeEnum.edocMetadataTypeID, moImportProfile.DataSourceEntityTypeCode);
                     }
                     break;
                 case DataSourceContent.DataListInfo:
@@ -1520,6 +1522,7 @@ namespace RENRATO.DMS.ImportFramework
                     if (mucDBContent.ucmbExistingDataList.SelectedIndex >= 0)
                     {
                         moImportProfile.DataSourceEntityTypeCode = Convert.ToInt32(mucDBContent.ucmbExistingDataList.SelectedItem.DataValue);
+                        RefreshFieldValueCollection(EntityTypeEnum.edocMetadataTypeID, moImportProfile.DataSourceEntityTypeCode);
                     }
                     break;
                 case DataSourceContent.Documents:
@@ -1612,6 +1615,16 @@ namespace RENRATO.DMS.ImportFramework
             for (int i = 0; i < moColumnMappingInfo.Count; i++)
             {
                 ImportColumnMappingInfo loColumnMapping = moColumnMappingInfo[i];
+                // The destination list may have been rebuilt since the mapping was made, so the
+                // index is looked up again. A destination that is gone falls back to Skip.
+                int liDstFieldIndex = FindDestinationFieldIndex(loColumnMapping.DestinationFieldInfo);
+                if (liDstFieldIndex < 0)
+                {
+                    liDstFieldIndex = 0;
+                }
+                loColumnMapping.DestinationFieldInfo = moDestinationFieldInfoList[liDstFieldIndex];
+                moColumnMappingInfo[i] = loColumnMapping;
+                moSourceColumnTypeMapInfo[i] = liDstFieldIndex;
                 this.SetSourceColumnHeaderCaption(i);
                 // Passing the same index as both old and new only sets the tick and clears none.
                 this.SetDestinationFieldAppearance(i, moSourceColumnTypeMapInfo[i], moSourceColumnTypeMapInfo[i]);
@@ -2557,6 +2570,18 @@ namespace RENRATO.DMS.ImportFramework
 
             moImportProfile = new ImportProfile(lsProfileData);
             moDataFormatInfo = moImportProfile.FormatInfo;
+            // The data format page derives its check boxes from these, so they follow the
+            // profile's delimiter.
+            mcaDelimiters.Clear();
+            msOtherDelimiter = string.Empty;
+            foreach (char lcDelimiter in moDataFormatInfo.ColumnDelimiter)
+            {
+                mcaDelimiters.Add(lcDelimiter);
+                if (string.IsNullOrEmpty(msOtherDelimiter) && ",;\t ".IndexOf(lcDelimiter) < 0)
+                {
+                    msOtherDelimiter = lcDelimiter.ToString();
+                }
+            }
             moColumnMappingInfo = moImportProfile.ColumnMappingInfo;
             // The field value list must be loaded for the profile's entity before
             // RefreshEntityFieldList looks up value positions.
@@ -2573,14 +2598,35 @@ namespace RENRATO.DMS.ImportFramework
             RefreshDestinationFieldCollection(moImportProfile.DataContent);
             RefreshEntityFieldList(moImportProfile.DataSourceEntityTypeCode);
             moSourceColumnTypeMapInfo.Clear();
-            // Columns whose destination is not in the rebuilt list get no map entry.
+            // DB fields are matched on schema name, since attribute positions in the profile may
+            // be out of date. Columns whose destination is not in the rebuilt list revert to Skip.
             for (int i = 0; i < moColumnMappingInfo.Count; i++)
             {
-                int liIndex = FindDestinationFieldIndex(moColumnMappingInfo[i].DestinationFieldInfo);
-                if (liIndex >= 0)
+                ImportColumnMappingInfo loMappingInfo = moColumnMappingInfo[i];
+                int liIndex = -1;
+                if (loMappingInfo.DestinationFieldInfo.ColumnType == ImportColumnType.DBField)
                 {
-                    moSourceColumnTypeMapInfo.Add(i, liIndex);  
+                    for (int j = 0; j < moDestinationFieldInfoList.Count; j++)
+                    {
+                        if (moDestinationFieldInfoList[j].ColumnType == ImportColumnType.DBField
+                            && string.Compare(moDestinationFieldInfoList[j].DBFieldSchemaName, loMappingInfo.DestinationFieldInfo.DBFieldSchemaName, true) == 0)
+                        {
+                            liIndex = j;
+                            break;
+                        }
+                    }
                 }
+                else
+                {
+                    liIndex = FindDestinationFieldIndex(loMappingInfo.DestinationFieldInfo);
+                }
+                if (liIndex < 0)
+                {
+                    liIndex = 0;
+                }
+                loMappingInfo.DestinationFieldInfo = moDestinationFieldInfoList[liIndex];
+                moColumnMappingInfo[i] = loMappingInfo;
+                moSourceColumnTypeMapInfo.Add(i, liIndex);
             }
             moEmptyValueActionInfo = moImportProfile.EmptyValueErrorHandlingInfo;
             moInvalidValueActionInfo = moImportProfile.InvalidValueErrorHandlingInfo;
