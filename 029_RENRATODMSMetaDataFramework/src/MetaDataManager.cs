@@ -1255,6 +1255,12 @@ namespace RENRATO.DMS.MetaDataFramework
             loDocument.LoadXml(psXMLData);
             //Get the User Node
             XmlNode loNode = loDocument.SelectSingleNode("/User/FileExceptions");
+            if (loNode == null)
+            {
+                loNode = loDocument.DocumentElement.AppendChild(loDocument.CreateElement("FileExceptions"));
+                loNode.AppendChild(loDocument.CreateElement("Exclude"));
+                loNode.AppendChild(loDocument.CreateElement("Include"));
+            }
 
             //Get the Excluded Node
             XmlNode loExcludedNode = loNode.SelectSingleNode("./Exclude");
