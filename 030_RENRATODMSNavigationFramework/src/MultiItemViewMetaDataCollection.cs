@@ -57,7 +57,8 @@ namespace RENRATO.DMS.NavigationFramework {
 				{
 					MultiItemViewMetaData newMultiItem;
 					foreach (XmlNode oNode in ChildViews)
-					{	sID = oNode.Attributes["ID"].Value;
+					{	if (oNode.NodeType != XmlNodeType.Element) continue;
+						sID = oNode.Attributes["ID"].Value;
 						sCaption = oNode.Attributes["Caption"].Value;
 						sIcon = oNode.Attributes["IconID"].Value;
 						newMultiItem = new MultiItemViewMetaData(sID, sCaption, sIcon);
