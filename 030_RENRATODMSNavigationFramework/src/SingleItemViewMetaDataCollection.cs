@@ -58,7 +58,8 @@ namespace RENRATO.DMS.NavigationFramework {
 				{
 					SingleItemViewMetaData newMultiItem;
 					foreach (XmlNode oNode in ChildViews)
-					{	sID = oNode.Attributes["ID"].Value;
+					{	if (oNode.NodeType != XmlNodeType.Element || oNode.Attributes["ID"] == null || oNode.Attributes["Caption"] == null || oNode.Attributes["IconID"] == null) continue;
+						sID = oNode.Attributes["ID"].Value;
 						sCaption = oNode.Attributes["Caption"].Value;
 						sIcon = oNode.Attributes["IconID"].Value;
 						newMultiItem = new SingleItemViewMetaData(sID, sCaption, sIcon);
