@@ -799,8 +799,9 @@ namespace RENRATO.DMS.ObserverFramework
 			String lsRelatedEntityTypeID = string.Empty;
 			int liRelatedEntityItemID = 0;
 
-			// There is nothing to do for virtual nodes
-			if (poNavNode.ID == "itNone")
+			// There is nothing to do for virtual nodes, nor for a search on a node with no content
+			// type (a category node such as System Settings keeps the last node's list and filter)
+			if (poNavNode.ID == "itNone" || poNavNode.ContentItemTypeID == "itNone")
 			{
 				return;
 			}
@@ -810,9 +811,8 @@ namespace RENRATO.DMS.ObserverFramework
 
 			if(lsContentItemTypeID != "itNone")
 			{
-				// loSelectedItemType stays null when the content type is "itNone", and RibbonTabs
-				// is read from it unconditionally below. The selection-changing handler cancels
-				// non-category nodes with that content type.
+				// Nodes with the content type "itNone" returned above. The selection-changing handler
+				// cancels non-category nodes with that content type.
 				loSelectedItemType = moMetaDataMgr.ItemTypeCollection[lsContentItemTypeID];
 			}
 
