@@ -138,6 +138,7 @@ namespace RENRATO.DMS.OCRFramework
 
         // Page texts are joined with no separator between them.
         lsInput += ExtractText(loBitmap);
+        loBitmap.Dispose();
       }
 
       return lsInput;
