@@ -303,5 +303,15 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(2, oPdf.PageCount);
             }
         }
+
+        [Fact]
+        public void FileTypeDialogGivenTheSubTypeOfAnotherTypeShowsTheTypesFirstCompression()
+        {
+            using (frmScanFileType oForm = new frmScanFileType(moMetaDataMgr.ScanFileTypes, ScanColor.Color, "PDF", Leadtools.RasterImageFormat.Tif, 24))
+            {
+                Assert.Equal("PDF", oForm.SelectedFileType);
+                Assert.Equal(Leadtools.RasterImageFormat.RasPdf, oForm.SelectedSubType);
+            }
+        }
     }
 }

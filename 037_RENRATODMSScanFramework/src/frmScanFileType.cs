@@ -43,7 +43,7 @@ namespace RENRATO.DMS.ScanFramework
       this.meScanColor = peScanColor;
 
       // psFileType is the key into FileTypes. If no sub type matches peFileSubType,
-      // moScanFileSubType stays null.
+      // moScanFileSubType stays null until the first listed compression is taken below.
       this.moScanFileType = this.moScanFileTypes.FileTypes[psFileType];
 
       foreach (ScanFileSubType loScanFileSubType in this.moScanFileType.SubFileTypes)
@@ -62,6 +62,10 @@ namespace RENRATO.DMS.ScanFramework
       FillFileTypes();
       this.ucmbFileType.SelectedItem = this.ucmbFileType.Items.ValueList.FindByDataValue(this.moScanFileType);
       FillSubTypes(this.moScanFileType);
+      if (this.moScanFileSubType == null && this.ucmbCompression.SelectedItem != null)
+      {
+        this.moScanFileSubType = (ScanFileSubType)this.ucmbCompression.SelectedItem.DataValue;
+      }
       this.ucmbCompression.SelectedItem = this.ucmbCompression.Items.ValueList.FindByDataValue(this.moScanFileSubType);
       FillBitsPerPixel(this.moScanFileSubType);
       this.ucmbBitsPerPixel.SelectedItem = this.ucmbBitsPerPixel.Items.ValueList.FindByDataValue(this.miBitsPerPixel);
