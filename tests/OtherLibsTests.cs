@@ -193,6 +193,31 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ImportDocumentRelatedTablesCopiesOnlyTheChosenDocumentsTagLinks()
+        {
+            string lsCreate = "CREATE TABLE tblDocument (DocumentID INTEGER PRIMARY KEY);" +
+                              "CREATE TABLE tblDocVersions (DocVersionID INTEGER PRIMARY KEY, DocumentID INTEGER);" +
+                              "CREATE TABLE tblEntityTagLink (EntityTagLinkID INTEGER PRIMARY KEY, TagID INTEGER, BaseEntityTypeCode INTEGER, EntityObjectID INTEGER);";
+            Sql(Db("src.db"), lsCreate + "INSERT INTO tblDocument VALUES (1), (2); INSERT INTO tblEntityTagLink VALUES (1, 5, 2, 1), (2, 5, 2, 2);");
+            Sql(Db("dst.db"), lsCreate);
+
+            new SDKMigrationWrapper().ImportDocumentRelatedTables(Db("src.db"), Db("dst.db"), new[] { "1" });
+
+            DbCatalog loCatalog = new DbCatalogClass();
+            loCatalog.Init(Db("dst.db"));
+            Assert.Equal(1, loCatalog.ExportData("tblEntityTagLink").Rows.Count);
+        }
+
+        [Fact]
+        public void GetClientCacheValueReadsTheRowOfTheGivenTypeIdAndKey()
+        {
+            Sql(Db("cache.db"), "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue BLOB);" +
+                                "INSERT INTO tblClientCache VALUES (1, 'MetaData', '0', 'DBItemTypes', CAST('<ItemTypes/>' AS BLOB));");
+
+            Assert.Equal("<ItemTypes/>", new SDKMigrationWrapper().GetClientCacheValue(Db("cache.db"), "MetaData", "0", "DBItemTypes"));
+        }
+
+        [Fact]
         public void UnzipExtractsOnlyTheEntriesMatchingTheFilter()
         {
             string lsZip = Path.Combine(msFolder, "in.zip");

@@ -328,9 +328,8 @@ namespace RENRATO.DMS.SDK
                 loDstDBCatalog.ImportData("tblDocument", loDataSet);
 
                 liIndex += liSrcDbRowsIter;
-                // The next batch size is whatever is left. When 1000 or more remain it is not
-                // capped again, so the 1000 limit only holds while the remainder is under 1000.
-                liSrcDbRowsIter = paDocList.Length - liIndex;
+                // The next batch size is whatever is left, capped at 1000.
+                liSrcDbRowsIter = Math.Min(1000, paDocList.Length - liIndex);
             }
 
             #endregion
@@ -364,7 +363,7 @@ namespace RENRATO.DMS.SDK
                 loDstDBCatalog.ImportData("tblDocVersions", loDataSet);
 
                 liIndex += liSrcDbRowsIter;
-                liSrcDbRowsIter = paDocList.Length - liIndex;
+                liSrcDbRowsIter = Math.Min(1000, paDocList.Length - liIndex);
             }
 
             #endregion
@@ -394,10 +393,9 @@ namespace RENRATO.DMS.SDK
             while (liSrcDbRowsIter > 0)
             {
                 loConditionExpression = new DbConditionExpressionClass();
-                // The OR joins BaseEntityTypeCode = 2 with the ID batch. Each pass therefore also
-                // picks up every link whose base type code is 2, whether or not its EntityObjectID
-                // is in the batch. Those rows are imported again on every pass.
-                loConditionExpression.LogicalOperator = DbLogicalOperatorEnum.DB_LOGICAL_OPERATOR_OR;
+                // The AND joins BaseEntityTypeCode = 2 with the ID batch, so each pass picks up
+                // only the links whose EntityObjectID is in the batch.
+                loConditionExpression.LogicalOperator = DbLogicalOperatorEnum.DB_LOGICAL_OPERATOR_AND;
 
                 loConditionExpression.Conditions.Add(loCondition1);
 
@@ -415,7 +413,7 @@ namespace RENRATO.DMS.SDK
                 loDstDBCatalog.ImportData("tblEntityTagLink", loDataSet);
 
                 liIndex += liSrcDbRowsIter;
-                liSrcDbRowsIter = paDocList.Length - liIndex;
+                liSrcDbRowsIter = Math.Min(1000, paDocList.Length - liIndex);
             }
 
             #endregion
@@ -471,7 +469,7 @@ namespace RENRATO.DMS.SDK
                 loDstDBCatalog.ImportData("tblTag", loDataSet);
 
                 liIndex += liSrcDbRowsIter;
-                liSrcDbRowsIter = paTagList.Length - liIndex;
+                liSrcDbRowsIter = Math.Min(1000, paTagList.Length - liIndex);
             }
 
             #endregion
@@ -528,7 +526,7 @@ namespace RENRATO.DMS.SDK
                 loDstDBCatalog.ImportData(psDocumentTypeTableName, loDataSet);
 
                 liIndex += liSrcDbRowsIter;
-                liSrcDbRowsIter = paDocList.Length - liIndex;
+                liSrcDbRowsIter = Math.Min(1000, paDocList.Length - liIndex);
             }
 
             #endregion
@@ -585,7 +583,7 @@ namespace RENRATO.DMS.SDK
                 loDstDBCatalog.ImportData(psStackTypeTableName, loDataSet);
 
                 liIndex += liSrcDbRowsIter;
-                liSrcDbRowsIter = paIDList.Length - liIndex;
+                liSrcDbRowsIter = Math.Min(1000, paIDList.Length - liIndex);
             }
 
             #endregion
@@ -740,9 +738,9 @@ namespace RENRATO.DMS.SDK
             DbCatalog loDbCaptalog = new DbCatalogClass();
             loDbCaptalog.Init(psConnString);
 
-            // Arguments are passed in a different order here (key, ID, type) than the parameter
-            // order of GetDataRowFromClientCache (type, ID, key).
-            DbDataRow loDataRow = GetDataRowFromClientCache(psConnString, psItemKey, psItemID, psItemType);
+            // Arguments are passed in the parameter order of GetDataRowFromClientCache (type, ID,
+            // key).
+            DbDataRow loDataRow = GetDataRowFromClientCache(psConnString, psItemType, psItemID, psItemKey);
 
             // A null row from the lookup is indexed directly here, with no check.
             DbBlob loItemValue = (DbBlob)loDataRow["ItemValue"];
