@@ -608,10 +608,13 @@ namespace RENRATO.DMS.SDK
                 List<string> lstDocTags = new List<string>(laTags);
 
                 CEntityProxy loDocument = GetEntityProxy(Convert.ToInt32(EntityTypeCodeEnum.DOCUMENTENTITY), piDocumentID);
-                // GetDocument can return null (missing file or COM error); loDoc.Tags would then
-                // throw a NullReferenceException, which the COMException handler below does not
-                // catch.
+                // GetDocument can return null (missing file or COM error); in that case no tags
+                // are changed and false is returned.
                 IDocument loDoc = GetDocument(piDocumentID);
+                if (loDoc == null)
+                {
+                    return lbReturnValue;
+                }
                 
                 //First Remove any tag associations that does not exist anymore
                 foreach (CTag loDocTag in loDoc.Tags)
