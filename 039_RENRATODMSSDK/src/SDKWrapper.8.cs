@@ -40,7 +40,7 @@ namespace RENRATO.DMS.SDK
 
         public int GetHashCode(ISecurityPrincipal obj)
         {
-            return obj.GetHashCode();
+            return obj.ID.GetHashCode() ^ obj.PrincipalType.GetHashCode();
         }
     }
 }
