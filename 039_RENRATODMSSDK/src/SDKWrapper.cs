@@ -419,7 +419,7 @@ namespace RENRATO.DMS.SDK
             oQuery = this.GenerateQueryObject(this.GetEntitySchemaName(EntityTypeCodeEnum.UserEntityTypeCode));
             oUsers = this.GetUsers(oQuery);
 
-            if (oUsers.Count > 0)
+            if (oUsers != null && oUsers.Count > 0)
             {
                 for (int iIndex = 0; iIndex < oUsers.Count; iIndex++)
                 {
@@ -453,7 +453,7 @@ namespace RENRATO.DMS.SDK
             oQuery = this.GenerateQueryObject(this.moEntitySchemaNameList[(Int32)EntityTypeCodeEnum.GroupEntityTypeCode]);
             oGroups = this.GetGroups(oQuery);
 
-            if (oGroups.Count > 0)
+            if (oGroups != null && oGroups.Count > 0)
             {
                 foreach (CGroup poGroup in oGroups)
                 {
