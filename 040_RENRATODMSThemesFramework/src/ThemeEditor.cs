@@ -133,6 +133,7 @@ namespace RENRATO.DMS.ThemesFramework
 			mfrmThemesEditor.utxtDataRowFont.EditorButtonClick += new EditorButtonEventHandler(utxtDataRowFont_EditorButtonClick);
 			
 			mfrmThemesEditor.uchkShowColumnLines.CheckedChanged += new EventHandler(uchkShowColumnLines_CheckedChanged);
+			mfrmThemesEditor.uchkShowRowLines.CheckedChanged += new EventHandler(uchkShowRowLines_CheckedChanged);
 			mfrmThemesEditor.ucpLineColor.ColorChanged += new EventHandler(ucpRowLineColor_ColorChanged);
 		}
 
@@ -363,6 +364,13 @@ namespace RENRATO.DMS.ThemesFramework
 			if (loCmbControl.SelectedIndex == -1)
 			{
 				loCmbControl.SelectedIndex = 0;
+				return;
+			}
+
+			// Index 0 is the built-in standard theme and cannot be deleted.
+			if (loCmbControl.SelectedIndex == 0)
+			{
+				MessageBox.Show(mfrmThemesEditor, StringRes.CannotModifyStandardTheme, Globals.Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 
@@ -597,6 +605,16 @@ namespace RENRATO.DMS.ThemesFramework
 			UltraCheckEditor loSource = (UltraCheckEditor)sender;
 			moTheme.ShowColumnLines = loSource.Checked;
 			
+			this.RaiseThemeValueChangedEvent();
+		}
+
+		private void uchkShowRowLines_CheckedChanged(object sender, EventArgs e)
+		{
+			if (mbInternalChange) return;
+
+			UltraCheckEditor loSource = (UltraCheckEditor)sender;
+			moTheme.ShowRowLines = loSource.Checked;
+
 			this.RaiseThemeValueChangedEvent();
 		}
 
