@@ -21,13 +21,16 @@ namespace RENRATO.DMS.Tests
             "</ActionList>" +
             "<ActionList ID=\"alContext\" Alignment=\"Right\" DockingPosition=\"Top\" Type=\"Context\">" +
             Item("amiPrint", "Button") +
+            "</ActionList>" +
+            "<ActionList ID=\"alFonts\" Alignment=\"Right\" DockingPosition=\"Top\" Type=\"Context\">" +
+            Item("amiFont", "FontList") +
             "</ActionList></ActionLists>";
 
         private static readonly string C_ACTIONS =
             "<ActionMetadataCollection>" +
             Action("amiPrint", "Print", "acPrintDocument") + Action("amiDelete", "Delete", "acDeleteDocument") +
             Action("amiNothing", "Nothing", "acUnknown") + Action("amiSend", "Send", "acSend") +
-            Action("amiMail", "Mail", "acEmailDocuments") +
+            Action("amiMail", "Mail", "acEmailDocuments") + Action("amiFont", "Font", "acFont") +
             "</ActionMetadataCollection>";
 
         private static string Item(string psID, string psType)
@@ -162,6 +165,26 @@ namespace RENRATO.DMS.Tests
 
                 loController.ResetContextMenu(loPanel);
                 Assert.Null(loPanel.ContextMenuStrip);
+            }
+        }
+
+        /// <summary>
+        /// A font list in a context menu goes into that menu (it went onto the last toolbar
+        /// painted, and with none painted ended in a null reference).
+        /// </summary>
+        [Fact]
+        public void ContextMenuFontListIsInTheMenu()
+        {
+            using (Form loForm = new Form())
+            using (UltraToolbarsManager loManager = new UltraToolbarsManager())
+            {
+                DesktopMainToolbarController loController = Paint(loForm, loManager, "alFonts");
+                Panel loPanel = new Panel();
+                loForm.Controls.Add(loPanel);
+                loController.SetContextMenu(loPanel, "alFonts");
+                loPanel.ContextMenuStrip.Show(loPanel, 1, 1);
+
+                Assert.NotNull(loPanel.ContextMenuStrip.Items["amiFont"]);
             }
         }
     }

@@ -874,7 +874,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 {
                     CreateFontListTool(loActionMetaData);
 
-                    loTool = moToolbar.Tools.AddTool(loActionMetaData.ID);
+                    loTool = mutmToolbars.MiniToolbar.Tools.AddTool(loActionMetaData.ID);
 
                     if (Global.LoggedinUserIsViewOnly && !loActionMetaData.AllowedForViewOnly)
                     {
@@ -1050,7 +1050,7 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                             {
                                 CreateFontListTool(loActionMetaData);
 
-                                loTool = moToolbar.Tools.AddTool(loActionMetaData.ID);
+                                loTool = loPopupMenu.Tools.AddTool(loActionMetaData.ID);
 
                                 if (Global.LoggedinUserIsViewOnly && !loActionMetaData.AllowedForViewOnly)
                                 {
