@@ -388,10 +388,9 @@ namespace RENRATO.DMS.UIFilterFramework
             {
                 for (int i = 0; i < moTextCollection.Count; i++) 
                 {
-                    // EqualTo and NotEqualTo compare with exact, case-sensitive ordinal equality.
-                    // Because the Set methods lowercase the record text, "abc" will not equal a
-                    // stored "ABC".
-                    if (Value == moTextCollection[i])
+                    // EqualTo and NotEqualTo ignore case using the current culture, because the
+                    // Set methods lowercase the record text.
+                    if (string.Equals(Value, moTextCollection[i], StringComparison.CurrentCultureIgnoreCase))
                     {
                         bRecordMatch = true;
                         break;
@@ -404,7 +403,7 @@ namespace RENRATO.DMS.UIFilterFramework
 
                 for (int i = 0; i < moTextCollection.Count; i++) 
                 {
-                    if (Value == moTextCollection[i])
+                    if (string.Equals(Value, moTextCollection[i], StringComparison.CurrentCultureIgnoreCase))
                     {
                         bRecordMatch = false;
                         break;
@@ -475,9 +474,9 @@ namespace RENRATO.DMS.UIFilterFramework
                 for (int i = 0; i < moTextCollection.Count; i++)
                 {
                     valueString = moTextCollection[i];
-                    // Contains and DoesNotContain are case sensitive, unlike the BeginsWith and
-                    // EndsWith checks.
-                    if (Value.Contains(valueString))
+                    // Contains and DoesNotContain ignore case using the current culture, like the
+                    // BeginsWith and EndsWith checks.
+                    if (Value.IndexOf(valueString, StringComparison.CurrentCultureIgnoreCase) >= 0)
                     {
                         bRecordMatch = false;
                         break;
@@ -490,7 +489,7 @@ namespace RENRATO.DMS.UIFilterFramework
                 for (int i = 0; i < moTextCollection.Count; i++)
                 {
                     valueString = moTextCollection[i];
-                    if (Value.Contains(valueString))
+                    if (Value.IndexOf(valueString, StringComparison.CurrentCultureIgnoreCase) >= 0)
                     {
                         bRecordMatch = true;
                         break;
@@ -581,8 +580,8 @@ namespace RENRATO.DMS.UIFilterFramework
         }
 
         /// <summary>
-        /// The comparisons here use the integer list, not the double list, so money and decimal
-        /// values added through AddValue are never consulted.
+        /// The comparisons here use the double list, which holds the money and decimal values
+        /// added through AddValue.
         /// </summary>
         private bool EvaluateDoubleValue(double Value)
         {
@@ -591,9 +590,9 @@ namespace RENRATO.DMS.UIFilterFramework
 
             if (meConditionOperator == UIConditionOperator.GreaterThan)
             {
-                for (int i = 0; i < moIntegerCollection.Count; i++)
+                for (int i = 0; i < moDoubleCollection.Count; i++)
                 {
-                    if (Value > moIntegerCollection[i])
+                    if (Value > moDoubleCollection[i])
                     {
                         bRecordMatch = true;
                         break;
@@ -602,9 +601,9 @@ namespace RENRATO.DMS.UIFilterFramework
             }
             else if (meConditionOperator == UIConditionOperator.LessThan)
             {
-                for (int i = 0; i < moIntegerCollection.Count; i++)
+                for (int i = 0; i < moDoubleCollection.Count; i++)
                 {
-                    if (Value < moIntegerCollection[i])
+                    if (Value < moDoubleCollection[i])
                     {
                         bRecordMatch = true;
                         break;
@@ -613,9 +612,9 @@ namespace RENRATO.DMS.UIFilterFramework
             }
             else if (meConditionOperator == UIConditionOperator.LessThanEqualTo)
             {
-                for (int i = 0; i < moIntegerCollection.Count; i++)
+                for (int i = 0; i < moDoubleCollection.Count; i++)
                 {
-                    if (Value <= moIntegerCollection[i])
+                    if (Value <= moDoubleCollection[i])
                     {
                         bRecordMatch = true;
                         break;
@@ -624,9 +623,9 @@ namespace RENRATO.DMS.UIFilterFramework
             }
             else if (meConditionOperator == UIConditionOperator.GreaterThanEqualTo)
             {
-                for (int i = 0; i < moIntegerCollection.Count; i++)
+                for (int i = 0; i < moDoubleCollection.Count; i++)
                 {
-                    if (Value >= moIntegerCollection[i])
+                    if (Value >= moDoubleCollection[i])
                     {
                         bRecordMatch = true;
                         break;
@@ -635,9 +634,9 @@ namespace RENRATO.DMS.UIFilterFramework
             }
             else if (meConditionOperator == UIConditionOperator.EqualTo)
             {
-                for (int i = 0; i < moIntegerCollection.Count; i++)
+                for (int i = 0; i < moDoubleCollection.Count; i++)
                 {
-                    if (Value == moIntegerCollection[i])
+                    if (Value == moDoubleCollection[i])
                     {
                         bRecordMatch = true;
                         break;
@@ -647,9 +646,9 @@ namespace RENRATO.DMS.UIFilterFramework
             else if (meConditionOperator == UIConditionOperator.NotEqualTo)
             {
                 bRecordMatch = true;
-                for (int i = 0; i < moIntegerCollection.Count; i++)
+                for (int i = 0; i < moDoubleCollection.Count; i++)
                 {
-                    if (Value == moIntegerCollection[i])
+                    if (Value == moDoubleCollection[i])
                     {
                         bRecordMatch = false;
                         break;
@@ -661,8 +660,8 @@ namespace RENRATO.DMS.UIFilterFramework
 
         /// <summary>
         /// Only the calendar date is compared and the time of day is ignored, so 10:00 and 23:00 on
-        /// the same day are equal. The On, OnorAfter and OnorBefore operators are not handled and
-        /// give false.
+        /// the same day are equal. On, OnorAfter and OnorBefore compare like EqualTo,
+        /// GreaterThanEqualTo and LessThanEqualTo.
         /// </summary>
         private bool EvaluateDateValue(DateTime Value)
         {
@@ -670,7 +669,7 @@ namespace RENRATO.DMS.UIFilterFramework
             
             DateTime poDateValue;
 
-            if (meConditionOperator == UIConditionOperator.EqualTo)
+            if (meConditionOperator == UIConditionOperator.EqualTo || meConditionOperator == UIConditionOperator.On)
             {
                 for (int i = 0; i < moDateCollection.Count; i++)
                 {
@@ -708,7 +707,7 @@ namespace RENRATO.DMS.UIFilterFramework
                     }
                 }
             }
-            else if (meConditionOperator == UIConditionOperator.GreaterThanEqualTo)
+            else if (meConditionOperator == UIConditionOperator.GreaterThanEqualTo || meConditionOperator == UIConditionOperator.OnorAfter)
             {
                 for (int i = 0; i < moDateCollection.Count; i++)
                 {
@@ -732,7 +731,7 @@ namespace RENRATO.DMS.UIFilterFramework
                     }
                 }
             }
-            else if (meConditionOperator == UIConditionOperator.LessThanEqualTo)
+            else if (meConditionOperator == UIConditionOperator.LessThanEqualTo || meConditionOperator == UIConditionOperator.OnorBefore)
             {
                 for (int i = 0; i < moDateCollection.Count; i++)
                 {
