@@ -888,5 +888,33 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, loRows.RowCount);
             Assert.NotEqual(0, ((Infragistics.Win.UltraWinEditors.UltraComboEditor)loRows.GetControlFromPosition(1, 1)).Items.Count);
         }
+
+        /// <summary>
+        /// The folder browser's search finds a public folder under the Public Folders root (the
+        /// walk began under Private Folders and found no public folder).
+        /// </summary>
+        [Fact]
+        public void BrowseForVirtualFolderSearchFindsPublicFolders()
+        {
+            LogInWithADatabase();
+            moSDK.AddVirtualFolder(0, "Projects", 1, VirtualFolderAttributeEnum.vaNotset);
+            Editions leEdition = Global.AppEdition;
+            Global.AppEdition = Editions.EnterpriseSuite;
+            try
+            {
+                BrowseForVirtualFolder loBrowser = new BrowseForVirtualFolder();
+                loBrowser.Initialize(moSDK);
+                loBrowser.Load();
+                UltraTree loTree = (UltraTree)typeof(BrowseForVirtualFolder).GetField("mutrvFolders", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loBrowser);
+                Assert.True((bool)typeof(BrowseForVirtualFolder).GetMethod("GetSearchResults", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(loBrowser, new object[] { "Proj" }));
+                Assert.True((bool)typeof(BrowseForVirtualFolder).GetMethod("FindFolderInTree", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(loBrowser, null));
+                Assert.Equal("Projects", loTree.SelectedNodes[0].Text);
+                Assert.Equal("-2", loTree.SelectedNodes[0].RootNode.Key);
+            }
+            finally
+            {
+                Global.AppEdition = leEdition;
+            }
+        }
     }
 }

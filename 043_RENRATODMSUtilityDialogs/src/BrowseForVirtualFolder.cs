@@ -288,8 +288,13 @@ namespace RENRATO.DMS.UtilityDialogs
       string lsFolderPath = poVirtualFolder.OID.ToString();
       CVirtualFolder loCVirtualFolder = null;
       CEntityProxy loProxy = null;
-      // A folder with no parent proxy keeps the prefix 0, even in the Professional editions.
+      // A folder with no parent proxy takes its root from its own DisplayMask in the Enterprise
+      // editions, and the prefix 0 in the others.
       string lsRootNodePath = "0" + "\\";
+      if (Global.AppEdition == Editions.EnterpriseCore || Global.AppEdition == Editions.EnterpriseSuite)
+      {
+        lsRootNodePath = ((poVirtualFolder.DisplayMask == 1) ? "-2" : "-1") + "\\";
+      }
 
       loProxy = poVirtualFolder.Parent as CEntityProxy;
       // Walks up the parents, prepending each OID. The root prefix is taken from the last ancestor
@@ -334,11 +339,15 @@ namespace RENRATO.DMS.UtilityDialogs
 
     private bool LocateFolderFromPath(string lsFolderID, string lsFolderPath)
     {
-      // Part 0 is the root prefix and is not matched; the walk starts under the first top-level
-      // node and follows the OID keys from part 1. A path with one part selects nothing and still
-      // returns true.
+      // Part 0 is the root prefix; the walk starts under the top-level node with that key, or the
+      // first top-level node when none matches, and follows the OID keys from part 1. A path with
+      // one part selects nothing and still returns true.
       string[] sPathParts = lsFolderPath.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
       UltraTreeNode loTreeNode = mutrvFolders.Nodes[0];
+      if (sPathParts.Length > 0 && mutrvFolders.Nodes.Exists(sPathParts[0]))
+      {
+        loTreeNode = mutrvFolders.Nodes[sPathParts[0]];
+      }
       if (sPathParts.Length > 1)
       {
         for (int iNode = 1; iNode < sPathParts.Length; iNode++)
