@@ -83,8 +83,8 @@ namespace RENRATO.DMS.UtilityDialogs
             utxtUserName.Text = moDBConnector.UserName;
             utxtPassword.Text = moDBConnector.Password;
             // The check box is the inverse of InteractiveLogin: checked means the stored user name
-            // and password are used without prompting.
-            uchkRememberPassword.Checked = !(moDBConnector.InteractiveLogin);
+            // and password are used without prompting. For the master database it stays checked.
+            uchkRememberPassword.Checked = !(moDBConnector.InteractiveLogin) || !uchkRememberPassword.Enabled;
         }
         #endregion ConnectionInfo
 
