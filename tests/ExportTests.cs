@@ -234,6 +234,37 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        /// <summary>HTML over several pages with an index: each page file written is closed, so it opens alone.</summary>
+        [Fact]
+        public void HTMLWriterClosesItsIndexAndDataPages()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lsDir);
+            try
+            {
+                System.Data.DataTable loTable = new System.Data.DataTable();
+                loTable.Columns.Add("DocumentTitle");
+                loTable.Rows.Add("letter.txt");
+                loTable.Rows.Add("budget.txt");
+                IWriter loWriter = WriterClassFactory.CreateWriter(ExportFormat.HTML);
+                loWriter.Options.GenerateMultiplePages = true;
+                loWriter.Options.ItemsPerPage = 1;
+                loWriter.Options.GenerateIndexPage = true;
+                loWriter.Write(loTable, true, "Document", Path.Combine(lsDir, "HTML.htm"));
+
+                string[] lsPages = Directory.GetFiles(lsDir, "*.htm");
+                Assert.Equal(3, lsPages.Length);
+                foreach (string ls in lsPages)
+                {
+                    new FileStream(ls, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+                }
+            }
+            finally
+            {
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
+            }
+        }
+
         [Fact]
         public void ProfileSavedToTheSystemCacheReadsBackWhole()
         {

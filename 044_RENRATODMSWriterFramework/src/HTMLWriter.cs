@@ -361,6 +361,7 @@ namespace RENRATO.DMS.WriterFramework
 			loHTMLWriter.WriteEndElement();
 
 			loHTMLWriter.Close();
+			loStreamWriter.Close();
 		}
 
 		//generates a page with the page title
@@ -536,6 +537,7 @@ namespace RENRATO.DMS.WriterFramework
 			loHTMLWriter.WriteEndElement();
 
 			loHTMLWriter.Close();
+			loStreamWriter.Close();
 		}
 
 		private void GenerateHeaderHTML(XmlWriter poXmlWriter)
