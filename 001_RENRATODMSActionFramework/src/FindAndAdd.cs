@@ -444,6 +444,11 @@ namespace RENRATO.DMS.ActionFramework
                 this.mfrmFindAndAdd.ustbFindAdd.Panels[3].Visible = false;
                 this.UpdateFileSelectionStatus();
             }
+            if (this.mdtErrorLog.Rows.Count > 0)
+            {
+                this.ShowErrorLog();
+                this.mdtErrorLog.Rows.Clear();
+            }
             return bRetVal;
         }
 
