@@ -116,6 +116,8 @@ namespace RENRATO.DMS.ActionFramework
         private void AddListviewGroups()
         {
             UltraListViewGroup o_Grp = null;
+            if (mfrmRestrict.ulsvUserList.Groups.Exists("Groups"))
+                return;
             o_Grp = mfrmRestrict.ulsvUserList.Groups.Add("Groups", StringRes.Groups);
             o_Grp.Appearance.Image = Desktop.Images18.Images["icGroup.png"];
             o_Grp = mfrmRestrict.ulsvUserList.Groups.Add("Users", StringRes.Users);
