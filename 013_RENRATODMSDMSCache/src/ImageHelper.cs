@@ -71,6 +71,8 @@ namespace RENRATO.DMS.DMSCache
             //save to the file
             moCodecs.Save(loTiff, psFile, loInfo.Format, loInfo.BitsPerPixel, 1, 1,
                 piPageNumber, Leadtools.Codecs.CodecsSavePageMode.Replace);
+            loTiff.Dispose();
+            loInfo.Dispose();
 
             Profiler.StopLog("OnlyRotateAction");
 
@@ -118,6 +120,8 @@ namespace RENRATO.DMS.DMSCache
             // Unlike Rotate, no resize is done here, so the flipped page keeps its loaded size.
             moCodecs.Save(loTiff, psFile, loInfo.Format, loInfo.BitsPerPixel, 1, 1,
                 piPageNumber, Leadtools.Codecs.CodecsSavePageMode.Replace);
+            loTiff.Dispose();
+            loInfo.Dispose();
 
             Profiler.StopLog("OnlyFlipAction");
 
