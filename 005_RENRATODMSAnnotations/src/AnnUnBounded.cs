@@ -282,7 +282,7 @@ namespace RENRATO.DMS.Annotations
 				moEndPoint
             };
 			var loTypes = new byte[] {
-				(byte)PathPointType.Line,
+				(byte)PathPointType.Start,
 				(byte)PathPointType.Line
             };
 			moAnnPath = new GraphicsPath(loPoints, loTypes);
