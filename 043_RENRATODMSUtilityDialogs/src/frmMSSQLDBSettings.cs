@@ -121,7 +121,7 @@ namespace RENRATO.DMS.UtilityDialogs
                 uosAuthentication.CheckedIndex = 1;
                 utxtUserName.Text = moDBConnector.UserName;
                 utxtPassword.Text = moDBConnector.Password;
-                uchkRememberPassword.Checked = !moDBConnector.InteractiveLogin;
+                uchkRememberPassword.Checked = !moDBConnector.InteractiveLogin || mbIsMasterDB;
             }
         }
 
