@@ -2690,8 +2690,8 @@ namespace RENRATO.DMS.ControllerFramework
           return;
         }
 
-        NavigationNode loNavodNode = (NavigationNode)e.NewSelections[0].Tag;
-        NavigationItemBeforeSelectEventArgs loEx = new NavigationItemBeforeSelectEventArgs(loNavodNode, 0);
+        NavigationNode loNavNode = (NavigationNode)e.NewSelections[0].Tag;
+        NavigationItemBeforeSelectEventArgs loEx = new NavigationItemBeforeSelectEventArgs(loNavNode, 0);
         loKVPHandler(this, loEx);
         e.Cancel = loEx.Cancel;
 
@@ -2699,7 +2699,7 @@ namespace RENRATO.DMS.ControllerFramework
         {
           // View-only users may not select the "Create New" placeholder, because selecting it
           // starts an edit.
-          if (loNavodNode.NodeType == NavigationItemNodeType.CreateNew)
+          if (loNavNode.NodeType == NavigationItemNodeType.CreateNew)
           {
             if (Global.LoggedinUserIsViewOnly)
             {

@@ -168,8 +168,8 @@ namespace RENRATO.DMS.DataFramework
                         if (poItemTypeMetadata.ID == "itDocumentVersion" &&
                             poGridColumns.SortedColumns.ContainsKey("FileMajorVersion"))
                         {
-                            COrderExpression loSortExpMinar = CreateSortOrderExpression("FileMinorVersion", poGridColumns.SortedColumns["FileMajorVersion"]);
-                            loQuery.OrderBy.Add(loSortExpMinar);
+                            COrderExpression loSortExpMinor = CreateSortOrderExpression("FileMinorVersion", poGridColumns.SortedColumns["FileMajorVersion"]);
+                            loQuery.OrderBy.Add(loSortExpMinor);
                         }
                     }                   
                 }

@@ -167,7 +167,7 @@ namespace idms20
         [DispId(0x60020005)]
         public virtual extern CDataListItem RetriveDataListItem(
             [In] int plEntityTypeCode, 
-            [In] int plDoataListItemID);
+            [In] int plDataListItemID);
         [DispId(0x60020006)]
         public virtual extern CDataListItem CreateDataListItem(
             [In] int plDataTypeCode);

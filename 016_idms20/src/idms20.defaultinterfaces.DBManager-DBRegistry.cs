@@ -260,7 +260,7 @@ namespace idms20
         CDataList BulkRetriveDataListItem([In, MarshalAs(UnmanagedType.Interface)] dmsHelper.IQuery poQuery);
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60030005)]
-        CDataListItem RetriveDataListItem([In] int plEntityTypeCode, [In] int plDoataListItemID);
+        CDataListItem RetriveDataListItem([In] int plEntityTypeCode, [In] int plDataListItemID);
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x60030006)]
         CDataListItem CreateDataListItem([In] int plDataTypeCode);

@@ -22,10 +22,10 @@ namespace RENRATO.DMS.ClassFactory
 
 		public static IFilterController CreateUIFilterController ()
 		{
-			IFilterController idisplayer = null;
-			idisplayer = new DesktopFilterController ();
+			IFilterController ifc = null;
+			ifc = new DesktopFilterController ();
 
-			return idisplayer;
+			return ifc;
 		}
 
 		public static IRibbonBarController CreateRibbonBarController ()

@@ -56,15 +56,15 @@ namespace RENRATO.DMS.SDK
         {
             bool lbRetVal = false;
 
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psConnectionString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psConnectionString);
 
             // The GUID is inserted as a quoted literal and the entity type code as an unquoted
             // integer.
             string query = " UPDATE tblSecureEntity SET DBGUID = '" + EscapeSqlLiteral(psGUIDValue) + "'" +
                            " WHERE EntityTypeCode = " + piEntityTyCode.ToString();
 
-            lbRetVal = loDbCaptalog.PassThroughQuery(query);
+            lbRetVal = loDbCatalog.PassThroughQuery(query);
 
             return lbRetVal;
         }
@@ -73,14 +73,14 @@ namespace RENRATO.DMS.SDK
         {
             bool lbRetVal = false;
 
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psConnectionString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psConnectionString);
 
             string query = " UPDATE tblSecureEntity SET DBGUID = '" + EscapeSqlLiteral(psNewGUID) + "'" +
                            " WHERE DBGUID = " + psOldGUID;
 
 
-            lbRetVal = loDbCaptalog.PassThroughQuery(query);
+            lbRetVal = loDbCatalog.PassThroughQuery(query);
 
             return lbRetVal;
         }
@@ -591,38 +591,38 @@ namespace RENRATO.DMS.SDK
 
         public void HideAllCustomEntities(string psConnString)
         {
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psConnString);
 
             // Every entity with type code 1000 or higher is marked hidden. UnHideEntity can then
             // show selected ones again.
             string query = " UPDATE tblEntity SET IsHidden = 1" +
                            " WHERE EntityTypeCode >= " + 1000.ToString();
 
-            loDbCaptalog.PassThroughQuery(query);
+            loDbCatalog.PassThroughQuery(query);
         }
 
         public void UnHideEntity(string psConnString, int piEntityTypeCode)
         {
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psConnString);
 
             string query = " UPDATE tblEntity SET IsHidden = 0" +
                            " WHERE EntityTypeCode = " + piEntityTypeCode.ToString();
 
-            loDbCaptalog.PassThroughQuery(query);
+            loDbCatalog.PassThroughQuery(query);
         }
 
         public void UpdateDBListOfLiveDiscDB(string psDstConnString, string psDBName, string psRelativePath, string lsNewDBGUID)
         {
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psDstConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psDstConnString);
 
             // Every database list entry except ID 1 is removed. Row 1 is then rewritten in place
             // to describe the offline database.
             string query = " DELETE FROM tblDBList WHERE DBListID > 1 ";
 
-            loDbCaptalog.PassThroughQuery(query);
+            loDbCatalog.PassThroughQuery(query);
 
             query = " UPDATE tblDBList SET" +
                     "  DisplayName = '" + EscapeSqlLiteral(Path.GetFileNameWithoutExtension(psDBName)) + "'," +
@@ -641,13 +641,13 @@ namespace RENRATO.DMS.SDK
                     "  IsAssociated = -1" +
                     " WHERE DBListID = 1";
 
-            loDbCaptalog.PassThroughQuery(query);
+            loDbCatalog.PassThroughQuery(query);
         }
 
         public void UpdateFileStoreListOfLiveDiscDB(string psDstConnString, Dictionary<int, string> poFileStoreList)
         {
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psDstConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psDstConnString);
 
             // One UPDATE is run per entry, matched by FileStoreID. Keys with no matching row
             // change nothing.
@@ -658,7 +658,7 @@ namespace RENRATO.DMS.SDK
                                "  IsAssociated = -1" +
                                " WHERE FileStoreID = " + lItem.Key.ToString();
 
-                loDbCaptalog.PassThroughQuery(query);
+                loDbCatalog.PassThroughQuery(query);
             }
         }
 
@@ -735,8 +735,8 @@ namespace RENRATO.DMS.SDK
         {
             string lsRetVal = string.Empty;
 
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psConnString);
 
             // Arguments are passed in the parameter order of GetDataRowFromClientCache (type, ID,
             // key).
@@ -798,14 +798,14 @@ namespace RENRATO.DMS.SDK
         {
             bool lbRetVal = false;
 
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psSrcConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psSrcConnString);
 
             string query = " UPDATE tblKeyGen SET" +
                            "  LastAllocatedKey = " + piValue.ToString() +
                            " WHERE EntityTypeCode = " + piEntityTypeCode.ToString();
 
-            lbRetVal = loDbCaptalog.PassThroughQuery(query);
+            lbRetVal = loDbCatalog.PassThroughQuery(query);
 
             return lbRetVal;
         }
@@ -814,8 +814,8 @@ namespace RENRATO.DMS.SDK
         {
             DbDataRow loDataRow = null;
 
-            DbCatalog loDbCaptalog = new DbCatalogClass();
-            loDbCaptalog.Init(psConnString);
+            DbCatalog loDbCatalog = new DbCatalogClass();
+            loDbCatalog.Init(psConnString);
 
             DbQuery loDbQuery = new DbQueryClass();
             loDbQuery.TableName = "tblClientCache";
@@ -847,7 +847,7 @@ namespace RENRATO.DMS.SDK
             loDbCondition.Value = psItemKey;
             loDbQuery.Criteria.Conditions.Add(loDbCondition);
 
-            DbDataSet loTempClientCacheDataSet = loDbCaptalog.ExportDataByQuery(loDbQuery);
+            DbDataSet loTempClientCacheDataSet = loDbCatalog.ExportDataByQuery(loDbQuery);
 
             DbBlob loItemValue = new DbBlobClass();
 

@@ -21,7 +21,7 @@ namespace RENRATO.DMS.SDK
             Unknown = 0,
             SecurityDB = 1,
             SettingsDB = 2,
-            doQumentsDB = 3,
+            DocumentsDB = 3,
         }
     }
     public class SecurityPrincipalEqualityComparer : IEqualityComparer<ISecurityPrincipal>

@@ -989,10 +989,10 @@ namespace RENRATO.DMS.SDK
             {
                 // The ACE is addressed by its own entity type code and ID, not through its parent
                 // label.
-                CEntityProxy poSecurityLbaelAceEntityProxy =
+                CEntityProxy loSecurityLabelAceEntityProxy =
                     GetEntityProxy(EntityTypeCodeEnum.dmSecurityLabelAceEntityTypeCode, piSecurityLabelAceID);
 
-                isSecurityLabelAceDeleted = this.moSecurityMgr.DeleteSecurityLabelAce((IEntity)poSecurityLbaelAceEntityProxy);
+                isSecurityLabelAceDeleted = this.moSecurityMgr.DeleteSecurityLabelAce((IEntity)loSecurityLabelAceEntityProxy);
 
                 return isSecurityLabelAceDeleted;
             }

@@ -274,7 +274,7 @@ namespace RENRATO.DMS.UtilityDialogs
                     if ((Global.FeatureAvailable & Features.StackTypes) > 0)
                     {
                         // Values 0 and 1 are read back in FillAvailableListColumns and
-                        // AddtemsToSelectedList, where 0 means stack type and any other value
+                        // AddItemsToSelectedList, where 0 means stack type and any other value
                         // means document type. The stack-type entry appears only when the stack types
                         // feature is available.
                         mfrmLookup.ucmbDataEntity.Items.Add(0, StringRes.StackType);
@@ -379,7 +379,7 @@ namespace RENRATO.DMS.UtilityDialogs
             DataColumn dcEntityItemName = mdtData.Columns.Add("EntityItemName", typeof(string));
             DataColumn dcEntityTypeCodeName = mdtData.Columns.Add("EntityTypeCodeName", typeof(string));
             // The key pair (item ID, entity type code) lets the same ID appear once per type.
-            // Rows.Find in AddtemsToSelectedList depends on it, and Rows.Add throws a
+            // Rows.Find in AddItemsToSelectedList depends on it, and Rows.Add throws a
             // ConstraintException on a repeated pair.
             mdtData.PrimaryKey = new DataColumn[] { dcEntityItemID, dcEntityTypeCode };
 
@@ -768,7 +768,7 @@ namespace RENRATO.DMS.UtilityDialogs
         /// Copies the rows checked in the available list into the selected grid, skipping pairs
         /// already present.
         /// </summary>
-        private void AddtemsToSelectedList()
+        private void AddItemsToSelectedList()
         {
             SelectedItems oSelectedItems = moMIVIewController.GetSelectedItems();
 
@@ -895,7 +895,7 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             try
             {
-                AddtemsToSelectedList();
+                AddItemsToSelectedList();
             }
             catch (Exception ex)
             {
@@ -919,7 +919,7 @@ namespace RENRATO.DMS.UtilityDialogs
 
         private void moMIVIewController_ItemDoubleClicked(object sender, SelectedIndexChangedEventArgs e)
         {
-            AddtemsToSelectedList();
+            AddItemsToSelectedList();
         }
 
         private void ugSelectedData_DoubleClickRow(object sender, DoubleClickRowEventArgs e)

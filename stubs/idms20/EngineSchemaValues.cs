@@ -829,9 +829,9 @@ namespace idms20
             return new CDataListItemClass(Open, StackType(plDataTypeCode), null);
         }
 
-        public CDataListItem RetriveDataListItem(int plEntityTypeCode, int plDoataListItemID)
+        public CDataListItem RetriveDataListItem(int plEntityTypeCode, int plDataListItemID)
         {
-            return CDataListItemClass.Load(Open, StackType(plEntityTypeCode), plDoataListItemID);
+            return CDataListItemClass.Load(Open, StackType(plEntityTypeCode), plDataListItemID);
         }
 
         /// <summary>Adds a new item or saves a read one; gives its ID.</summary>
