@@ -280,7 +280,7 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Success, leResult);
             foreach (UIEntityItem loDoc in loDocs)
             {
-                CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetShareAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
+                CEntityAccessAces loAces = loSDK.GetShareAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
                 Assert.Equal(1, loAces.Count);
                 Assert.Equal(laUsers[0], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
             }
@@ -293,7 +293,7 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Success, leResult);
             foreach (UIEntityItem loDoc in loDocs)
             {
-                CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetRestrictAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
+                CEntityAccessAces loAces = loSDK.GetRestrictAces(loDoc.EntityTypeCode, loDoc.EntityItemID);
                 Assert.Equal(1, loAces.Count);
                 Assert.Equal(laUsers[1], loAces.Item(0).PrincipalAccess.SecurityPrincipal.ID);
             }
@@ -330,7 +330,7 @@ namespace RENRATO.DMS.Tests
                 },
                 f => { ((frmRestrict)f).ubtnOK.PerformClick(); return true; });
             Assert.Equal(Result.Success, leResult);
-            CEntityAccessAces loAces = (CEntityAccessAces)loSDK.GetRestrictAces(loDocs[0].EntityTypeCode, loDocs[0].EntityItemID);
+            CEntityAccessAces loAces = loSDK.GetRestrictAces(loDocs[0].EntityTypeCode, loDocs[0].EntityItemID);
             Assert.Equal(SecurityPrincipalTypeEnum.Group, loAces.Item(0).PrincipalAccess.SecurityPrincipal.PrincipalType);
 
             string lsListed = null;

@@ -27,7 +27,7 @@ namespace RENRATO.DMS.Tests
 
         private static string TicketOf(SDKWrapper poWrapper)
         {
-            return ((CTicket)poWrapper.SessionContext.Ticket).TicketID;
+            return poWrapper.SessionContext.Ticket.TicketID;
         }
 
         private static bool IsConnected(CConnectedUsers poUsers, string psTicketID)

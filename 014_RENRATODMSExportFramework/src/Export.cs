@@ -277,7 +277,7 @@ namespace RENRATO.DMS.ExportFramework
                         for (int liDocIndex = 0; liDocIndex < loRelatedDocuments.Count; liDocIndex++)
                         {
                             idms20.CRelatedDocument loRelatedDocument = loRelatedDocuments.Item(liDocIndex);
-                            lsCurrentFile = oFileFetcher.FetchFile(((idms20._IEntity)loRelatedDocument.RelatedDocument).EntityID, 
+                            lsCurrentFile = oFileFetcher.FetchFile(loRelatedDocument.RelatedDocument.EntityID, 
                                 psDstFolder, true, "EXPORT", StringRes.ExportDocument);
                             if (!moExportProfile.UseFullFilePath)
                             {

@@ -62,9 +62,8 @@ namespace RENRATO.DMS.ExportFramework
         /// </summary>
         public void Show()
         {
-            Form loForm = mfrmExportWizard as Form;
             // Shown modally, so Show does not return until the user closes the wizard.
-            loForm.ShowDialog();
+            mfrmExportWizard.ShowDialog();
         }
     }
 }

@@ -14,26 +14,17 @@ namespace RENRATO.DMS.ClassFactory
 		/// </summary>
 		public static INavigationController CreateNavigationController ()
 		{
-			INavigationController inc = null;
-			inc = new DesktopNavigationController ();
-
-			return inc;
+			return new DesktopNavigationController ();
 		}
 
 		public static IFilterController CreateUIFilterController ()
 		{
-			IFilterController ifc = null;
-			ifc = new DesktopFilterController ();
-
-			return ifc;
+			return new DesktopFilterController ();
 		}
 
 		public static IRibbonBarController CreateRibbonBarController ()
 		{
-			IRibbonBarController irbc = null;
-			irbc = new DesktopRibbonBarController ();
-
-			return irbc;
+			return new DesktopRibbonBarController ();
 		}
 	}
 }

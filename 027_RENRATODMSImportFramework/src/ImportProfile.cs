@@ -316,7 +316,7 @@ namespace RENRATO.DMS.ImportFramework
                 {
                     Type loType = Type.GetType(loDefaultNode.Attributes["Type"].Value);
                     loInfo.DefaultValue = (loType == null || !typeof(IConvertible).IsAssignableFrom(loType))
-                        ? (object)loDefaultNode.InnerText
+                        ? loDefaultNode.InnerText
                         : Convert.ChangeType(loDefaultNode.InnerText, loType, CultureInfo.InvariantCulture);
                 }
                 poInfo[ToInt(loNode, "Index")] = loInfo;

@@ -32,10 +32,9 @@ namespace RENRATO.DMS.ImportFramework
         /// </summary>
         public void Show()
         {
-            Form loForm = mfrmImportWizard as Form;
             // Shown modally, as the export wizard is: the form's Cancel/Close button closes it through
             // its DialogResult, which closes only a modal form.
-            loForm.ShowDialog();
+            mfrmImportWizard.ShowDialog();
         }
     }
 }

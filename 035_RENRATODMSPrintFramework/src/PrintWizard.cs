@@ -55,9 +55,8 @@ namespace RENRATO.DMS.PrintFramework
         /// </summary>
         public void Show()
         {
-            Form loForm = mfrmPrintWizard as Form;
             // Shown modally, as the wizard's Cancel button closes it through its DialogResult.
-            loForm.ShowDialog();
+            mfrmPrintWizard.ShowDialog();
         }
     }
 }

@@ -185,7 +185,7 @@ namespace RENRATO.DMS.ScanFramework
 
             FillFileTypes();
 
-            f.uosPageSeparator.CheckedIndex = meScanMode == ScanMode.Batch ? (int)Math.Min((int)p.DocumentSeparationMode, 2) : 0;
+            f.uosPageSeparator.CheckedIndex = meScanMode == ScanMode.Batch ? Math.Min((int)p.DocumentSeparationMode, 2) : 0;
             f.ucmbDocumentSeparator.SelectedItem = f.ucmbDocumentSeparator.Items.ValueList.FindByDataValue(
                 p.DocumentSeparationMode == DocumentSeparationMode.SeparatedByBarcode ? DocumentSeparationMode.SeparatedByBarcode : DocumentSeparationMode.SepatatedByBlankPage);
             f.uneNumberofPages.Value = Math.Max(2, p.PagePerDocument);
@@ -425,7 +425,7 @@ namespace RENRATO.DMS.ScanFramework
                     if (poPage.GetPixel(x, y).GetBrightness() < 0.5f) llDark++;
                 }
             }
-            return llAll == 0 || llDark * 100 <= (long)piThreshold * llAll;
+            return llAll == 0 || llDark * 100 <= piThreshold * llAll;
         }
 
         private static void SaveDocument(List<Bitmap> poPages, string psFile, RasterImageFormat peFormat, int piBitsPerPixel)

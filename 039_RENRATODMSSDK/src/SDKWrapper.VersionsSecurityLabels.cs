@@ -1206,14 +1206,14 @@ namespace RENRATO.DMS.SDK
                         //Note we always get it from Lookup and do not find a actual SDK
                         //calss or access method for this
                         if (this.moGroupNameList.ContainsKey(piPrincipalID))
-                            liPrincipalName = (string)this.moGroupNameList[piPrincipalID];
+                            liPrincipalName = this.moGroupNameList[piPrincipalID];
                         break;
                     }
 
                 case SecurityPrincipalTypeEnum.User:
                     {
                         if (this.moUserNameList.ContainsKey(piPrincipalID))
-                            liPrincipalName = (string)this.moUserNameList[piPrincipalID];
+                            liPrincipalName = this.moUserNameList[piPrincipalID];
                         break;
                     }
             }

@@ -677,7 +677,7 @@ namespace RENRATO.DMS.UtilityDialogs
             // msPrimaryItemTypeID must name an item type present in the metadata, or the next
             // lines fail on a null reference.
             oItemTypeMD = (ItemTypeMetadata)moMetaDataMgr.ItemTypeCollection[msPrimaryItemTypeID];
-            oGridColumnMD = (GridColumns)moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
+            oGridColumnMD = moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
             oQuickFilterColumns = (QuickFilterColumnItemCollection)moMetaDataMgr.QuickFilterColumnCollection[oItemTypeMD.QuickFilterColumnsID];
 
             if (!string.IsNullOrEmpty(psSearchTerm))
@@ -714,7 +714,7 @@ namespace RENRATO.DMS.UtilityDialogs
 
 
             oItemTypeMD = (ItemTypeMetadata)moMetaDataMgr.ItemTypeCollection[msPrimaryItemTypeID];
-            oGridColumnMD = (GridColumns)moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
+            oGridColumnMD = moMetaDataMgr.GridColumnsManager.GridColumnsCollection[oItemTypeMD.GridColumnsID];
             oQuickFilterColumns = (QuickFilterColumnItemCollection)moMetaDataMgr.QuickFilterColumnCollection[oItemTypeMD.QuickFilterColumnsID];
 
             if (!string.IsNullOrEmpty(psSearchTerm))
