@@ -309,7 +309,7 @@ namespace RENRATO.DMS.Tests
             Assert.Throws<lanromexException>(() => oClerk.GetDocument(iDocID));
 
             // As the folder controller marks a new public folder (label 3 on its content).
-            Assert.True(oOwner.SetContentSecurityabel(3, 3, iFolderID));
+            Assert.True(oOwner.SetContentSecurityabel(SystemDefinedSecurityLabels.PublicDocuments, 3, iFolderID));
             Assert.Equal("price list.txt", oClerk.GetDocument(iDocID).DocumentTitle);
             Assert.Throws<lanromexException>(() => oClerk.DeleteDocument(iDocID, "no"));
 

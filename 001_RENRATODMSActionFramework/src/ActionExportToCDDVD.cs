@@ -29,7 +29,7 @@ namespace RENRATO.DMS.ActionFramework
             Result loResult = Result.Failure;
 
             // Privilege group 4 gates export, the same group the export wizard checks.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(4).AccessLevel == PrivilegeLevelEnum.plNone)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pExportData).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "You do not have the privilege to export data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

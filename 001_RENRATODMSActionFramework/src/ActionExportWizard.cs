@@ -33,7 +33,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             // Privilege group 4 gates export, the same group the disc-export action checks.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(4).AccessLevel == PrivilegeLevelEnum.plNone)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pExportData).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(Global.R1(StringRes.NoPrivilege1, new object[] { "Export Data" }),
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -29,7 +29,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             // Privilege group 35 gates import; NoAccess stops the action before the wizard opens.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(35).AccessLevel == PrivilegeLevelEnum.plNone)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pImportData).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to import data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

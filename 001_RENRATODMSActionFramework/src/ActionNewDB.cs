@@ -31,7 +31,7 @@ namespace RENRATO.DMS.ActionFramework
 
             // Privilege group 15 gates database creation; NoAccess stops the action before the
             // dialog opens.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(15).AccessLevel == PrivilegeLevelEnum.plNone)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pCreateDB).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                  MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "You do not have the privilege to create a database.",
                      Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -34,7 +34,7 @@ namespace RENRATO.DMS.ActionFramework
         public Result Execute()
         {
             // Privilege group 1 gates printing.
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(1).AccessLevel == PrivilegeLevelEnum.plNone)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pPrint).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + Environment.NewLine + "Reason: You do not have the privilege to print data.",
                     Global.AppNameVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);

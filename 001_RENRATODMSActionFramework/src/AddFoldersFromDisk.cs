@@ -347,8 +347,8 @@ namespace RENRATO.DMS.ActionFramework
                         {
 							// Fixed label values for folders under a public parent; their meaning
 							// is defined by the SDK.
-							moSDKWrapper.SetSecurityLabel(2, 3, iVirtualFolderID);
-							moSDKWrapper.SetContentSecurityabel(3, 3, iVirtualFolderID);
+							moSDKWrapper.SetSecurityLabel(SystemDefinedSecurityLabels.PublicFolders, 3, iVirtualFolderID);
+							moSDKWrapper.SetContentSecurityabel(SystemDefinedSecurityLabels.PublicDocuments, 3, iVirtualFolderID);
 						}
 					}
 				}

@@ -1139,8 +1139,8 @@ namespace RENRATO.DMS.ControllerFramework
           {
             if (blIsPublicFolder)
             {
-              moSDKWrapper.SetSecurityLabel(2, 3, iFolderID);
-              moSDKWrapper.SetContentSecurityabel(3, 3, iFolderID);
+              moSDKWrapper.SetSecurityLabel(SystemDefinedSecurityLabels.PublicFolders, 3, iFolderID);
+              moSDKWrapper.SetContentSecurityabel(SystemDefinedSecurityLabels.PublicDocuments, 3, iFolderID);
             }
           }
         }
@@ -2518,8 +2518,8 @@ namespace RENRATO.DMS.ControllerFramework
     /// </summary>
     private void MakeFolderandFilesPublic(int piFolderID)
     {
-      moSDKWrapper.SetSecurityLabel(2, 3, piFolderID);
-      moSDKWrapper.SetContentSecurityabel(3, 3, piFolderID);
+      moSDKWrapper.SetSecurityLabel(SystemDefinedSecurityLabels.PublicFolders, 3, piFolderID);
+      moSDKWrapper.SetContentSecurityabel(SystemDefinedSecurityLabels.PublicDocuments, 3, piFolderID);
 
       CVirtualFolder loChildFolder = moSDKWrapper.GetFolder(piFolderID);
       CDocumentList loChildfolderDocuments = loChildFolder.LinkedDocuments;
@@ -2528,7 +2528,7 @@ namespace RENRATO.DMS.ControllerFramework
         for (int j = 0; j < loChildfolderDocuments.Count; j++)
         {
           IDocument loChildFolderDoc = (IDocument)loChildfolderDocuments.Item(j);
-          moSDKWrapper.SetSecurityLabel(2, loChildFolderDoc.DocumentTypeCode.Value, loChildFolderDoc.OID);
+          moSDKWrapper.SetSecurityLabel(SystemDefinedSecurityLabels.PublicFolders, loChildFolderDoc.DocumentTypeCode.Value, loChildFolderDoc.OID);
         }
       }
 

@@ -519,10 +519,10 @@ namespace RENRATO.DMS.UtilityDialogs
           {
             //Folder is being created under the public folders root Folder. Give Full Access to everyone and
             //Apply the security set to everyone.
-            moSDKWrapper.SetSecurityLabel(2,
+            moSDKWrapper.SetSecurityLabel(SystemDefinedSecurityLabels.PublicFolders,
                                         3,
                                         liNodeID);
-            moSDKWrapper.SetContentSecurityabel(3,
+            moSDKWrapper.SetContentSecurityabel(SystemDefinedSecurityLabels.PublicDocuments,
                                                 3,
                                                 liNodeID);
           }

@@ -309,7 +309,7 @@ namespace RENRATO.DMS.ActionFramework
                 ugpbxVersioning.Visible = false;
             }
 
-            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(5).AccessLevel == PrivilegeLevelEnum.plNone)
+            if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pChangeDBSettings).AccessLevel == PrivilegeLevelEnum.plNone)
             {
                 ugpbxFullTextSearch.Visible = false;
             }
@@ -510,7 +510,7 @@ namespace RENRATO.DMS.ActionFramework
 
                     // This is the same privilege check that hides the text extraction group in
                     // frmOptions_Load, so a hidden checkbox is never written.
-                    if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup(5).AccessLevel != PrivilegeLevelEnum.plNone)
+                    if (moSDKWrapper.LoggedInUser.SystemPrivileges.GetPrivilegeByGroup((int)PrivilegeGroupEnum.pChangeDBSettings).AccessLevel != PrivilegeLevelEnum.plNone)
                     {
                         if (uchkAutoExtractTextOnCheckin.Checked)
                         {
