@@ -17,7 +17,7 @@ using Xunit;
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
-    /// The administration, security and information actions (issue 18) run as Observer runs them,
+    /// The administration, security and information actions run as Observer runs them,
     /// `new ActionX(...).Execute()`, on the stand-in engine in a temporary folder. Message boxes
     /// and the forms the actions open are answered from a timer.
     /// </summary>

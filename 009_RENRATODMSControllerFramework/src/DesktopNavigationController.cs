@@ -206,7 +206,6 @@ namespace RENRATO.DMS.ControllerFramework
       muebExplorerBar.SelectedGroupChanging += new SelectedGroupChangingEventHandler(muebExplorerBar_SelectedGroupChanging);
       muebExplorerBar.SelectedGroupChanged += new SelectedGroupChangedEventHandler(muebExplorerBar_SelectedGroupChanged);
 
-      // #1122
       moTreePanel = new Panel();
       moTreePanel.Dock = DockStyle.Fill;
       moTreePanel.BackColor = Color.White;
@@ -345,7 +344,6 @@ namespace RENRATO.DMS.ControllerFramework
 
     #region INTERNAL METHODS
 
-    // #1140
     private void SelectDefaultNavigationNode()
     {
       // DoEvents lets the expanded group finish its layout before the tree node is looked up and
@@ -512,7 +510,6 @@ namespace RENRATO.DMS.ControllerFramework
 
         if (poNavGroup != null)
         {
-          // #1122
           foreach (KeyValuePair<string, NavigationItem> poNavItemKVP in poNavGroup.NavigationItems)
           {
             loNavItem = poNavItemKVP.Value;
@@ -550,7 +547,7 @@ namespace RENRATO.DMS.ControllerFramework
             loNavigationNode.DefaultFilterID = loItemMetadata.DefaultFilterID;
 
             loTreeNode = new UltraTreeNode(loItemMetadata.ID, loItemMetadata.Caption);
-            loTreeNode.Tag = loNavigationNode; //#893
+            loTreeNode.Tag = loNavigationNode;
             loFD = loTreeNode.Override.NodeAppearance.FontData;
             loFD.Bold = DefaultableBoolean.True;
 
@@ -569,7 +566,6 @@ namespace RENRATO.DMS.ControllerFramework
 
             loTreeNode.Expanded = loNavItem.Expanded;
 
-            // #893
             if (String.Compare(moSelectedNavGroup.DefaultNavItem, loItemMetadata.ID, true) == 0)
             {
               moDefaultTreeNode = loTreeNode;
@@ -653,7 +649,6 @@ namespace RENRATO.DMS.ControllerFramework
 
         poParentNode.Nodes.Add(loTreeNode);
 
-        //#893
         if (String.Compare(moSelectedNavGroup.DefaultNavItem, loItemMetaData.ID, true) == 0)
         {
           moDefaultTreeNode = loTreeNode;

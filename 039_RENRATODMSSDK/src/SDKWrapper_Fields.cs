@@ -286,7 +286,7 @@ namespace RENRATO.DMS.SDK
                 // null, and callers treat null as a failed add.
                 switch (poUIFieldInfo.FieldType)
                 {
-                        #region AZ-761: Developer creation of an Entity - using the Editor
+                        #region Developer creation of an Entity - using the Editor
                     case UIFieldTypes.Text:
                         loFieldTypeSmallText = new CFieldSmallText();
                         loFieldTypeSmallText.FieldName = poUIFieldInfo.FieldName;
