@@ -46,7 +46,7 @@ namespace RENRATO.DMS.ScanFramework
         }
 
         /// <summary>
-        /// Shows the window (modal) until it is closed. The destination panel's control (021) is
+        /// Shows the window (modal) until it is closed. The destination panel's control (FileTarget) is
         /// not in the build, so the destination given is used as it is and the panel stays hidden.
         /// </summary>
         public void Load(DestinationProfile poDestProfile, bool pbShowDestinationPanel, ScanMode peScanMode)

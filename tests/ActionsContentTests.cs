@@ -21,7 +21,7 @@ using Xunit;
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
-    /// The content actions of 001 and 004 (adding, checking out and in, burning, deleting) run as
+    /// The content actions of ActionFramework (adding, checking out and in, burning, deleting) run as
     /// the Observer runs them, on a data database of the stand-in engine, with their dialogs and
     /// message boxes answered from a timer.
     /// </summary>

@@ -28,7 +28,7 @@ using Xunit;
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
-    /// The main window's controllers made as frmMain (045) makes them: the ribbon on a toolbars
+    /// The main window's controllers made as frmMain (Desktop) makes them: the ribbon on a toolbars
     /// manager of its own, the navigation and main toolbar controllers sharing one, the filter on
     /// a third, the multi-item view controller in a panel. The tree and search tests pass the
     /// navigation and filter events on as the Observer's handlers do; the ribbon test joins the
@@ -59,7 +59,7 @@ namespace RENRATO.DMS.Tests
             try { Directory.Delete(msFolder, true); } catch (IOException) { }
         }
 
-        /// <summary>The metadata read as Program.CreateMetaDataCollections (045, as 008) reads it.</summary>
+        /// <summary>The metadata read as Program.CreateMetaDataCollections (Desktop, as ConnectionManager) reads it.</summary>
         private MetaDataManager ReadMetaData()
         {
             MetaDataManager loMgr = new MetaDataManager(moSDK);

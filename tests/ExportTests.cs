@@ -19,7 +19,7 @@ using Xunit;
 namespace RENRATO.DMS.Tests
 {
     /// <summary>
-    /// The export (014) as the wizard runs it, on the stand-in engine in a temporary folder: a
+    /// The export (ExportFramework) as the wizard runs it, on the stand-in engine in a temporary folder: a
     /// profile's rows fetched, written by the writer of its format and the documents copied;
     /// profiles kept in the system cache.
     /// </summary>

@@ -36,7 +36,7 @@ namespace RENRATO.DMS.Tests
             try { Directory.Delete(msFolder, true); } catch (IOException) { }
         }
 
-        /// <summary>The collections read as 008 Program.CreateMetaDataCollections reads them.</summary>
+        /// <summary>The collections read as ConnectionManager's Program.CreateMetaDataCollections reads them.</summary>
         private static MetaDataManager BuildAsConnectionManager(SDKWrapper poSDKWrapper)
         {
             MetaDataManager loMgr = new MetaDataManager(poSDKWrapper);

@@ -79,7 +79,7 @@ namespace RENRATO.DMS.Tests
             return loMgr;
         }
 
-        /// <summary>The collections read as 008 Program.CreateMetaDataCollections reads them.</summary>
+        /// <summary>The collections read as ConnectionManager's Program.CreateMetaDataCollections reads them.</summary>
         private static MetaDataManager BuildMetaData(SDKWrapper poSDKWrapper)
         {
             MetaDataManager loMgr = new MetaDataManager(poSDKWrapper);

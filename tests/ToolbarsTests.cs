@@ -10,7 +10,7 @@ using Xunit;
 
 namespace RENRATO.DMS.Tests
 {
-    /// <summary>Action lists painted by the main toolbar controller (041) on the toolbars manager.</summary>
+    /// <summary>Action lists painted by the main toolbar controller (ToolbarControllerFramework) on the toolbars manager.</summary>
     public class ToolbarsTests
     {
         private static readonly string C_LISTS =

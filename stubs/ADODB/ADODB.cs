@@ -1,5 +1,5 @@
 // Stands in for Microsoft ADO (ADODB): only Recordset, the type that the engine's Execute
-// (016's CDBClass, CMasterDBClass, CLocationDXSWriterClass) returns. No caller reads a member of
+// (idms20's CDBClass, CMasterDBClass, CLocationDXSWriterClass) returns. No caller reads a member of
 // it; the stand-in engine builds one over the DataTable that its query produced.
 using System.Data;
 

@@ -1,5 +1,5 @@
 // Stands in for the barcode reader ActiveX control (AxEYMBARCODEREADERLib.AxEymBarcodeReader)
-// that 037's frmScanWindow places on its form. A device: a plain stand-in, an empty control with
+// that ScanFramework's frmScanWindow places on its form. A device: a plain stand-in, an empty control with
 // the designer's properties; OcxState is a plain property, as there is no ActiveX state to load.
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Stands in for the BinaryMagic CD/DVD burning control (MCDBControl), which 004's
+// Stands in for the BinaryMagic CD/DVD burning control (MCDBControl), which CDDVDBurner's
 // CDDVDBurnerHelper drives. A device: a plain stand-in with one recorder holding a blank CD-R.
 // "Burning" copies the inserted files into a new folder under the temp folder
 // (CDDVDBurner/disc-N); erase and verify only report that they are done.

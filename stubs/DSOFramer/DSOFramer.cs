@@ -1,4 +1,4 @@
-// Stands in for the DSO Framer ActiveX control (DSOFramer), the Office document host that 024's
+// Stands in for the DSO Framer ActiveX control (DSOFramer), the Office document host that FileViewerFramework's
 // OfficeFileViewer drives through its form's axFramer. A host: a plain stand-in. FramerControl
 // is a panel that names the opened document in a label, as no Office host is there to show it;
 // the command, bar and policy settings are kept.

@@ -1,5 +1,5 @@
-// Stands in for EZTwain (Dosadi.EZTwain), the TWAIN scanning library; 004's frmOptions lists its
-// sources and 037's ScanWindow scans through it. A device: a plain stand-in with one TWAIN source,
+// Stands in for EZTwain (Dosadi.EZTwain), the TWAIN scanning library; ActionFramework's frmOptions lists its
+// sources and ScanFramework's ScanWindow scans through it. A device: a plain stand-in with one TWAIN source,
 // which gives a blank (white) page for each page scanned. Only the members the code calls.
 using System;
 using System.Drawing;

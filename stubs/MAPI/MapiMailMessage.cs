@@ -1,5 +1,5 @@
 // Stands in for the Simple MAPI mail helper (MapiMailMessage with its Recipient, RecipientType and
-// MAPIHelperInterop) that 001's ActionEmail and 025's RecipientCollection use; RecipientCollection
+// MAPIHelperInterop) that ActionFramework's ActionEmail and Globals' RecipientCollection use; RecipientCollection
 // itself is the project's own. The mail client behind it is a plain stand-in: there is no MAPI
 // client on this machine, so ShowDialog tells the user so and names the attachments.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for the "GF" OCR component (GF.OCR) behind 032's OCRNet. An OCR engine: a plain
+// Stands in for the "GF" OCR component (GF.OCR) behind OCRFramework's OCRNet. An OCR engine: a plain
 // stand-in. The registration values are kept and checked by nothing; Process_Start runs the
 // recognition on a worker thread, which finds no text, so Text is empty once it has finished.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for Microsoft Office Document Imaging (MODI), the OCR engine behind 033's OfficeOCR.
+// Stands in for Microsoft Office Document Imaging (MODI), the OCR engine behind OCRFramework's OfficeOCR.
 // An OCR engine: a plain stand-in. A document opens an image file and holds one Image per page
 // (frame); recognition finds no text, so each page's layout text is empty.
 using System;

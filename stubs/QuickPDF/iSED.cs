@@ -1,5 +1,5 @@
 // Stands in for the QuickPDF COM library (type library "iSED": IQuickPDF / QuickPDFClass), which
-// 025's QuickPDFWrapper drives. Only the members the wrapper calls. The work is handed on to the
+// Globals' QuickPDFWrapper drives. Only the members the wrapper calls. The work is handed on to the
 // NuGet package PDFsharp 6.2.4: loading (file or bytes), passwords and decryption, page count and
 // size, document information (the creator), the images on the pages (find, export, replace), a
 // drawn box, and saving. Page rendering is a renderer: RenderPageToVariant returns a blank white

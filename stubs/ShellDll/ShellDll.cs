@@ -1,4 +1,4 @@
-// Stands in for the shell-browser component (ShellDll) under the folder explorer of 001's
+// Stands in for the shell-browser component (ShellDll) under the folder explorer of ActionFramework's
 // "add folders from disk" form. A shell host: a plain stand-in over the file system. ShellItem is
 // a folder by its path; ShellBrowser names the documents folder, which the code compares with an
 // item's path.

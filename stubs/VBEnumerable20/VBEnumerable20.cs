@@ -1,5 +1,5 @@
 // Stands in for the engine's companion type library "VBEnumerable20": the enumerator interface that
-// the engine's collection classes implement. Written from its implementers in 016.
+// the engine's collection classes implement. Written from its implementers in idms20.
 namespace VBEnumerable20
 {
     using System.Runtime.InteropServices;

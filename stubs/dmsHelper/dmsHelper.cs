@@ -1,5 +1,5 @@
 // Stands in for the engine's companion type library "dmsHelper" (persistence, query, cache and
-// argument interfaces and their enums). Written from the callers in 016 and the other parts; the
+// argument interfaces and their enums). Written from the callers in idms20 and the other parts; the
 // declarations are used by both the interop build and the stand-in engine.
 namespace dmsHelper
 {

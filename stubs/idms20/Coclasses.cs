@@ -1,5 +1,5 @@
-// The stand-in engine's coclasses: one class for each coclass of the interop (016), under the same
-// name, so that the coclass interfaces' [CoClass] attributes resolve when 016 is built with
+// The stand-in engine's coclasses: one class for each coclass of the interop (idms20), under the same
+// name, so that the coclass interfaces' [CoClass] attributes resolve when idms20 is built with
 // IDMS20_ENGINE. The engine's files in this folder declare the other part of each class they
 // implement, with its interfaces and members.
 namespace idms20

@@ -1,5 +1,5 @@
 // The rest of the stand-in engine's coclasses (see Coclasses.cs): one class for each coclass
-// interface of idms20.coclassinterfaces.cs, so that their [CoClass] attributes resolve when 016 is
+// interface of idms20.coclassinterfaces.cs, so that their [CoClass] attributes resolve when idms20 is
 // built with IDMS20_ENGINE.
 namespace idms20
 {

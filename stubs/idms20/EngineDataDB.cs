@@ -2,7 +2,7 @@
 // connector's location and name with the mrg stand-in's rule (mrg.DbFiles.PathOf), whatever type
 // the connector names (Access, SQL Server, MySQL). New databases are copies of the template
 // databases (datadb.dqt, datadb_cache.dqt) that the engine makes in its configuration folder on
-// first start, with the tables of 038's DataDBTables. Also the database object (CDB) with its
+// first start, with the tables of SDK's DataDBTables. Also the database object (CDB) with its
 // schema and transactions, the upgrade manager, entity proxies and enumerated values.
 namespace idms20
 {

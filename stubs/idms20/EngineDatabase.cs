@@ -173,7 +173,7 @@ namespace idms20
 
         #region Creation
 
-        // The tables of the master database (038 MasterDBTables, tblClientCache and tblKeyGen);
+        // The tables of the master database (SDK's MasterDBTables, tblClientCache and tblKeyGen);
         // the workflow tables in their plainest form.
         private static readonly string[] TABLES = new string[]
         {

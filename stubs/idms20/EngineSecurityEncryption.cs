@@ -1,6 +1,6 @@
 // Stand-in engine (idms20): the encryption settings of a data database (tblEncryption: name,
 // cipher, key phrase, default) and the encryption of a document version's file in its store.
-// The cipher is the wodCrypt stand-in's (WODCRYPTCOMLib, the library 039's WodcryptWrapper
+// The cipher is the wodCrypt stand-in's (WODCRYPTCOMLib, the library SDK's WodcryptWrapper
 // drives): Blowfish, or CAST-256 for a setting of that type, in CBC mode with the setting's key
 // phrase (repeated to 16 characters) as key and init vector. The version remembers the setting
 // it was encrypted with (tblDocVersions.EncryptionID), which decrypting it uses and clears.

@@ -1,5 +1,5 @@
 // Part of the stand-in engine: the metadata rows that go into tblClientCache of each new master
-// database. They are the XML files of 029_RENRATODMSMetaDataFramework/metadata, which the build
+// database. They are the XML files of MetaDataFramework/metadata, which the build
 // copies into a "metadata" folder beside the program; each file is one cache row, named
 // <ItemType>.<ItemID>.<ItemKey>.xml.
 using System.Collections.Generic;

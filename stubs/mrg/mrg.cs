@@ -1,7 +1,7 @@
 // Stands in for the "mrg" data-access COM library (DbCatalog, DbQuery, DbCondition, ...), which
-// 038's SDKMigrationWrapper uses to copy tables and rows between databases. Only the members the
+// SDK's SDKMigrationWrapper uses to copy tables and rows between databases. Only the members the
 // wrapper calls. The work is done on SQLite through Mono's Mono.Data.Sqlite.
-// Which database: the connection string's dblocation and dbname (as 039's
+// Which database: the connection string's dblocation and dbname (as SDK's
 // GenerateConnectionString writes them: "dbtype=...;dblocation=...;dbname=...;") pick the SQLite
 // file <dblocation>/<dbname>, whatever dbtype says (Access, SQL Server, MySQL); a dblocation that
 // is no path but a server's name stands for the folder of that name under ServerFolder, which the

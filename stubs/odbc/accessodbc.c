@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Microsoft Access ODBC driver ("Microsoft Access Driver (*.mdb)") and for the SQL
- * Server and MySQL ones ("SQL Server", "MySQL ODBC 5.1 Driver"), which the thumbnail cache (013
+ * Server and MySQL ones ("SQL Server", "MySQL ODBC 5.1 Driver"), which the thumbnail cache (DMSCache's
  * ThumbnailCache) opens its "<database>_cache" database with. Those drivers do not exist on Linux;
  * the stand-in engine keeps the cache as an SQLite file, so this driver hands everything on to
  * Debian's SQLite ODBC driver (libsqliteodbc). Only the connection string differs: the Access

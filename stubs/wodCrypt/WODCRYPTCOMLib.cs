@@ -1,4 +1,4 @@
-// Stands in for the wodCrypt COM library (WODCRYPTCOMLib), which 039's WodcryptWrapper uses to
+// Stands in for the wodCrypt COM library (WODCRYPTCOMLib), which SDK's WodcryptWrapper uses to
 // encrypt configuration and key files. Only the members the code uses, plus Decrypt, the way
 // back, for whoever reads those files.
 // The ciphers come from the NuGet package BouncyCastle.Cryptography (2.7.0), as .NET has
