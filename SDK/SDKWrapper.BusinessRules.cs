@@ -383,7 +383,6 @@ namespace RENRATO.DMS.SDK
             }
         }
 
-        /*change 016 start*/
         /// <summary>
         /// Fetches the list of documents linked to a DataList
         /// </summary>
@@ -430,7 +429,6 @@ namespace RENRATO.DMS.SDK
                 return null;
             }
         }
-        /*change 016 end*/
 
         /// <summary>
         /// Relate a Document Item to DataList item.
