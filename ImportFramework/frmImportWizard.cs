@@ -1614,17 +1614,9 @@ namespace RENRATO.DMS.ImportFramework
             
             for (int i = 0; i < moColumnMappingInfo.Count; i++)
             {
-                ImportColumnMappingInfo loColumnMapping = moColumnMappingInfo[i];
                 // The destination list may have been rebuilt since the mapping was made, so the
-                // index is looked up again. A destination that is gone falls back to Skip.
-                int liDstFieldIndex = FindDestinationFieldIndex(loColumnMapping.DestinationFieldInfo);
-                if (liDstFieldIndex < 0)
-                {
-                    liDstFieldIndex = 0;
-                }
-                loColumnMapping.DestinationFieldInfo = moDestinationFieldInfoList[liDstFieldIndex];
-                moColumnMappingInfo[i] = loColumnMapping;
-                moSourceColumnTypeMapInfo[i] = liDstFieldIndex;
+                // index is looked up again.
+                this.MapColumnToDestination(i, FindDestinationFieldIndex(moColumnMappingInfo[i].DestinationFieldInfo));
                 this.SetSourceColumnHeaderCaption(i);
                 // Passing the same index as both old and new only sets the tick and clears none.
                 this.SetDestinationFieldAppearance(i, moSourceColumnTypeMapInfo[i], moSourceColumnTypeMapInfo[i]);
@@ -1729,6 +1721,22 @@ namespace RENRATO.DMS.ImportFramework
             }
 
             return iDstFieldIndex;
+        }
+
+        /// <summary>
+        /// Maps a column to the destination at an index of the current list; -1 (a destination
+        /// that is gone) maps it to Skip.
+        /// </summary>
+        private void MapColumnToDestination(int piColumnIndex, int piDstFieldIndex)
+        {
+            if (piDstFieldIndex < 0)
+            {
+                piDstFieldIndex = 0;
+            }
+            ImportColumnMappingInfo loMappingInfo = moColumnMappingInfo[piColumnIndex];
+            loMappingInfo.DestinationFieldInfo = moDestinationFieldInfoList[piDstFieldIndex];
+            moColumnMappingInfo[piColumnIndex] = loMappingInfo;
+            moSourceColumnTypeMapInfo[piColumnIndex] = piDstFieldIndex;
         }
 
         /// <summary>
@@ -2620,13 +2628,7 @@ namespace RENRATO.DMS.ImportFramework
                 {
                     liIndex = FindDestinationFieldIndex(loMappingInfo.DestinationFieldInfo);
                 }
-                if (liIndex < 0)
-                {
-                    liIndex = 0;
-                }
-                loMappingInfo.DestinationFieldInfo = moDestinationFieldInfoList[liIndex];
-                moColumnMappingInfo[i] = loMappingInfo;
-                moSourceColumnTypeMapInfo.Add(i, liIndex);
+                this.MapColumnToDestination(i, liIndex);
             }
             moEmptyValueActionInfo = moImportProfile.EmptyValueErrorHandlingInfo;
             moInvalidValueActionInfo = moImportProfile.InvalidValueErrorHandlingInfo;
