@@ -29,8 +29,8 @@ namespace RENRATO.DMS.ActionFramework
 		public Result Execute()
 		{
 			CUserPrivilege oCheckEmailPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.pEmail);
-			// PrivEnabledEx is the only level that blocks emailing.
-			if (oCheckEmailPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
+			// A user none of whose roles holds the email privilege (plNone) may not email.
+			if (oCheckEmailPrivilege.AccessLevel == PrivilegeLevelEnum.plNone)
 			{
 				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "You do not have the privilege to email documents.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 				return Result.Failure;

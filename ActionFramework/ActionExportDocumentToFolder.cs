@@ -44,8 +44,8 @@ namespace RENRATO.DMS.ActionFramework
 			Result eResult = Result.Failure;
 
 			CUserPrivilege oExportDocumentPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.pExportData);
-			// Only PrivEnabledEx blocks the export; every other level lets it go ahead.
-			if (oExportDocumentPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
+			// A user none of whose roles holds the export privilege (plNone) may not export.
+			if (oExportDocumentPrivilege.AccessLevel == PrivilegeLevelEnum.plNone)
 			{
 				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "Reason: You do not have the privilege to export documents to a folder.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 				return Result.Failure;

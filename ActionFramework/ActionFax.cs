@@ -50,7 +50,8 @@ namespace RENRATO.DMS.ActionFramework
 			Result eResult = Result.Failure;
 
 			CUserPrivilege oCheckFaxPrivilege = ((CUserPrivileges)((CUserAccount)moSDKWrapper.LoggedInUser).SystemPrivileges).GetPrivilegeByGroup((int)PrivilegeGroupEnum.pFax);
-			if (oCheckFaxPrivilege.AccessLevel == PrivilegeLevelEnum.PrivEnabledEx)
+			// A user none of whose roles holds the fax privilege (plNone) may not fax.
+			if (oCheckFaxPrivilege.AccessLevel == PrivilegeLevelEnum.plNone)
 			{
 				System.Windows.Forms.MessageBox.Show(StringRes.RequestedActionCouldNotBeCompleted + System.Environment.NewLine + "You do not have the privilege to fax documents.", Global.AppNameVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 				return eResult;

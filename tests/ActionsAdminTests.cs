@@ -679,5 +679,23 @@ namespace RENRATO.DMS.Tests
             for (int i = 1; i <= 3; i++) Assert.Throws<lanromexException>(() => loClerk.Login("superadmin", "wrong", false));
             loClerk.Login("superadmin", "superadmin", false);
         }
+
+        [Fact]
+        public void AUserWithNoFaxOrEmailPrivilegeIsRefusedAndSuperadminIsNot()
+        {
+            AddUsers("clerk");
+            SDKWrapper loClerk = NewWrapper();
+            loClerk.Login("clerk", "clerk", false);
+            Assert.Equal(Result.Failure, RunAnswering(() => new ActionFax(loClerk, new SelectedItems()).Execute(), Answer(DialogResult.OK)));
+            Assert.Contains("You do not have the privilege to fax documents.", moMessages.Single());
+            Assert.Equal(Result.Failure, RunAnswering(() => new ActionEmail(loClerk, new SelectedItems()).Execute(), Answer(DialogResult.OK)));
+            Assert.Contains("You do not have the privilege to email documents.", moMessages[1]);
+
+            // superadmin's role holds both: nothing selected, so nothing is shown
+            moMessages.Clear();
+            SDKWrapper loSDK = Login();
+            RunAnswering(() => new ActionFax(loSDK, new SelectedItems()).Execute());
+            Assert.Empty(moMessages);
+        }
     }
 }
