@@ -263,8 +263,9 @@ namespace RENRATO.DMS.ActionFramework
 			oAndConditionExpression.Conditions.Add(oCondition);
 
 			// AND creator
-			oCondition = new UIFilterCondition("CreatorID", UIFieldTypes.Lookup, UIConditionOperator.Me);
-			// This condition is added without a value: the Me operator is the whole test.
+			oCondition = new UIFilterCondition("CreatorID", UIFieldTypes.User, UIConditionOperator.Me);
+			// This condition is added without a value: for a User column the Me operator compares
+			// with the logged-in user's ID.
 			oAndConditionExpression.Conditions.Add(oCondition);
 
 			oUIFilter.ConditionExpression.ConditionExpressions.Add(oAndConditionExpression);
