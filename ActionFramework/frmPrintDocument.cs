@@ -129,7 +129,8 @@ namespace RENRATO.DMS.ActionFramework
 			loCQuery.MaxRows = -1;
 
 			loCQuery.Criteria = new idms20.ConditionExpressionClass();
-			loCQuery.Criteria.LogicalOperator = idms20.LogicalOperatorEnum.dloAnd;
+			// One equality test per selected version, joined with OR: an annotation is on one of them.
+			loCQuery.Criteria.LogicalOperator = idms20.LogicalOperatorEnum.dloOr;
 			idms20.Condition loCondition = null;
 
 			foreach (UIEntityItem loUIEntityItem in this.moSelectedItems)

@@ -433,5 +433,28 @@ namespace RENRATO.DMS.Tests
             }
             Assert.Equal("dear sir", File.ReadAllText(Directory.GetFiles(Global.LocalTempFolder, lsName, SearchOption.AllDirectories).Single()));
         }
+
+        [Fact]
+        public void PrintingTwoVersionsWithAnnotationsListsTheirAuthor()
+        {
+            LogInWithADatabase();
+            SelectedItems oVersions = new SelectedItems();
+            foreach (int iDocID in new[] { AddDocument("offer.txt", "an offer"), AddDocument("invoice.txt", "an invoice") })
+            {
+                int iVersionID = moSDK.GetDocument(iDocID).CurrentVersion.OID;
+                CAnnotation oAnnotation = new CAnnotation();
+                oAnnotation.Properties.SetValue("AnnotationType", ((int)AnnotationTypeEnum.atRectangle).ToString(), 0);
+                oAnnotation.Properties.SetValue("PageNumber", "1", 0);
+                Assert.True(moSDK.SaveAnnotation(iVersionID, oAnnotation) > 0);
+                oVersions.Add((int)EntityTypeCodeEnum.dmDocVersionEntityTypeCode, iVersionID);
+            }
+
+            // printing with annotations lists "All users" and each author of the versions' annotations
+            using (frmPrintDocument loForm = new frmPrintDocument(moSDK, string.Empty, oVersions, 0, true))
+            {
+                Infragistics.Win.UltraWinListView.UltraListView loUsers = All(loForm).OfType<Infragistics.Win.UltraWinListView.UltraListView>().Single();
+                Assert.Equal(new[] { "All users", "superadmin" }, loUsers.Items.Select(i => i.Text).ToArray());
+            }
+        }
     }
 }
