@@ -133,54 +133,61 @@ namespace RENRATO.DMS.ActionFramework
 
             this.moSDKWrapper.BeginTransaction();
 
-            foreach (DataRow row in dt.Rows)
+            try
             {
-                row["Status"] = "Processing...";
-                Application.DoEvents();
-
-                int iDocumentID = Convert.ToInt32(row["ID"]);
-                int iDocVersionID = Convert.ToInt32(row["VersionID"]);
-                idms20.CEnumValue oDocumentState = (idms20.CEnumValue)row["DocumentStateEnum"];
-
-                string sStatus = "Already checked out";
-
-                // Only documents whose state value is 1 are checked out; every other state keeps
-                // the "Already checked out" status.
-                if (oDocumentState.Value == 1)
+                foreach (DataRow row in dt.Rows)
                 {
-                    bool bCheckedOut = false;
-                    try
-                    {
-                        bCheckedOut = this.moSDKWrapper.CheckoutDocument(iDocumentID);
-                        if (bCheckedOut == true)
-                        {
-                            string sWriteTo = oFileFetcher.FetchFile(iDocumentID, psCheckoutFolder, false, string.Empty, string.Empty);
-                            //Add info to checkout table
-                            this.moMetaDataMgr.UserCheckedoutFileList.Add(iDocumentID, sWriteTo);
-                            sStatus = "Checked out";
-                        }
-                    }
-                    catch (lanromexException oLanromexExcep)
-                    {
-                        // Warning-level errors mean the user lacks rights on this one document, so
-                        // it is marked and the loop continues; any other error stops the loop for
-                        // the remaining rows.
-                        if (oLanromexExcep.ErrLevel != ErrorLevel.PermissionDenied)
-                        {
-                            ErrorDisplay.ShowError(oLanromexExcep);
-                            break;
-                        }
-                        else
-                            sStatus = "Permission Denied";
-                    }
-                }
+                    row["Status"] = "Processing...";
+                    Application.DoEvents();
 
-                row["Status"] = sStatus;
-                Application.DoEvents();
+                    int iDocumentID = Convert.ToInt32(row["ID"]);
+                    int iDocVersionID = Convert.ToInt32(row["VersionID"]);
+                    idms20.CEnumValue oDocumentState = (idms20.CEnumValue)row["DocumentStateEnum"];
+
+                    string sStatus = "Already checked out";
+
+                    // Only documents whose state value is 1 are checked out; every other state keeps
+                    // the "Already checked out" status.
+                    if (oDocumentState.Value == 1)
+                    {
+                        bool bCheckedOut = false;
+                        try
+                        {
+                            bCheckedOut = this.moSDKWrapper.CheckoutDocument(iDocumentID);
+                            if (bCheckedOut == true)
+                            {
+                                string sWriteTo = oFileFetcher.FetchFile(iDocumentID, psCheckoutFolder, false, string.Empty, string.Empty);
+                                //Add info to checkout table
+                                this.moMetaDataMgr.UserCheckedoutFileList.Add(iDocumentID, sWriteTo);
+                                sStatus = "Checked out";
+                            }
+                        }
+                        catch (lanromexException oLanromexExcep)
+                        {
+                            // Warning-level errors mean the user lacks rights on this one document, so
+                            // it is marked and the loop continues; any other error stops the loop for
+                            // the remaining rows.
+                            if (oLanromexExcep.ErrLevel != ErrorLevel.PermissionDenied)
+                            {
+                                ErrorDisplay.ShowError(oLanromexExcep);
+                                break;
+                            }
+                            else
+                                sStatus = "Permission Denied";
+                        }
+                    }
+
+                    row["Status"] = sStatus;
+                    Application.DoEvents();
+                }
             }
-            // The commit runs even after an error broke the loop, so documents checked out before
-            // the failure stay checked out.
-            this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
+            finally
+            {
+                // The commit runs even after an error broke the loop or escaped it (a disk error
+                // writing the file), so documents checked out before the failure stay checked out
+                // and no transaction is left open.
+                this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.CommitTransaction);
+            }
         }
     }
 }

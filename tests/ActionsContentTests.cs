@@ -456,5 +456,23 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(new[] { "All users", "superadmin" }, loUsers.Items.Select(i => i.Text).ToArray());
             }
         }
+
+        [Fact]
+        public void ACheckOutWhoseFileCannotBeWrittenLeavesNoTransactionOpen()
+        {
+            LogInWithADatabase();
+            int iFirst = AddDocument("draft.txt", "first draft");
+            int iSecond = AddDocument("notes.txt", "some notes");
+            // a folder of the file's name stands where the checked-out file is to be written
+            string sCheckoutFolder = Path.Combine(msFolder, "Checked out");
+            Directory.CreateDirectory(Path.Combine(sCheckoutFolder, "draft.txt"));
+            moMgr.LoggedInUserSystemOptions.CheckoutFolder = sCheckoutFolder;
+
+            Assert.Equal(Result.Failure, RunAnswering(() => new ActionCheckoutDocument(moMgr, moSDK, Documents(iFirst), false, false).Execute(),
+                f => { Click(f, "OK"); return true; }));
+            // the next check-out starts a transaction of its own
+            Assert.Equal(Result.Success, RunAnswering(() => new ActionCheckoutDocument(moMgr, moSDK, Documents(iSecond), false, false).Execute()));
+            Assert.Equal("some notes", File.ReadAllText(moMgr.UserCheckedoutFileList[iSecond]));
+        }
     }
 }
