@@ -3,6 +3,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -257,6 +258,8 @@ namespace RENRATO.DMS.ActionFramework
             this.msDstTags = this.moFileTargetPanel.Tags;
 
             Infragistics.Win.UltraWinStatusBar.ProgressBarInfo oProgressBarInfo;
+            // The items this batch added and took out of the list, to put back if it is rolled back.
+            List<UltraListViewItem> oAddedItems = new List<UltraListViewItem>();
 
             try
             {
@@ -403,6 +406,7 @@ namespace RENRATO.DMS.ActionFramework
                             //In theory we dont need to move to the next item
                             this.mfrmFindAndAdd.ulsvFiles.Items.Remove(oLVItem);
                             this.miTotalFilesAdded += 1;
+                            oAddedItems.Add(oLVItem);
                         }
                         else
                         {
@@ -426,15 +430,15 @@ namespace RENRATO.DMS.ActionFramework
             catch (Globals.lanromexException Ex1)
             {
                 Globals.ErrorDisplay.ShowError(Ex1);
+                this.RollbackAddedFiles(oAddedItems);
             }
             catch (Exception Ex)
             {
                 Globals.lanromexException Ex1 = new Globals.lanromexException(Ex.Message, Ex.Source, Ex, 0, false, Globals.ErrorLevel.Critical);
                 Globals.ErrorDisplay.ShowError(Ex1);
-                // Any exception from the linking, sharing or tagging calls lands here and rolls
-                // back the whole batch. The UI list has already had those items removed, although
-                // their adds are undone.
-                this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
+                // Any exception from the linking, sharing or tagging calls lands in one of these
+                // two catches and rolls back the whole batch, so its files go back in the list.
+                this.RollbackAddedFiles(oAddedItems);
 
             }
             finally
@@ -450,6 +454,21 @@ namespace RENRATO.DMS.ActionFramework
                 this.mdtErrorLog.Rows.Clear();
             }
             return bRetVal;
+        }
+
+        /// <summary>
+        /// Rolls back the batch's transaction and puts the files it had added back in the list,
+        /// checked, and out of the count of files added.
+        /// </summary>
+        private void RollbackAddedFiles(List<UltraListViewItem> poAddedItems)
+        {
+            this.moSDKWrapper.EndTransaction(dmsHelper.TransactionEnum.RollbackTransaction);
+            foreach (UltraListViewItem oLVItem in poAddedItems)
+            {
+                this.mfrmFindAndAdd.ulsvFiles.Items.Add(oLVItem);
+                oLVItem.CheckState = CheckState.Checked;
+            }
+            this.miTotalFilesAdded -= poAddedItems.Count;
         }
 
         /**********************************************************************************************

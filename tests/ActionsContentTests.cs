@@ -474,5 +474,31 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(Result.Success, RunAnswering(() => new ActionCheckoutDocument(moMgr, moSDK, Documents(iSecond), false, false).Execute()));
             Assert.Equal("some notes", File.ReadAllText(moMgr.UserCheckedoutFileList[iSecond]));
         }
+
+        [Fact]
+        public void AFindAndAddBatchRolledBackByAFailedLinkPutsItsFilesBackInTheList()
+        {
+            LogInWithADatabase();
+            int iOffer = AddDocument("offer.txt", "an offer");
+            FindAndAdd loFindAndAdd = new FindAndAdd();
+            loFindAndAdd.Initialize(moMgr, moSDK);
+            System.Reflection.BindingFlags eFlags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            frmFindAndAdd loForm = (frmFindAndAdd)typeof(FindAndAdd).GetField("mfrmFindAndAdd", eFlags).GetValue(loFindAndAdd);
+            foreach (string sFile in new[] { NewFile("a.txt", "a"), NewFile("b.txt", "b") })
+                typeof(FindAndAdd).GetMethod("AddFileToList", eFlags).Invoke(loFindAndAdd, new object[] { sFile });
+            // the new files are to be linked to the document the second of them becomes, which cannot be linked to itself
+            UIEntityItem oLink = new UIEntityItem();
+            oLink.EntityTypeCode = (int)EntityTypeCodeEnum.DOCUMENTENTITY;
+            oLink.EntityItemID = iOffer + 2;
+            ((RENRATO.DMS.FileTarget.FileTargetPanel)typeof(FindAndAdd).GetField("moFileTargetPanel", eFlags).GetValue(loFindAndAdd)).LinkedDocuments.Add(oLink);
+
+            bool bAdded = true;
+            RunAnswering(() => { bAdded = (bool)typeof(FindAndAdd).GetMethod("AddFilesToDB", eFlags).Invoke(loFindAndAdd, null); return Result.Failure; },
+                f => { Click(f, "OK"); return true; });
+            Assert.False(bAdded);
+            Assert.Equal(new[] { "a.txt", "b.txt" }, loForm.ulsvFiles.CheckedItems.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray());
+            Assert.Equal(1, moSDK.GetDocuments(null).Count);
+            loForm.Dispose();
+        }
     }
 }
