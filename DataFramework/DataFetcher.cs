@@ -122,34 +122,16 @@ namespace RENRATO.DMS.DataFramework
                         //Add relationship expressions as determined by the uifilters to the Cquery object
 
                         ConditionExpression loCondExpn = CreateConditionExpression(poUIMainFilter.ConditionExpression);
-                        // The top-level conditions are wrapped in a new expression only when there
-                        // is at least one non-tag condition. CreateConditionExpression leaves
-                        // TagName conditions out.
+                        // The converted filter, nested groups included through recursion, is
+                        // wrapped in a new expression only when it holds at least one non-tag
+                        // condition or group. CreateConditionExpression leaves TagName conditions
+                        // out.
                         if (loCondExpn != null
                             && loQuery.Criteria == null
-                            && loCondExpn.Conditions.Count > 0)
+                            && (loCondExpn.Conditions.Count > 0 || loCondExpn.ConditionExpressions.Count > 0))
                         {
                             loQuery.Criteria = new ConditionExpressionClass();
                             loQuery.Criteria.ConditionExpressions.Add(loCondExpn);
-                        }
-
-                        // Each nested UI expression is also added on its own, beside the top-level
-                        // expression built above. That top-level expression already includes the
-                        // nested ones through recursion.
-                        if (poUIMainFilter.ConditionExpression.ConditionExpressions.Count > 0)
-                        {
-                            foreach (UIConditionExpression loUIChildCondExpn in poUIMainFilter.ConditionExpression.ConditionExpressions)
-                            {
-                                ConditionExpression loChildCondExpn = CreateConditionExpression(loUIChildCondExpn);
-                                if (loChildCondExpn != null)
-                                {
-                                    if (loQuery.Criteria == null)
-                                    {
-                                        loQuery.Criteria = new ConditionExpressionClass();
-                                    }
-                                }
-                                loQuery.Criteria.ConditionExpressions.Add(loChildCondExpn);
-                            }
                         }
                     }
 
@@ -746,9 +728,10 @@ namespace RENRATO.DMS.DataFramework
                 {
                     loChildConditionExpression = CreateConditionExpression(loConditionExp);
 
-                    // Child expressions with no conditions and no children are not added, which
-                    // keeps empty groups out of the query.
-                    if (loChildConditionExpression.Conditions.Count > 0 || loChildConditionExpression.ConditionExpressions.Count > 0)
+                    // Child expressions with no conditions and no children (or none at all, for an
+                    // empty group) are not added, which keeps empty groups out of the query.
+                    if (loChildConditionExpression != null
+                        && (loChildConditionExpression.Conditions.Count > 0 || loChildConditionExpression.ConditionExpressions.Count > 0))
                     {
                         loConditionExpression.ConditionExpressions.Add(loChildConditionExpression);
                     }
@@ -1297,8 +1280,7 @@ namespace RENRATO.DMS.DataFramework
             {
                 // The last page is the row count divided by the page size, rounded up. For
                 // example, 45 rows at 20 per page gives DivRem 2 remainder 5, so page 3. When the
-                // rows do not exceed one page, the requested number is kept unchanged, and that
-                // includes 0.
+                // rows do not exceed one page, the last page is page 1.
                 if (piNumberofRecordReturned > piRecordsPerPage)
                 {
                     int liRemainder = 0;
@@ -1308,6 +1290,10 @@ namespace RENRATO.DMS.DataFramework
                         liQuotient++;
                     }
                     liCalculatedPageNumber = liQuotient;
+                }
+                else
+                {
+                    liCalculatedPageNumber = 1;
                 }
             }
 

@@ -14,6 +14,7 @@ using RENRATO.DMS.InterfaceManager;
 using RENRATO.DMS.MetaDataFramework;
 using RENRATO.DMS.MIViewControllerFramework;
 using RENRATO.DMS.SDK;
+using RENRATO.DMS.UIFilterFramework;
 using Xunit;
 
 namespace RENRATO.DMS.Tests
@@ -308,6 +309,37 @@ namespace RENRATO.DMS.Tests
                 moController.SortChanged -= loSorted;
                 moController.PageChanged -= loPaged;
             }
+        }
+
+        [Fact]
+        public void TheLastPageOfNotesThatFitOnOnePageIsPageOneWithItsNotes()
+        {
+            moSDK.AddComment("Check figures", (int)EntityTypeCodeEnum.DOCUMENTENTITY, moDocs["alpha.txt"]);
+            moSDK.AddComment("Signed", (int)EntityTypeCodeEnum.DOCUMENTENTITY, moDocs["alpha.txt"]);
+
+            // page 0 asks for the last page, as the pager's Last button does
+            RENRATO.DMS.DataFramework.DataFetcher loFetcher = new RENRATO.DMS.DataFramework.DataFetcher(moMgr, moSDK);
+            Assert.Equal(2, loFetcher.FetchData("itNotes", "", "", 0, null, 0, 20, LoadMode.ColumnAndData).Rows.Count);
+            Assert.Equal(1, loFetcher.CurrentPageNumber);
+        }
+
+        [Fact]
+        public void AnOrFilterWithANestedGroupAndAnEmptyGroupListsEitherMatch()
+        {
+            // title begins with alpha, or (title begins with beta), or an empty group
+            UIFilter loFilter = new UIFilter();
+            loFilter.ConditionExpression.LogicalOperator = UILogicalOperator.ftOr;
+            loFilter.ConditionExpression.Conditions.Add(new UIFilterCondition("DocumentTitle", UIFieldTypes.Text, UIConditionOperator.BeginsWith));
+            loFilter.ConditionExpression.Conditions[0].AddTextValue("alpha");
+            UIConditionExpression loGroup = new UIConditionExpression();
+            loGroup.Conditions.Add(new UIFilterCondition("DocumentTitle", UIFieldTypes.Text, UIConditionOperator.BeginsWith));
+            loGroup.Conditions[0].AddTextValue("beta");
+            loFilter.ConditionExpression.ConditionExpressions.Add(loGroup);
+            loFilter.ConditionExpression.ConditionExpressions.Add(new UIConditionExpression());
+
+            RENRATO.DMS.DataFramework.DataFetcher loFetcher = new RENRATO.DMS.DataFramework.DataFetcher(moMgr, moSDK);
+            loFetcher.FetchData("itDocument", "", "", 0, loFilter, 1, 20, LoadMode.ColumnAndData);
+            Assert.Equal(IDs("alpha.txt", "beta.txt").OrderBy(i => i), loFetcher.ItemIDList.OrderBy(i => i));
         }
     }
 }
