@@ -1239,16 +1239,17 @@ namespace RENRATO.DMS.ControllerFramework
           sNewName = Path.GetFileNameWithoutExtension(sCurrPath);
           sNewName = GenerateNewFolderName(poTreeNode, sNewName);
           iNewFolderID = AddNewVirtualFolderNode(poTreeNode, loNavNode, sNewName);
+          // A folder the server did not create (ID 0) gets no node, and the drop stops.
+          if (iNewFolderID <= 0)
+          {
+            mbCancelAction = true;
+            return;
+          }
           bool blIsPrivate = !IsRootFolderPublic(poTreeNode);
           loNewNode = CreateVirtualFolderTreeNode(iNewFolderID, sNewName, blIsPrivate);
           poTreeNode.Nodes.Add(loNewNode);
           // Any document added from inside this folder is filed in the new subfolder loNewNode,
           // not in its parent.
-          if (loNewNode == null)
-          {
-            mbCancelAction = true;
-            return;
-          }
           string[] aFiles;
 
           aFiles = Directory.GetFiles(sCurrPath);
@@ -1995,11 +1996,11 @@ namespace RENRATO.DMS.ControllerFramework
 
       if (blIsSuccess)
       {
-        // With more than one child, the target node already holds its loaded children, so the node
-        // is moved across in the tree. Otherwise the node is removed and the target is collapsed
-        // and expanded again, so BeforeExpand loads the children from the server and the moved
-        // folder appears with them.
-        if (moDropHighlightNode.Nodes.Count > 1)
+        // With any child, the target folder (which has no placeholder) already holds its loaded
+        // children, so the node is moved across in the tree. Otherwise the node is removed and the
+        // target is collapsed and expanded again, so BeforeExpand loads the children from the
+        // server and the moved folder appears with them.
+        if (moDropHighlightNode.Nodes.Count > 0)
         {
           loDraggedTreeNode.Reposition(moDropHighlightNode.Nodes);          
         }

@@ -729,6 +729,65 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(2, moSDK.GetVirtualFolders(Convert.ToInt32(((NavigationNode)loContracts.Tag).ID)).Count);
         }
 
+        /// <summary>Drags the data over the node and lets it go there, as the mouse does.</summary>
+        private static void DropOnNode(UltraTree poTree, UltraTreeNode poTarget, DataObject poData)
+        {
+            System.Drawing.Rectangle loBounds = ((TreeNode)typeof(UltraTreeNode).GetProperty("Node", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(poTarget)).Bounds;
+            System.Drawing.Point loAt = poTree.PointToScreen(new System.Drawing.Point(loBounds.X + 2, loBounds.Y + 2));
+            DragEventArgs loArgs = new DragEventArgs(poData, 0, loAt.X, loAt.Y, DragDropEffects.All, DragDropEffects.Move);
+            foreach (string lsMethod in new[] { "OnDragOver", "OnDragDrop" })
+            {
+                typeof(Control).GetMethod(lsMethod, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(poTree, new object[] { loArgs });
+            }
+        }
+
+        /// <summary>
+        /// A folder dragged onto a sub folder that holds one loaded sub folder stands beside it in
+        /// the tree (it was removed, and the sub folder, counted as not loaded, was not refilled).
+        /// </summary>
+        [Fact]
+        public void AFolderDroppedOnASubFolderWithOneSubFolderStaysInTheTree()
+        {
+            OpenThroughTheObserver(delegate
+            {
+                int liContracts = moSDK.GetVirtualFolders(0).Item(0).OID;
+                moSDK.AddVirtualFolder(moSDK.AddVirtualFolder(liContracts, "Archive"), "2019");
+                moSDK.AddVirtualFolder(liContracts, "Drafts");
+            });
+            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
+            UltraTreeNode loArchive = FindNode(loTree.Nodes, "Archive");
+            loArchive.Expanded = true;
+            Assert.Equal(1, loArchive.Nodes.Count);
+            UltraTreeNode loDrafts = FindNode(loTree.Nodes, "Drafts");
+            loDrafts.Selected = true;
+
+            DropOnNode(loTree, loArchive, new DataObject(loDrafts));
+            Assert.Equal(2, moSDK.GetVirtualFolders(Convert.ToInt32(((NavigationNode)loArchive.Tag).ID)).Count);
+            Assert.NotNull(FindNode(loArchive.Nodes, "Drafts"));
+        }
+
+        /// <summary>
+        /// A disk folder dropped onto a folder whose sub folder the server cannot make (the folder
+        /// was deleted meanwhile) stops there: no node with ID 0 and no files filed into folder 0.
+        /// </summary>
+        [Fact]
+        public void ADiskFolderDroppedWhereNoSubFolderCanBeMadeAddsNothing()
+        {
+            OpenThroughTheObserver();
+            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
+            UltraTreeNode loContracts = FindNode(loTree.Nodes, "Contracts");
+            string lsScans = Path.Combine(msFolder, "Scans");
+            Directory.CreateDirectory(lsScans);
+            File.WriteAllText(Path.Combine(lsScans, "receipt.txt"), "receipt");
+            Assert.True(moSDK.DeleteFolder(Convert.ToInt32(((NavigationNode)loContracts.Tag).ID)));
+
+            DataObject loData = new DataObject();
+            loData.SetData(DataFormats.FileDrop, new string[] { lsScans });
+            AnsweringYes(() => DropOnNode(loTree, loContracts, loData));
+            Assert.Equal(0, loContracts.Nodes.Count);
+            Assert.Equal(2, new RENRATO.DMS.DataFramework.DataFetcher(moMgr, moSDK).FetchData("itDocument", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Count);
+        }
+
         /// <summary>
         /// The ribbon's Delete Tag is enabled only with a tag selected and Delete Folder only with
         /// a folder (each took the selected node's ID for its own kind): the tag's Delete Tag
