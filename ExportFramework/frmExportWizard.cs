@@ -1324,6 +1324,7 @@ namespace RENRATO.DMS.ExportFramework
                     mucProfileDB.ucmbItemType.SelectedItem = oItem1;
                 }
 
+                msItemTypeID = moExportProfile.ItemTypeID;
                 RefreshItemTypeInfo();
 
                 mbProfileDBPageChanged = true;
@@ -1381,10 +1382,13 @@ namespace RENRATO.DMS.ExportFramework
                 UltraComboEditor oUcmbItemType = (UltraComboEditor)sender;
 
                 moExportProfile.ItemTypeID = Convert.ToString((oUcmbItemType.SelectedItem.DataValue));
+                msItemTypeID = moExportProfile.ItemTypeID;
 
                 RefreshItemTypeInfo();
 
                 moExportProfile.EntitySchemaName = moItemTypeMetaData.SchemaName;
+                // The export options page rebuilds its column list and preview for the new type.
+                mbProfileDBPageChanged = true;
             }
         }
 

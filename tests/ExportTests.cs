@@ -234,6 +234,47 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        /// <summary>The wizard from the start page: the item type picked on the profile page is the one whose columns the options page lists.</summary>
+        [Fact]
+        public void WizardFromTheStartPageListsTheColumnsOfTheItemTypePicked()
+        {
+            string lsDir = Path.Combine(Path.GetTempPath(), "exporttests_" + Guid.NewGuid().ToString("N"));
+            SDKWrapper loSDK = new SDKWrapper(lsDir, Global.AppNameVersion, AppTypeEnum.dtATREGAPP);
+            frmExportWizard loForm = null;
+            try
+            {
+                MetaDataManager loMetaData;
+                LogInToANewDatabase(loSDK, lsDir, out loMetaData);
+                loForm = new frmExportWizard(AddOnInitiator.StandAlone, loMetaData, loSDK);
+                loForm.Show();
+                System.Windows.Forms.Application.DoEvents();
+                loForm.Controls.Find("utxbUserName", true)[0].Text = "superadmin";
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnLogin", true)[0]).PerformClick();
+
+                // The open database and Notes picked on the profile page, then Next.
+                ((Infragistics.Win.UltraWinEditors.UltraComboEditor)loForm.Controls.Find("ucmbDB", true)[0]).SelectedIndex = 0;
+                Infragistics.Win.UltraWinEditors.UltraComboEditor loType = (Infragistics.Win.UltraWinEditors.UltraComboEditor)loForm.Controls.Find("ucmbItemType", true)[0];
+                loType.Items.Add("itNotes", "Notes");
+                loType.SelectedIndex = 0;
+                typeof(frmExportWizard).GetMethod("ucmbItemType_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(loForm, new object[] { loType, EventArgs.Empty });
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnNext", true)[0]).PerformClick();
+
+                List<string> loChecked = new List<string>();
+                foreach (Infragistics.Win.UltraWinListView.UltraListViewItem loItem in ((Infragistics.Win.UltraWinListView.UltraListView)loForm.Controls.Find("ulsvColumns", true)[0]).Items)
+                {
+                    if (loItem.CheckState == System.Windows.Forms.CheckState.Checked) loChecked.Add(loItem.Key);
+                }
+                Assert.Equal(new[] { "CreatedDate", "CommentBy", "Comment" }, loChecked.ToArray());
+            }
+            finally
+            {
+                if (loForm != null) loForm.Dispose();
+                loSDK.Logout();
+                try { Directory.Delete(lsDir, true); } catch (IOException) { }
+            }
+        }
+
         /// <summary>HTML over several pages with an index: each page file written is closed, so it opens alone.</summary>
         [Fact]
         public void HTMLWriterClosesItsIndexAndDataPages()
