@@ -1396,6 +1396,7 @@ namespace RENRATO.DMS.PrintFramework
                 {
                     this.mucProfileDB.ucmbItemType.SelectedItem = loItemType;
                 }
+                this.msItemTypeID = this.moPrintProfile.ItemTypeID;
                 this.RefreshItemTypeInfo();
 
                 // Forces the ColumnOptions page to rebuild its columns and reload data for the
@@ -1443,8 +1444,11 @@ namespace RENRATO.DMS.PrintFramework
             {
                 UltraComboEditor lucombo = (UltraComboEditor)sender;
                 this.moPrintProfile.ItemTypeID = Convert.ToString(lucombo.SelectedItem.DataValue);
+                this.msItemTypeID = this.moPrintProfile.ItemTypeID;
                 this.RefreshItemTypeInfo();
                 this.moPrintProfile.EntitySchemaName = this.moItemTypeMetaData.SchemaName;
+                // The ColumnOptions page rebuilds its columns and data for the new item type.
+                this.mbProfileDBPageChanged = true;
             }
         }
 

@@ -447,6 +447,38 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void WizardFromTheStartPageListsTheColumnsOfTheItemTypePicked()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK);
+            try
+            {
+                loForm.Show();
+                Application.DoEvents();
+                Find<Control>(loForm, "utxbUserName").Text = "superadmin";
+                Find<Button>(loForm, "ubtnLogin").PerformClick();
+
+                // The open database and Notes picked on the profile page, then Next.
+                Find<UltraComboEditor>(loForm, "ucmbDB").SelectedIndex = 0;
+                UltraComboEditor loType = Find<UltraComboEditor>(loForm, "ucmbItemType");
+                loType.Items.Add(ItemTypeConstants.Notes, "Notes");
+                loType.SelectedIndex = 0;
+                typeof(frmPrintWizard).GetMethod("ucmbItemType_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(loForm, new object[] { loType, EventArgs.Empty });
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+
+                Assert.Equal(new[] { "CreatedDate", "CommentBy", "Comment" }, Find<Infragistics.Win.UltraWinListView.UltraListView>(loForm, "ulsvColumns").Items
+                    .Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Where(lo => lo.CheckState == CheckState.Checked).Select(lo => lo.Key).ToArray());
+            }
+            finally
+            {
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void HeaderDialogPutsThePageTokenInTheFocusedSectionAndKeepsAnAsterisk()
         {
             // Header text as the dialog saves it: left, centre and right joined by &[TAB].
