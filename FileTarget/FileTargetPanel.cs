@@ -772,7 +772,8 @@ namespace RENRATO.DMS.FileTarget
 
         /// <summary>
         /// Checking the box clears the single-stack choice and resets the new-stack options to
-        /// defaults: type code 0, split by document count, one document per stack.
+        /// defaults: type code 0, split by document count, one document per stack. A profile
+        /// loaded with multiple stacks on keeps its own options when RefreshControls checks the box.
         /// </summary>
         private void uchkCreateMultipleStacks_CheckedChanged(object sender, EventArgs e)
         {
@@ -784,10 +785,13 @@ namespace RENRATO.DMS.FileTarget
                 mfrmTargetPanel.utxtStack.Tag = null;
                 mfrmTargetPanel.utxtStack.Enabled = false;
 
-                moDestinationProfile.CreateMultipleNewStacks = true;
-                moDestinationProfile.StackTypeCodeForNewStacks = 0;
-                moDestinationProfile.SeparateStacksBy = StackSeparationMode.NumberOfDocuments;
-                moDestinationProfile.NumberofDocumentsPerStack = 1;
+                if (moDestinationProfile.CreateMultipleNewStacks == false)
+                {
+                    moDestinationProfile.CreateMultipleNewStacks = true;
+                    moDestinationProfile.StackTypeCodeForNewStacks = 0;
+                    moDestinationProfile.SeparateStacksBy = StackSeparationMode.NumberOfDocuments;
+                    moDestinationProfile.NumberofDocumentsPerStack = 1;
+                }
                 moDestinationProfile.Stack = new UIEntityItem();
             }
             else

@@ -9,6 +9,7 @@ using idms20;
 using Leadtools.Codecs;
 using RENRATO.DMS.ActionFramework;
 using RENRATO.DMS.ActionMetaFramework;
+using RENRATO.DMS.FileTarget;
 using RENRATO.DMS.FileTypeFramework;
 using RENRATO.DMS.Globals;
 using RENRATO.DMS.MetaDataFramework;
@@ -311,6 +312,35 @@ namespace RENRATO.DMS.Tests
             {
                 Assert.Equal("PDF", oForm.SelectedFileType);
                 Assert.Equal(Leadtools.RasterImageFormat.RasPdf, oForm.SelectedSubType);
+            }
+        }
+
+        /// <summary>The destination panel's form, whose controls the user works.</summary>
+        private static frmTargetPanel TargetForm(FileTargetPanel poPanel)
+        {
+            return (frmTargetPanel)typeof(FileTargetPanel).GetField("mfrmTargetPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(poPanel);
+        }
+
+        [Fact]
+        public void APickedDestinationProfileWithMultipleNewStacksKeepsItsStackOptions()
+        {
+            DestinationProfile oSaved = new DestinationProfile(moWrapper, string.Empty);
+            oSaved.CreateMultipleNewStacks = true;
+            oSaved.StackTypeCodeForNewStacks = 7;
+            oSaved.SeparateStacksBy = StackSeparationMode.NumberOfDocuments;
+            oSaved.NumberofDocumentsPerStack = 3;
+            Assert.True(moWrapper.SetDBCacheValue("Boxes of three", moWrapper.DB.DBConnector.OID.ToString(), "DestinationProfile", oSaved.WriteProfileToXml()) > 0);
+
+            using (Form oHost = new Form())
+            {
+                FileTargetPanel oPanel = new FileTargetPanel();
+                oPanel.Initialize(moMetaDataMgr, moWrapper, oHost, true);
+                oPanel.Load(new DestinationProfile(moWrapper, string.Empty));
+                Pick(TargetForm(oPanel).ucmbDestinationProfile, 0);
+
+                Assert.True(oPanel.CreateMultipleNewStacks);
+                Assert.Equal(7, oPanel.NewStackTypeCode);
+                Assert.Equal(3, oPanel.NumberofDocumentsPerStack);
             }
         }
     }
