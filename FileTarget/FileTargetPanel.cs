@@ -420,6 +420,7 @@ namespace RENRATO.DMS.FileTarget
             // selected.  
             if (moDestinationProfile.CreateMultipleNewStacks == false)
             {
+                mfrmTargetPanel.uchkCreateMultipleStacks.Checked = false;
                 if ((Global.FeatureAvailable & Features.StackTypes) > 0)
                 {
                     // A stack ID of 0 or less means no stack is set, so the box is cleared.

@@ -343,5 +343,23 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal(3, oPanel.NumberofDocumentsPerStack);
             }
         }
+
+        [Fact]
+        public void ADestinationProfileWithoutMultipleStacksAfterOneWithThemUnchecksTheBox()
+        {
+            DestinationProfile oMultiple = new DestinationProfile(moWrapper, string.Empty);
+            oMultiple.CreateMultipleNewStacks = true;
+            using (Form oHost = new Form())
+            {
+                FileTargetPanel oPanel = new FileTargetPanel();
+                oPanel.Initialize(moMetaDataMgr, moWrapper, oHost, true);
+                oPanel.Load(oMultiple);
+                oPanel.Load(new DestinationProfile(moWrapper, string.Empty));
+
+                Assert.False(TargetForm(oPanel).uchkCreateMultipleStacks.Checked);
+                Assert.True(TargetForm(oPanel).utxtStack.Enabled);
+                Assert.False(oPanel.CreateMultipleNewStacks);
+            }
+        }
     }
 }
