@@ -381,6 +381,10 @@ namespace RENRATO.DMS.ThemesFramework
 				// afterwards.
 				string lsName = loCmbControl.SelectedItem.DisplayText;
 				int liDataValue = Convert.ToInt32(loCmbControl.SelectedItem.DataValue);
+
+				// The server entry is deleted first. If that fails, the theme stays listed.
+				if (!moSDKWrapper.DeleteSystemDBCacheValue(liDataValue))
+					return;
 				
 				// Remove the Index from the item list
 				loCmbControl.Items.RemoveAt(liIndex);

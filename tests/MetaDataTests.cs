@@ -171,6 +171,37 @@ namespace RENRATO.DMS.Tests
             loOther.Logout();
         }
 
+        [Fact]
+        public void AThemeDeletedInTheThemesEditorIsGoneFromTheServer()
+        {
+            SDKWrapper loSDK = NewWrapper();
+            loSDK.Login("superadmin", "superadmin", false);
+            Theme loTheme = new Theme(string.Empty);
+            loTheme.Name = "Night";
+            loSDK.SetSystemCacheValue(loTheme.Name, "0", CacheItemTypeConstants.Theme, loTheme.SaveProfile());
+
+            ThemeEditor loEditor = new ThemeEditor(loSDK);
+            frmThemesEditor loForm = (frmThemesEditor)typeof(ThemeEditor).GetField("mfrmThemesEditor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loEditor);
+            loForm.ucmbThemesList.SelectedIndex = 1;
+            // the Delete button, and Yes to the question
+            using (Timer loTimer = new Timer())
+            {
+                loTimer.Interval = 100;
+                loTimer.Tick += delegate
+                {
+                    foreach (Form loOpen in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        loOpen.DialogResult = DialogResult.Yes;
+                };
+                loTimer.Start();
+                typeof(ThemeEditor).GetMethod("DeleteTheme", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(loEditor, null);
+            }
+
+            Assert.Equal(1, loForm.ucmbThemesList.Items.Count);
+            idms20.CCacheItems loThemes = loSDK.GetSystemCacheItems(CacheItemTypeConstants.Theme);
+            Assert.True(loThemes == null || loThemes.Count == 0);
+            loSDK.Logout();
+        }
+
         static string Row(string psFile)
         {
             return File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(MetaDataTests).Assembly.Location), "metadata", psFile));
