@@ -287,7 +287,7 @@ namespace RENRATO.DMS.OLEDragDrop
 
                 for (int i = 0; i < (int)fileCount; i++)
                 {
-                    sb = new StringBuilder();
+                    sb = new StringBuilder(260);
                     // The buffer holds 260 characters, so any longer path comes back truncated. If
                     // DragQueryFile returns 0, that slot in the result is left null.
                     uint nReturnValue = NativeMethods.DragQueryFile(hDrop, (uint)i, sb, 260);
