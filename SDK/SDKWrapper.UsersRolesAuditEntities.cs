@@ -753,8 +753,7 @@ namespace RENRATO.DMS.SDK
 
         /// <summary>
         /// Maps an entity type code to the database that holds it. Codes in the third group map to
-        /// null, and unlisted codes fall back to moDB. Keep this in step with GetSchema: codes 23,
-        /// 25 and 29 are placed differently there.
+        /// null, and unlisted codes fall back to moDB. Keep this in step with GetSchema.
         /// </summary>
         private IDB GetDBForEntityTypeCode(int piEntityTypeCode)
         {
@@ -833,11 +832,14 @@ namespace RENRATO.DMS.SDK
                 case 20:
                 case 22:
                 case 26:
+                case 29:
                 case 36:
                     loMngr = this.moDB.Schema;
                     break;
                 case 12:
                 case 18:
+                case 23:
+                case 25:
                 case 27:
                 case 30:
                 case 31:
@@ -853,11 +855,8 @@ namespace RENRATO.DMS.SDK
                 case 13:
                 case 16:
                 case 21:
-                case 23:
                 case 24:
-                case 25:
                 case 28:
-                case 29:
                 case 44:
                 case 45:
                 case 46:

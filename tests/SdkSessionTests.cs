@@ -231,6 +231,17 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void RoleAndSpecialGroupEntitiesAreNamedFromTheMasterSchema()
+        {
+            SDKWrapper oWrapper = NewWrapper();
+            oWrapper.Login("superadmin", "superadmin", false);
+
+            Assert.Equal("Role", oWrapper.GetEntityName((int)dmsHelper.EntityTypeCodeEnum.RoleEntityTypeCode));
+            Assert.Equal("tblSpecialGroups", oWrapper.GetEntitySchemaName((int)dmsHelper.EntityTypeCodeEnum.SpecialGroupsEntityTypeCode));
+            oWrapper.Logout();
+        }
+
+        [Fact]
         public void SuperadminHoldsTheSystemPrivileges()
         {
             SDKWrapper oWrapper = NewWrapper();
