@@ -165,9 +165,12 @@ namespace RENRATO.DMS.ImportFramework
                 }
 
                 // The cap counts only the rows of this call, since moRows is cleared on each
-                // fetch. A miMaxRows of 0 or less means no cap.
+                // fetch. A miMaxRows of 0 or less means no cap. The lines after the cap go back to
+                // the buffer, so the next fetch returns them.
                 if (this.miMaxRows > 0 && this.moRows.Count >= this.miMaxRows)
                 {
+                    msMainBuff = string.Join(System.Environment.NewLine, psDataLines, i + 1, psDataLines.Length - i - 1);
+                    mbLastRowProcessed = false;
                     return;
                 }
 

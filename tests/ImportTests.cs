@@ -241,6 +241,24 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A row cap smaller than the lines of one chunk: the rows past the cap come in the next fetch.
+        /// </summary>
+        [Fact]
+        public void RowsPastTheCapComeInTheNextFetch()
+        {
+            Directory.CreateDirectory(msFolder);
+            string sFile = Path.Combine(msFolder, "numbers.txt");
+            File.WriteAllText(sFile, "1\r\n2\r\n3\r\n4\r\n5\r\n");
+            List<string> oRows = new List<string>();
+            using (TextFileParser oParser = new TextFileParser(sFile, "\t", false, string.Empty, 1, 3))
+            {
+                for (List<List<string>> oChunk = oParser.FetchDataArray(); oChunk.Count > 0; oChunk = oParser.FetchDataArray())
+                    foreach (List<string> oRow in oChunk) oRows.Add(string.Join("|", oRow));
+            }
+            Assert.Equal(new List<string> { "1", "2", "3", "4", "5" }, oRows);
+        }
+
+        /// <summary>
         /// Plain documents: a row's file list (separated by "|") adds a document per file, each
         /// linked to every tag of the row's tag column (separated by ",").
         /// </summary>
