@@ -115,9 +115,17 @@ namespace RENRATO.DMS.OCRFramework
     public OCRData Recognize(RasterImage poRasterImage, System.Drawing.Rectangle poZone)
     {      
       // The region is set on the engine before recognition. The whole-image overload then
-      // recognizes only this region.
+      // recognizes only this region; afterwards the region goes back to empty, the engine's
+      // starting state, so later whole-image calls read the whole image again.
       moGFOcr.SetRegion(poZone.Left, poZone.Top, poZone.Width, poZone.Height);
-      return Recognize(poRasterImage);
+      try
+      {
+        return Recognize(poRasterImage);
+      }
+      finally
+      {
+        moGFOcr.SetRegion(0, 0, 0, 0);
+      }
     }
 
     private string ProcessImageFile(RasterImage poRasterImage)
