@@ -2505,6 +2505,10 @@ namespace RENRATO.DMS.Imaging
 
 				// The item Tag holds the 1-based page number set in LoadThumbnails.
 				int liPageNumber = Convert.ToInt32(loItem.Tag);
+
+				// A click on a thumbnail comes here without ShowPage, so the edited page is
+				// flushed first.
+				ValidatePageChange();
                 
                 PaintPage(liPageNumber);
                 

@@ -227,6 +227,31 @@ namespace RENRATO.DMS.Tests
             RasterCodecs.Shutdown();
         }
 
+        [Fact]
+        public void ImageEditorKeepsThePageEditedBeforeAnotherThumbnailIsClicked()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            // a red corner drawn at the top left of page 1, Flip Horizontal, a click on page 2's thumbnail, then Save
+            OpenInTheImageEditorAndSave(lsFile, liDocumentID, 1, loEditor =>
+            {
+                BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+                RasterImage loImage = ((RasterImageViewer)typeof(ImageEditor).GetField("miivImage", leFlags).GetValue(loEditor)).Image;
+                using (RasterImageGdiPlusGraphicsContainer loContainer = loImage.CreateGdiPlusGraphics()) loContainer.Graphics.FillRectangle(Brushes.Red, 0, 0, 10, 10);
+                typeof(ImageEditor).GetMethod("Flip", leFlags).Invoke(loEditor, new object[] { true });
+                RasterImageList loThumbs = (RasterImageList)typeof(ImageEditor).GetField("mrilThumbs", leFlags).GetValue(loEditor);
+                Point loAt = loThumbs.GetItemRectangle(loThumbs.Items[1]).Location + new Size(5, 5);
+                typeof(Control).GetMethod("OnMouseDown", leFlags).Invoke(loThumbs, new object[] { new MouseEventArgs(MouseButtons.Left, 1, loAt.X, loAt.Y, 0) });
+            });
+            RasterCodecs.Startup();
+            using (RasterCodecs loCodecs = new RasterCodecs())
+            using (Bitmap loPage = (Bitmap)loCodecs.Load(lsFile, 0, CodecsLoadByteOrder.BgrOrGray, 1, 1).ConvertToGdiPlusImage())
+            {
+                Assert.Equal(Color.Red.ToArgb(), loPage.GetPixel(395, 5).ToArgb());
+            }
+            RasterCodecs.Shutdown();
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
