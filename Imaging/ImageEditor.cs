@@ -3280,16 +3280,16 @@ namespace RENRATO.DMS.Imaging
 		#region IDisposable Members
 
 		/// <summary>
-		/// Shuts down the codecs and closes the form. The close raises FormClosing, which still
-		/// prompts if there are unsaved changes.
+		/// Closes the form, then shuts down the codecs. The close raises FormClosing, which still
+		/// prompts if there are unsaved changes and can save them.
 		/// </summary>
 		public void Dispose()
 		{
+			mfrmImageEditor.Close();
+
 			moCodecs.Dispose();
 			RasterCodecs.Shutdown();
 			miivImage.Image = null;
-
-			mfrmImageEditor.Close();
 
 			mbIsDisposed = true;
 		}

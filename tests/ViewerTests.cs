@@ -252,6 +252,42 @@ namespace RENRATO.DMS.Tests
             RasterCodecs.Shutdown();
         }
 
+        [Fact]
+        public void ImageEditorDisposedWithAnUnsavedEditSavesItWhenThePromptSaysYes()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            string lsFile = Path.Combine(msFolder, "two.tif");
+            BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ImageEditor loEditor = new ImageEditor();
+            loEditor.Initialize(moMetaData, moWrapper);
+            loEditor.Show();
+            loEditor.Open(lsFile, liDocumentID);
+            // page 1 (400 x 300) turned a quarter, then the editor disposed; its prompt is answered Yes
+            typeof(ImageEditor).GetMethod("Rotate", leFlags).Invoke(loEditor, new object[] { 9000 });
+            using (Timer loTimer = new Timer { Interval = 100 })
+            {
+                loTimer.Tick += (s, e) =>
+                {
+                    foreach (Form loForm in Application.OpenForms)
+                    {
+                        if (!(loForm is frmSavePrompt)) continue;
+                        loTimer.Stop();
+                        typeof(frmSavePrompt).GetMethod("ubtnOK_Click", leFlags).Invoke(loForm, new object[] { null, EventArgs.Empty });
+                        break;
+                    }
+                };
+                loTimer.Start();
+                loEditor.Dispose();
+            }
+            RasterCodecs.Startup();
+            using (RasterCodecs loCodecs = new RasterCodecs())
+            {
+                CodecsImageInfo loInfo = loCodecs.GetInformation(lsFile, true);
+                Assert.Equal(new[] { 2, 300, 400 }, new[] { loInfo.TotalPages, loInfo.Width, loInfo.Height });
+            }
+            RasterCodecs.Shutdown();
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
