@@ -559,6 +559,8 @@ namespace RENRATO.DMS.FileViewerFramework
 					mfrmViewer.uflblViewDocument.Visible = false;
 					return;
 				} else {
+					// Read for PDFs too: the thumbnails and the page box take its page count.
+					moImageInfo = moCodecs.GetInformation(msImageFileName, true);
 					mfrmViewer.pnlEncryptedPDF.Visible = false;
 
 					mutmToolbarMgr.Visible = true;

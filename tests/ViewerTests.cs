@@ -288,6 +288,20 @@ namespace RENRATO.DMS.Tests
             RasterCodecs.Shutdown();
         }
 
+        [Fact]
+        public void ImageViewerWithItsNavigatorOpensATwoPagePdf()
+        {
+            int liDocumentID = NewTwoPagePdfDocument();
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvImageViewer");
+                loViewer.Initialize(moMetaData, moWrapper, loForm, true, true);
+                Assert.True(loViewer.Load(liDocumentID.ToString(), ViewerMode.Document));
+                Assert.NotNull(FindViewer(loForm).Image);
+            }
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
@@ -360,6 +374,18 @@ namespace RENRATO.DMS.Tests
                 if (loViewer != null) return loViewer;
             }
             return null;
+        }
+
+        /// <summary>The data database of NewTwoPageTiffDocument with a two-page PDF added to it.</summary>
+        private int NewTwoPagePdfDocument()
+        {
+            NewTwoPageTiffDocument();
+            string lsPdf = Path.Combine(msFolder, "two.pdf");
+            PdfSharp.Pdf.PdfDocument loPdf = new PdfSharp.Pdf.PdfDocument();
+            loPdf.AddPage();
+            loPdf.AddPage();
+            loPdf.Save(lsPdf);
+            return moWrapper.AddDocument(lsPdf, (int)EntityTypeCodeEnum.DOCUMENTENTITY, "Disk");
         }
 
         /// <summary>Reads the metadata as the programs do, logs in, makes a data database with a file store and adds a two-page TIFF to it.</summary>
