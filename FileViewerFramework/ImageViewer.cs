@@ -651,8 +651,9 @@ namespace RENRATO.DMS.FileViewerFramework
 			// Load selected page from MultiPage file
 			
 			if (msImageFileName.EndsWith(".pdf", StringComparison.CurrentCultureIgnoreCase)) {
+				// The page stream holds just the one page.
 				Stream loStream = GetPDFImage(piPageNumber);
-				miivImage.Image = moCodecs.Load(loStream, 0, CodecsLoadByteOrder.BgrOrGray, piPageNumber, piPageNumber);
+				miivImage.Image = moCodecs.Load(loStream, 0, CodecsLoadByteOrder.BgrOrGray, 1, 1);
 			} else {
 				miivImage.Image = moCodecs.Load(msImageFileName, 0, CodecsLoadByteOrder.BgrOrGray, piPageNumber, piPageNumber);
 			}

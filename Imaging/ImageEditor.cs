@@ -795,9 +795,9 @@ namespace RENRATO.DMS.Imaging
                 if (mbIsPDFFormat)
                 {
                     // PDF pages are taken out as a stream through the PDF wrapper and loaded from
-                    // there, not read from the PDF by the codecs.
+                    // there, not read from the PDF by the codecs. The stream holds just that page.
                     Stream loImageStream = GetPDFImage(piPageNumber);
-                    miivImage.Image = moCodecs.Load(loImageStream, 0, CodecsLoadByteOrder.BgrOrGray, piPageNumber, piPageNumber);
+                    miivImage.Image = moCodecs.Load(loImageStream, 0, CodecsLoadByteOrder.BgrOrGray, 1, 1);
                 }
                 else
                 {

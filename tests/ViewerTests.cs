@@ -302,6 +302,21 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        [Fact]
+        public void ImageViewerShowsPageTwoOfAPdf()
+        {
+            int liDocumentID = NewTwoPagePdfDocument();
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvImageViewer");
+                loViewer.Initialize(moMetaData, moWrapper, loForm, true, false);
+                Assert.True(loViewer.Load(liDocumentID.ToString(), ViewerMode.Document));
+                loViewer.ShowPage(2);
+                Assert.NotNull(FindViewer(loForm).Image);
+            }
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
