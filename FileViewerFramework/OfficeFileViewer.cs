@@ -201,6 +201,12 @@ namespace RENRATO.DMS.FileViewerFramework
                 // link, as the visible content.
                 mfrmOffiveFileViewer.axFramer.Visible = false;
             }
+            else
+            {
+                // A file that opens after an earlier failure is shown in place of the panel.
+                mfrmOffiveFileViewer.pnlNoPreview.Visible = false;
+                mfrmOffiveFileViewer.axFramer.Visible = true;
+            }
 
             mfrmOffiveFileViewer.Show();
             // Always returns true. A failed open is reported only through the no-preview panel.

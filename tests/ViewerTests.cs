@@ -317,6 +317,25 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        [Fact]
+        public void OfficeViewerShowsAFileThatLoadsAfterOneThatFailed()
+        {
+            string lsFile = Path.Combine(msFolder, "letter.doc");
+            Directory.CreateDirectory(msFolder);
+            File.WriteAllText(lsFile, "letter");
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvOfficeFileViewer");
+                loViewer.Initialize(null, null, loForm, true, false);
+                loViewer.Load(Path.Combine(msFolder, "gone.doc"), ViewerMode.File);
+                Assert.True(((Panel)loForm.Controls.Find("pnlNoPreview", true)[0]).Visible);
+                loViewer.Load(lsFile, ViewerMode.File);
+                Assert.False(((Panel)loForm.Controls.Find("pnlNoPreview", true)[0]).Visible);
+                Assert.True(loForm.Controls.Find("axFramer", true)[0].Visible);
+            }
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.

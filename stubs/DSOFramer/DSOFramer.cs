@@ -49,6 +49,8 @@ namespace DSOFramer
 
         public void Open(object Document, object ReadOnly, object ProgId, object WebUsername, object WebPassword)
         {
+            // As the control does, a file that cannot be opened raises an error.
+            if (!File.Exists(System.Convert.ToString(Document))) { throw new FileNotFoundException("The file could not be opened.", System.Convert.ToString(Document)); }
             moLabel.Text = Path.GetFileName(System.Convert.ToString(Document)) + "\r\n(no Office host on this machine to show it)";
         }
 
