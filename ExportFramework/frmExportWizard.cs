@@ -1406,7 +1406,8 @@ namespace RENRATO.DMS.ExportFramework
         private void ucmbThemes_EditorButtonClick(object sender, EditorButtonEventArgs e) 
         {
             UltraComboEditor oUcmbThemes = (UltraComboEditor)sender;
-            int lnOID = Convert.ToInt32(oUcmbThemes.SelectedItem.DataValue);
+            // After a theme is deleted nothing is selected, and the editor opens on the standard theme (ID 0).
+            int lnOID = oUcmbThemes.SelectedItem == null ? 0 : Convert.ToInt32(oUcmbThemes.SelectedItem.DataValue);
             moThemeEditor.Load(lnOID);
         }
 

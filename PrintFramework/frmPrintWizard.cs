@@ -1465,7 +1465,8 @@ namespace RENRATO.DMS.PrintFramework
         private void ucmbThemes_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
             UltraComboEditor lucombo = (UltraComboEditor)sender;
-            int liThemeID = Convert.ToInt32(lucombo.SelectedItem.DataValue);
+            // After a theme is deleted nothing is selected, and the editor opens on the standard theme (ID 0).
+            int liThemeID = lucombo.SelectedItem == null ? 0 : Convert.ToInt32(lucombo.SelectedItem.DataValue);
 
             this.moThemeEditor.Load(liThemeID);
         }
