@@ -55,8 +55,9 @@ namespace RENRATO.DMS.WriterFramework
 			moHTMLWriter.Options.DataPageHeaderFooterOptions = (uchkCustomDataPageHeaderHTML.Checked || uchkCustomDataPageFooterHTML.Checked) ? HTMLHeaderFooterOptions.UserProvided : HTMLHeaderFooterOptions.GenerateDefault;
 			moHTMLWriter.Options.IndexPageHeaderFooterOptions = (uchkCustomIndexPageHeaderHTML.Checked || uchkCustomIndexPageFooterHTML.Checked) ? HTMLHeaderFooterOptions.UserProvided : HTMLHeaderFooterOptions.GenerateDefault;
 			// The editor is limited to 1..500, and entries outside that range raise
-			// ValidationError instead of being accepted.
-			moHTMLWriter.Options.ItemsPerPage = Convert.ToInt32(uneNoOfItems.Text);
+			// ValidationError instead of being accepted. An emptied field keeps the writer's count.
+			if(uneNoOfItems.Text.Trim().Length > 0)
+				moHTMLWriter.Options.ItemsPerPage = Convert.ToInt32(uneNoOfItems.Text);
 			moHTMLWriter.Options.GenerateNavigationBar = uchkGenerateNavigationBar.Checked;
 			moHTMLWriter.Options.IndexPageHeaderHTML = utxbIndexPageHeaderHTML.Text;
 			moHTMLWriter.Options.IndexPageFooterHTML = utxbIndexPageFooterHTML.Text;
