@@ -49,8 +49,9 @@ namespace RENRATO.DMS.WriterFramework
 			// commits every field at once.
 			moHTMLWriter.Options.GenerateMultiplePages = uchbGenerateMultiplePages.Checked;
 			moHTMLWriter.Options.GenerateIndexPage = uchkGenerateIndexPage.Checked;
-			moHTMLWriter.Options.DataPageFooterHTML = utxbDataPageFooterHTML.Text;
-			moHTMLWriter.Options.DataPageHeaderHTML = utxbDataPageHeaderHTML.Text;
+			// Markup is kept only while its box is checked, as InitializeFormValues reads it back.
+			moHTMLWriter.Options.DataPageFooterHTML = uchkCustomDataPageFooterHTML.Checked ? utxbDataPageFooterHTML.Text : String.Empty;
+			moHTMLWriter.Options.DataPageHeaderHTML = uchkCustomDataPageHeaderHTML.Checked ? utxbDataPageHeaderHTML.Text : String.Empty;
 			// The writer takes the custom header and footer only when their option says UserProvided.
 			moHTMLWriter.Options.DataPageHeaderFooterOptions = (uchkCustomDataPageHeaderHTML.Checked || uchkCustomDataPageFooterHTML.Checked) ? HTMLHeaderFooterOptions.UserProvided : HTMLHeaderFooterOptions.GenerateDefault;
 			moHTMLWriter.Options.IndexPageHeaderFooterOptions = (uchkCustomIndexPageHeaderHTML.Checked || uchkCustomIndexPageFooterHTML.Checked) ? HTMLHeaderFooterOptions.UserProvided : HTMLHeaderFooterOptions.GenerateDefault;
@@ -59,8 +60,8 @@ namespace RENRATO.DMS.WriterFramework
 			if(uneNoOfItems.Text.Trim().Length > 0)
 				moHTMLWriter.Options.ItemsPerPage = Convert.ToInt32(uneNoOfItems.Text);
 			moHTMLWriter.Options.GenerateNavigationBar = uchkGenerateNavigationBar.Checked;
-			moHTMLWriter.Options.IndexPageHeaderHTML = utxbIndexPageHeaderHTML.Text;
-			moHTMLWriter.Options.IndexPageFooterHTML = utxbIndexPageFooterHTML.Text;
+			moHTMLWriter.Options.IndexPageHeaderHTML = uchkCustomIndexPageHeaderHTML.Checked ? utxbIndexPageHeaderHTML.Text : String.Empty;
+			moHTMLWriter.Options.IndexPageFooterHTML = uchkCustomIndexPageFooterHTML.Checked ? utxbIndexPageFooterHTML.Text : String.Empty;
 			moHTMLWriter.Options.DataPageCSSOptions.UseCSSProvidedByUser = uchkUseCustomCSS.Checked;
 			moHTMLWriter.Options.DataPageCSSOptions.CSSText = utxbCustomCSS.Text;
 			this.Close();

@@ -306,6 +306,27 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        /// <summary>HTML options closed with OK: an emptied items-per-page field keeps the count, and an unchecked header's markup is dropped.</summary>
+        [Fact]
+        public void HTMLOptionsOKKeepsAClearedItemsCountAndDropsUncheckedMarkup()
+        {
+            IWriter loWriter = WriterClassFactory.CreateWriter(ExportFormat.HTML);
+            loWriter.Options.GenerateMultiplePages = true;
+            loWriter.Options.DataPageHeaderHTML = "<b>Sales</b>";
+            loWriter.Options.DataPageFooterHTML = "<i>Page</i>";
+            using (frmHTMLOptions loForm = new frmHTMLOptions((HTMLWriter)loWriter))
+            {
+                loForm.Show();
+                loForm.Controls.Find("uneNoOfItems", true)[0].Text = string.Empty;
+                ((Infragistics.Win.UltraWinEditors.UltraCheckEditor)loForm.Controls.Find("uchkCustomDataPageHeaderHTML", true)[0]).Checked = false;
+                ((System.Windows.Forms.Button)loForm.Controls.Find("ubtnOK", true)[0]).PerformClick();
+            }
+            Assert.Equal(10, loWriter.Options.ItemsPerPage);
+            Assert.Equal(string.Empty, loWriter.Options.DataPageHeaderHTML);
+            Assert.Equal("<i>Page</i>", loWriter.Options.DataPageFooterHTML);
+            Assert.Equal(HTMLHeaderFooterOptions.UserProvided, loWriter.Options.DataPageHeaderFooterOptions);
+        }
+
         [Fact]
         public void ProfileSavedToTheSystemCacheReadsBackWhole()
         {
