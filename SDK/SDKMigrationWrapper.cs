@@ -69,7 +69,7 @@ namespace RENRATO.DMS.SDK
             return lbRetVal;
         }
 
-        public bool ChangeSecureEntityTableGUIDByGUID(string psConnectionString, int psOldGUID, string psNewGUID)
+        public bool ChangeSecureEntityTableGUIDByGUID(string psConnectionString, string psOldGUID, string psNewGUID)
         {
             bool lbRetVal = false;
 
@@ -77,7 +77,7 @@ namespace RENRATO.DMS.SDK
             loDbCatalog.Init(psConnectionString);
 
             string query = " UPDATE tblSecureEntity SET DBGUID = '" + EscapeSqlLiteral(psNewGUID) + "'" +
-                           " WHERE DBGUID = " + psOldGUID;
+                           " WHERE DBGUID = '" + EscapeSqlLiteral(psOldGUID) + "'";
 
 
             lbRetVal = loDbCatalog.PassThroughQuery(query);

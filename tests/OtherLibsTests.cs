@@ -209,6 +209,21 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ChangeSecureEntityTableGUIDByGUIDReplacesTheRowsOfTheOldGUID()
+        {
+            Sql(Db("data.db"), "CREATE TABLE tblSecureEntity (SecureEntityID INTEGER PRIMARY KEY, EntityTypeCode INTEGER, DBGUID TEXT);" +
+                               "INSERT INTO tblSecureEntity VALUES (1, 2, '{0A1B}'), (2, 5, '{0A1B}'), (3, 2, '{7C7C}');");
+
+            Assert.True(new SDKMigrationWrapper().ChangeSecureEntityTableGUIDByGUID(Db("data.db"), "{0A1B}", "{9F9F}"));
+
+            DbCatalog loCatalog = new DbCatalogClass();
+            loCatalog.Init(Db("data.db"));
+            StringBuilder loGUIDs = new StringBuilder();
+            foreach (DbDataRow loRow in loCatalog.ExportData("tblSecureEntity").Rows) loGUIDs.Append(loRow["DBGUID"] + " ");
+            Assert.Equal("{9F9F} {9F9F} {7C7C}", loGUIDs.ToString().Trim());
+        }
+
+        [Fact]
         public void GetClientCacheValueReadsTheRowOfTheGivenTypeIdAndKey()
         {
             Sql(Db("cache.db"), "CREATE TABLE tblClientCache (CacheItemID INTEGER PRIMARY KEY, ItemType TEXT, ItemID TEXT, ItemKey TEXT, ItemValue BLOB);" +
