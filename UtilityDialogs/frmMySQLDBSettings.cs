@@ -125,7 +125,7 @@ namespace RENRATO.DMS.UtilityDialogs
             if (moDBConnector == null)
             {
                 // With no connector supplied, a new one is created here, and ConnectionInfo
-                // returns it after OK or Test.
+                // returns it after OK.
                 moDBConnector = new CDBConnectorClass();
             }
 
@@ -255,6 +255,10 @@ namespace RENRATO.DMS.UtilityDialogs
                 return;
             }
 
+            // The test runs on a connector of its own, so the caller's connector changes only on
+            // OK and keeps its settings when the dialog is cancelled after a test.
+            idms20.CDBConnector loCallerConnector = moDBConnector;
+            moDBConnector = null;
             PrepareConnector();
 
             //
@@ -262,8 +266,8 @@ namespace RENRATO.DMS.UtilityDialogs
             //
             string oldDBName = moDBConnector.DBName;
             // The connector is pointed at the "mysql" database only for this test, so a valid
-            // target exists whatever DBName holds. The finally block puts the caller's DBName back
-            // even when TestConnection throws.
+            // target exists whatever DBName holds. The finally block puts the caller's connector
+            // back even when TestConnection throws.
             moDBConnector.DBName = "mysql";
             
             idms20.IDBConnector dbConnectorInterface = (idms20.IDBConnector) moDBConnector;
@@ -295,6 +299,7 @@ namespace RENRATO.DMS.UtilityDialogs
             {
                 // Restore the DB name
                 moDBConnector.DBName = oldDBName;
+                moDBConnector = loCallerConnector;
             }
         }
         #endregion ubtnTest_Click

@@ -636,6 +636,28 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ServerSettingsTestedAndCancelledLeaveTheCallersConnectorAsItWas()
+        {
+            CDBConnector loConnector = new CDBConnector();
+            loConnector.DBType = DBTypeEnum.dqtMySQLDB;
+            loConnector.DBLocation = "dbhost";
+            loConnector.UserName = "root";
+            RENRATO.DMS.UtilityDialogs.frmMySQLDBSettings loForm = new RENRATO.DMS.UtilityDialogs.frmMySQLDBSettings(false);
+            loForm.ConnectionInfo = loConnector;
+            RunAnswering(() => loForm.ShowDialog() == DialogResult.OK ? Result.Success : Result.Failure,
+                f =>
+                {
+                    FieldOf<Control>(f, "ucmbMachineName").Text = "localhost";
+                    f.BeginInvoke(new Action(FieldOf<Button>(f, "ubtnTest").PerformClick));
+                    return true;
+                },
+                Answer(DialogResult.OK),
+                Answer(DialogResult.Cancel));
+            Assert.Equal(StringRes.ConnectionSuccessful, moMessages.Single());
+            Assert.Equal("dbhost", loConnector.DBLocation);
+        }
+
+        [Fact]
         public void APasswordPolicySavedOnOkIsReadBackAndEnforced()
         {
             int[] laUsers = AddUsers("clerk");
