@@ -264,6 +264,9 @@ namespace RENRATO.DMS.UtilityDialogs
         {
             if (!ValidateData()) 
                 return;
+            // The test runs on a connector of its own, so the caller's connector changes only on OK.
+            CDBConnector loCallerConnector = moDBConnector;
+            moDBConnector = null;
             PrepareConnector();
             string lsDBName = moDBConnector.DBName;
             // TestConnection runs against tempdb, which exists on every SQL Server instance, so a
@@ -284,10 +287,10 @@ namespace RENRATO.DMS.UtilityDialogs
             }
             finally
             {
-                // Restores the caller's database name even when the test throws. The other UI
-                // values written by PrepareConnector stay in the connector, so ConnectionInfo
-                // reflects them after a test even if the dialog is then cancelled.
+                // Puts the caller's connector back even when the test throws, so a dialog
+                // cancelled after a test leaves ConnectionInfo as it was given.
                 moDBConnector.DBName = lsDBName;
+                moDBConnector = loCallerConnector;
             }
         }
 

@@ -638,23 +638,31 @@ namespace RENRATO.DMS.Tests
         [Fact]
         public void ServerSettingsTestedAndCancelledLeaveTheCallersConnectorAsItWas()
         {
-            CDBConnector loConnector = new CDBConnector();
-            loConnector.DBType = DBTypeEnum.dqtMySQLDB;
-            loConnector.DBLocation = "dbhost";
-            loConnector.UserName = "root";
-            RENRATO.DMS.UtilityDialogs.frmMySQLDBSettings loForm = new RENRATO.DMS.UtilityDialogs.frmMySQLDBSettings(false);
-            loForm.ConnectionInfo = loConnector;
-            RunAnswering(() => loForm.ShowDialog() == DialogResult.OK ? Result.Success : Result.Failure,
-                f =>
-                {
-                    FieldOf<Control>(f, "ucmbMachineName").Text = "localhost";
-                    f.BeginInvoke(new Action(FieldOf<Button>(f, "ubtnTest").PerformClick));
-                    return true;
-                },
-                Answer(DialogResult.OK),
-                Answer(DialogResult.Cancel));
-            Assert.Equal(StringRes.ConnectionSuccessful, moMessages.Single());
-            Assert.Equal("dbhost", loConnector.DBLocation);
+            RENRATO.DMS.UtilityDialogs.frmMySQLDBSettings loMySQL = new RENRATO.DMS.UtilityDialogs.frmMySQLDBSettings(false);
+            RENRATO.DMS.UtilityDialogs.frmMSSQLDBSettings loMSSQL = new RENRATO.DMS.UtilityDialogs.frmMSSQLDBSettings(false);
+            CDBConnector loMySQLConnector = new CDBConnector();
+            CDBConnector loMSSQLConnector = new CDBConnector();
+            loMySQLConnector.DBType = DBTypeEnum.dqtMySQLDB;
+            loMSSQLConnector.DBType = DBTypeEnum.dqtMSSQLServerDB;
+            loMySQLConnector.DBLocation = loMSSQLConnector.DBLocation = "dbhost";
+            loMySQLConnector.UserName = loMSSQLConnector.UserName = "root";
+            loMySQL.ConnectionInfo = loMySQLConnector;
+            loMSSQL.ConnectionInfo = loMSSQLConnector;
+            foreach (Form loForm in new Form[] { loMySQL, loMSSQL })
+            {
+                RunAnswering(() => loForm.ShowDialog() == DialogResult.OK ? Result.Success : Result.Failure,
+                    f =>
+                    {
+                        FieldOf<Control>(f, "ucmbMachineName").Text = "localhost";
+                        f.BeginInvoke(new Action(FieldOf<Button>(f, "ubtnTest").PerformClick));
+                        return true;
+                    },
+                    Answer(DialogResult.OK),
+                    Answer(DialogResult.Cancel));
+            }
+            Assert.Equal(new[] { StringRes.ConnectionSuccessful, StringRes.ConnectionSuccessful }, moMessages.ToArray());
+            Assert.Equal("dbhost", loMySQLConnector.DBLocation);
+            Assert.Equal("dbhost", loMSSQLConnector.DBLocation);
         }
 
         [Fact]
