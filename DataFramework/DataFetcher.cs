@@ -832,7 +832,7 @@ namespace RENRATO.DMS.DataFramework
             ConditionExpression lolowestChildlevelcnd = null; ;
 
             loTagCondExpn = new ConditionExpressionClass();
-            if (poUIConditionExpression.Conditions.Count > 0)
+            if (poUIConditionExpression.Conditions.Count > 0 || poUIConditionExpression.ConditionExpressions.Count > 0)
             {
                 foreach (UIFilterCondition loUIFilterCondition in poUIConditionExpression.Conditions)
                 {

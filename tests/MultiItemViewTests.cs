@@ -341,5 +341,21 @@ namespace RENRATO.DMS.Tests
             loFetcher.FetchData("itDocument", "", "", 0, loFilter, 1, 20, LoadMode.ColumnAndData);
             Assert.Equal(IDs("alpha.txt", "beta.txt").OrderBy(i => i), loFetcher.ItemIDList.OrderBy(i => i));
         }
+
+        [Fact]
+        public void AFilterWhoseTagConditionIsInANestedGroupListsTheTaggedDocumentsOnly()
+        {
+            Assert.True(moSDK.UpdateDocumentTags(moDocs["alpha.txt"], "tax"));
+            // no condition at the top, and (tag name is tax) in a group, as a search nested in a node's filter
+            UIFilter loFilter = new UIFilter();
+            UIConditionExpression loGroup = new UIConditionExpression();
+            loGroup.Conditions.Add(new UIFilterCondition("TagName", UIFieldTypes.Text, UIConditionOperator.EqualTo));
+            loGroup.Conditions[0].AddTextValue("tax");
+            loFilter.ConditionExpression.ConditionExpressions.Add(loGroup);
+
+            RENRATO.DMS.DataFramework.DataFetcher loFetcher = new RENRATO.DMS.DataFramework.DataFetcher(moMgr, moSDK);
+            loFetcher.FetchData("itDocument", "", "", 0, loFilter, 1, 20, LoadMode.ColumnAndData);
+            Assert.Equal(IDs("alpha.txt"), loFetcher.ItemIDList);
+        }
     }
 }
