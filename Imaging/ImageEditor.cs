@@ -1890,6 +1890,9 @@ namespace RENRATO.DMS.Imaging
 			DateTime loToday = DateTime.Today;
 			liID = loToday.Year * (DateTime.Now.Hour + DateTime.Now.Minute
 			   + DateTime.Now.Second + DateTime.Now.Millisecond);
+			// Other times of day give the same number, and the manager keys annotations by ID.
+			while (moAnnotationMgr.Annotations.ContainsKey(liID))
+				liID++;
 
 			return liID;
 		}

@@ -203,6 +203,26 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ImageEditorGivesAnnotationsDrawnAtOneTimeOfDayTheirOwnIDs()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            int liVersionID = moWrapper.GetDocument(liDocumentID).CurrentVersion.OID;
+            // three rectangles added one after another as mouse-up adds them, at one hour + minute + second + millisecond, then Save
+            OpenInTheImageEditorAndSave(Path.Combine(msFolder, "two.tif"), liDocumentID, 1, loEditor =>
+            {
+                BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+                AnnotationManager loMgr = (AnnotationManager)typeof(ImageEditor).GetField("moAnnotationMgr", leFlags).GetValue(loEditor);
+                for (int i = 0; i < 3; i++)
+                {
+                    IAnnotation loAnn = (IAnnotation)typeof(ImageEditor).GetMethod("GetNewAnnotation", leFlags).Invoke(loEditor, new object[] { UIAnnotationType.Rectangle, new Point(10, 10 + 20 * i) });
+                    loAnn.ID = (int)typeof(ImageEditor).GetMethod("GenerateUniqueAnnotationID", leFlags).Invoke(loEditor, null);
+                    loMgr.AddAnnotation(loAnn);
+                }
+            });
+            Assert.Equal(3, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
+        }
+
+        [Fact]
         public void ImageEditorSavesThePageFlippedEachWay()
         {
             int liDocumentID = NewTwoPageTiffDocument();
