@@ -1462,6 +1462,10 @@ namespace RENRATO.DMS.Imaging
 					break;
 			}
 
+			// The manager builds no arrow, so the Arrow tool starts no annotation.
+			if (loAnn == null)
+				return null;
+
 			// DocVersionID holds a generated number only until SaveAnnotations sets the real
 			// version ID.
 			loAnn.DocVersionID = GenerateUniqueAnnotationID();
@@ -2630,7 +2634,7 @@ namespace RENRATO.DMS.Imaging
 				// The annotation is created now but added to the manager only on mouse-up, when
 				// its size is known.
 				moCurrAnnotation = GetNewAnnotation(meAnnotationType, moStartPoint);
-				mbNewAnnotation = true;
+				mbNewAnnotation = (moCurrAnnotation != null);
 			}
 			else if (meImageViewMode == ImageViewMode.Pan || meImageViewMode == ImageViewMode.SelectAnnotation)
 			{

@@ -223,6 +223,27 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void ImageEditorLeavesThePictureAsItWasWhenAnnArrowIsDragged()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            int liVersionID = moWrapper.GetDocument(liDocumentID).CurrentVersion.OID;
+            // Ann Arrow, a drag on the picture, then Save: the annotation manager builds no arrow
+            OpenInTheImageEditorAndSave(Path.Combine(msFolder, "two.tif"), liDocumentID, 1, loEditor =>
+            {
+                BindingFlags leFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+                RasterImageViewer loViewer = (RasterImageViewer)typeof(ImageEditor).GetField("miivImage", leFlags).GetValue(loEditor);
+                Point loStart = loViewer.PhysicalViewRectangle.Location + new Size(10, 10);
+                typeof(ImageEditor).GetMethod("SetAnnotationType", leFlags).Invoke(loEditor, new object[] { UIAnnotationType.Arrow });
+                foreach (string lsHandler in new[] { "miivImage_MouseDown", "miivImage_MouseMove", "miivImage_MouseUp" })
+                {
+                    Point lo = lsHandler == "miivImage_MouseDown" ? loStart : loStart + new Size(40, 30);
+                    typeof(ImageEditor).GetMethod(lsHandler, leFlags).Invoke(loEditor, new object[] { loViewer, new MouseEventArgs(MouseButtons.Left, 1, lo.X, lo.Y, 0) });
+                }
+            });
+            Assert.Equal(0, moWrapper.GetAnnotations(liVersionID, -1, new List<int>()).Count);
+        }
+
+        [Fact]
         public void ImageEditorSavesThePageFlippedEachWay()
         {
             int liDocumentID = NewTwoPageTiffDocument();
