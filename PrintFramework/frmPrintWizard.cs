@@ -2085,6 +2085,7 @@ namespace RENRATO.DMS.PrintFramework
             this.ubtnPrint.Size = new System.Drawing.Size(75, 23);
             this.ubtnPrint.TabIndex = 4;
             this.ubtnPrint.Text = "&Print";
+            this.ubtnPrint.Visible = false;
             this.ubtnPrint.Click += new System.EventHandler(this.ubtnPrint_Click);
             // 
             // frmPrintWizard
