@@ -528,11 +528,11 @@ namespace RENRATO.DMS.ExportFramework
                 oColumn.Hidden = !moSelectedColumns.Contains(oColumn.Key);
                 oBand.Columns[i].Width = oGridColumnMetaData.Width;
 
-                if (oColumnMetaData.ColumnType == UIFieldTypes.DateTime)
+                if (oColumnMetaData.ColumnType == UIFieldTypes.Date)
                 {
-                    // Standard .NET format strings: "t" is short time, "g" is short date plus
+                    // Standard .NET format strings: "d" is short date, "g" is short date plus
                     // short time.
-                    oColumn.Format = "t";
+                    oColumn.Format = "d";
                 }
                 else if (oColumnMetaData.ColumnType == UIFieldTypes.DateTime)
                 {

@@ -587,7 +587,7 @@ namespace RENRATO.DMS.PrintFramework
 
                 if (loColumnMetaData.ColumnType == UIFieldTypes.Date)
                 {
-                    loColumn.Format = "t";
+                    loColumn.Format = "d";
                 }
                 else if (loColumnMetaData.ColumnType == UIFieldTypes.DateTime)
                 {

@@ -213,6 +213,9 @@ namespace RENRATO.DMS.Tests
                 Assert.Equal("Notes", loForm.Controls.Find("ucmbItemType", true)[0].Text);
                 System.Windows.Forms.Button loNext = (System.Windows.Forms.Button)loForm.Controls.Find("ubtnNext", true)[0];
                 loNext.PerformClick();
+                // The preview shows the note's Created Date as a date and time.
+                Infragistics.Win.UltraWinGrid.UltraGridCell loCell = ((Infragistics.Win.UltraWinGrid.UltraGrid)loForm.Controls.Find("ugDataPreview", true)[0]).Rows[0].Cells["CreatedDate"];
+                Assert.Equal(((DateTime)loCell.Value).ToString("g"), loCell.Text);
                 // Export Selected, with the first note selected as the page loads.
                 ((Infragistics.Win.UltraWinEditors.UltraOptionSet)loForm.Controls.Find("uosScope", true)[0]).CheckedIndex = 2;
                 loNext.PerformClick();

@@ -479,6 +479,39 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void WizardShowsADateOnlyColumnAsADateAndNoPrintButtonOnItsFirstPage()
+        {
+            SDKWrapper loSDK;
+            MetaDataManager loMgr = LogInToSalesDB(out loSDK);
+            loSDK.AddComment("Check figures", (int)dmsHelper.EntityTypeCodeEnum.DOCUMENTENTITY, 7);
+            // The notes' Created Date as a date-only column, as a document type's Date field is one.
+            loMgr.ItemTypeCollection[ItemTypeConstants.Notes].Columns["CreatedDate"] =
+                new ColumnMetaData(UIFieldTypes.Date, "CreatedDate", "Created Date", ColumnDisplayStyle.Default, string.Empty, false, false);
+            frmPrintWizard loForm = new frmPrintWizard(AddOnInitiator.MainApplication, loMgr, loSDK, ItemTypeConstants.Notes,
+                string.Empty, null, string.Empty, 0, 1);
+            frmPrintWizard loStandAlone = new frmPrintWizard(AddOnInitiator.StandAlone, loMgr, loSDK);
+            try
+            {
+                // Print shows on the printer page only, not on the first page of either start.
+                loStandAlone.Show();
+                loForm.Show();
+                Application.DoEvents();
+                Assert.False(Find<Button>(loStandAlone, "ubtnPrint").Visible);
+                Assert.False(Find<Button>(loForm, "ubtnPrint").Visible);
+
+                Find<Button>(loForm, "ubtnNext").PerformClick();
+                UltraGridCell loCell = Find<UltraGrid>(loForm, "ugDataPreview").Rows[0].Cells["CreatedDate"];
+                Assert.Equal(((DateTime)loCell.Value).ToString("d"), loCell.Text);
+            }
+            finally
+            {
+                loStandAlone.Dispose();
+                loForm.Dispose();
+                loSDK.Logout();
+            }
+        }
+
+        [Fact]
         public void HeaderDialogPutsThePageTokenInTheFocusedSectionAndKeepsAnAsterisk()
         {
             // Header text as the dialog saves it: left, centre and right joined by &[TAB].
