@@ -209,15 +209,15 @@ namespace RENRATO.DMS.ActionFramework
             {
                 float fRatio = 1;
 
-                // Scaling keeps the aspect ratio by fitting the longer side; a square image that
-                // is too big is drawn unscaled.
-                if (fX > fY)
+                // Scaling keeps the aspect ratio by fitting the side that overflows the page the
+                // most, so the other side fits too.
+                if (fX / fPrintableWidth >= fY / fPrintableHeight)
                 {
                     fRatio = (float)fY / (float)fX;
                     fX = fPrintableWidth;
                     fY = fX * fRatio;
                 }
-                else if (fY > fX)
+                else
                 {
                     fRatio = (float)fX / (float)fY;
                     fY = fPrintableHeight;

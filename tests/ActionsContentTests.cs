@@ -458,6 +458,47 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
+        public void PrintingAnImageLargerThanThePageScalesItOntoThePage()
+        {
+            Directory.CreateDirectory(msFolder);
+            System.Reflection.BindingFlags eFlags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            System.Drawing.Printing.PageSettings oPage = new System.Drawing.Printing.PageSettings();
+            System.Drawing.Rectangle oBounds = oPage.Bounds;
+            // a square page scan, and a tall one that fitted to the page's height is still wider than the page
+            foreach (System.Drawing.Size oSize in new[] { new System.Drawing.Size(2000, 2000), new System.Drawing.Size(1800, 2000) })
+            {
+                string sScan = Path.Combine(msFolder, "scan.png");
+                using (System.Drawing.Bitmap oScan = new System.Drawing.Bitmap(oSize.Width, oSize.Height))
+                {
+                    oScan.SetResolution(100, 100);
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(oScan)) g.Clear(System.Drawing.Color.Black);
+                    oScan.Save(sScan, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                // the action as Execute leaves it before printing the scan's first page
+                Leadtools.Codecs.RasterCodecs.Startup();
+                ActionPrintDocument oAction = new ActionPrintDocument(null, null, new SelectedItems());
+                Leadtools.Codecs.RasterCodecs oCodecs = new Leadtools.Codecs.RasterCodecs();
+                typeof(ActionPrintDocument).GetField("moCodecs", eFlags).SetValue(oAction, oCodecs);
+                typeof(ActionPrintDocument).GetField("msFileToPrint", eFlags).SetValue(oAction, sScan);
+                typeof(ActionPrintDocument).GetField("moImageInfo", eFlags).SetValue(oAction, oCodecs.GetInformation(sScan, true));
+                // the page drawn onto a white sheet twice its size, so what spills over the page is seen
+                using (System.Drawing.Bitmap oSheet = new System.Drawing.Bitmap(oBounds.Right * 2, oBounds.Bottom * 2))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(oSheet))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        typeof(ActionPrintDocument).GetMethod("moPrintDocument_PrintPage", eFlags).Invoke(oAction,
+                            new object[] { null, new System.Drawing.Printing.PrintPageEventArgs(g, oBounds, oBounds, oPage) });
+                    }
+                    Leadtools.Codecs.RasterCodecs.Shutdown();
+                    Assert.Equal(System.Drawing.Color.Black.ToArgb(), oSheet.GetPixel(oBounds.Left + 5, oBounds.Top + 5).ToArgb());
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), oSheet.GetPixel(oBounds.Right + 5, oBounds.Top + 5).ToArgb());
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), oSheet.GetPixel(oBounds.Left + 5, oBounds.Bottom + 5).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void ACheckOutWhoseFileCannotBeWrittenLeavesNoTransactionOpen()
         {
             LogInWithADatabase();
