@@ -2133,6 +2133,15 @@ namespace RENRATO.DMS.ControllerFramework
 
         ReSelectItem();
       }
+      catch
+      {
+        // The flag is set only while the transaction is open: what the drop added is rolled back.
+        if (mbActionInProgress)
+        {
+          moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
+        }
+        throw;
+      }
       finally
       {
         mbActionInProgress = false;
@@ -2310,6 +2319,15 @@ namespace RENRATO.DMS.ControllerFramework
         }
 
         ReSelectItem();
+      }
+      catch
+      {
+        // The flag is set only while the transaction is open: what the drop added is rolled back.
+        if (mbActionInProgress)
+        {
+          moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
+        }
+        throw;
       }
       finally
       {

@@ -789,6 +789,29 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A file dropped on a folder deleted meanwhile fails, and the document it added is rolled
+        /// back; the next drop adds its file (the transaction stayed open, so every later drop failed).
+        /// </summary>
+        [Fact]
+        public void AFailedFileDropLeavesNoTransactionOpen()
+        {
+            OpenThroughTheObserver();
+            UltraTree loTree = Find<UltraTree>(moExplorerBar.SelectedGroup.Container);
+            UltraTreeNode loContracts = FindNode(loTree.Nodes, "Contracts");
+            string lsReceipt = Path.Combine(msFolder, "receipt.txt");
+            File.WriteAllText(lsReceipt, "receipt");
+            DataObject loData = new DataObject();
+            loData.SetData(DataFormats.FileDrop, new string[] { lsReceipt });
+            Assert.True(moSDK.DeleteFolder(Convert.ToInt32(((NavigationNode)loContracts.Tag).ID)));
+            Func<int> loCount = () => new RENRATO.DMS.DataFramework.DataFetcher(moMgr, moSDK).FetchData("itDocument", "", "", 0, null, 1, 0, LoadMode.ColumnAndData).Rows.Count;
+
+            Assert.NotNull(GlobalsTests.ShowInErrorBox(() => DropOnNode(loTree, loContracts, loData))[0]);
+            Assert.Equal(2, loCount());
+            DropOnNode(loTree, FindNode(loTree.Nodes, "All Documents"), loData);
+            Assert.Equal(3, loCount());
+        }
+
+        /// <summary>
         /// The ribbon's Delete Tag is enabled only with a tag selected and Delete Folder only with
         /// a folder (each took the selected node's ID for its own kind): the tag's Delete Tag
         /// deletes the tag, and the folder with the same ID stays.
