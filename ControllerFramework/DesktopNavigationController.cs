@@ -507,6 +507,7 @@ namespace RENRATO.DMS.ControllerFramework
         this.mutreeNavigation.BeginUpdate();
 
         mutreeNavigation.Nodes.Clear();
+        moDefaultTreeNode = null;
 
         if (poNavGroup != null)
         {
@@ -2596,7 +2597,7 @@ namespace RENRATO.DMS.ControllerFramework
 
         // The first group selects the user's default node. Other groups select moDefaultTreeNode,
         // which PaintNavigationItems sets from the group's DefaultNavItem. If no item matched,
-        // that field is null or keeps a node from an earlier group.
+        // that field is null and no node is selected.
         if (e.Group.Index == 0)
         {
           SelectDefaultNavigationNode();            
@@ -2604,8 +2605,11 @@ namespace RENRATO.DMS.ControllerFramework
         else
         {
           mutreeNavigation.SelectedNodes.Clear();
-          moDefaultTreeNode.Selected = true;
-          mutreeNavigation.ActiveNode = moDefaultTreeNode;
+          if (moDefaultTreeNode != null)
+          {
+            moDefaultTreeNode.Selected = true;
+            mutreeNavigation.ActiveNode = moDefaultTreeNode;
+          }
         }
       }
       catch (Exception loEx)

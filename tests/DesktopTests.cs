@@ -344,6 +344,21 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// The Settings group opens without error when its default item is not in the tree (File
+        /// Stores, with no database open): no node was there to select.
+        /// </summary>
+        [Fact]
+        public void SettingsGroupWhoseDefaultItemIsNotShownOpensWithoutError()
+        {
+            int liSalesID;
+            JoinTheObserver(() => moSDK.SetSystemCacheValue("rolesysxml-0", "0", "UserUISettings", moSDK.GetSystemCacheValue("rolesysxml-0", "0", "UserUISettings")
+                .Replace("DefaultNavigationItem=\"niDBList\"", "DefaultNavigationItem=\"niFileStores\"")), out liSalesID);
+
+            Assert.Null(GlobalsTests.ShowInErrorBox(() => moExplorerBar.SelectedGroup = moExplorerBar.Groups[1])[0]);
+            Assert.NotNull(FindNode(Find<UltraTree>(moExplorerBar.SelectedGroup.Container).Nodes, "DB List"));
+        }
+
+        /// <summary>
         /// The real Observer joined to the window as in frmMain, after login, with the data
         /// database closed (its ID given); what is to be in the database before is made first.
         /// </summary>
