@@ -248,14 +248,15 @@ namespace RENRATO.DMS.ToolbarControllerFramework
                 {
                     moToolbar = mutmToolbars.Toolbars[loActionList.ID];
                     // The toolbar's instances are cleared first, then the shared tools of its
-                    // items. Menu children and option set membership of those tools are not
-                    // removed here.
+                    // items that no other toolbar or menu still shows. Menu children and option
+                    // set membership of those tools are not removed here.
                     moToolbar.Tools.Clear();
 
                     //Remove the tools all the Items of the ActionList.
                     foreach (ActionListItem loActionListItem in loActionList.ActionListItems)
                     {
-                        if (mutmToolbars.Tools.Exists(loActionListItem.ID))
+                        if (mutmToolbars.Tools.Exists(loActionListItem.ID) &&
+                            mutmToolbars.Tools[loActionListItem.ID].SharedProps.ToolInstances.Count == 0)
                         {
                             mutmToolbars.Tools.Remove(mutmToolbars.Tools[loActionListItem.ID]);
                         }

@@ -169,6 +169,28 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A removed toolbar takes only its own tools: one it shares with a context menu stays there
+        /// (it was deleted from the manager, so from every toolbar and menu).
+        /// </summary>
+        [Fact]
+        public void RemovedToolbarLeavesItsSharedToolInAContextMenu()
+        {
+            using (Form loForm = new Form())
+            using (UltraToolbarsManager loManager = new UltraToolbarsManager())
+            {
+                DesktopMainToolbarController loController = Paint(loForm, loManager, "alMain", "alContext");
+                Panel loPanel = new Panel();
+                loForm.Controls.Add(loPanel);
+                loController.SetContextMenu(loPanel, "alContext");
+                loController.Remove(new string[] { "alMain" });
+
+                Assert.Null(FindItem(loForm, "amiDelete"));
+                loPanel.ContextMenuStrip.Show(loPanel, 1, 1);
+                Assert.NotNull(loPanel.ContextMenuStrip.Items["amiPrint"]);
+            }
+        }
+
+        /// <summary>
         /// A font list in a context menu goes into that menu (it went onto the last toolbar
         /// painted, and with none painted ended in a null reference).
         /// </summary>

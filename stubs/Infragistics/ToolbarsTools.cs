@@ -75,6 +75,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public object Tag { get; set; }
         public ToolAppearances AppearancesSmall { get; private set; }
         public ToolAppearances AppearancesLarge { get; private set; }
+        /// <summary>The tool's instances on toolbars, menus and groups.</summary>
+        public IList<ToolBase> ToolInstances { get { return moTool.Instances.AsReadOnly(); } }
     }
 
     /// <summary>Properties of one instance of a tool (on one toolbar, menu or group).</summary>
