@@ -137,8 +137,8 @@ namespace RENRATO.DMS.ActionFramework
                 DirectoryInfo moDirInfo = new DirectoryInfo(sRootFolder);
                 this.mbSearchInProgress = true;
                 // If the search throws, the exception is swallowed and the list keeps whatever was
-                // added before the failure. For example, GetFiles or GetDirectories can throw on a
-                // folder that cannot be read.
+                // added before the failure. For example, GetFiles can throw on a root folder that
+                // cannot be read; a subfolder that cannot be read is skipped in FindFilesInFolder.
                 this.FindFilesInFolder(moDirInfo, sSearchTerm, this.mfrmFindAndAdd.uchkIncludeSubFolders.Checked);
             }
             catch (Exception)
@@ -215,7 +215,13 @@ namespace RENRATO.DMS.ActionFramework
                     foreach (DirectoryInfo Dir in DirCollection)
                     {
                         if (this.mbCancelAction) { break; }
-                        this.FindFilesInFolder(Dir, psSearchTerm, pbIncludeSubFolders);
+                        // A subfolder that cannot be read is left out, and the search goes on with the next.
+                        try
+                        {
+                            this.FindFilesInFolder(Dir, psSearchTerm, pbIncludeSubFolders);
+                        }
+                        catch (UnauthorizedAccessException) { }
+                        catch (IOException) { }
                     }
                 }
             }

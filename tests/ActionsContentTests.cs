@@ -541,5 +541,36 @@ namespace RENRATO.DMS.Tests
             Assert.Equal(1, moSDK.GetDocuments(null).Count);
             loForm.Dispose();
         }
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int mkdir(string psPath, uint piMode);
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int rmdir(string psPath);
+
+        /// <summary>
+        /// A search with subfolders goes on past a subfolder that cannot be read (under the file
+        /// name mapping the tests run with, one whose name holds a backslash, made by the system).
+        /// </summary>
+        [Fact]
+        public void AFindAndAddSearchSkipsASubfolderThatCannotBeRead()
+        {
+            LogInWithADatabase();
+            string sRoot = Path.Combine(msFolder, "Search");
+            foreach (string sFolder in new[] { "a", "d", "e", "f", "g" })
+            {
+                Directory.CreateDirectory(Path.Combine(sRoot, sFolder));
+                File.WriteAllText(Path.Combine(Path.Combine(sRoot, sFolder), sFolder + ".txt"), sFolder);
+            }
+            Assert.Equal(0, mkdir(sRoot + "/b\\c", Convert.ToUInt32("755", 8)));
+            FindAndAdd loFindAndAdd = new FindAndAdd();
+            loFindAndAdd.Initialize(moMgr, moSDK);
+            System.Reflection.BindingFlags eFlags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            frmFindAndAdd loForm = (frmFindAndAdd)typeof(FindAndAdd).GetField("mfrmFindAndAdd", eFlags).GetValue(loFindAndAdd);
+            typeof(FindAndAdd).GetMethod("FindFilesInFolder", eFlags).Invoke(loFindAndAdd, new object[] { new DirectoryInfo(sRoot), "*", true });
+            Assert.Equal(new[] { "a.txt", "d.txt", "e.txt", "f.txt", "g.txt" },
+                loForm.ulsvFiles.Items.Cast<Infragistics.Win.UltraWinListView.UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray());
+            rmdir(sRoot + "/b\\c");
+            loForm.Dispose();
+        }
     }
 }
