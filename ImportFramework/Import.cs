@@ -252,329 +252,341 @@ namespace RENRATO.DMS.ImportFramework
 
             // Begin the transaction
             moSDKWrapper.BeginTransaction();
-
-            // The target entity is fixed for the whole file here, except in DocumentAndDocTypeName
-            // mode. There it is chosen per row from the type name column, and moEntity stays null.
-            if (moImportProfile.DataContent == DataSourceContent.DataListInfo
-                || moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo)
+            try
             {
-                // Data source is a Stack
-                loNewStack = CreateNewStack(moImportProfile.DataSourceEntityTypeCode);
-                loNewStackContext = loNewStack as IObjectContext;
-                moEntity = moSDKWrapper.GetEntityByTypeCode(moImportProfile.DataSourceEntityTypeCode);
-            }
-            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
-            {
-                // Data source is a Document Type
-                loNewDocType = moSDKWrapper.CreateNewDocTypeItem(moImportProfile.DataSourceEntityTypeCode);
-                loNewDocTypeContext = loNewDocType as IObjectContext;
-                moEntity = moSDKWrapper.GetEntityByTypeCode(moImportProfile.DataSourceEntityTypeCode);
-            }
-            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeName)
-            {
-                // Data includes document type name
-                loDocTypeDictionary = new Dictionary<int, CDocType>();
-            }
-
-            // Rows arrive from the parser in chunks. The loop stops when a fetch returns no rows
-            // or when StopImport has been set. The stop flag is only checked here, between chunks,
-            // so a chunk already fetched is always finished before the import stops.
-            while (loFileDataArray.Count > 0 && !mbStopImport)
-            {
-                // Skip the first row if it contains column names
-                int liRowIndex = 0;
-                if (lbIgnoreFirstRow)
+                // The target entity is fixed for the whole file here, except in DocumentAndDocTypeName
+                // mode. There it is chosen per row from the type name column, and moEntity stays null.
+                if (moImportProfile.DataContent == DataSourceContent.DataListInfo
+                    || moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo)
                 {
-                    // Skip the first row as it contains column names
-                    liRowIndex = 1;
+                    // Data source is a Stack
+                    loNewStack = CreateNewStack(moImportProfile.DataSourceEntityTypeCode);
+                    loNewStackContext = loNewStack as IObjectContext;
+                    moEntity = moSDKWrapper.GetEntityByTypeCode(moImportProfile.DataSourceEntityTypeCode);
+                }
+                else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
+                {
+                    // Data source is a Document Type
+                    loNewDocType = moSDKWrapper.CreateNewDocTypeItem(moImportProfile.DataSourceEntityTypeCode);
+                    loNewDocTypeContext = loNewDocType as IObjectContext;
+                    moEntity = moSDKWrapper.GetEntityByTypeCode(moImportProfile.DataSourceEntityTypeCode);
+                }
+                else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeName)
+                {
+                    // Data includes document type name
+                    loDocTypeDictionary = new Dictionary<int, CDocType>();
                 }
 
-                for (int i = liRowIndex; i < loFileDataArray.Count; i++)
+                // Rows arrive from the parser in chunks. The loop stops when a fetch returns no rows
+                // or when StopImport has been set. The stop flag is only checked here, between chunks,
+                // so a chunk already fetched is always finished before the import stops.
+                while (loFileDataArray.Count > 0 && !mbStopImport)
                 {
-                    miRowIndex++;
-                    // Ignore the first few rows as specified by the user
-                    if (miRowIndex >= moImportProfile.FormatInfo.StartImportAtRow)
+                    // Skip the first row if it contains column names
+                    int liRowIndex = 0;
+                    if (lbIgnoreFirstRow)
                     {
-                        List<string> loColumnData = loFileDataArray[i];
-                        // initialize some local variables
-                        lsDocumentList = String.Empty;
-                        lsFileList = String.Empty;
-                        lsTags = String.Empty;
-                        lbErrorOccurred = false;
-                        // Per-row state is cleared so that files, tags or document ids from the
-                        // previous row never carry over.
-                        loDocIdsList.Clear();
+                        // Skip the first row as it contains column names
+                        liRowIndex = 1;
+                    }
 
-                        // Store the field value object
-                        CFieldValueList loFieldValueList = null;
-
-                        if (miDocListColumnIndex >= 0)
+                    for (int i = liRowIndex; i < loFileDataArray.Count; i++)
+                    {
+                        miRowIndex++;
+                        // Ignore the first few rows as specified by the user
+                        if (miRowIndex >= moImportProfile.FormatInfo.StartImportAtRow)
                         {
-                            // Validate Document List
+                            List<string> loColumnData = loFileDataArray[i];
+                            // initialize some local variables
+                            lsDocumentList = String.Empty;
                             lsFileList = String.Empty;
-                            // The raw cell is trimmed only when it has content, so an empty cell
-                            // reaches validation as an empty string.
-                            if (!String.IsNullOrEmpty(loColumnData[miDocListColumnIndex]))
-                            {
-                                lsFileList = loColumnData[miDocListColumnIndex].Trim();
-                            }
+                            lsTags = String.Empty;
+                            lbErrorOccurred = false;
+                            // Per-row state is cleared so that files, tags or document ids from the
+                            // previous row never carry over.
+                            loDocIdsList.Clear();
 
-                            if (!ValidateDocumentListColumn(moDocListImportColumnOptions,
-                                moEmptyValueAction[miDocListColumnIndex], moInvalidValueAction[miDocListColumnIndex],
-                                lsFileList))
+                            // Store the field value object
+                            CFieldValueList loFieldValueList = null;
+
+                            if (miDocListColumnIndex >= 0)
                             {
-                                // Skip this row as the required attributes are missing
-                                miTotalRecordsSkipped++;
-                                // A row whose document list fails validation is counted as skipped
-                                // and gets no field processing. Its reason was already recorded by
-                                // ValidateDocumentListColumn.
-                                continue;
-                            }
+                                // Validate Document List
+                                lsFileList = String.Empty;
+                                // The raw cell is trimmed only when it has content, so an empty cell
+                                // reaches validation as an empty string.
+                                if (!String.IsNullOrEmpty(loColumnData[miDocListColumnIndex]))
+                                {
+                                    lsFileList = loColumnData[miDocListColumnIndex].Trim();
+                                }
+
+                                if (!ValidateDocumentListColumn(moDocListImportColumnOptions,
+                                    moEmptyValueAction[miDocListColumnIndex], moInvalidValueAction[miDocListColumnIndex],
+                                    lsFileList))
+                                {
+                                    // Skip this row as the required attributes are missing
+                                    miTotalRecordsSkipped++;
+                                    // A row whose document list fails validation is counted as skipped
+                                    // and gets no field processing. Its reason was already recorded by
+                                    // ValidateDocumentListColumn.
+                                    continue;
+                                }
                             
-                            try
-                            {
-                                if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
-                                {
-                                    loNewDocTypeContext.Reset();
-                                    AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
-                                        moDocListImportColumnOptions.FileSeparator, ref loNewDocType);
-                                }
-                                else
-                                {
-                                    loDocIdsList = AddDocuments(lsFileList, moDocListImportColumnOptions.DocListFilePath,
-                                        moDocListImportColumnOptions.FileSeparator);
-                                }                                
-                            }
-                            catch (Exception loEx)
-                            {
-                                // A failure while adding files records a reason but does not stop
-                                // the row. Its fields are still set and saved, and the row still
-                                // counts as imported.
-                                AddSkippedRowInfo(miRowIndex, 
-                                    Global.R1(StringRes.InvalidImportValue12, lsFileList,
-                                        moDocListImportColumnOptions.ColumnName + " Error: " + loEx.Message));
-                            }
-                        }
-
-                        // Reset the output data stack
-                        if (moImportProfile.DataContent == DataSourceContent.DataListInfo
-                            || moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo)
-                        {
-                            // A single data list item is reused for every row. Resetting it here
-                            // clears the values left by the previous row before the new field
-                            // values are written.
-                            loNewStackContext.Reset();
-                            loFieldValueList = loNewStack.Columns;
-                        }
-                        else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
-                        {
-                            // Don't reset the context to ensure data validation
-                            loFieldValueList = loNewDocType.Columns;
-                        }
-                        
-                        String[] loColumnDataArray = loColumnData.ToArray();
-                        // Data columns are matched to the mapping and to both error-handling
-                        // dictionaries by position j. The profile must therefore have a mapping
-                        // entry, and an error-handling entry keyed by j, for every column in the
-                        // row.
-                        for (int j = 0; j < loColumnDataArray.Length; j++)
-                        {
-                            ImportColumnMappingInfo loColumnInfo = moColumnMappingInfo[j];
-                            DestinationFieldInfo loDestFieldInfo = moColumnMappingInfo[j].DestinationFieldInfo;
-
-                            ImportColumnType loColumnType = loDestFieldInfo.ColumnType;
-                            switch (loColumnType)
-                            {
-                                case ImportColumnType.DBField:
-                                    if (!SetFieldValue(ref loFieldValueList, loColumnInfo.ColumnName,
-                                        loColumnInfo.DestinationFieldInfo, loColumnInfo.ColumnOptions, 
-                                        moImportProfile.EmptyValueErrorHandlingInfo[j],
-                                        moImportProfile.InvalidValueErrorHandlingInfo[j], loColumnDataArray[j]))
-                                    {
-                                        lbErrorOccurred = true;
-                                    }
-                                    break;
-                                case ImportColumnType.DocumentList:
-                                    // This overwrites the trimmed value taken earlier with the raw
-                                    // cell. DocTypeName mode attaches files from this raw value.
-                                    lsFileList = loColumnDataArray[j];
-                                    break;
-                                case ImportColumnType.Tags:
-                                    lsTags = loColumnDataArray[j];
-                                    lsTagSeparator = moColumnMappingInfo[j].ColumnOptions.TagSeparator;
-                                    break;
-                                case ImportColumnType.DocTypeName:
-                                    lsDocumentList = loColumnDataArray[j];
-                                    lsDocTypeColumnName = loColumnInfo.ColumnName;
-                                    break;
-                            }
-
-                            // Skip the remaining columns if any problem occurred
-                            if (lbErrorOccurred)
-                            {
-                                // Once a column fails, the reason has already been added to the
-                                // skipped rows. The rest of the row is not parsed, so a row gets
-                                // at most one field-level reason.
-                                break;
-                            }
-                        } // for (int j = 0; j < columnData.Length; j++)
-
-                        if (!lbErrorOccurred)
-                        {
-                            int liSavedItemNo = 0;
-                            if (moImportProfile.DataContent == DataSourceContent.DataListInfo 
-                                || moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo)
-                            {
                                 try
                                 {
-                                    liSavedItemNo = moSDKWrapper.SaveStack(loNewStack);
-                                }
-                                catch (lanromexException loEx)
-                                {
-                                    AddSkippedRowInfo(miRowIndex, " Error:" + Environment.NewLine 
-                                        + loEx.Message + Environment.NewLine + loEx.Source 
-                                        + Environment.NewLine + loEx.StackTrace);
-                                }
-
-                                // Documents are linked only after the stack saved and returned an
-                                // item number above zero. A failed save leaves the documents added
-                                // earlier unlinked.
-                                if (loNewStack != null && liSavedItemNo > 0 && loDocIdsList.Count > 0)
-                                {
-                                    // Link documents to this stack
-                                    foreach (int liDocId in loDocIdsList)
+                                    if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
                                     {
-                                        try
-                                        {
-                                            moSDKWrapper.RelateDocumentToStack(moImportProfile.DataSourceEntityTypeCode,
-                                                liSavedItemNo, (int)EntityTypeCodeEnum.DOCUMENTENTITY, liDocId);
-                                        }
-                                        catch (Exception)
-                                        {
-                                            // Don't show any error messages
-                                        }
-                                    }
-                                }
-                            }
-                            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
-                            {
-                                try
-                                {
-                                    moSDKWrapper.SaveDocumentTypeItem(loNewDocType);
-                                }
-                                catch (lanromexException loEx)
-                                {
-                                    AddSkippedRowInfo(miRowIndex, " Error:" + Environment.NewLine
-                                        + loEx.Message + Environment.NewLine + loEx.Source
-                                        + Environment.NewLine + loEx.StackTrace);
-                                }
-                                
-                            }
-                            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeName)
-                            {
-                                try
-                                {
-                                    // Get the entity type code for the document type
-                                    int liEntityTypeCode = moSDKWrapper.GetEntityTypeCodeFromEntityDisplayName(lsDocumentList);
-
-                                    // Check whether this entity type has any fields with required values
-                                    if (liEntityTypeCode > 0 && !moSDKWrapper.EntitiesWithRequiredFields.Contains(liEntityTypeCode))
-                                    {
-                                        // One document type item is created per entity type code
-                                        // and then reused. Later rows of the same type reset and
-                                        // refill the cached item instead of creating a new one.
-                                        if (!loDocTypeDictionary.ContainsKey(liEntityTypeCode))
-                                        {
-                                            loNewDocType = moSDKWrapper.CreateNewDocTypeItem(liEntityTypeCode);
-                                            loDocTypeDictionary.Add(liEntityTypeCode, loNewDocType);
-                                        }
-                                        else
-                                        {
-                                            loNewDocType = loDocTypeDictionary[liEntityTypeCode];
-                                        }
-
-                                        loNewDocTypeContext = loNewDocType as IObjectContext;
                                         loNewDocTypeContext.Reset();
-                                        if (!String.IsNullOrEmpty(lsFileList))
-                                        {
-                                            AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
-                                                moDocListImportColumnOptions.FileSeparator, ref loNewDocType);
-                                        }
-                                        moSDKWrapper.SaveDocumentTypeItem(loNewDocType);
+                                        AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
+                                            moDocListImportColumnOptions.FileSeparator, ref loNewDocType);
                                     }
                                     else
                                     {
-                                        AddSkippedRowInfo(miRowIndex,
-                                            Global.R1(StringRes.InvalidImportValue12, lsDocumentList, lsDocTypeColumnName));
-                                        miTotalRecordsSkipped++;
-                                        continue;
-                                    }
+                                        loDocIdsList = AddDocuments(lsFileList, moDocListImportColumnOptions.DocListFilePath,
+                                            moDocListImportColumnOptions.FileSeparator);
+                                    }                                
                                 }
-                                catch (lanromexException loEx)
+                                catch (Exception loEx)
                                 {
-                                    AddSkippedRowInfo(miRowIndex, " Error:" + Environment.NewLine
-                                        + loEx.Message + Environment.NewLine + loEx.Source
-                                        + Environment.NewLine + loEx.StackTrace);
+                                    // A failure while adding files records a reason but does not stop
+                                    // the row. Its fields are still set and saved, and the row still
+                                    // counts as imported.
+                                    AddSkippedRowInfo(miRowIndex, 
+                                        Global.R1(StringRes.InvalidImportValue12, lsFileList,
+                                            moDocListImportColumnOptions.ColumnName + " Error: " + loEx.Message));
                                 }
                             }
 
-                            // Add the tags if any
-                            if (!String.IsNullOrEmpty(lsTags))
+                            // Reset the output data stack
+                            if (moImportProfile.DataContent == DataSourceContent.DataListInfo
+                                || moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo)
                             {
-                                // The column's own tag separator is turned into semicolons before
-                                // the list is passed on. For example, "red,blue" with separator
-                                // "," becomes "red;blue".
-                                lsTags = lsTags.Replace(lsTagSeparator, ";");
-                                // Tags go only to documents added for this row through
-                                // AddDocuments. In Document mode that list stays empty, so no tags
-                                // are linked.
-                                if (loDocIdsList.Count > 0)
+                                // A single data list item is reused for every row. Resetting it here
+                                // clears the values left by the previous row before the new field
+                                // values are written.
+                                loNewStackContext.Reset();
+                                loFieldValueList = loNewStack.Columns;
+                            }
+                            else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
+                            {
+                                // Don't reset the context to ensure data validation
+                                loFieldValueList = loNewDocType.Columns;
+                            }
+                        
+                            String[] loColumnDataArray = loColumnData.ToArray();
+                            // Data columns are matched to the mapping and to both error-handling
+                            // dictionaries by position j. The profile must therefore have a mapping
+                            // entry, and an error-handling entry keyed by j, for every column in the
+                            // row.
+                            for (int j = 0; j < loColumnDataArray.Length; j++)
+                            {
+                                ImportColumnMappingInfo loColumnInfo = moColumnMappingInfo[j];
+                                DestinationFieldInfo loDestFieldInfo = moColumnMappingInfo[j].DestinationFieldInfo;
+
+                                ImportColumnType loColumnType = loDestFieldInfo.ColumnType;
+                                switch (loColumnType)
                                 {
-                                    // Link documents to tags
-                                    foreach (int liDocId in loDocIdsList)
+                                    case ImportColumnType.DBField:
+                                        if (!SetFieldValue(ref loFieldValueList, loColumnInfo.ColumnName,
+                                            loColumnInfo.DestinationFieldInfo, loColumnInfo.ColumnOptions, 
+                                            moImportProfile.EmptyValueErrorHandlingInfo[j],
+                                            moImportProfile.InvalidValueErrorHandlingInfo[j], loColumnDataArray[j]))
+                                        {
+                                            lbErrorOccurred = true;
+                                        }
+                                        break;
+                                    case ImportColumnType.DocumentList:
+                                        // This overwrites the trimmed value taken earlier with the raw
+                                        // cell. DocTypeName mode attaches files from this raw value.
+                                        lsFileList = loColumnDataArray[j];
+                                        break;
+                                    case ImportColumnType.Tags:
+                                        lsTags = loColumnDataArray[j];
+                                        lsTagSeparator = moColumnMappingInfo[j].ColumnOptions.TagSeparator;
+                                        break;
+                                    case ImportColumnType.DocTypeName:
+                                        lsDocumentList = loColumnDataArray[j];
+                                        lsDocTypeColumnName = loColumnInfo.ColumnName;
+                                        break;
+                                }
+
+                                // Skip the remaining columns if any problem occurred
+                                if (lbErrorOccurred)
+                                {
+                                    // Once a column fails, the reason has already been added to the
+                                    // skipped rows. The rest of the row is not parsed, so a row gets
+                                    // at most one field-level reason.
+                                    break;
+                                }
+                            } // for (int j = 0; j < columnData.Length; j++)
+
+                            if (!lbErrorOccurred)
+                            {
+                                int liSavedItemNo = 0;
+                                if (moImportProfile.DataContent == DataSourceContent.DataListInfo 
+                                    || moImportProfile.DataContent == DataSourceContent.DocumentAndDataListInfo)
+                                {
+                                    try
                                     {
-                                        moSDKWrapper.LinkDocumentToTag(liDocId, lsTags);
+                                        liSavedItemNo = moSDKWrapper.SaveStack(loNewStack);
+                                    }
+                                    catch (lanromexException loEx)
+                                    {
+                                        AddSkippedRowInfo(miRowIndex, " Error:" + Environment.NewLine 
+                                            + loEx.Message + Environment.NewLine + loEx.Source 
+                                            + Environment.NewLine + loEx.StackTrace);
+                                    }
+
+                                    // Documents are linked only after the stack saved and returned an
+                                    // item number above zero. A failed save leaves the documents added
+                                    // earlier unlinked.
+                                    if (loNewStack != null && liSavedItemNo > 0 && loDocIdsList.Count > 0)
+                                    {
+                                        // Link documents to this stack
+                                        foreach (int liDocId in loDocIdsList)
+                                        {
+                                            try
+                                            {
+                                                moSDKWrapper.RelateDocumentToStack(moImportProfile.DataSourceEntityTypeCode,
+                                                    liSavedItemNo, (int)EntityTypeCodeEnum.DOCUMENTENTITY, liDocId);
+                                            }
+                                            catch (Exception)
+                                            {
+                                                // Don't show any error messages
+                                            }
+                                        }
                                     }
                                 }
+                                else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeInfo)
+                                {
+                                    try
+                                    {
+                                        moSDKWrapper.SaveDocumentTypeItem(loNewDocType);
+                                    }
+                                    catch (lanromexException loEx)
+                                    {
+                                        AddSkippedRowInfo(miRowIndex, " Error:" + Environment.NewLine
+                                            + loEx.Message + Environment.NewLine + loEx.Source
+                                            + Environment.NewLine + loEx.StackTrace);
+                                    }
+                                
+                                }
+                                else if (moImportProfile.DataContent == DataSourceContent.DocumentAndDocTypeName)
+                                {
+                                    try
+                                    {
+                                        // Get the entity type code for the document type
+                                        int liEntityTypeCode = moSDKWrapper.GetEntityTypeCodeFromEntityDisplayName(lsDocumentList);
+
+                                        // Check whether this entity type has any fields with required values
+                                        if (liEntityTypeCode > 0 && !moSDKWrapper.EntitiesWithRequiredFields.Contains(liEntityTypeCode))
+                                        {
+                                            // One document type item is created per entity type code
+                                            // and then reused. Later rows of the same type reset and
+                                            // refill the cached item instead of creating a new one.
+                                            if (!loDocTypeDictionary.ContainsKey(liEntityTypeCode))
+                                            {
+                                                loNewDocType = moSDKWrapper.CreateNewDocTypeItem(liEntityTypeCode);
+                                                loDocTypeDictionary.Add(liEntityTypeCode, loNewDocType);
+                                            }
+                                            else
+                                            {
+                                                loNewDocType = loDocTypeDictionary[liEntityTypeCode];
+                                            }
+
+                                            loNewDocTypeContext = loNewDocType as IObjectContext;
+                                            loNewDocTypeContext.Reset();
+                                            if (!String.IsNullOrEmpty(lsFileList))
+                                            {
+                                                AddFileToDocType(lsFileList, moDocListImportColumnOptions.DocListFilePath,
+                                                    moDocListImportColumnOptions.FileSeparator, ref loNewDocType);
+                                            }
+                                            moSDKWrapper.SaveDocumentTypeItem(loNewDocType);
+                                        }
+                                        else
+                                        {
+                                            AddSkippedRowInfo(miRowIndex,
+                                                Global.R1(StringRes.InvalidImportValue12, lsDocumentList, lsDocTypeColumnName));
+                                            miTotalRecordsSkipped++;
+                                            continue;
+                                        }
+                                    }
+                                    catch (lanromexException loEx)
+                                    {
+                                        AddSkippedRowInfo(miRowIndex, " Error:" + Environment.NewLine
+                                            + loEx.Message + Environment.NewLine + loEx.Source
+                                            + Environment.NewLine + loEx.StackTrace);
+                                    }
+                                }
+
+                                // Add the tags if any
+                                if (!String.IsNullOrEmpty(lsTags))
+                                {
+                                    // The column's own tag separator is turned into semicolons before
+                                    // the list is passed on. For example, "red,blue" with separator
+                                    // "," becomes "red;blue".
+                                    lsTags = lsTags.Replace(lsTagSeparator, ";");
+                                    // Tags go only to documents added for this row through
+                                    // AddDocuments. In Document mode that list stays empty, so no tags
+                                    // are linked.
+                                    if (loDocIdsList.Count > 0)
+                                    {
+                                        // Link documents to tags
+                                        foreach (int liDocId in loDocIdsList)
+                                        {
+                                            moSDKWrapper.LinkDocumentToTag(liDocId, lsTags);
+                                        }
+                                    }
+                                }
+
+                                // The imported count covers every row that passed field validation,
+                                // including rows whose save threw and was recorded as skipped.
+                                miTotalRecordsImported++;
                             }
+                            else
+                            {
+                                miTotalRecordsSkipped++;
+                            }
+                        } // if (miRowIndex >= moImportProfile.FormatInfo.StartImportAtRow)
+                    }
 
-                            // The imported count covers every row that passed field validation,
-                            // including rows whose save threw and was recorded as skipped.
-                            miTotalRecordsImported++;
-                        }
-                        else
-                        {
-                            miTotalRecordsSkipped++;
-                        }
-                    } // if (miRowIndex >= moImportProfile.FormatInfo.StartImportAtRow)
-                }
+                    // Update how much stuffs
+                    mlBytesProcessed = loTextParser.TotalBytesProcessed;
+                    // Pumping the message loop here lets the UI stay responsive and lets a handler set
+                    // StopImport before the next chunk is fetched.
+                    Application.DoEvents();
 
-                // Update how much stuffs
-                mlBytesProcessed = loTextParser.TotalBytesProcessed;
-                // Pumping the message loop here lets the UI stay responsive and lets a handler set
-                // StopImport before the next chunk is fetched.
-                Application.DoEvents();
+                    if (mbShowProgress)
+                    {
+                        UpdateStatistics();
+                    }
 
-                if (mbShowProgress)
-                {
-                    UpdateStatistics();
-                }
+                    // Fetch the next set of records 
+                    loFileDataArray = loTextParser.FetchDataArray();
 
-                // Fetch the next set of records 
-                loFileDataArray = loTextParser.FetchDataArray();
+                    // The header row sits only at the top of the first chunk. Clearing the flag here
+                    // keeps later chunks from losing their first data row.
+                    lbIgnoreFirstRow = false;
+                } // while (loFileDataArray.Count > 0 && !mbStopImport)
 
-                // The header row sits only at the top of the first chunk. Clearing the flag here
-                // keeps later chunks from losing their first data row.
-                lbIgnoreFirstRow = false;
-            } // while (loFileDataArray.Count > 0 && !mbStopImport)
-
-            // Every row of the file is saved inside the one transaction begun before the loop. It
-            // is committed only here, after the last chunk or after a stop.
-            moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
+                // Every row of the file is saved inside the one transaction begun before the loop. It
+                // is committed only here, after the last chunk or after a stop.
+                moSDKWrapper.EndTransaction(TransactionEnum.CommitTransaction);
+            }
+            catch
+            {
+                // A row that throws ends the import: its transaction is rolled back, and the
+                // exception goes on to the caller.
+                moSDKWrapper.EndTransaction(TransactionEnum.RollbackTransaction);
+                throw;
+            }
+            finally
+            {
+                loTextParser.Dispose();
+            }
             // The final progress event is raised even when ShowProgress is false, so listeners
             // always get the end totals.
             UpdateStatistics();
-            loTextParser.Dispose();
         }
 
         /// <summary>

@@ -222,6 +222,24 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A row with one field more than the mapping (a comma left at its end) ends the import
+        /// with an error: its rows are rolled back and the next import goes ahead.
+        /// </summary>
+        [Fact]
+        public void ARowThatEndsTheImportRollsItBackAndTheNextImportGoesOn()
+        {
+            OpenDatabaseWithLetterType();
+            string sGood = WriteSourceFile();
+            string sFile = Path.Combine(Path.GetDirectoryName(sGood), "trailing.csv");
+            File.WriteAllText(sFile, "Subject,Sent,File\r\nOffer,05/03/2021,offer.txt\r\nOrder,17/11/2020,order.txt,\r\n");
+            Assert.ThrowsAny<Exception>(() => new Import(moWrapper).ImportData(sFile, Profile(sFile, ImportErrorHandlingAction.IgnoreRecord)));
+            Assert.Empty(Letters());
+
+            new Import(moWrapper).ImportData(sGood, Profile(sGood, ImportErrorHandlingAction.IgnoreRecord));
+            Assert.Equal(3, Letters().Count);
+        }
+
+        /// <summary>
         /// A tab-delimited file with no text qualifier, whose last row (no final newline) starts
         /// with an empty field.
         /// </summary>
