@@ -821,7 +821,7 @@ namespace RENRATO.DMS.FileTarget
 
         /// <summary>
         /// Fills the clicked row with a looked-up document or stack and appends it to the matching
-        /// profile list.
+        /// profile list, in place of the link the row held.
         /// </summary>
         private void muftxtLinkBox_EditorButtonClick(object sender, EditorButtonEventArgs e)
         {
@@ -861,6 +861,9 @@ namespace RENRATO.DMS.FileTarget
             if (dr == DialogResult.OK)
             {
                 UIEntityItem loLink = lookupDialog.SelectedItems[0];
+                // A row that already holds a link gives it up for the new one.
+                if (loFormattedTextEditor.Tag != null)
+                    loLinksList.Remove((UIEntityItem)loFormattedTextEditor.Tag);
                 loFormattedTextEditor.Value = loLink.EntityItemIDName;
                 loFormattedTextEditor.Tag = loLink;
                 loLinksList.Add(loLink);

@@ -942,6 +942,56 @@ namespace RENRATO.DMS.Tests
         }
 
         /// <summary>
+        /// A stack link row of the destination panel looked up again holds only the stack picked
+        /// last (the one it held stayed in the profile's links, hidden).
+        /// </summary>
+        [Fact]
+        public void ALinkRowLookedUpAgainLinksOnlyItsNewStack()
+        {
+            OpenThroughTheObserver();
+            int liType = MakeStackTypeFromTheRibbon("Project", "ProjCode");
+            List<int> loStacks = new List<int>();
+            foreach (string lsCode in new string[] { "A1", "B2" })
+            {
+                CDataListItem loStack = moSDK.CreateNewStack(liType);
+                ((CStringValue)loStack.Columns["ProjCode"]).Value = lsCode;
+                loStacks.Add(moSDK.SaveStack(loStack));
+            }
+            RENRATO.DMS.FileTarget.FileTargetPanel loPanel = new RENRATO.DMS.FileTarget.FileTargetPanel();
+            // the stack links are offered in the editions with stack types
+            Editions leEdition = Global.AppEdition;
+            Global.AppEdition = Editions.EnterpriseSuite;
+            try { loPanel.Initialize(moMgr, moSDK, moForm, false); }
+            finally { Global.AppEdition = leEdition; }
+            loPanel.Load(new DestinationProfile(moSDK, string.Empty));
+            System.Reflection.BindingFlags leFlags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Control loRow = ((TableLayoutPanel)typeof(RENRATO.DMS.FileTarget.FileTargetPanel).GetField("mtblpnlDataLinks", leFlags).GetValue(loPanel)).Controls[0];
+            object loButton = typeof(Infragistics.Win.UltraWinEditors.EditorButtonBase).GetField("moButton", leFlags)
+                .GetValue(((Infragistics.Win.FormattedLinkLabel.UltraFormattedTextEditor)loRow).ButtonsRight[0]);
+            foreach (string lsCode in new string[] { "A1", "B2" })
+            {
+                List<Form> loBefore = new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+                Timer loTimer = new Timer();
+                loTimer.Interval = 100;
+                loTimer.Tick += delegate
+                {
+                    Control loFind = FindOpen("ubtnFind", loBefore);
+                    if (loFind == null) return;
+                    loTimer.Stop();
+                    FindOpen("utxtLookFor", loBefore).Text = lsCode;
+                    ((Button)loFind).PerformClick();
+                    ((Button)FindOpen("ubtnAdd", loBefore)).PerformClick();
+                    ((Button)FindOpen("ubtnOK", loBefore)).PerformClick();
+                };
+                loTimer.Start();
+                try { ((Button)loButton).PerformClick(); }
+                finally { loTimer.Dispose(); }
+            }
+
+            Assert.Equal(new int[] { loStacks[1] }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(loPanel.LinkedStacks, l => l.EntityItemID)));
+        }
+
+        /// <summary>
         /// The document grid's context menu reaches the Observer through the main toolbar
         /// controller: its Delete, answered Yes, deletes the selected document from the database.
         /// </summary>
