@@ -38,6 +38,8 @@ namespace RENRATO.DMS.FileViewerFramework
 
         // current file ID
         private int miDocumentID;
+        // file shown outside Document mode, which the link opens; empty in Document mode
+        private string msFileName;
 
         private bool mbIsDisposed;
 
@@ -165,18 +167,20 @@ namespace RENRATO.DMS.FileViewerFramework
            // do the actual fetching
             string lsFileToLoad = string.Empty;
 
-            // The document ID is updated only in Production mode. In other modes the link keeps
-            // using the last production ID, or 0 if there was none.
+            // In Document mode the link fetches the document by its ID; in other modes it opens
+            // the file shown.
             if (peViewerMode == Globals.ViewerMode.Document)
             {
                 // fetch the file
                 miDocumentID = Convert.ToInt32(psDocIDFileName);
+                msFileName = string.Empty;
                 FileFetcher loFileFetcher = new FileFetcher(moSDKWrapper);
                 lsFileToLoad = loFileFetcher.FetchFile(Convert.ToInt32(psDocIDFileName), false, string.Empty, string.Empty);
             }
             else
             {
                 lsFileToLoad = psDocIDFileName;
+                msFileName = psDocIDFileName;
             }            
 
             // Load the file
@@ -307,12 +311,13 @@ namespace RENRATO.DMS.FileViewerFramework
 
         private void lnklblApp_Click(object sender, EventArgs e)
         {
-            // The file is fetched again on every click rather than reusing the loaded path. Any
-            // failure is shown as an Information-level error and not rethrown.
+            // A document is fetched again on every click rather than reusing the loaded path; a
+            // file shown outside Document mode is opened as it is. Any failure is shown as an
+            // Information-level error and not rethrown.
             try
             {
                 FileFetcher loFileFetcher = new FileFetcher(moSDKWrapper);
-                string fileToLoad = loFileFetcher.FetchFile(miDocumentID, false, string.Empty, string.Empty);
+                string fileToLoad = String.IsNullOrEmpty(msFileName) ? loFileFetcher.FetchFile(miDocumentID, false, string.Empty, string.Empty) : msFileName;
                 Globals.WinAPI.OpenFileInAssociatedApplication(fileToLoad);
             }
             catch (Exception loEx)

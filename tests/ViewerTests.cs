@@ -377,6 +377,29 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        [Fact]
+        public void OfficeViewerLinkOpensTheFileShownAfterADocument()
+        {
+            int liDocumentID = NewTwoPageTiffDocument();
+            // A file that runs as its own application and notes what was opened.
+            string lsFile = Path.Combine(msFolder, "letter.doc"), lsOpened = Path.Combine(msFolder, "opened.txt");
+            File.WriteAllText(lsFile, "#!/bin/sh\necho \"$0\" > '" + lsOpened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + lsFile).WaitForExit();
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvOfficeFileViewer");
+                loViewer.Initialize(moMetaData, moWrapper, loForm, true, false);
+                loViewer.Load(liDocumentID.ToString(), ViewerMode.Document);
+                loViewer.Load(lsFile, ViewerMode.File);
+                string[] laShown = GlobalsTests.ShowInErrorBox(() => loViewer.GetType().GetMethod("lnklblApp_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(loViewer, new object[] { null, EventArgs.Empty }));
+                Assert.Null(laShown[0]);
+                for (int i = 0; i < 50 && !File.Exists(lsOpened); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(lsFile, File.ReadAllText(lsOpened).Trim());
+            }
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
