@@ -1409,7 +1409,8 @@ namespace RENRATO.DMS.FileViewerFramework
 		}
 
 		/// <summary>
-		/// Every mini toolbar command is enabled exactly when an annotation is current.
+		/// Every mini toolbar command is enabled exactly when an annotation is current, except that
+		/// only rectangles can be burned into a PDF.
 		/// </summary>
 		private void SetMiniToolbarButtons()
 		{
@@ -1422,7 +1423,7 @@ namespace RENRATO.DMS.FileViewerFramework
 			moMainTLBController.ChangeEnabledState("amiDeleteAnnotation", lbEnabled);
 			moMainTLBController.ChangeEnabledState("amiBringToFront", lbEnabled);
 			moMainTLBController.ChangeEnabledState("amiSendToBack", lbEnabled);
-			moMainTLBController.ChangeEnabledState("amiBurnToImage", lbEnabled);
+			moMainTLBController.ChangeEnabledState("amiBurnToImage", lbEnabled && (!mbIsPDFFormat || moCurrAnnotation.Type == UIAnnotationType.Rectangle));
 			moMainTLBController.ChangeEnabledState("amiShare", lbEnabled);
 			moMainTLBController.ChangeEnabledState("amiRestrict", lbEnabled);
 			moMainTLBController.ChangeEnabledState("amiAssign", lbEnabled);

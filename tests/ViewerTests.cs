@@ -400,6 +400,29 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        [Fact]
+        public void ImageViewerOffersToBurnOnlyRectanglesIntoAPdf()
+        {
+            int liDocumentID = NewTwoPagePdfDocument();
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvImageViewer");
+                loViewer.Initialize(moMetaData, moWrapper, loForm, true, false);
+                Assert.True(loViewer.Load(liDocumentID.ToString(), ViewerMode.Document));
+                AnnotationManager loMgr = new AnnotationManager(loForm.CreateGraphics());
+                foreach (UIAnnotationType leType in new[] { UIAnnotationType.Rectangle, UIAnnotationType.Ellipse })
+                {
+                    loViewer.GetType().GetField("moCurrAnnotation", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(loViewer, loMgr.CreateBoundedAnnotation(leType, new Rectangle(10, 10, 50, 30)));
+                    loViewer.GetType().GetMethod("SetMiniToolbarButtons", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loViewer, null);
+                    Infragistics.Win.UltraWinToolbars.UltraToolbarsManager loTools = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)loViewer.GetType()
+                        .GetField("mutmToolbarMgr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loViewer);
+                    Assert.Equal(leType == UIAnnotationType.Rectangle, loTools.Tools["amiBurnToImage"].SharedProps.Enabled);
+                }
+            }
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
