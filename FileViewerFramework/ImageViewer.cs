@@ -1255,6 +1255,8 @@ namespace RENRATO.DMS.FileViewerFramework
 		private void BurnAnnotationToPDF(IAnnotation poAnnotation)
 		{
 			moQuickPDFWrapper.LoadFile(msImageFileName);
+			// Drawn on the page shown, not the first page that loading selects.
+			moQuickPDFWrapper.SelectPage(miCurrentPageNumber);
 
 			switch (poAnnotation.Type) {
 				case UIAnnotationType.Rectangle:

@@ -423,6 +423,26 @@ namespace RENRATO.DMS.Tests
             }
         }
 
+        [Fact]
+        public void ImageViewerBurnsARectangleIntoThePdfPageShown()
+        {
+            int liDocumentID = NewTwoPagePdfDocument();
+            using (Form loForm = new Form())
+            {
+                loForm.Show();
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvImageViewer");
+                loViewer.Initialize(moMetaData, moWrapper, loForm, true, false);
+                Assert.True(loViewer.Load(liDocumentID.ToString(), ViewerMode.Document));
+                loViewer.ShowPage(2);
+                AnnotationManager loMgr = new AnnotationManager(loForm.CreateGraphics());
+                loViewer.GetType().GetMethod("BurnAnnotationToPDF", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(loViewer, new object[] { loMgr.CreateBoundedAnnotation(UIAnnotationType.Rectangle, new Rectangle(10, 10, 50, 30)) });
+                string lsFile = (string)loViewer.GetType().GetField("msImageFileName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loViewer);
+                PdfSharp.Pdf.PdfDocument loPdf = PdfSharp.Pdf.IO.PdfReader.Open(lsFile, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                Assert.Equal(new[] { 0, 1 }, new[] { loPdf.Pages[0].Contents.Elements.Count, loPdf.Pages[1].Contents.Elements.Count });
+            }
+        }
+
         /// <summary>
         /// Opens the document in the image editor in the Desktop's edition (annotations are saved
         /// in it), runs the step on it, and saves it the given number of times.
