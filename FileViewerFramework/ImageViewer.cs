@@ -1117,6 +1117,10 @@ namespace RENRATO.DMS.FileViewerFramework
 					break;
 			}
 
+			// The manager builds no arrow, so the Arrow tool starts no annotation.
+			if (loAnnotation == null)
+				return null;
+
 			loAnnotation.DocVersionID = moDocument.CurrentVersion.OID;
 			loAnnotation.Creator = moSDKWrapper.LoggedInUser.UserName;
 			loAnnotation.CreatedDate = DateTime.Now;
@@ -2232,7 +2236,7 @@ namespace RENRATO.DMS.FileViewerFramework
 					miivImage.Invalidate();
 
 					moCurrAnnotation = GetNewAnnotation(meAnnotationType, moStartPoint);
-					mbNewAnnotation = true;
+					mbNewAnnotation = (moCurrAnnotation != null);
 				} else if (meImageViewMode == ImageViewMode.Pan || meImageViewMode == ImageViewMode.SelectAnnotation) {
 					if (meViewerMode == ViewerMode.Document) {
 						int liHandleID = -1;
