@@ -32,6 +32,8 @@ namespace RENRATO.DMS.FileViewerFramework
         private Control moParentControl;
         // current file ID
         private int miDocumentID;
+        // file shown outside Document mode, which the link opens; empty in Document mode
+        private string msFileName;
 
         private bool mbIsDisposed;
 
@@ -130,11 +132,17 @@ namespace RENRATO.DMS.FileViewerFramework
         /// <returns></returns>
         public bool Load(string psDocIDFileName, Globals.ViewerMode peViewerMode)
         {
-             // The argument is parsed as a document ID in every viewer mode, unlike the other
-             // viewers, which take a path outside Production mode. A non-numeric value throws
-             // FormatException before the form is shown. No file is fetched here; fetching waits
-             // for the link click.
-             miDocumentID = Convert.ToInt32(psDocIDFileName);
+             // The argument is a document ID in Document mode and a path in other modes, as in
+             // the other viewers. No file is fetched here; fetching waits for the link click.
+             if (peViewerMode == Globals.ViewerMode.Document)
+             {
+                 miDocumentID = Convert.ToInt32(psDocIDFileName);
+                 msFileName = string.Empty;
+             }
+             else
+             {
+                 msFileName = psDocIDFileName;
+             }
             mfrmUnSupportedFileViewer.Show();
             // Always returns true.
             return true;
@@ -228,9 +236,9 @@ namespace RENRATO.DMS.FileViewerFramework
             try
             {
                 FileFetcher loFileFetcher = new FileFetcher(moSDKWrapper);
-                // Uses the ID recorded by the last Load. Any failure is shown as an
-                // Information-level error and not rethrown.
-                string fileToLoad = loFileFetcher.FetchFile(miDocumentID, false, string.Empty, string.Empty);
+                // Fetches the document of the last Load, or opens the file it was given outside
+                // Document mode. Any failure is shown as an Information-level error and not rethrown.
+                string fileToLoad = String.IsNullOrEmpty(msFileName) ? loFileFetcher.FetchFile(miDocumentID, false, string.Empty, string.Empty) : msFileName;
                 Globals.WinAPI.OpenFileInAssociatedApplication(fileToLoad);
             }
             catch (Exception loEx)

@@ -378,17 +378,19 @@ namespace RENRATO.DMS.Tests
         }
 
         [Fact]
-        public void OfficeViewerLinkOpensTheFileShownAfterADocument()
+        public void OfficeAndUnsupportedViewerLinksOpenTheFileShownAfterADocument()
         {
             int liDocumentID = NewTwoPageTiffDocument();
             // A file that runs as its own application and notes what was opened.
             string lsFile = Path.Combine(msFolder, "letter.doc"), lsOpened = Path.Combine(msFolder, "opened.txt");
             File.WriteAllText(lsFile, "#!/bin/sh\necho \"$0\" > '" + lsOpened + "'\n");
             System.Diagnostics.Process.Start("chmod", "+x " + lsFile).WaitForExit();
+            foreach (string lsViewerID in new[] { "fvOfficeFileViewer", "fvUnsupported" })
             using (Form loForm = new Form())
             {
+                File.Delete(lsOpened);
                 loForm.Show();
-                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer("fvOfficeFileViewer");
+                IFileViewer loViewer = RENRATO.DMS.ClassFactory.FileViewerClassFactory.CreateFileViewer(lsViewerID);
                 loViewer.Initialize(moMetaData, moWrapper, loForm, true, false);
                 loViewer.Load(liDocumentID.ToString(), ViewerMode.Document);
                 loViewer.Load(lsFile, ViewerMode.File);
